@@ -1,0 +1,369 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+using System.Windows;
+
+namespace Evtaren.UserControls
+{
+    /// <summary>
+    /// Formats decimal weights with a picture-style number format and separators held in static
+    /// fields. Because the fields are static, all instances share them.
+    /// </summary>
+    public sealed class ListViewWeightValueConverter : IValueConverter
+    {
+        internal static bool boolDecimalConvertion;
+        /// <summary>
+        /// Picture format such as "9,999.99" or "000.00". A '9' marks an optional digit and a '0' a
+        /// required one. Empty means no custom layout in Convert.
+        /// </summary>
+        public static String strinNumberFormat = "";
+        public static String stringGroupSeperator = ",";
+        public static String stringDecimalSeperator = ".";
+
+
+
+        /// <summary>
+        /// Converts a decimal value to text using the configured number format and separators.
+        /// </summary>
+        public Object Convert(Object value, Type targetType, Object parameter, CultureInfo culture)
+        {
+            try
+            {
+                decimal decVal;
+                NumberFormatInfo cimanCurrencyFormat;
+                string strOtherString = "";
+                string[] numberGroup = null;
+
+                string[] stringFormatArr = null;
+                string[] stringGroup2 = null;
+
+
+                cimanCurrencyFormat = new NumberFormatInfo();
+
+
+
+
+                // The custom layout is built only when a format is set and the value has text.
+                // Otherwise the default NumberFormatInfo is used.
+                if (strinNumberFormat != "" && value != null && value.ToString().Length > 0)
+                {
+                    // The trimmed text is discarded here. The following lines trim again
+                    // themselves.
+                    value.ToString().Trim();
+                    // The value's text is split into integer and fraction parts. For example,
+                    // "1234.50" gives ["1234", "50"].
+                    if (value.ToString().Contains(stringDecimalSeperator))
+                    {
+                        numberGroup = value.ToString().Trim().Split(stringDecimalSeperator.ToCharArray());
+
+                    }
+                    else
+                    {
+                        numberGroup = value.ToString().Trim().Split('.');
+                    }
+
+
+
+                    if (numberGroup.Length > 1)
+                    {
+                        // Trailing zeros are stripped from the fraction. "50" becomes "5", and
+                        // "00" becomes "", which ends the loop.
+                        if (numberGroup[1].EndsWith("0"))
+                        {
+                            bool blnEndsWith0 = true;
+
+                            while (blnEndsWith0)
+                            {
+                                numberGroup[1] = numberGroup[1].Remove(numberGroup[1].Length - 1);
+
+                                if (!numberGroup[1].EndsWith("0"))
+                                {
+                                    blnEndsWith0 = false;
+                                }
+                            }
+                        }
+                    }
+
+                    // The format is split the same way. For example, "9,999.99" gives ["9,999",
+                    // "99"].
+                    if (strinNumberFormat.Contains(stringDecimalSeperator))
+                    {
+                        stringFormatArr = strinNumberFormat.Split(stringDecimalSeperator.ToCharArray());
+                    }
+                    else
+                    {
+                        stringFormatArr = strinNumberFormat.Split('.');
+                    }
+                                        if (stringFormatArr[0].Contains(stringGroupSeperator))
+                    {
+                        stringGroup2 = stringFormatArr[0].Split(stringGroupSeperator.ToCharArray());
+                    }
+                    else
+                    {
+                        stringGroup2 = stringFormatArr[0].Split(',');
+                    }
+                    // Group sizes are read right to left from the integer part of the format.
+                    // "9,999" gives [3, 1]. .NET repeats the last size.
+                    int[] gr = new int[stringGroup2.Length];
+                    int grLen = stringGroup2.Length - 1;
+                    for (int i = 0; i < gr.Length; i++)
+                    {
+                        gr[i] = stringGroup2[grLen].Length;
+                        grLen--;
+                    }
+
+
+                    if (numberGroup.Length > 1)
+                    {
+
+                        // This sets the decimal places shown. All '0' means fixed. All '9' means
+                        // significant decimals capped at the format length. A mix means at least
+                        // the '0' count and at most the full length.
+                        if (!stringFormatArr[1].Contains("9"))
+                        {
+                            cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Length;
+
+                        }
+                        else if (!stringFormatArr[1].Contains("0")) //Only 9
+                        {
+
+
+                            if (numberGroup[1].Length > stringFormatArr[1].Length)
+                            {
+                                cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Length;
+                            }
+                            else
+                            {
+                                // Example with format "9,999.99" and value 1234.50: the text is
+                                // "1,234.5".
+                                cimanCurrencyFormat.NumberDecimalDigits = numberGroup[1].Length;
+                            }
+                        }
+                        else if (numberGroup[1].Length < stringFormatArr[1].Replace("9", "").Length)
+                        {
+                            cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Replace("9", "").Length;
+                        }
+                        else if (numberGroup[1].Length > stringFormatArr[1].Length)
+                        {
+                            cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Length;
+                        }
+                        else
+                        {
+                            cimanCurrencyFormat.NumberDecimalDigits = numberGroup[1].Length;
+                        }
+                    }
+                    else if (stringFormatArr.Length > 1)
+                    {
+                        cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Replace("9", "").Length;
+                    }
+                    else
+                    {
+                        cimanCurrencyFormat.NumberDecimalDigits = 0;
+                    }
+
+
+                    cimanCurrencyFormat.NumberGroupSizes = gr;
+
+                    // A value shorter than the format's required integer zeros gets a zero prefix.
+                    // For example, format "000.00" with value 5 gives "005.00".
+                    if (numberGroup != null && numberGroup.Length > 0 && numberGroup[0].Replace(stringGroupSeperator, "").Length < stringFormatArr[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)
+                    {
+                        strOtherString = stringFormatArr[0].Replace("9", "").Remove(stringFormatArr[0].Replace("9", "").Length - numberGroup[0].Length);
+
+                        // A group separator left at the front of the prefix is dropped.
+                        if (strOtherString.StartsWith(stringGroupSeperator))
+                        {
+                            strOtherString = strOtherString.Remove(0, 1);
+                        }
+                    }
+                    cimanCurrencyFormat.NumberDecimalSeparator = stringDecimalSeperator;
+
+
+
+                    cimanCurrencyFormat.NumberGroupSeparator = stringGroupSeperator;
+                }
+                if (value != null)
+                {
+                    if (value is decimal)
+                    {
+                        decVal = (decimal)value;
+                        // The "n" format applies the group sizes, separators and decimal places
+                        // set above, rounding to that many decimals.
+                        return strOtherString + decVal.ToString("n", cimanCurrencyFormat);
+                    }
+                    else
+                    {
+                        // DBNull passes through unchanged. Other non-decimal values show as empty.
+                        if (value is DBNull)
+                        {
+                            return DBNull.Value;
+                        }
+                        else
+                        {
+                            return string.Empty;
+                        }
+
+                    }
+                }
+                else
+                {
+                    return string.Empty;
+                }
+
+            }
+            catch (ArgumentNullException caughtException)
+            {
+                // Any failure is shown in a message box, and the cell shows empty text.
+                MessageBox.Show(caughtException.Message);
+                return string.Empty;
+            }
+            catch (NotSupportedException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return string.Empty;
+
+            }
+            catch (InvalidOperationException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return string.Empty;
+
+            }
+            catch (FormatException caughtException)
+            {
+                MessageBox.Show( caughtException.Message);
+                return string.Empty;
+
+            }
+            catch (System.Exception caughtException)
+            {
+                MessageBox.Show( caughtException.Message);
+                return string.Empty;
+
+            }
+            finally
+            {
+                // After every conversion, whether it succeeded or failed, the flag is raised when
+                // GsControlUpdated.boolUpdate is set. It is never cleared here.
+                if (GsControlUpdated.boolUpdate)
+                {
+                    boolDecimalConvertion = true;
+                }
+
+
+
+            }
+        }
+
+        /// <summary>
+        /// Converts a string to a decimal value using the configured separators.
+        /// </summary>
+        public Object ConvertBack(Object value, Type targetType, Object parameter, CultureInfo culture)
+        {
+            try
+            {
+                // An empty format is replaced by "00.00" in the shared static field. This also
+                // affects later Convert calls.
+                if (strinNumberFormat == "")
+                {
+                    strinNumberFormat = "00.00";
+                }
+
+                NumberFormatInfo cimanCurrencyFormat;
+
+                if (strinNumberFormat != "")
+                {
+                    // The parser uses the configured separators rather than the culture's.
+                    cimanCurrencyFormat = new NumberFormatInfo();
+
+
+                    cimanCurrencyFormat.NumberDecimalSeparator = stringDecimalSeperator;
+
+
+                    cimanCurrencyFormat.NumberGroupSeparator = stringGroupSeperator;
+
+
+
+                    cimanCurrencyFormat.CurrencyDecimalSeparator = stringDecimalSeperator;
+
+
+                    cimanCurrencyFormat.PercentDecimalSeparator = stringDecimalSeperator;
+                }
+                else
+                {
+
+                    cimanCurrencyFormat = culture.NumberFormat;
+                }
+                if (culture == null)
+                {
+                    throw new ArgumentNullException("culture");
+                }
+                else
+                {
+                    // Null, non-string and blank text all become DBNull.
+                    if (value != null && value is string && (value as string).Trim().Length > 0)
+                    {
+
+                        decimal decVal;
+                        // TryParse with NumberStyles.Any screens the text. The value is then
+                        // parsed again with the default number style, and a failure there goes to
+                        // the handlers below.
+                        if (Decimal.TryParse((string)value, NumberStyles.Any, cimanCurrencyFormat, out decVal))
+                        {
+
+                            return Decimal.Parse((string)value,
+                                cimanCurrencyFormat);
+                        }
+                        else
+                        {
+                            // Unparseable text becomes DBNull without a message.
+                            return DBNull.Value;
+                        }
+
+                    }
+                    else
+                    {
+                        return DBNull.Value;
+                    }
+                }
+
+            }
+            catch (ArgumentNullException caughtException)
+            {
+                // Every handler shows the message and returns DBNull.
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+            }
+            catch (NotSupportedException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+            catch (InvalidOperationException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+            catch (FormatException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+            catch (OverflowException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+            catch (System.Exception caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Data;
+using Oracle.DataAccess.Client;
+using Evtaren.G8.DbManager;
+using Evtaren.G8.ServerEngine.ExceptionHandling;
+
+namespace Evtaren.CYVIZA.DataProvider.ListOfValues
+{
+    public partial class clsListOfValues
+    {
+        public DataSet PKWM0509A0_GetSumInvProductListsR1V1(string stringWarehouse, string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult)
+        {
+            DataSet dsDataSet = new DataSet();
+            // Default output structure for error
+            intRecordCount = 0;
+
+            try
+            {
+                objODBManager._stringCommand = "PKWM0509A0.get_sum_of_product";
+                objODBManager._objCommandType = CommandType.StoredProcedure;
+
+                OracleParameter[] _plistOracleParameter = new OracleParameter[9];
+
+                _plistOracleParameter[0] = new OracleParameter("p_be_id", OracleDbType.Varchar2);
+                _plistOracleParameter[0].Value = stringInfo[1];
+
+                _plistOracleParameter[1] = new OracleParameter("p_bedc_id", OracleDbType.Varchar2);
+                _plistOracleParameter[1].Value = stringWarehouse;
+
+                _plistOracleParameter[2] = new OracleParameter("p_from_rec_no", OracleDbType.Int32);
+                _plistOracleParameter[2].Value = intRecordFrom;
+
+                _plistOracleParameter[3] = new OracleParameter("p_to_rec_no", OracleDbType.Int32);
+                _plistOracleParameter[3].Value = intRecordTo;
+
+                _plistOracleParameter[4] = new OracleParameter("p_condition", OracleDbType.Varchar2);
+                _plistOracleParameter[4].Value = stringExpression;
+
+                _plistOracleParameter[5] = new OracleParameter("p_order_by", OracleDbType.Varchar2);
+                _plistOracleParameter[5].Value = stringOrderBy;
+
+                _plistOracleParameter[6] = new OracleParameter("p_count", OracleDbType.Int32);
+                _plistOracleParameter[6].Direction = ParameterDirection.Output;
+                _plistOracleParameter[6].Value = intRecordCount;
+
+                _plistOracleParameter[7] = new OracleParameter("p_cursor", OracleDbType.RefCursor, 950);
+                _plistOracleParameter[7].Direction = ParameterDirection.Output;
+
+                _plistOracleParameter[8] = new OracleParameter("p_error_msg", OracleDbType.Varchar2, 4000);
+                _plistOracleParameter[8].Direction = ParameterDirection.InputOutput;
+                _plistOracleParameter[8].Value = stringErrorMsg;
+
+                dsDataSet = objODBManager.GetDataAdapter(_plistOracleParameter, stringInfo, out stringStatus, out stringOutputResult);
+
+                if (stringStatus != "SUCCESS")
+                { return null; }
+
+                Int32.TryParse(_plistOracleParameter[6].Value.ToString(), out intRecordCount);
+
+                return dsDataSet;
+            }
+            catch (NullReferenceException _NulExc)
+            {
+                objCommonFunction.Exception(stringInfo, _NulExc, out stringStatus, out stringOutputResult); _NulExc = null;
+                return null;
+            }
+            catch (Exception _Exc)
+            {
+                objCommonFunction.Exception(stringInfo, _Exc, out stringStatus, out stringOutputResult); _Exc = null;
+                return null;
+            }
+            finally
+            {
+
+            }
+        }//End of PKWM0509A0_GetSumInvProductListsR1V1
+    }
+}

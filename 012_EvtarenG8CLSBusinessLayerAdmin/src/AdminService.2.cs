@@ -4,6 +4,7 @@
     using System.Data;
     using System.Reflection;
     using Evtaren.G8CLS.DataProvider.Admin;
+    using Evtaren.G8CLS.DataProvider.Common;
     namespace Evtaren.G8CLS.BusinessLayer.Admin
     {
         public partial class AdminService :  clsCommonFunction, IAdminService

@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.Reflection;
 using Evtaren.G8CLS.DataProvider.Admin;
+using Evtaren.G8CLS.DataProvider.Common;
 using System.ServiceModel;
 
 #endregion

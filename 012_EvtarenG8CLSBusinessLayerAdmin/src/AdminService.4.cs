@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.ServiceModel;
 using Evtaren.G8CLS.DataProvider.Admin;
+using Evtaren.G8CLS.DataProvider.Common;
 
 namespace Evtaren.G8CLS.BusinessLayer.Admin
 {

@@ -4,6 +4,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Admin
     using System.ServiceModel;
 
     using Evtaren.G8CLS.DataProvider.Admin;
+    using Evtaren.G8CLS.DataProvider.Common;
 
     public partial class AdminService : clsCommonFunction, IAdminService
     {

@@ -4,6 +4,7 @@ using System.ServiceModel;
 using System.Reflection;
 using Evtaren.G8;
 using Evtaren.G8CLS.DataProvider.Admin;
+using Evtaren.G8CLS.DataProvider.Common;
 
 namespace Evtaren.G8CLS.BusinessLayer.Admin
 {

@@ -5,6 +5,7 @@ using System.Data;
 using System.Reflection;
 using System.ServiceModel;
 using Evtaren.G8CLS.BusinessLayer.Admin;
+using Evtaren.G8CLS.DataProvider.Common;
 
 #endregion
 
@@ -15,7 +16,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Admin
     /// requests; Reentrant lets a call out of this service re-enter it without deadlock.
     /// </summary>
     [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Reentrant, InstanceContextMode = InstanceContextMode.PerCall)]
-    public class AdminService : clsCommonFunction, IAdminService
+    public partial class AdminService : clsCommonFunction, IAdminService
     {
         #region objectinitilization
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Reflection;
 using Evtaren.G8CLS.DataProvider.Admin;
+using Evtaren.G8CLS.DataProvider.Common;
 #endregion
 
 namespace Evtaren.G8CLS.BusinessLayer.Admin

@@ -14,6 +14,7 @@ using System.Data.Common;
 using Evtaren.G8CLS.BusinessLayer.Admin.ExcelTriggerservice;
 
 using Evtaren.G8CLS.DataProvider.Admin;
+using Evtaren.G8CLS.DataProvider.Common;
  
 namespace Evtaren.G8CLS.BusinessLayer.Admin
 {
@@ -519,6 +520,34 @@ namespace Evtaren.G8CLS.BusinessLayer.Admin
         [OperationBehavior(Impersonation = ImpersonationOption.Allowed, TransactionAutoComplete = true)]
         public string ExportSearchToExcel(string stringFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
+            // Records run from 1 to int.MaxValue (2147483647), so the search returns every
+            // matching row. The nulls fill the three out slots, which Invoke writes back into
+            // args; the status left in args is not read here.
+            return ExportToExcel(stringFunctionName, new object[8] { stringValue, stringOrderBy, 1, 2147483647, null, stringInfo, null, null }, stringExportName, stringInfo, out stringStatus, out stringOutputResult);
+        }
+
+        /// <summary>
+        /// Exports the record that the LastRecord operation stringFunctionName returns for the key
+        /// values in stringValue.
+        /// </summary>
+        public string ExportLastRecordToExcel(string stringFunctionName, string[] stringValue, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            object[] args = new object[stringValue.Length + 3];
+            stringValue.CopyTo(args, 0);
+            args[stringValue.Length] = stringInfo;
+            return ExportToExcel(stringFunctionName, args, stringExportName, stringInfo, out stringStatus, out stringOutputResult);
+        }
+
+        public string ExportWMSSettingsToExcel(string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            return ExportToExcel("ListWMSSettingsR1V1", new object[3] { stringInfo, null, null }, stringExportName, stringInfo, out stringStatus, out stringOutputResult);
+        }
+
+        /// <summary>
+        /// Runs the operation stringFunctionName with args and exports the DataSet it returns.
+        /// </summary>
+        private string ExportToExcel(string stringFunctionName, object[] args, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
             OleDbConnection objconnection;
             OleDbCommand command, cmdtest;
             DataRow objDataRow;
@@ -527,7 +556,6 @@ namespace Evtaren.G8CLS.BusinessLayer.Admin
             DataRow[] objDataRows = new DataRow[10];
             string strPath;
             object objectReturn;
-            object[] args;
             System.Type thisType;
             System.Reflection.MethodInfo theMethod;
             Evtaren.G8CLS.BusinessLayer.Admin.ExcelTriggerservice.ExcelTriggerClient objExcelTriggreClient = null;
@@ -541,20 +569,14 @@ namespace Evtaren.G8CLS.BusinessLayer.Admin
                 thisType = typeof(AdminService);
                 theMethod = thisType.GetMethod(stringFunctionName);
                 // Only a public method declared on AdminService itself, returning DataSet and
-                // taking exactly 8 parameters, can be invoked by name. That is the shape of the
-                // List*R1V1 methods: expression, order by, record from, record to, out count,
-                // info, out status and out result. Any other name ends with FAILED before anything
-                // runs.
-                if (theMethod == null || theMethod.DeclaringType != thisType || theMethod.ReturnType != typeof(DataSet) || theMethod.GetParameters().Length != 8)
+                // taking as many parameters as args holds, can be invoked by name. Any other name
+                // ends with FAILED before anything runs.
+                if (theMethod == null || theMethod.DeclaringType != thisType || theMethod.ReturnType != typeof(DataSet) || theMethod.GetParameters().Length != args.Length)
                 {
                     stringStatus = "FAILED";
                     stringOutputResult = new string[3] { "Error", "The requested search function is not available.", null };
                     return null;
                 }
-                // Records run from 1 to int.MaxValue (2147483647), so the search returns every
-                // matching row. The nulls fill the three out slots, which Invoke writes back into
-                // args; the status left in args is not read here.
-                args = new object[8] { stringValue, stringOrderBy, 1, 2147483647, null, stringInfo, null, null };
                 objectReturn = theMethod.Invoke(this, args);
 
                 // The settings key is built from stringInfo[0], so every client prefix reads its
@@ -719,9 +741,9 @@ namespace Evtaren.G8CLS.BusinessLayer.Admin
                     {
                         objconnection = new OleDbConnection();
                         clsCommonFunction objcommon = new clsCommonFunction();
-                        // The OLE DB connection string is built from the export folder, so the
-                        // sheets are created in a workbook under that folder.
-                        objconnection.ConnectionString = objcommon.GetConnectionString(strXmlPath);
+                        // The OLE DB connection string names the export workbook, so the sheets
+                        // are created in it.
+                        objconnection.ConnectionString = objcommon.GetConnectionString(strQuickAddReportName);
                         objconnection.Open();
 
                         for (int intReportCount = 0; intReportCount < dsReport.Tables.Count; intReportCount++)

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Oracle.DataAccess.Client;
 using Evtaren.G8.DbManager;
-using Evtaren.G8ServerEngine.ServerLib;
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration
 {   

@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using Oracle.DataAccess.Client;
 
-using Evtaren.G8CLS.DataProvider.Common;
 
 #endregion
 

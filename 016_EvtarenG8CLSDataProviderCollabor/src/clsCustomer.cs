@@ -6,7 +6,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
     /// manager keeps the current command and parameters between calls, so one instance should serve
     /// one call at a time.
     /// </summary>
-    public class clsCustomer
+    public partial class clsCustomer
     {
         #region Method/Function
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using Oracle.DataAccess.Client;
-using Evtaren.G8.MetaDB;
 using Evtaren.G8.ServerEngine;
 namespace Evtaren.G8CLS.DataProvider.Collaboration
 {

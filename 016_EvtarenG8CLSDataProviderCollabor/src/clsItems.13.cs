@@ -4,7 +4,6 @@ using System.Data;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
 using DbManager = Evtaren.G8.DbManager.clsOracleDataBaseManager;
-using HelperClass = Evtaren.G8.ServerEngine.HelperClass;
 #endregion
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration

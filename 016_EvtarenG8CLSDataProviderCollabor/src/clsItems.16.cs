@@ -5,7 +5,6 @@ using System.Data;
 using System.Configuration.Assemblies;
 using Oracle.DataAccess.Client;
 using Evtaren.G8.DbManager;
-using Evtaren.G8ServerEngine.Function;
  #endregion
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration

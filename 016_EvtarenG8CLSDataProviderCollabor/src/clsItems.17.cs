@@ -1,4 +1,3 @@
-using Evtaren.G8.Common;
 using System;
 using System.Data;
 using Oracle.DataAccess.Client;

@@ -9,13 +9,6 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 {
     public partial class clsItems
     {
-        //Declaration
-
-
-        clsOracleDataBaseManager objODBManager;
-        clsCommonFunction objCommonFunction;
-        string stringPrimaryID;
-        //End Declaration
 
         public string PCL0504_ItemManipulationR2V9(DataSet objDataset, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {

@@ -2,9 +2,7 @@
 
 using System;
 using System.Data;
-using Evtaren.G8.DbManager.DataProviderOra;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.ServerEngine.Components.Server;
 using Oracle.DataAccess.Client;
 
 #endregion

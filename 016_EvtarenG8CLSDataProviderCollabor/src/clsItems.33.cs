@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Oracle.DataAccess.Client;
-using Evtaren.G8.ServerFunctions;
 using Evtaren.G8.ServerEngine;
-using Evtaren.G8CLS.DataProvider.Collaboration.ResourceProvider;
 using Evtaren.G8.DbManager;
 namespace Evtaren.G8CLS.DataProvider.Collaboration
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Oracle.DataAccess.Client;
-using Evtaren.G8CLS.DataManager;
 using Evtaren.G8CLS.DataProvider;
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration

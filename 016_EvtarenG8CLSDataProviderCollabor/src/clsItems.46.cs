@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Evtaren.G8.DbManager;
 using Oracle.DataAccess.Client;
-using Evtaren.G8.ServerEngine.DefaultServerEngine;
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration
 {

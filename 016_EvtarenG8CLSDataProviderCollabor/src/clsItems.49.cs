@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.MD;
 using Oracle.DataAccess.Client;
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration

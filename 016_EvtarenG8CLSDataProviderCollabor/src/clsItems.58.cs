@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Evtaren.G8.DbManager;
 using Evtaren.G8.ServerEngine;
-using Evtaren.G8CLS.SystemAdmin;
 using Oracle.DataAccess.Client;
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration

@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using Oracle.DataAccess.Client;
 using Evtaren.G8.ServerEngine;
 using Evtaren.G8.DbManager;
-using Evtaren.G8CLS.AppApi;
 using System.Configuration;
 
 

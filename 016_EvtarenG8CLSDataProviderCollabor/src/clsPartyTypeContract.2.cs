@@ -7,13 +7,8 @@ using Evtaren.G8.DbManager;
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration 
 {
-    public class clsPartyTypeContract
+    public partial class clsPartyTypeContract
     {
-        private clsCommonFunction objCommonFunction;
-        private string stringPrimaryID;
-        private string stringErrorCode;
-        private string stringErrorMsg;
-        private string stringErrorDetails;
         /// <summary>
         /// To save the PCL party details
         /// </summary>

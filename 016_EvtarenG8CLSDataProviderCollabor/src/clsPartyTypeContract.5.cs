@@ -3,21 +3,11 @@
 using System;
 
 
-using Evtaren.G8.DbManager.Generic;
-using Evtaren.G8.DbManager.SqlServer;
-using Evtaren.G8.DbManager.Oracle;
 using NetOrg = System.Data;
 
-using Evtaren.G8.DbManager.Interfaces;
-using Evtaren.G8.DbManager.Base;
 
 using Evtaren.G8.ServerEngine;
-using GsCommBase = Evtaren.G8.ServerEngine.Generic;
-using Evtaren.G8.ServerEngine.Generic;
-using Evtaren.G8.ServerEngine.Library.Logging;
 using Oracle.DataAccess.Client;
-using clsLogMessage = Evtaren.G8.ServerEngine.Library.Logging.clsLogMessage;
-using clsLogMessageHandler = Evtaren.G8.ServerEngine.Library.Logging.clsLogMessageHandler;
 #endregion
 
 

@@ -16,25 +16,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
     /// Builds the parameter array for the PCL1192A0.party procedure from one DataRow. The procedure
     /// matches parameters to slots by position in this array, so each index below is fixed.
     /// </summary>
-    public class clsPartyTypeContract
+    public partial class clsPartyTypeContract
     {
-        /// <summary>
-        /// Every helper call in the builder goes through this instance.
-        /// </summary>
-        clsCommonFunction objCommonFunction;
-
-        /// <summary>
-        /// Starting value sent with the p_id_1 output parameter.
-        /// </summary>
-        private string stringPrimaryID;
-        /// <summary>
-        /// The three error fields below are the starting values for the InputOutput error
-        /// parameters.
-        /// </summary>
-        private string stringErrorCode;
-        private string stringErrorMsg;
-        private string stringErrorDetails;
-
         /// <summary>
         /// This function is used to generate the Parameter List & Inserting Values for PCL1192A0 - Party Transaction Page
         /// </summary>

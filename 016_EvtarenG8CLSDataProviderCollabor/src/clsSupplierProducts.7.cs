@@ -8,8 +8,6 @@
 using System;
 using System.Data;
 using Oracle.DataAccess.Client;
-using Evtaren.G8CLS.ServerEngine;
-using Evtaren.G8CLS.DBManager;
 
 namespace Evtaren.G8CLS.DataProvider.Collaboration
 {

@@ -9,7 +9,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
     /// Each instance owns one database manager and one common-function helper. The connection is
     /// opened and disposed within each save call.
     /// </summary>
-    public class clsSupplierProducts
+    public partial class clsSupplierProducts
     {
         clsOracleDataBaseManager objODBManager=null;
         clsCommonFunction objCommonFunction = null;

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Web;
 using Oracle.DataAccess.Client;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.Interface;
 using Evtaren.G8.ServerEngine;
  
 namespace Evtaren.G8CLS.DataProvider.Collaboration

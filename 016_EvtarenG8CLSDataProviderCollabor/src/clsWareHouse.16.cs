@@ -12,31 +12,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 	/// This class builds the parameter set for saving a warehouse record. It does not open a
 	/// connection or run the command itself.
 	/// </summary>
-	public class clsWareHouse
+	public partial class clsWareHouse
 	{
-		#region "Class & Structure Declaration"
-		/// <summary>
-		/// Each instance creates its own database manager, and this method changes that manager's
-		/// command type.
-		/// </summary>
-		clsOracleDataBaseManager objODBManager=new clsOracleDataBaseManager();
-		clsCommonFunction  objCommonFunction=new clsCommonFunction();
-		
-	
-		#endregion
-
 		#region "PSC0701A0 : Ware Houses"
-		//--------------------------Variable Declaration----------------------------------
-			String stringPrimaryID;
-			/// <summary>
-			/// These error fields are read only as the starting values of the InputOutput error
-			/// parameters.
-			/// </summary>
-			String stringErrorCode;
-			String stringErrorMsg;
-			String stringErrorDetails;
-
-			
 		//----------------------Public Function PSC0701A0_WareHouseCM_BUR2V1------------------
 		public OracleParameter [] PSC0701A0_WareHouseCM_BUR2V1(DataRow objDataRow,string [] stringInfo,out String stringCommandText,out String stringStatus,out String[] stringOutputResult)
 		{

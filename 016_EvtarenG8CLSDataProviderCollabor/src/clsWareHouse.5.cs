@@ -4,7 +4,6 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
     using System.Data;
     using Evtaren.G8.DbManager;
-    using Evtaren.G8.ServerEngine.Query;
     using Oracle.DataAccess.Client;
     #endregion
     public partial class clsWareHouse

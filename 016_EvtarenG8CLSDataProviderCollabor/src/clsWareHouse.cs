@@ -10,7 +10,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
     /// Saves warehouse rows through the PCL0701A0.ware_houses procedure. The connection, parameter
     /// list and command type live on the per-instance manager and are replaced on each call.
     /// </summary>
-    public class clsWareHouse
+    public partial class clsWareHouse
     {
         private clsOracleDataBaseManager objODBManager;
         private clsCommonFunction objCommonFunction;

@@ -1,5 +1,4 @@
 #region Namespace
-using Evtaren.G8CLS.ClientServices.Collaboration;
 using Evtaren.G8.DbManager;
 using Evtaren.G8.ServerEngine;
 using System;

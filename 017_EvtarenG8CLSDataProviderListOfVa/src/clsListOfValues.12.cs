@@ -8,7 +8,6 @@ using System;
 using System.Linq;
 using System.Data;
 using Oracle.DataAccess.Client;
-using Evtaren.G8.ServerEngine.Common;
 using Evtaren.G8.DbManager;
 
 namespace Evtaren.G8CLS.DataProvider.ListOfValues

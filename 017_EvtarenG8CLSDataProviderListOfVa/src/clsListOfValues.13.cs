@@ -11,22 +11,8 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
     /// the procedure's own parameter order. ODP.NET binds by position unless BindByName is set, so
     /// adding, removing or reordering a slot here must match the procedure signature exactly.
     /// </summary>
-    public class clsListOfValues
+    public partial class clsListOfValues
     {
-        #region Declaration
-
-        private clsOracleDataBaseManager objODBManager;
-        /// <summary>
-        /// These three values are sent as the initial input of the p_error_code, p_error_msg and
-        /// p_error_details InputOutput parameters in every call that has them. They are never read
-        /// back into these fields here.
-        /// </summary>
-        private string stringErrorCode;
-        private string stringErrorMsg;
-        private string stringErrorDetails;
-        private clsCommonFunction objCommonFunction;
-
-        #endregion Declaration
 
         #region Smart Forms
 

@@ -2,7 +2,6 @@ using System;
 using Evtaren.G8.DbManager;
 using Oracle.DataAccess.Client;
 using System.Data;
-using Evtaren.G8.ServerEngine.Common;
 
 namespace Evtaren.G8CLS.DataProvider.ListOfValues
 {

@@ -6,14 +6,8 @@ using Evtaren.G8.ServerEngine;
 
 namespace Evtaren.G8CLS.DataProvider.ListOfValues
 {
-    public class clsListOfValues
+    public partial class clsListOfValues
     {
-        Evtaren.G8.DbManager.clsOracleDataBaseManager objODBManager = new G8.DbManager.clsOracleDataBaseManager();
-        string stringErrorCode = "";
-        string stringErrorMsg = "";
-        string stringErrorDetails = "";
-        clsCommonFunction objCommonFunction = new clsCommonFunction();
-
         public DataSet PLO0901A4_ReteriveContractR1V1(string stringCustomer, string stringExpression,
             string stringOrderBy, int intRecordFrom, int intRecordTo, out int intTotalRecord,
             string[] stringInfo, out string stringStatus, out string[] stringOutputResult)

@@ -2,7 +2,6 @@
 
 using System;
 using System.Data;
-using Evtaren.Commons;
 using Evtaren.G8.DbManager;
 using Oracle.DataAccess.Client;
 

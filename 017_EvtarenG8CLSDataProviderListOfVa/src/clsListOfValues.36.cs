@@ -12,18 +12,8 @@ using Oracle.DataAccess.Client;
 
 namespace Evtaren.G8CLS.DataProvider.ListOfValues
 {
-    public class clsListOfValues
+    public partial class clsListOfValues
     {
-        #region Private Variable Declaration
-
-        private clsOracleDataBaseManager objODBManager;
-        private string stringErrorCode;
-        private string stringErrorMsg;
-        private string stringErrorDetails;
-        private clsCommonFunction objCommonFunction;
-
-        #endregion Private Variable Declaration
-
         #region Procedures
 
         #region PKWM0912A0 (Print Batch)

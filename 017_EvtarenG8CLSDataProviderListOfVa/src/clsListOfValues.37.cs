@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.ServerEngine.ErrorManager;
 using Oracle.DataAccess.Client;
 using Evtaren.G8.ServerEngine;
 

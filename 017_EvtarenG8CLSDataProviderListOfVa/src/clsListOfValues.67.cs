@@ -6,13 +6,8 @@ using Oracle.DataAccess.Client;
 
 namespace Evtaren.G8CLS.DataProvider.ListOfValues
 {
-    public class clsListOfValues
+    public partial class clsListOfValues
     {
-        clsOracleDataBaseManager objODBManager;
-        string stringErrorCode;
-        string stringErrorMsg;
-        string stringErrorDetails;
-        clsCommonFunction objCommonFunction;
         #region PKWM0908A0 - Vendor Exchange
         /// <summary>
         /// PKWM0908A0 - PKWM0908A0_GetVendorExchangeListR2V1

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using Oracle.DataAccess.Client;
-using Evtaren.G8CLS.DataProvider.Library;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.ServerEngine.CommonFunction;
 
 namespace Evtaren.G8CLS.DataProvider.ListOfValues
 {

@@ -3,7 +3,6 @@
 using System;
 using System.Data;
 using Oracle.DataAccess.Client;
-using ERD = Evtaren.G8.ServerEngine.EntityRelationDiagram;
 
 #endregion
 

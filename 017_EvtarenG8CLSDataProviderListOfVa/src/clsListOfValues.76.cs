@@ -7,19 +7,8 @@ using Evtaren.G8.ServerEngine;
 
 namespace Evtaren.G8CLS.DataProvider.ListOfValues
 {
-    public class clsListOfValues
+    public partial class clsListOfValues
     {
-        #region Global Variable 
-
-        clsOracleDataBaseManager objODBManager;
-        string stringErrorCode;
-        string stringErrorMsg;
-        string stringErrorDetails;
-        clsCommonFunction objCommonFunction;
-        
-           
-        #endregion
-
         #region 105515   1/2   Description: G8P Solutions- Advanced Allocation       
         #region "public DataSet PKLO0504B6_GetJobAllocationEnqListR1V21(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo"
         /// <summary>

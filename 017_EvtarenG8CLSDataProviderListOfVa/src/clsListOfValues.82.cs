@@ -10,14 +10,8 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
     /// Entity Name: clsListOfValues
     /// Process:- Describes the class that has methods for List of Values master related to Inventory transactions
     /// </summary>   
-    public class clsListOfValues
+    public partial class clsListOfValues
     {
-        private clsOracleDataBaseManager objODBManager;
-        private string stringErrorCode;
-        private string stringErrorMsg;
-        private string stringErrorDetails;
-        private clsCommonFunction objCommonFunction;
-
         #region PKWM0910A0_GetPutAwayLocR1V1
         /// <summary>
         /// Gets one page of put-away locations for stringQtnID. It returns the DataSet and the

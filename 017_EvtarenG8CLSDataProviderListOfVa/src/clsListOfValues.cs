@@ -16,7 +16,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
     /// the command text and type into the shared objODBManager before running, so one instance must
     /// not serve two calls at the same time.
     /// </summary>
-    public class clsListOfValues
+    public partial class clsListOfValues
     {
         #region "--->> Variables & Initialization <<---"
 

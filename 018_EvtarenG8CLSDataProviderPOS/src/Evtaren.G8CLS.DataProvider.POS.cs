@@ -6,16 +6,8 @@ using Evtaren.G8.ServerEngine;
 using System.Security.Cryptography;
 namespace Evtaren.G8CLS.DataProvider.POS
 {
-    public class clsPOSOrders
+    public partial class clsPOSOrders
     {
-        /// <summary>
-        /// Reused by every method to set the stored procedure name and command type before each
-        /// call, so these two fields must be set afresh each time.
-        /// </summary>
-        private clsOracleDataBaseManager objODBManager;//G8 Standlone ODB object
-        private string stringErrorMsg;
-        private clsCommonFunction objCommonFunction;
-
         /// <summary>
         /// Records one stock request line and returns the procedure's return value. On success
         /// stringID holds the new id from p_id. Any failure, including an unparseable quantity or

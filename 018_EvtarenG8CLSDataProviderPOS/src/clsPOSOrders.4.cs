@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using Evtaren.G8.DBManager;
 using Oracle.DataAccess.Client;
-using Evtaren.G8CLS.ServerEngine;
 namespace Evtaren.G8CLS.DataProvider.POS
 {
 	public partial class clsPOSOrders

@@ -2,7 +2,6 @@
 using System;
 using System.Data;
 using Oracle.DataAccess.Client;
-using Evtaren.G8.DBManager;
 #endregion
 
 namespace Evtaren.G8CLS.DataProvider.Sales

@@ -5,13 +5,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
     using System;
     using System.Data;
     using Oracle.DataAccess.Client;
-    using Evtaren.G8.DbManager.OraConnection;
 
-    public class clsCostPrice
+    public partial class clsCostPrice
     {
-        string stringPrimaryID,stringErrorCode, stringErrorMsg, stringErrorDetails;
-        clsCommonFunction objCommonFunction = new clsCommonFunction();
-
         public OracleParameter[] PBL0105A4_QuotationTermRIV9(DataRow objDataRow, string[] stringInfo, out string stringCommandText, out string stringStatus, out string[] stringOutputResult)
         {
             stringCommandText = "PBL0105A4.quotation_term";

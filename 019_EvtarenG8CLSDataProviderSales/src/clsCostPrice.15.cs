@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Oracle.DataAccess.Client;
-using Evtaren.G8.DBManager;
 
 namespace Evtaren.G8CLS.DataProvider.Sales
 {

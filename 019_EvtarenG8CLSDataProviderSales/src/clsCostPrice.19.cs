@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using Evtaren.G8.DataManager;
 using Oracle.DataAccess.Client;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Odbc;
 using Evtaren.G8.DbManager;
-using Evtaren.G8CLS.ServiceEngine;
 using Oracle.DataAccess.Client;
 
 namespace Evtaren.G8CLS.DataProvider.Sales

@@ -3,7 +3,6 @@ using Evtaren.G8.DbManager;
 using System;
 
 using System.Data;
-using Evtaren.G8CLS.ServerEngine;
 
 using Oracle.DataAccess.Client;
 

@@ -10,22 +10,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
     /// reports its outcome through stringStatus ("SUCCESS" or otherwise) and returns null on any
     /// failure, so callers must check stringStatus before using the result.
     /// </summary>
-    public class clsCostPrice
+    public partial class clsCostPrice
     {
-        #region Variable Declaration
-
-        private clsOracleDataBaseManager objODBManager;
-
-        private string stringPrimaryID;
-
-        private string stringErrorCode;
-        private string stringErrorMsg;
-        private string stringErrorDetails;
-
-        private clsCommonFunction objCommonFunction;
-
-        #endregion Variable Declaration
-
         #region PBL0105A6_QuotationItemsRIV21
 
         /// <summary>

@@ -1,26 +1,11 @@
 namespace Evtaren.G8CLS.DataProvider.Sales
 {
     /// <summary>
-    /// Builds the parameter arrays for the quotation service cost procedure; the error and key
-    /// fields below are only read as the starting values of the in-out and output parameters.
+    /// Builds the parameter arrays for the quotation service cost procedure; the class error and key
+    /// fields are only read as the starting values of the in-out and output parameters.
     /// </summary>
-    public class clsCostPrice
+    public partial class clsCostPrice
     {
-
-        #region Variable Declaration
-
-        private string stringPrimaryID;
-        private string stringErrorCode;
-        private string stringErrorMsg;
-        private string stringErrorDetails;
-        /// <summary>
-        /// Used for date conversion, the shared reference and audit parameter blocks and exception
-        /// handling; it must be set before the build method is called.
-        /// </summary>
-        private clsCommonFunction objCommonFunction;
-
-        #endregion
-
 
         #region PBL0107A0_QuotationServiceCostR1V22
         /// <summary>

@@ -12,10 +12,6 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
     public partial class clsCostPrice
     {
-        private clsOracleDataBaseManager objODBManager;
-        private string stringPrimaryID;
-        private clsCommonFunction objCommonFunction;
-
         /// <summary>
         /// Saves a quotation header and its child rows in one transaction. For an existing
         /// quotation of type NONRECURRING, RECURRING, STORAGE or SHRIMPS, the latest stored

@@ -10,16 +10,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
     /// stored procedure and reports its outcome through stringStatus and stringOutputResult,
     /// returning null on any failure.
     /// </summary>
-    public class clsOrders
+    public partial class clsOrders
     {
-        //states
-        Evtaren.G8.DbManager.clsOracleDataBaseManager objODBManager;
-        string stringPrimaryID;
-        string stringErrorCode;
-        string stringErrorMsg;
-        string stringErrorDetails;
-        clsCommonFunction objCommonFunction;
- 
         /// <summary>
         /// Builds the parameters for PBL0133D6.order_cost_centers from one cost-center row; it does
         /// not run the command. It returns the parameter array with stringStatus "SUCCESS", or null

@@ -3,10 +3,7 @@ using System.Data;
 using Oracle.DataAccess.Client;
 
 using Evtaren.G8.ServerEngine;
-using Evtaren.G8.Exception;
-using Evtaren.G8.PublicConstant;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.CommonFunction;
 namespace Evtaren.G8CLS.DataProvider.Sales
 {	  
 	public partial class clsOrders

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using Oracle.DataAccess.Client;
 
-using Evtaren.G8CLS.ObjectLibrary;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.ObjectDB;
 
 namespace Evtaren.G8CLS.DataProvider.Sales
 {

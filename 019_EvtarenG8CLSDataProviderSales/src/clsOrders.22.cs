@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Evtaren.G8CLS.CommonProvider;
 using Oracle.DataAccess.Client;
 
 namespace Evtaren.G8CLS.DataProvider.Sales

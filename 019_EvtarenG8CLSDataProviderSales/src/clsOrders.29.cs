@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using Evtaren.G8.DBManager;
-using Evtaren.G8.ServerEngine.CommonFunctions;
 using Evtaren.G8CLS.DataProvider;
 using Oracle.DataAccess.Client;
 namespace Evtaren.G8CLS.DataProvider.Sales

@@ -10,24 +10,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
     /// objODBManager and reports the result through stringStatus and stringOutputResult, not
     /// through exceptions.
     /// </summary>
-    public class clsPackingList
+    public partial class clsPackingList
     {
-        private clsOracleDataBaseManager objODBManager;
-        /// <summary>
-        /// These three error fields are sent as the starting values of the InputOutput parameters
-        /// p_error_code, p_error_msg and p_error_details in every call. Nothing in this class
-        /// writes back to them.
-        /// </summary>
-        private string stringErrorCode;
-        private string stringErrorMsg;
-        private string stringErrorDetails;
-
-        /// <summary>
-        /// Converts timestamps to Oracle dates and turns caught exceptions into stringStatus and
-        /// stringOutputResult, so callers never see a raw exception.
-        /// </summary>
-        private clsCommonFunction objCommonFunction;
-
         /// <summary>
         /// Confirms one scanned packed quantity for a picking item detail in a carton and box. It
         /// returns the p_ret_id output, or null when stringStatus is not "SUCCESS". stringInfo[1]

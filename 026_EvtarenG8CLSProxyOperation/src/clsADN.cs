@@ -3,7 +3,6 @@ using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
 using System.Data;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Util;
 
 namespace Evtaren.G8CLS.Proxy.Operation
 {

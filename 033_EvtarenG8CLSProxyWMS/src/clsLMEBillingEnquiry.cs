@@ -8,7 +8,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
     /// <summary>
     /// LME Billing Enquiry 
     /// </summary>
-    public class clsLMEBillingEnquiry : Evtaren.ExceptionUtility.ExceptionManager
+    public class clsLMEBillingEnquiry : ExceptionUtility.ExceptionManager
     {
         Authentication objAuthentication;
         WMSServiceClient objWMSServiceClient;

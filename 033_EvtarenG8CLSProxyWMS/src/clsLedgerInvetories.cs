@@ -8,7 +8,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
     /// <summary>
     /// Inventories
     /// </summary>
-    public class clsLedgerInvetories : Evtaren.ExceptionUtility.ExceptionManager
+    public class clsLedgerInvetories : ExceptionUtility.ExceptionManager
     {
         /// <summary>
         /// Fresh authenticated client assigned by each call; replaced on the next call rather than

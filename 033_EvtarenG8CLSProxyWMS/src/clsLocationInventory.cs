@@ -8,7 +8,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
     /// <summary>
     /// Location inventory wrapper; each method opens, uses and closes its own authenticated client.
     /// </summary>
-    public class clsLocationInventory : Evtaren.ExceptionUtility.ExceptionManager
+    public class clsLocationInventory : ExceptionUtility.ExceptionManager
     {
         Authentication objAuthentication;
         WMSServiceClient objWMSServiceClient;

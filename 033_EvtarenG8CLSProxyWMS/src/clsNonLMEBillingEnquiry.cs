@@ -8,7 +8,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
     /// <summary>
     /// Non LME Billing Enquiry 
     /// </summary>
-    public class clsNonLMEBillingEnquiry : Evtaren.ExceptionUtility.ExceptionManager
+    public class clsNonLMEBillingEnquiry : ExceptionUtility.ExceptionManager
     {
         Authentication objAuthentication;
         WMSServiceClient objWMSServiceClient;

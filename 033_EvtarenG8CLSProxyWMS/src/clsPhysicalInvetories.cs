@@ -9,7 +9,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
     /// <summary>
     /// Physical Inventories
     /// </summary>
-    public class clsPhysicalInvetories : Evtaren.ExceptionUtility.ExceptionManager
+    public class clsPhysicalInvetories : ExceptionUtility.ExceptionManager
     {
         /// <summary>
         /// One client per call; the field is overwritten each time a method runs.

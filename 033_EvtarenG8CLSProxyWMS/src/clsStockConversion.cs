@@ -1,6 +1,5 @@
 using System;
 using ExceptionUtility;
-using Evtaren.WMS.DataContract;
 using Evtaren.ServiceSecurity;
 using Evtaren.G8CLS.Proxy.WMS.DALVIZAService;
 using System.Data;

@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Collections;
 using System.Net.Mail;
-using Encryption;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using Evtaren.PlatformServices.DataProvider;

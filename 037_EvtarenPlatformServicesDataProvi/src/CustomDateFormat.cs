@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Xml.Linq;
-using Evtaren.PlatformServices.CommonFunction;
 using Evtaren.PlatformServices;
 using System.Collections.Generic;
 

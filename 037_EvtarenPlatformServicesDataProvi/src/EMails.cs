@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using System.Xml.Linq;
 using System.Collections;
 using System.Net.Mail;
-using Encryption;
 using System.Data.Odbc;
 using System.Data.OleDb;
 

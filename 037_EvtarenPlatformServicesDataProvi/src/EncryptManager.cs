@@ -64,6 +64,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 case enumEncryptionAlgorithm.des:
                     DES objectDES = new DESCryptoServiceProvider();
                     objectDES.Mode = System.Security.Cryptography.CipherMode.CBC;
+                    Array.Resize(ref arrayOfKeyBytes, 8); // DES takes 8 bytes; clsDecrypt fills the key the same way
                     if (boolWithKey)
                         objectDES.Key = arrayOfKeyBytes;
                     byteVector = objectDES.IV;

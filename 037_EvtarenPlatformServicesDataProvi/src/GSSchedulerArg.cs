@@ -3,9 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Xml.Linq;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.ServerEngine.FrameWork;
 using Evtaren.G8.ServerEngine;
-using Evtaren.G8.ServerEngine.Interfaces;
 
 namespace Evtaren.PlatformServices.DataProvider.Server
 {

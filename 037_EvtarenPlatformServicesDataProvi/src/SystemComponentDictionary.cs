@@ -1,10 +1,8 @@
 using System;
 using System.IO;
 using System.Data;
-using Evtaren.PlatformServices.DataProvider.Common;
 using System.IO.IsolatedStorage;
 using System.Security.Cryptography;
-using Evtaren.PlatformServices.DataProvider.ServerAdapter_Library;
 using System.Xml.Linq;
 using System.Collections.Generic;
 

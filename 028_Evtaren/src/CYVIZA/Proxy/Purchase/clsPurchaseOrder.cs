@@ -3,9 +3,9 @@ using System.Data;
 using System.ServiceModel;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
-using Evtaren.CYVIZA.Proxy.Purchase.GSPurchaseService;
+using Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService;
 
-namespace Evtaren.CYVIZA.Proxy.Purchase
+namespace Evtaren.G8CLS.Proxy.Purchase
 {
     /// <summary>
     /// Wraps the purchasing service client. Every public method follows one pattern: it builds a

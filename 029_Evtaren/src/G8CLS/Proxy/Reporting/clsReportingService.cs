@@ -7,7 +7,6 @@ using Evtaren.ServiceSecurity;
 using Evtaren.G8CLS.Proxy.Reporting.GSReportingService;
 using System.Diagnostics;
 using System.ServiceModel;
-using G8CLS.Exceptions;
 using System.ComponentModel;
 
 namespace Evtaren.G8CLS.Proxy.Reporting

@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using Oracle.DataAccess.Client;
 using Evtaren.G8.DbManager;
-using Evtaren.G8.ServerEngine.ExceptionHandling;
 
-namespace Evtaren.CYVIZA.DataProvider.ListOfValues
+namespace Evtaren.G8CLS.DataProvider.ListOfValues
 {
     public partial class clsListOfValues
     {

@@ -1,7 +1,7 @@
-namespace Evtaren.CYVIZA.Proxy.Purchase.GSPurchaseService {
+namespace Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public class PurchaseServiceClient : System.ServiceModel.ClientBase<Evtaren.CYVIZA.Proxy.Purchase.GSPurchaseService.IPurchaseService>, Evtaren.CYVIZA.Proxy.Purchase.GSPurchaseService.IPurchaseService {
+    public class PurchaseServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService.IPurchaseService>, Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService.IPurchaseService {
         
         public PurchaseServiceClient() {
         }

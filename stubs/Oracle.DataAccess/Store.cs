@@ -1,0 +1,450 @@
+// Stand-in for the Oracle database and the product's PL/SQL packages, which can't be had: a plain,
+// generic table store held by the process (static, shared by all connections, guarded by one lock).
+// It keeps what the packages are sent and gives it back; it holds no canned rows.
+//  - A stored-procedure call with p_dml_indicator saves a row into the table named by the procedure
+//    (after the dot) under the package stem (PCL1109A0 -> stem PCL1109A, package number 0): input
+//    parameters become columns (name without p_/g_, upper case). I inserts (an empty p_id gets the
+//    next number, sent back through an output p_id), U updates the row with that ID, D deletes it.
+//  - A call with RefCursor outputs reads, for its first cursor, the stem's table whose name (or
+//    singular) the procedure name contains, else the one saved through package 0, else nothing;
+//    it keeps rows equal to the other p_ inputs, applies p_condition (DataTable filter syntax) and
+//    p_order_by, sets p_count to the total, and pages with p_from_rec_no/p_to_rec_no. Further
+//    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, keeping the
+//    rows whose *_ID column holds an ID of the first cursor's rows; other named cursors read the
+//    stem's table matching their name.
+//  - Procedures whose name contains "seq" send out the next number of a counter per procedure.
+//  - Other outputs come back null (an OracleString.Null, text "null", for character types);
+//    a return value is "SUCCESS".
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Oracle.DataAccess.Types;
+
+namespace Oracle.DataAccess.Client
+{
+    internal sealed class StoreTable
+    {
+        public string Stem, Name;
+        public int Package, Seq;
+        public DataTable Data;
+    }
+
+    internal sealed class StoreDb
+    {
+        public readonly List<StoreTable> Tables = new List<StoreTable>();
+
+        public StoreDb Clone()
+        {
+            StoreDb copy = new StoreDb();
+            foreach (StoreTable t in Tables)
+                copy.Tables.Add(new StoreTable { Stem = t.Stem, Name = t.Name, Package = t.Package, Seq = t.Seq, Data = t.Data.Copy() });
+            return copy;
+        }
+
+        public IEnumerable<StoreTable> OfStem(string stem)
+        {
+            return Tables.Where(t => t.Stem == stem).OrderBy(t => t.Package).ThenBy(t => t.Seq);
+        }
+
+        public StoreTable Get(string stem, string name, int package, int seq, bool create)
+        {
+            StoreTable found = Tables.FirstOrDefault(t => t.Stem == stem && string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
+            if (found == null && create)
+            {
+                found = new StoreTable { Stem = stem, Name = name, Package = package, Seq = seq, Data = new DataTable(name) };
+                Tables.Add(found);
+            }
+            return found;
+        }
+    }
+
+    internal static class OracleStore
+    {
+        private static readonly object Gate = new object();
+        private static readonly StoreDb Shared = new StoreDb();
+        private static readonly Dictionary<string, long> Sequences = new Dictionary<string, long>(StringComparer.OrdinalIgnoreCase);
+        private static long lastId;
+        private static int lastTableSeq;
+
+        private static readonly HashSet<string> Special = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "p_dml_indicator", "p_condition", "p_order_by", "p_from_rec_no", "p_to_rec_no", "p_count"
+        };
+
+        /// <summary>Runs a command; returns one table per RefCursor output (null for a text command).</summary>
+        internal static List<DataTable> Run(OracleCommand cmd)
+        {
+            OracleConnection conn = cmd.Connection;
+            if (conn == null || conn.State != ConnectionState.Open)
+                throw new InvalidOperationException("The command needs an open connection.");
+            if (cmd.CommandType != CommandType.StoredProcedure) return null;
+            string text = (cmd.CommandText ?? "").Trim();
+            if (text.Length == 0) throw new OracleException(900, "ORA-00900: invalid SQL statement");
+
+            string[] parts = text.Split('.');
+            string proc = parts[parts.Length - 1];
+            string package = parts.Length > 1 ? parts[parts.Length - 2] : "";
+            string stem = package.ToUpperInvariant();
+            int packageNo = 0;
+            Match m = Regex.Match(stem, @"^(.*\d[A-Z])(\d+)$");
+            if (m.Success)
+            {
+                stem = m.Groups[1].Value;
+                packageNo = int.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture);
+            }
+
+            List<OracleParameter> ps = cmd.Parameters.List;
+            HashSet<OracleParameter> done = new HashSet<OracleParameter>();
+            List<DataTable> results = new List<DataTable>();
+            object number = null;   // a sequence number, for the sequence procedures
+            lock (Gate)
+            {
+                OracleParameter dml = Find(ps, "p_dml_indicator");
+                if (dml != null)
+                    Save(conn, stem, packageNo, proc, Str(dml.Value).Trim().ToUpperInvariant(), ps, done);
+                else if (ps.Any(IsCursor))
+                    Read(conn.Pending != null && conn.Pending.View != null ? conn.Pending.View : Shared, stem, proc, ps, done, results);
+                else if (proc.IndexOf("seq", StringComparison.OrdinalIgnoreCase) >= 0)
+                {
+                    long n;
+                    Sequences.TryGetValue(package + "." + proc, out n);
+                    Sequences[package + "." + proc] = ++n;
+                    number = n;
+                }
+            }
+
+            foreach (OracleParameter p in ps)
+            {
+                if (done.Contains(p) || p.Direction == ParameterDirection.Input) continue;
+                bool error = (p.ParameterName ?? "").StartsWith("p_error", StringComparison.OrdinalIgnoreCase);
+                if (number != null && !error)
+                    p.Value = AsType((long)number, p.OracleDbType);
+                else if (p.Direction == ParameterDirection.ReturnValue)
+                    p.Value = "SUCCESS";
+                else if (p.Direction == ParameterDirection.Output || error)
+                    p.Value = NullOf(p.OracleDbType);
+            }
+            return results;
+        }
+
+        internal static void Commit(OracleTransaction tx)
+        {
+            lock (Gate)
+            {
+                foreach (Action<StoreDb> write in tx.Log) write(Shared);
+            }
+        }
+
+        private static void Save(OracleConnection conn, string stem, int packageNo, string table, string kind,
+                                 List<OracleParameter> ps, HashSet<OracleParameter> done)
+        {
+            List<KeyValuePair<string, object>> columns = new List<KeyValuePair<string, object>>();
+            foreach (OracleParameter p in ps)
+            {
+                string name = p.ParameterName ?? "";
+                if ((p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput)
+                    && p.OracleDbType != OracleDbType.RefCursor
+                    && !name.Equals("p_dml_indicator", StringComparison.OrdinalIgnoreCase)
+                    && !name.StartsWith("p_error", StringComparison.OrdinalIgnoreCase))
+                    columns.Add(new KeyValuePair<string, object>(ColumnOf(name), Plain(p.Value)));
+            }
+
+            OracleParameter idParameter = Find(ps, "p_id");
+            string id = idParameter == null ? null : Str(Plain(idParameter.Value));
+            if (kind == "I" && idParameter != null && id.Length == 0)
+            {
+                long n = ++lastId;
+                object value = AsType(n, idParameter.OracleDbType);
+                id = Str(value);
+                columns.RemoveAll(c => c.Key == "ID");
+                columns.Insert(0, new KeyValuePair<string, object>("ID", value));
+                if (idParameter.Direction != ParameterDirection.Input)
+                {
+                    idParameter.Value = value;
+                    done.Add(idParameter);
+                }
+            }
+
+            int seq = ++lastTableSeq;
+            Action<StoreDb> write = db => Apply(db, stem, packageNo, seq, table, kind, columns, id);
+            OracleTransaction tx = conn.Pending;
+            if (tx == null)
+                write(Shared);
+            else
+            {
+                if (tx.View == null) tx.View = Shared.Clone();
+                write(tx.View);
+                tx.Log.Add(write);
+            }
+        }
+
+        private static void Apply(StoreDb db, string stem, int packageNo, int seq, string name, string kind,
+                                  List<KeyValuePair<string, object>> columns, string id)
+        {
+            if (kind != "I" && kind != "U" && kind != "D") return;
+            StoreTable table = db.Get(stem, name, packageNo, seq, kind == "I");
+            if (table == null) return;
+            DataTable data = table.Data;
+            DataRow row = null;
+            if (kind == "I")
+                row = data.NewRow();
+            else if (id != null && data.Columns.Contains("ID"))
+                row = data.Rows.Cast<DataRow>().FirstOrDefault(r => Str(r["ID"]) == id);
+            if (row == null) return;
+            if (kind == "D")
+            {
+                data.Rows.Remove(row);
+                return;
+            }
+            foreach (KeyValuePair<string, object> c in columns)
+            {
+                if (!data.Columns.Contains(c.Key)) data.Columns.Add(c.Key, typeof(object));
+                row[c.Key] = c.Value;
+            }
+            if (kind == "I") data.Rows.Add(row);
+            data.AcceptChanges();
+        }
+
+        private static void Read(StoreDb db, string stem, string proc, List<OracleParameter> ps,
+                                 HashSet<OracleParameter> done, List<DataTable> results)
+        {
+            StoreTable firstTable = null, table;
+            DataTable first = null;
+            List<StoreTable> others = null;
+            int further = 0;
+            foreach (OracleParameter cursor in ps.Where(IsCursor))
+            {
+                DataTable result;
+                if (first == null)
+                {
+                    firstTable = ByName(db, stem, proc) ?? FromPackageZero(db, stem, proc);
+                    result = first = Query(firstTable, ps, done);
+                }
+                else
+                {
+                    string name = (cursor.ParameterName ?? "").ToLowerInvariant();
+                    if (name.StartsWith("p_cursor"))
+                    {
+                        if (others == null) others = db.OfStem(stem).Where(t => t != firstTable).ToList();
+                        table = further < others.Count ? others[further] : null;
+                        further++;
+                    }
+                    else
+                        table = ByName(db, stem, name.StartsWith("p_") ? name.Substring(2) : name);
+                    result = Linked(table, firstTable, first);
+                }
+                cursor.Value = result;
+                done.Add(cursor);
+                results.Add(result);
+            }
+        }
+
+        // The stem's table whose name, or singular, the text contains; the longest such name.
+        private static StoreTable ByName(StoreDb db, string stem, string text)
+        {
+            text = text.ToLowerInvariant();
+            StoreTable best = null;
+            int bestLength = 0;
+            foreach (StoreTable t in db.OfStem(stem))
+            {
+                string n = t.Name.ToLowerInvariant();
+                string[] forms =
+                {
+                    n, n.EndsWith("ies") ? n.Substring(0, n.Length - 3) + "y" : n,
+                    n.EndsWith("es") ? n.Substring(0, n.Length - 2) : n, n.EndsWith("s") ? n.Substring(0, n.Length - 1) : n
+                };
+                foreach (string f in forms)
+                    if (f.Length > bestLength && text.Contains(f))
+                    {
+                        best = t;
+                        bestLength = f.Length;
+                    }
+            }
+            return best;
+        }
+
+        // A table saved through package 0 of the stem: the one sharing the longest start with the procedure name.
+        private static StoreTable FromPackageZero(StoreDb db, string stem, string proc)
+        {
+            string text = proc.ToLowerInvariant();
+            if (text.StartsWith("get_")) text = text.Substring(4);
+            StoreTable best = null;
+            int bestLength = -1;
+            foreach (StoreTable t in db.OfStem(stem).Where(t => t.Package == 0))
+            {
+                string n = t.Name.ToLowerInvariant();
+                int k = 0;
+                while (k < n.Length && k < text.Length && n[k] == text[k]) k++;
+                if (k > bestLength)
+                {
+                    best = t;
+                    bestLength = k;
+                }
+            }
+            return best;
+        }
+
+        private static DataTable Query(StoreTable table, List<OracleParameter> ps, HashSet<OracleParameter> done)
+        {
+            DataTable all = table == null ? new DataTable() : table.Data.Clone();
+            if (table != null)
+            {
+                IEnumerable<DataRow> rows = table.Data.Rows.Cast<DataRow>();
+                foreach (OracleParameter p in ps)
+                {
+                    string name = p.ParameterName ?? "";
+                    if (p.Direction == ParameterDirection.Output || p.Direction == ParameterDirection.ReturnValue
+                        || IsCursor(p) || !name.StartsWith("p_", StringComparison.OrdinalIgnoreCase)
+                        || Special.Contains(name) || name.StartsWith("p_error", StringComparison.OrdinalIgnoreCase))
+                        continue;
+                    object value = Plain(p.Value);
+                    string column = ColumnOf(name);
+                    if (Str(value).Length == 0 || !all.Columns.Contains(column)) continue;
+                    rows = rows.Where(r => Same(r[column], value)).ToList();
+                }
+                foreach (DataRow r in rows) all.ImportRow(r);
+
+                string condition = Str(Value(ps, "p_condition")).Trim();
+                string order = Regex.Replace(Str(Value(ps, "p_order_by")).Trim(), @"^order\s+by\s+", "", RegexOptions.IgnoreCase);
+                all = Filtered(all, condition, "");
+                all = Filtered(all, "", order);
+            }
+
+            int total = all.Rows.Count;
+            OracleParameter count = Find(ps, "p_count");
+            if (count != null && count.Direction != ParameterDirection.Input)
+            {
+                count.Value = AsType(total, count.OracleDbType);
+                done.Add(count);
+            }
+
+            long from = Number(Value(ps, "p_from_rec_no")), to = Number(Value(ps, "p_to_rec_no"));
+            if (from > 0 || to > 0)
+            {
+                DataTable page = all.Clone();
+                for (long i = Math.Max(from, 1); i <= (to > 0 ? Math.Min(to, total) : total); i++)
+                    page.ImportRow(all.Rows[(int)(i - 1)]);
+                all = page;
+            }
+            all.AcceptChanges();
+            return all;
+        }
+
+        // The rows the filter keeps in the given order; a filter or order DataTable can't read is ignored.
+        private static DataTable Filtered(DataTable table, string condition, string order)
+        {
+            if (condition.Length == 0 && order.Length == 0) return table;
+            try
+            {
+                DataView view = new DataView(table, condition, order, DataViewRowState.CurrentRows);
+                return view.ToTable();
+            }
+            catch (Exception)
+            {
+                return table;
+            }
+        }
+
+        // Rows of a further cursor: those whose *_ID column (not in the first table) holds an ID of the
+        // first cursor's rows; every row when no such column links the two tables.
+        private static DataTable Linked(StoreTable table, StoreTable firstTable, DataTable first)
+        {
+            if (table == null) return new DataTable();
+            DataTable result = table.Data.Copy();
+            if (firstTable != null && firstTable.Data.Columns.Contains("ID"))
+            {
+                HashSet<string> allIds = new HashSet<string>(firstTable.Data.Rows.Cast<DataRow>().Select(r => Str(r["ID"])));
+                HashSet<string> keep = new HashSet<string>(first.Rows.Cast<DataRow>().Select(r => Str(r["ID"])));
+                allIds.Remove("");
+                DataColumn link = result.Columns.Cast<DataColumn>().FirstOrDefault(c =>
+                    c.ColumnName.EndsWith("_ID", StringComparison.OrdinalIgnoreCase)
+                    && !firstTable.Data.Columns.Contains(c.ColumnName)
+                    && result.Rows.Cast<DataRow>().Any(r => allIds.Contains(Str(r[c]))));
+                if (link != null)
+                    foreach (DataRow r in result.Rows.Cast<DataRow>().ToList())
+                        if (!keep.Contains(Str(r[link]))) result.Rows.Remove(r);
+            }
+            result.AcceptChanges();
+            return result;
+        }
+
+        private static bool IsCursor(OracleParameter p)
+        {
+            return p.OracleDbType == OracleDbType.RefCursor && p.Direction != ParameterDirection.Input;
+        }
+
+        private static OracleParameter Find(List<OracleParameter> ps, string name)
+        {
+            return ps.FirstOrDefault(p => string.Equals(p.ParameterName, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private static object Value(List<OracleParameter> ps, string name)
+        {
+            OracleParameter p = Find(ps, name);
+            return p == null ? null : Plain(p.Value);
+        }
+
+        // p_be_id -> BE_ID, g_module_name -> MODULE_NAME
+        private static string ColumnOf(string parameterName)
+        {
+            string n = parameterName.ToUpperInvariant();
+            return n.StartsWith("P_") || n.StartsWith("G_") ? n.Substring(2) : n;
+        }
+
+        // The value as stored: .NET values as given, Oracle types as DateTime or string, null as DBNull.
+        private static object Plain(object value)
+        {
+            if (value == null) return DBNull.Value;
+            if (value is OracleDate) return ((OracleDate)value).IsNull ? DBNull.Value : (object)((OracleDate)value).Value;
+            if (value is OracleTimeStamp) return ((OracleTimeStamp)value).IsNull ? DBNull.Value : (object)((OracleTimeStamp)value).Value;
+            if (value is OracleString) return DBNull.Value;
+            return value;
+        }
+
+        private static string Str(object value)
+        {
+            return value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        private static long Number(object value)
+        {
+            decimal d;
+            return decimal.TryParse(Str(value), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? (long)d : 0;
+        }
+
+        private static bool Same(object cell, object value)
+        {
+            if (cell is DBNull) return false;
+            if (cell is DateTime && value is DateTime) return (DateTime)cell == (DateTime)value;
+            string a = Str(cell), b = Str(value);
+            decimal x, y;
+            return a == b || (decimal.TryParse(a, NumberStyles.Any, CultureInfo.InvariantCulture, out x)
+                              && decimal.TryParse(b, NumberStyles.Any, CultureInfo.InvariantCulture, out y) && x == y);
+        }
+
+        private static bool IsText(OracleDbType type)
+        {
+            return type == OracleDbType.Varchar2 || type == OracleDbType.NVarchar2 || type == OracleDbType.Char;
+        }
+
+        private static object AsType(long n, OracleDbType type)
+        {
+            switch (type)
+            {
+                case OracleDbType.Int16: return (short)n;
+                case OracleDbType.Int32: return (int)n;
+                case OracleDbType.Int64: return n;
+                case OracleDbType.Double: return (double)n;
+                default: return IsText(type) ? (object)n.ToString(CultureInfo.InvariantCulture) : (decimal)n;
+            }
+        }
+
+        private static object NullOf(OracleDbType type)
+        {
+            return IsText(type) ? (object)OracleString.Null : DBNull.Value;
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.IO;
+using Evtaren.ExceptionManager;
+using Evtaren.G8.DbManager;
+using Evtaren.G8.ServerEngine;
+using Oracle.DataAccess.Client;
+using Xunit;
+
+namespace Evtaren.G8.Tests
+{
+    public class CoreTests
+    {
+        public static string[] StringInfo(string stringForm)
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            return new string[] { "G8CLSR1V21", "1", "ADMIN", "PC1", "DOMAIN", "", "", "", stringForm, "N" };
+        }
+
+        [Fact]
+        public void SettingsAreReadAndAMissingFileFails()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            clsResourceSettings objSettings = new clsResourceSettings();
+            Assert.Equal("N", objSettings.GetKeyValue(StringInfo("X"), "MainSettings", "G8CLSR1V21DataManipulationLogFlag", out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Null(objSettings.GetKeyValue(StringInfo("X"), "MainSettings", "NoSuchKey", out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", stringStatus);
+            objSettings.GetDefaultValues(StringInfo("NoSuchForm"), "Admin", false, out stringStatus, out stringOutputResult);
+            Assert.Equal("FAILED", stringStatus);
+        }
+
+        [Fact]
+        public void ErrorLogIsWritten()
+        {
+            string stringFolder = Path.Combine(Path.GetTempPath(), "g8log" + Guid.NewGuid().ToString("N"));
+            string[] stringOutputResult = null;
+            Exception objException;
+            try { throw new InvalidOperationException("log me"); } catch (Exception ex) { objException = ex; }
+            Assert.True(new WriteErrorLog().HandleExceptions(StringInfo("X"), new string[] { stringFolder, "Test", "" }, objException, ref stringOutputResult));
+            string[] stringFiles = Directory.GetFiles(stringFolder, "*.txt", SearchOption.AllDirectories);
+            Assert.Contains("log me", File.ReadAllText(Assert.Single(stringFiles)));
+        }
+
+        [Fact]
+        public void LicenseKeyIsRefused()
+        {
+            Assert.False(SolviRen.G8LicenseMgr.IsValidLicenseKey("AAAA"));
+        }
+    
+        private static OracleParameter[] RuleParameters(string stringDML, string stringID, string stringName)
+        {
+            return new OracleParameter[] {
+                new OracleParameter("return_value", OracleDbType.Varchar2, 100, null, ParameterDirection.ReturnValue),
+                new OracleParameter("p_id", OracleDbType.Varchar2, 50, stringID, ParameterDirection.InputOutput),
+                new OracleParameter("p_name", OracleDbType.Varchar2, stringName, ParameterDirection.Input),
+                new OracleParameter("p_dml_indicator", OracleDbType.Varchar2, stringDML, ParameterDirection.Input),
+                new OracleParameter("p_error_msg", OracleDbType.Varchar2, 4000, null, ParameterDirection.Output) };
+        }
+
+        private static DataTable ReadRules(string stringCondition)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            clsOracleDataBaseManager objManager = new clsOracleDataBaseManager();
+            objManager._stringCommand = "PTST0101A2.get_test_rules";
+            objManager._objCommandType = CommandType.StoredProcedure;
+            DataSet objDataSet = objManager.GetDataAdapter(new OracleParameter[] {
+                new OracleParameter("return_value", OracleDbType.Varchar2, 100, null, ParameterDirection.ReturnValue),
+                new OracleParameter("p_condition", OracleDbType.Varchar2, stringCondition, ParameterDirection.Input),
+                new OracleParameter("p_cursor", OracleDbType.RefCursor, ParameterDirection.Output) }, StringInfo("X"), out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            return objDataSet.Tables[0];
+        }
+
+        [Fact]
+        public void SavedRowsComeBackAndAnUncommittedTransactionIsLost()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            clsOracleDataBaseManager objManager = new clsOracleDataBaseManager();
+            objManager._stringCommand = "PTST0101A0.test_rules";
+            objManager.SaveData(RuleParameters("I", "", "First"), StringInfo("X"), out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal("First", ReadRules("NAME = 'First'").Rows[0]["NAME"]);
+
+            objManager.OpenConnection(StringInfo("X"), out stringStatus, out stringOutputResult);
+            objManager.objOraclConnection.BeginTransaction();
+            objManager.OraclParameters = RuleParameters("I", "", "Second");
+            objManager.SaveData("PTST0101A0.test_rules", StringInfo("X"), out stringStatus, out stringOutputResult);
+            objManager.DisposeConnection(StringInfo("X"));
+            Assert.Equal(0, ReadRules("NAME = 'Second'").Rows.Count);
+        }
+    }
+}

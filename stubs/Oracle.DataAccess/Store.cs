@@ -329,8 +329,24 @@ namespace Oracle.DataAccess.Client
                     page.ImportRow(all.Rows[(int)(i - 1)]);
                 all = page;
             }
+            all = Typed(all);
             all.AcceptChanges();
             return all;
+        }
+
+        // A copy whose columns take the type of their first value (string when none), as a real
+        // cursor's columns are typed; object columns don't travel through WCF's DataSet serializer.
+        private static DataTable Typed(DataTable table)
+        {
+            DataTable typed = new DataTable(table.TableName);
+            foreach (DataColumn c in table.Columns)
+            {
+                DataRow first = table.Rows.Cast<DataRow>().FirstOrDefault(r => !(r[c] is DBNull));
+                typed.Columns.Add(c.ColumnName, first == null ? typeof(string) : first[c].GetType());
+            }
+            foreach (DataRow r in table.Rows)
+                typed.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => r[c] is DBNull || r[c].GetType() == typed.Columns[c.ColumnName].DataType ? r[c] : Convert.ChangeType(r[c], typed.Columns[c.ColumnName].DataType, CultureInfo.InvariantCulture)).ToArray());
+            return typed;
         }
 
         // The rows the filter keeps in the given order; a filter or order DataTable can't read is ignored.

@@ -1,0 +1,68 @@
+using System.Data;
+using Evtaren.G8CLS.BusinessLayer.Admin;
+using Xunit;
+
+namespace Evtaren.G8.Tests
+{
+    [Collection("Host")]
+    public class AdminTests
+    {
+        private readonly IAdminService objAdmin = HostFixture.Client<IAdminService>("AdminService");
+
+        private static DataSet Rule(string stringTransType, string stringWarehouse)
+        {
+            DataSet objDataSet = new DataSet();
+            DataTable objTable = objDataSet.Tables.Add("t1");
+            foreach (string stringColumn in new[] { "BETRNT_BETRN_ID", "BETRNT_ID", "TRANS_TYPE_ID", "DEFAULT_WAREHOUSE", "DML_INDICATOR" })
+                objTable.Columns.Add(stringColumn);
+            objTable.Rows.Add("BT1", "BE1", stringTransType, stringWarehouse, "I");
+            return objDataSet;
+        }
+
+        [Fact]
+        public void AdnRulesAreSavedSearchedAndTheLastRecordIsReturned()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FWM0109R1V1");
+            Assert.Equal("SUCCESS", objAdmin.DataManipulationAdnRuleR1V1(Rule("ADN-A", "first adn"), stringInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", objAdmin.DataManipulationAdnRuleR1V1(Rule("ADN-B", "second adn"), stringInfo, out stringStatus, out stringOutputResult));
+
+            DataSet objList = objAdmin.ListAdnRuleR1V1("", "", 1, 100, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal(2, intCount);
+            objList = objAdmin.ListAdnRuleR1V1("DEFAULT_WAREHOUSE = 'second adn'", "", 1, 100, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("ADN-B", Assert.Single(objList.Tables[0].Select())["TRANS_TYPE_ID"]);
+
+            DataSet objLast = objAdmin.GetAdnRuleLastRecordR1V1("BT1", "BE1", "ADN-A", stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal("first adn", Assert.Single(objLast.Tables["t1"].Select())["default_warehouse"]);
+        }
+
+        [Fact]
+        public void AsnRuleIsSavedAndFoundByItsCondition()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FWM0106R1V1");
+            Assert.Equal("SUCCESS", objAdmin.DataManipulationAsnRuleR1V1(Rule("ASN-A", "asn rule"), stringInfo, out stringStatus, out stringOutputResult));
+            DataSet objList = objAdmin.ListAsnRuleR1V1("TRANS_TYPE_ID = 'ASN-A'", "", 1, 100, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal(1, intCount);
+            DataSet objLast = objAdmin.GetAsnRuleLastRecordR1V1("BT1", "BE1", "ASN-A", stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("asn rule", Assert.Single(objLast.Tables["t1"].Select())["default_warehouse"]);
+        }
+
+        [Fact]
+        public void AnOperationWithoutItsSettingFails()
+        {
+            string stringStatus = null;
+            string[] stringOutputResult = null;
+            HostFixture.WithoutSetting("DataManipulationAsnRuleR1V1", () =>
+                objAdmin.DataManipulationAsnRuleR1V1(Rule("ASN-X", "never"), CoreTests.StringInfo("FWM0106R1V1"), out stringStatus, out stringOutputResult));
+            Assert.Equal("FAILED", stringStatus);
+            Assert.Equal("Could not able reterive the method name from Admin settings.", stringOutputResult[1]);
+        }
+    }
+}

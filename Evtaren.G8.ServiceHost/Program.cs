@@ -15,6 +15,7 @@ namespace Evtaren.G8.ServiceHost
         public static readonly Type[] typeServices =
         {
             typeof(Evtaren.G8CLS.BusinessLayer.Admin.AdminService),
+            typeof(Evtaren.PlatformServices.BusinessLayer.Server.ServerService),
         };
 
         public static List<System.ServiceModel.ServiceHost> Start()

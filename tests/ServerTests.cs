@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+using Evtaren.PlatformServices.BusinessLayer.Server;
+using Xunit;
+
+namespace Evtaren.G8.Tests
+{
+    [Collection("Host")]
+    public class ServerTests
+    {
+        private readonly IServerService objServer = HostFixture.Client<IServerService>("ServerService");
+
+        private static DataTable Records(string stringTable, string stringColumns, params object[][] objRows)
+        {
+            DataTable objTable = new DataTable(stringTable);
+            foreach (string stringColumn in stringColumns.Split(','))
+                objTable.Columns.Add(stringColumn);
+            objTable.Columns.Add("DML_Flag", typeof(bool));
+            foreach (object[] objRow in objRows)
+            {
+                object[] objValues = new object[objRow.Length + 1];
+                objRow.CopyTo(objValues, 0);
+                objValues[objRow.Length] = true;
+                objTable.Rows.Add(objValues);
+            }
+            return objTable;
+        }
+
+        [Fact]
+        public void CurrenciesAndBusinessUnitsAreSavedAndListed()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intTotal;
+            string[] stringInfo = CoreTests.StringInfo("FSE0801R1V1");
+            string stringNow = DateTime.Now.ToString("s");
+            Assert.True(objServer.DataManipulationCurrencyR1V1(Records("Currency", "seqId,id,curName,englishCurName,symbol,rate,createdBy,createdAt,modifiedBy,modifiedAt,delmark,DML_Indicator",
+                new object[] { "1", "EUR", "Euro", "Euro", "E", "1", "ADMIN", "PC1", "ADMIN", "PC1", "N", "I" },
+                new object[] { "2", "USD", "Dollar", "Dollar", "$", "1", "ADMIN", "PC1", "ADMIN", "PC1", "N", "I" }), stringInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal(2, objServer.ListCurrencyR1V1("", "", 1, 10, stringInfo, out intTotal, out stringStatus, out stringOutputResult).Rows.Count);
+            Assert.Equal("EUR", Assert.Single(objServer.ListCurrencyR1V1("id = 'EUR'", "", 1, 10, stringInfo, out intTotal, out stringStatus, out stringOutputResult).Select())["id"]);
+
+            Assert.True(objServer.DataManipulationBusinessUnitsR1V1(Records("BusinessUnits", "bu_id,bu_name,short_name,address,cityCode,zipCode,telephoneNo1,telephoneNo2,fax1,fax2,email,website,contactPerson,regNo,taxNo,startDate,endDate,currency,country,ref_1,ref_2,ref_3,ref_no,ref_date,createdBy,createdAt,modifiedBy,modifiedAt,delmark,DML_Indicator",
+                new object[] { "BU1", "Head office", "HO", "", "", "", "", "", "", "", "", "", "", "", "", stringNow, stringNow, "EUR", "DE", "", "", "", "1", stringNow, "ADMIN", "PC1", "ADMIN", "PC1", "N", "I" }), stringInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal("Head office", Assert.Single(objServer.ListBusinessUnitsR1V1("", "", 1, 10, stringInfo, out intTotal, out stringStatus, out stringOutputResult).Select())["bu_name"]);
+        }
+
+        [Fact]
+        public void SequenceGivesSuccessiveNumbers()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FSE0901R1V1");
+            Assert.True(objServer.CreateNewCustomDateFormatR1V1("DTF00001", "dd/MM/yyyy", "HH:mm", "/", ":", "AM", "PM", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            string stringFirst = objServer.GetSequenceIDCustomDateFormatR1V1(stringInfo, out stringStatus, out stringOutputResult);
+            Assert.True(objServer.CreateNewCustomDateFormatR1V1(stringFirst, "MM/dd/yyyy", "HH:mm", "/", ":", "AM", "PM", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal(new[] { "DTF00002", "DTF00003" }, new[] { stringFirst, objServer.GetSequenceIDCustomDateFormatR1V1(stringInfo, out stringStatus, out stringOutputResult) });
+        }
+
+        [Fact]
+        public void LicenceValidationRefuses()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            Assert.False(objServer.ValidateLicenseManagerKeyR1V1("AAAA", CoreTests.StringInfo("FLM0102R2V1"), out stringStatus, out stringOutputResult));
+            Assert.Equal("Invalid license key.", stringOutputResult[1]);
+            Assert.False(objServer.ValidateLicenseManagersR1V1(CoreTests.StringInfo("FLM0102R2V1"), out stringStatus, out stringOutputResult));
+            Assert.Equal("FAILED", stringStatus);
+        }
+    }
+}

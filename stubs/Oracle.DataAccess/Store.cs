@@ -10,7 +10,7 @@
 //    it keeps rows equal to the other p_ inputs, applies p_condition (DataTable filter syntax) and
 //    p_order_by, sets p_count to the total, and pages with p_from_rec_no/p_to_rec_no. Further
 //    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, keeping the
-//    rows whose *_ID column holds an ID of the first cursor's rows; other named cursors read the
+//    rows linked to the first cursor's rows by a shared *_ID column or one holding their IDs; other named cursors read the
 //    stem's table matching their name.
 //  - Procedures whose name contains "seq" send out the next number of a counter per procedure.
 //  - Other outputs come back null (an OracleString.Null, text "null", for character types);
@@ -364,13 +364,23 @@ namespace Oracle.DataAccess.Client
             }
         }
 
-        // Rows of a further cursor: those whose *_ID column (not in the first table) holds an ID of the
-        // first cursor's rows; every row when no such column links the two tables.
+        // Rows of a further cursor: those sharing a *_ID column with the first cursor's rows (the one
+        // with the most distinct values in the first table), else those whose *_ID column (not in the
+        // first table) holds an ID of the first cursor's rows; every row when no column links the two.
         private static DataTable Linked(StoreTable table, StoreTable firstTable, DataTable first)
         {
             if (table == null) return new DataTable();
             DataTable result = table.Data.Copy();
-            if (firstTable != null && firstTable.Data.Columns.Contains("ID"))
+            DataColumn shared = firstTable == null ? null : result.Columns.Cast<DataColumn>()
+                .Where(c => c.ColumnName.EndsWith("_ID", StringComparison.OrdinalIgnoreCase) && first.Columns.Contains(c.ColumnName))
+                .OrderByDescending(c => firstTable.Data.Rows.Cast<DataRow>().Select(r => Str(r[c.ColumnName])).Distinct().Count()).FirstOrDefault();
+            if (shared != null)
+            {
+                HashSet<string> keep = new HashSet<string>(first.Rows.Cast<DataRow>().Select(r => Str(r[shared.ColumnName])));
+                foreach (DataRow r in result.Rows.Cast<DataRow>().ToList())
+                    if (!keep.Contains(Str(r[shared]))) result.Rows.Remove(r);
+            }
+            else if (firstTable != null && firstTable.Data.Columns.Contains("ID"))
             {
                 HashSet<string> allIds = new HashSet<string>(firstTable.Data.Rows.Cast<DataRow>().Select(r => Str(r["ID"])));
                 HashSet<string> keep = new HashSet<string>(first.Rows.Cast<DataRow>().Select(r => Str(r["ID"])));

@@ -1,0 +1,56 @@
+using System.Data;
+using Evtaren.G8CLS.BusinessLayer.Collaboration;
+using Xunit;
+
+namespace Evtaren.G8.Tests
+{
+    [Collection("Host")]
+    public class CollaborationTests
+    {
+        private readonly ICollaborationService objCollaboration = HostFixture.Client<ICollaborationService>("CollaborationService");
+
+        /// <summary>The form's structure from the service, as the client gets it, with one new record.</summary>
+        private DataSet Record(string[] stringInfo, string stringColumn, string stringValue)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            DataSet objDataSet = objCollaboration.CompomentDefaultStructureR1V1(stringInfo, out stringStatus, out stringOutputResult);
+            DataRow objRow = objDataSet.Tables["t1"].NewRow();
+            foreach (DataColumn objColumn in objDataSet.Tables["t1"].Columns)
+                objRow[objColumn] = "";
+            objRow[stringColumn] = stringValue;
+            objRow["dml_indicator"] = "I";
+            objDataSet.Tables["t1"].Rows.Add(objRow);
+            return objDataSet;
+        }
+
+        [Fact]
+        public void BrandsAndCustomersAreSavedSearchedAndTheLastRecordIsReturned()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringBrand = CoreTests.StringInfo("FCL1109R1V1"), stringCustomer = CoreTests.StringInfo("FCL0202R1V1");
+            foreach (string stringName in new[] { "first brand", "second brand" })
+                Assert.Equal("SUCCESS", objCollaboration.DataManipulationBrandsR1V1(Record(stringBrand, "description", stringName), stringBrand, out stringStatus, out stringOutputResult));
+            foreach (string stringName in new[] { "first cust", "second cust" })
+                Assert.Equal("SUCCESS", objCollaboration.DataManipulationCustomerR1V1(Record(stringCustomer, "name", stringName), stringCustomer, out stringStatus, out stringOutputResult));
+
+            objCollaboration.ListBrandsR1V1("", "", 1, 10, out intCount, stringBrand, out stringStatus, out stringOutputResult);
+            Assert.Equal(2, intCount);
+            DataSet objList = objCollaboration.ListCustomerR1V1("NAME = 'second cust'", "", 1, 10, out intCount, stringCustomer, out stringStatus, out stringOutputResult);
+            string stringID = Assert.Single(objList.Tables[0].Select())["ID"].ToString();
+            DataSet objLast = objCollaboration.GetCustomerLastRecordR1V1(stringID, stringCustomer, out stringStatus, out stringOutputResult);
+            Assert.Equal("second cust", Assert.Single(objLast.Tables["t1"].Select())["name"]);
+        }
+
+        [Fact]
+        public void AMissingDefaultStructureFails()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            objCollaboration.CompomentDefaultStructureR1V1(CoreTests.StringInfo("NoSuchForm"), out stringStatus, out stringOutputResult);
+            Assert.Equal("FAILED", stringStatus);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System.Data;
+using Evtaren.G8CLS.BusinessLayer.Sales;
+using Xunit;
+
+namespace Evtaren.G8.Tests
+{
+    [Collection("Host")]
+    public class SalesTests
+    {
+        private readonly ISalesService objSales = HostFixture.Client<ISalesService>("SalesService");
+
+        [Fact]
+        public void OrderWithTwoItemsIsSavedListedAndReturned()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FSL0101R1V21");
+            DataSet objOrder = new DataSet();
+            DataTable objHeader = objOrder.Tables.Add("t1");
+            foreach (string stringColumn in new[] { "ord_id", "betrnt_id", "trans_date", "becus_id", "dml_indicator" })
+                objHeader.Columns.Add(stringColumn);
+            objHeader.Rows.Add("-1", "SO", System.DateTime.Today.ToString("dd-MMM-yyyy"), "CUS1", "I");
+            DataTable objItems = objOrder.Tables.Add("t2");
+            foreach (string stringColumn in new[] { "ord_id", "ordi_id", "bei_id", "qty_ordered", "unit_price", "dml_indicator" })
+                objItems.Columns.Add(stringColumn);
+            objItems.Rows.Add("-1", "-1", "ITEM1", "2", "10", "I");
+            objItems.Rows.Add("-1", "-2", "ITEM2", "1", "5", "I");
+
+            Assert.Equal("SUCCESS", objSales.DataManipulationOrdersR1V21(objOrder, stringInfo, out stringStatus, out stringOutputResult));
+            DataSet objList = objSales.ListOutOrdersR1V2("becus_id = 'CUS1'", "", 1, 10, stringInfo, out intCount, out stringStatus, out stringOutputResult);
+            string stringID = Assert.Single(objList.Tables[0].Select())["ORD_ID"].ToString();
+            DataSet objLast = objSales.GetOrdersLastRecordR1V21(stringID, "SO", stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
+        }
+    }
+}

@@ -15,6 +15,8 @@ namespace Evtaren.G8.ServiceHost
         public static readonly Type[] typeServices =
         {
             typeof(Evtaren.G8CLS.BusinessLayer.Admin.AdminService),
+            typeof(Evtaren.G8CLS.BusinessLayer.POS.POSService),
+            typeof(Evtaren.G8CLS.BusinessLayer.Validation.ValidationService),
             typeof(Evtaren.G8CLS.BusinessLayer.Collaboration.CollaborationService),
             typeof(Evtaren.G8CLS.BusinessLayer.Sales.SalesService),
             typeof(Evtaren.PlatformServices.BusinessLayer.Server.ServerService),

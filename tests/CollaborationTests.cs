@@ -12,6 +12,11 @@ namespace Evtaren.G8.Tests
         /// <summary>The form's structure from the service, as the client gets it, with one new record.</summary>
         private DataSet Record(string[] stringInfo, string stringColumn, string stringValue)
         {
+            return Record(objCollaboration, stringInfo, stringColumn, stringValue);
+        }
+
+        internal static DataSet Record(ICollaborationService objCollaboration, string[] stringInfo, string stringColumn, string stringValue)
+        {
             string stringStatus;
             string[] stringOutputResult;
             DataSet objDataSet = objCollaboration.CompomentDefaultStructureR1V1(stringInfo, out stringStatus, out stringOutputResult);

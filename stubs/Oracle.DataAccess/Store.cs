@@ -12,6 +12,8 @@
 //    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, keeping the
 //    rows linked to the first cursor's rows by a shared *_ID column or one holding their IDs; other named cursors read the
 //    stem's table matching their name.
+//  - A call with p_table_name looks a saved row up by its key columns and returns its p_description
+//    column (no row: ORA-01403).
 //  - Procedures whose name contains "seq" send out the next number of a counter per procedure.
 //  - Other outputs come back null (an OracleString.Null, text "null", for character types);
 //    a return value is "SUCCESS".
@@ -105,6 +107,8 @@ namespace Oracle.DataAccess.Client
                 OracleParameter dml = Find(ps, "p_dml_indicator");
                 if (dml != null)
                     Save(conn, stem, packageNo, proc, Str(dml.Value).Trim().ToUpperInvariant(), ps, done);
+                else if (Find(ps, "p_table_name") != null)
+                    Lookup(Shared, ps, done);
                 else if (ps.Any(IsCursor))
                     Read(conn.Pending != null && conn.Pending.View != null ? conn.Pending.View : Shared, stem, proc, ps, done, results);
                 else if (proc.IndexOf("seq", StringComparison.OrdinalIgnoreCase) >= 0)
@@ -128,6 +132,27 @@ namespace Oracle.DataAccess.Client
                     p.Value = NullOf(p.OracleDbType);
             }
             return results;
+        }
+
+        // A lookup by table name (p_table_name, key columns p_id1, p_id2, ... with p_id1_value, ...):
+        // the return value is the p_description column of the saved row; no row raises ORA-01403.
+        private static void Lookup(StoreDb db, List<OracleParameter> ps, HashSet<OracleParameter> done)
+        {
+            string name = Str(Value(ps, "p_table_name")).ToUpperInvariant();
+            StoreTable table = db.Tables.FirstOrDefault(t => new[] { t.Name.ToUpperInvariant() + "S", Regex.Replace(t.Name.ToUpperInvariant(), "Y$", "IES"), t.Name.ToUpperInvariant() }.Contains(name));
+            IEnumerable<DataRow> rows = table == null ? new DataRow[0] : table.Data.Rows.Cast<DataRow>();
+            for (int i = 1; Find(ps, "p_id" + i) != null; i++)
+            {
+                string column = Str(Value(ps, "p_id" + i)).ToUpperInvariant(), value = Str(Value(ps, "p_id" + i + "_value"));
+                if (table != null && table.Data.Columns.Contains(column)) rows = rows.Where(r => Str(r[column]) == value).ToList();
+            }
+            DataRow row = rows.FirstOrDefault();
+            string description = Str(Value(ps, "p_description")).ToUpperInvariant();
+            if (row == null || !row.Table.Columns.Contains(description)) throw new OracleException(1403, "ORA-01403: no data found");
+            OracleParameter result = ps.FirstOrDefault(p => p.Direction == ParameterDirection.ReturnValue);
+            if (result == null) return;
+            result.Value = Str(row[description]);
+            done.Add(result);
         }
 
         internal static void Commit(OracleTransaction tx)

@@ -96,4 +96,10 @@ namespace Evtaren.G8CLS.BusinessLayer.POS.GSAuditTrialService {
             "etailFault", Name="ReceiverFaultDetail", Namespace="http://schemas.datacontract.org/2004/07/Evtaren.BusinessLayer.AuditTrial")]
         System.Data.DataSet CompomentDefaultStructureR1V1(out string stringStatus, out string[] stringOutputResult, string[] stringInfo);
     }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/Evtaren.BusinessLayer.AuditTrial")]
+    public class ReceiverFaultDetail { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/Evtaren.BusinessLayer.AuditTrial")]
+    public class SenderFaultDetail { }
 }

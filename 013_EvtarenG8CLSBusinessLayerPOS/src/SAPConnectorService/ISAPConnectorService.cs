@@ -469,4 +469,10 @@ namespace Evtaren.G8CLS.BusinessLayer.POS.SAPConnectorService {
             "yer.SAPConnector")]
         System.Data.DataTable DoBatchSplittingR1V13(out string stringStatus, out string[] stringOutputResult, string stringDONo, string stringConfirmDate, System.Data.DataTable objDataTableItems, string[] stringInfo);
     }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/Evtaren.PlatformServices.BusinessLayer.SAPConnector")]
+    public class ReceiverFaultDetail { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/Evtaren.PlatformServices.BusinessLayer.SAPConnector")]
+    public class SenderFaultDetail { }
 }

@@ -18,6 +18,7 @@ namespace Evtaren.G8.ServiceHost
             typeof(Evtaren.G8CLS.BusinessLayer.POS.POSService),
             typeof(Evtaren.G8CLS.BusinessLayer.Validation.ValidationService),
             typeof(Evtaren.G8CLS.BusinessLayer.Collaboration.CollaborationService),
+            typeof(Evtaren.G8CLS.BusinessLayer.ListOfValues.ListOfValuesService),
             typeof(Evtaren.G8CLS.BusinessLayer.Sales.SalesService),
             typeof(Evtaren.PlatformServices.BusinessLayer.Server.ServerService),
         };

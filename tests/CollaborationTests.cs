@@ -1,5 +1,6 @@
 using System.Data;
 using Evtaren.G8CLS.BusinessLayer.Collaboration;
+using Evtaren.G8CLS.BusinessLayer.ListOfValues;
 using Xunit;
 
 namespace Evtaren.G8.Tests
@@ -30,7 +31,7 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
-        public void BrandsAndCustomersAreSavedSearchedAndTheLastRecordIsReturned()
+        public void BrandsAndCustomersAreSavedSearchedLookedUpAndTheLastRecordIsReturned()
         {
             string stringStatus;
             string[] stringOutputResult;
@@ -43,6 +44,8 @@ namespace Evtaren.G8.Tests
 
             objCollaboration.ListBrandsR1V1("", "", 1, 10, out intCount, stringBrand, out stringStatus, out stringOutputResult);
             Assert.Equal(2, intCount);
+            DataSet objLookup = HostFixture.Client<IListOfValuesService>("ListOfValuesService").ReteriveBrandLOVR1V1("DESCRIPTION = 'second brand'", "", stringBrand, 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal("second brand", Assert.Single(objLookup.Tables[0].Select())["DESCRIPTION"]);
             DataSet objList = objCollaboration.ListCustomerR1V1("NAME = 'second cust'", "", 1, 10, out intCount, stringCustomer, out stringStatus, out stringOutputResult);
             string stringID = Assert.Single(objList.Tables[0].Select())["ID"].ToString();
             DataSet objLast = objCollaboration.GetCustomerLastRecordR1V1(stringID, stringCustomer, out stringStatus, out stringOutputResult);

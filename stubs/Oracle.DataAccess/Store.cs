@@ -6,7 +6,8 @@
 //    parameters become columns (name without p_/g_, upper case). I inserts (an empty p_id gets the
 //    next number, sent back through an output p_id), U updates the row with that ID, D deletes it.
 //  - A call with RefCursor outputs reads, for its first cursor, the stem's table whose name (or
-//    singular) the procedure name contains, else the one saved through package 0, else nothing;
+//    singular) the procedure name contains, else the one saved through package 0, else such a table
+//    of any stem (a lookup reads another package's table), else nothing;
 //    it keeps rows equal to the other p_ inputs, applies p_condition (DataTable filter syntax) and
 //    p_order_by, sets p_count to the total, and pages with p_from_rec_no/p_to_rec_no. Further
 //    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, keeping the
@@ -245,7 +246,7 @@ namespace Oracle.DataAccess.Client
                 DataTable result;
                 if (first == null)
                 {
-                    firstTable = ByName(db, stem, proc) ?? FromPackageZero(db, stem, proc);
+                    firstTable = ByName(db, stem, proc) ?? FromPackageZero(db, stem, proc) ?? ByName(db, null, proc);
                     result = first = Query(firstTable, ps, done);
                 }
                 else
@@ -267,13 +268,13 @@ namespace Oracle.DataAccess.Client
             }
         }
 
-        // The stem's table whose name, or singular, the text contains; the longest such name.
+        // The stem's (null: any stem's) table whose name, or singular, the text contains; the longest such name.
         private static StoreTable ByName(StoreDb db, string stem, string text)
         {
             text = text.ToLowerInvariant();
             StoreTable best = null;
             int bestLength = 0;
-            foreach (StoreTable t in db.OfStem(stem))
+            foreach (StoreTable t in stem == null ? db.Tables : db.OfStem(stem))
             {
                 string n = t.Name.ToLowerInvariant();
                 string[] forms =

@@ -42,6 +42,7 @@ namespace Evtaren.G8Proxy.Server
 					// least seven entries here. A shorter array raises IndexOutOfRangeException,
 					// which the catch logs.
 					System.Net.NetworkCredential objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
+					this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
 					objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
 					objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
 

@@ -6,7 +6,6 @@ using Evtaren.G8Proxy.Server.GSServerService;
 using System.Net;
 using System.ServiceModel;
 using System.Security.Principal;
-using Evtaren.PlatformServices.ExceptionHandling;
 using System.IO;
 
 namespace Evtaren.G8Proxy.Server {

@@ -6,7 +6,6 @@ using System.Net;
 using System.ServiceModel;
 using System.Security.Principal;
 using System.Windows.Forms;
-using Evtaren.PlatformServices.ExceptionHandling;
 using System.Configuration;
 
 namespace Evtaren.G8Proxy.Server

@@ -5,7 +5,6 @@ using System.Data;
 using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
 using Evtaren.ServiceSecurity;
 using System.ServiceModel;
-using Evtaren.G8CLS.CommonLibrary;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues
 {

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.ServiceModel;
 using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor.WebServiceList;
 using ExceptionUtility;
-using LogUtility;
 using Evtaren.ServiceSecurity;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues 

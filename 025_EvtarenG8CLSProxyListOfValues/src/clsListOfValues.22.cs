@@ -1,11 +1,8 @@
 using System;
 using System.ServiceModel;
 using System.Data;
-using Evtaren.Service;
 using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
-using Evtaren.Library;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.LIBRARY.ListOfValues;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues
 {

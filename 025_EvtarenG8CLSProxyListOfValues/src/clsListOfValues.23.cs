@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.ServiceModel;
 using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
-using G8SystemLibrary.CommonLib;
 using Evtaren.ServiceSecurity;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues

@@ -13,25 +13,9 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
     /// stringOutputResult through GetOutputResult and returns null. Callers therefore see failures
     /// as a null DataSet plus the status and output values, never as a thrown exception.
     /// </summary>
-    public class clsListOfValues:ExceptionManager 
+    public partial class clsListOfValues:ExceptionManager 
     {
 
-        /// <summary>
-        /// Every method overwrites this field with a fresh client, so it only refers to the client
-        /// of the most recent call on this instance. Two calls running at the same time on one
-        /// instance share this field and replace each other's client.
-        /// </summary>
-        private ListOfValuesServiceClient objListOfValuesServiceClient;
-        /// <summary>
-        /// This is also replaced on every call, so no sign-in object is carried from one call to
-        /// the next.
-        /// </summary>
-        private Evtaren.ServiceSecurity.Authentication objAuthentication;
-        /// <summary>
-        /// This value is passed unchanged to sign-in, to every service operation, to WriteLog and
-        /// to GetOutputResult.
-        /// </summary>
-        private String[] stringInfo;
 
 
         // Call ListOfValuesServiceClient.ReterivePendingJobOrderListsR1V1

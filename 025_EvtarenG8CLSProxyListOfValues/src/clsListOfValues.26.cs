@@ -35,23 +35,8 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
     /// 19.DataSet ReteriveCustomerReturnPdtsListsR1V1(string stringExpression, string stringOrderby, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult);
     /// 20.DataSet RetrievePackingBoxesListR1V1(string stringPackingID, string stringExpression, string stringOrderby, int intRecordFrom, int intRecordTo,out int intRecordCount,out string stringStatus,out string[] stringOutputResult);
     /// </summary>
-    public class clsListOfValues : ExceptionManager
+    public partial class clsListOfValues : ExceptionManager
     {
-        #region DELCEARATIONS
-
-        /// <summary>
-        /// A client is created per call and stored here, so concurrent calls on one instance would
-        /// overwrite each other's client before it is closed or aborted.
-        /// </summary>
-        ListOfValuesServiceClient objListOfValuesServiceClient;
-        Authentication objAuthentication;
-        /// <summary>
-        /// Passed unchanged to the authentication step, the service call, the log and the failure
-        /// result in every method.
-        /// </summary>
-        string[] stringInfo;
-
-        #endregion
 
         /// <summary>
         /// This method is used to RetrieveGrnItemDetailsListR1V1

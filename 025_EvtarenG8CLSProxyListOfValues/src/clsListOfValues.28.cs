@@ -6,13 +6,8 @@ using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues
 {
-    public class clsListOfValues : ExceptionManager
+    public partial class clsListOfValues : ExceptionManager
     {
-        #region Declarations
-        ListOfValuesServiceClient objListOfValuesServiceClient;
-        Authentication objAuthentication;
-        private string[] stringInfo;
-        #endregion
 
 
         public DataSet ReteriveProductTypeItemsListR1V1(string stringID, out string stringStatus, out string[] stringOutputResult)

@@ -133,6 +133,12 @@ namespace Evtaren.G8CLS.BusinessLayer.ListOfValues
         DataSet ReteriveBrandItemListR1V1(string stringID, string[] stringInfo, out string stringStatus, out string[] stringOutputResult);
         [OperationContract]
         DataSet ReteriveBrandLOVR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult);
+
+        [OperationContract]
+        DataSet RetrieveLspStorageLOVR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult);
+
+        [OperationContract]
+        DataSet RetrievePartyLOVR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult);
         [OperationContract]
         DataSet ReteriveBrokerLOVR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult);
         [OperationContract]

@@ -464,6 +464,22 @@ namespace Evtaren.G8CLS.BusinessLayer.ListOfValues
             return objResult;
         }
 
+        public DataSet RetrieveLspStorageLOVR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult)
+        {
+            object[] objParameter = { stringExpression, stringOrderBy, stringInfo, intRecordFrom, intRecordTo, null, null, null };
+            DataSet objResult = Call<DataSet>("RetrieveLspStorageLOVR1V1", objParameter, stringInfo, out stringStatus, out stringOutputResult);
+            intRecordCount = Out<int>(objParameter, 5);
+            return objResult;
+        }
+
+        public DataSet RetrievePartyLOVR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult)
+        {
+            object[] objParameter = { stringExpression, stringOrderBy, stringInfo, intRecordFrom, intRecordTo, null, null, null };
+            DataSet objResult = Call<DataSet>("RetrievePartyLOVR1V1", objParameter, stringInfo, out stringStatus, out stringOutputResult);
+            intRecordCount = Out<int>(objParameter, 5);
+            return objResult;
+        }
+
         public DataSet ReteriveBrokerLOVR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult)
         {
             object[] objParameter = { stringExpression, stringOrderBy, stringInfo, intRecordFrom, intRecordTo, null, null, null };

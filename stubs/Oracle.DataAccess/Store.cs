@@ -4,7 +4,8 @@
 //  - A stored-procedure call with p_dml_indicator saves a row into the table named by the procedure
 //    (after the dot) under the package stem (PCL1109A0 -> stem PCL1109A, package number 0): input
 //    parameters become columns (name without p_/g_, upper case). I inserts (an empty p_id gets the
-//    next number, sent back through an output p_id), U updates the row with that ID, D deletes it.
+//    key the call sent when p_id is output-only, else the next number; it goes back through an
+//    output p_id), U updates the row with that ID, D deletes it.
 //  - A call with RefCursor outputs reads, for its first cursor, the stem's table whose name (or
 //    singular) the procedure name contains, else the one saved through package 0, else such a table
 //    of any stem (a lookup reads another package's table), else nothing;
@@ -182,8 +183,13 @@ namespace Oracle.DataAccess.Client
             string id = idParameter == null ? null : Str(Plain(idParameter.Value));
             if (kind == "I" && idParameter != null && id.Length == 0)
             {
-                long n = ++lastId;
-                object value = AsType(n, idParameter.OracleDbType);
+                // An output-only p_id gives back the key the call sent: the last of its leading
+                // *_id inputs (p_ord_be_id, p_ord_id -> p_ord_id); else the next number.
+                string key = idParameter.Direction != ParameterDirection.Output ? null : ps.SkipWhile(p => p.Direction == ParameterDirection.ReturnValue)
+                    .TakeWhile(p => (p.ParameterName ?? "").EndsWith("_id", StringComparison.OrdinalIgnoreCase) && p.Direction == ParameterDirection.Input)
+                    .Where(p => !p.ParameterName.EndsWith("be_id", StringComparison.OrdinalIgnoreCase) && Str(Plain(p.Value)).Length > 0)
+                    .Select(p => Str(Plain(p.Value))).LastOrDefault();
+                object value = key ?? AsType(++lastId, idParameter.OracleDbType);
                 id = Str(value);
                 columns.RemoveAll(c => c.Key == "ID");
                 columns.Insert(0, new KeyValuePair<string, object>("ID", value));

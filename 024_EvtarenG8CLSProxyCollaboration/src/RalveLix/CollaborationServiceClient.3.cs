@@ -2,8 +2,6 @@ namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
     using System.Data;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService {
         public string DataManipulationTransportR1V1 (out string stringStatus, out string[] stringOutputResult, System.Data.DataSet objDataSet, string[] stringInfo) {
             return base.Channel.DataManipulationTransportR1V1(out stringStatus, out stringOutputResult, objDataSet, stringInfo);

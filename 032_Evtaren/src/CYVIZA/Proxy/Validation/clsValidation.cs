@@ -3,9 +3,9 @@ using System.Data;
 using ExceptionUtility;
 using System.ServiceModel;
 using Evtaren.ServiceSecurity;
-using GSValidationService = Evtaren.CYVIZA.Proxy.Validation.GSValidationService;
+using GSValidationService = Evtaren.G8CLS.Proxy.Validation.GSValidationService;
 
-namespace Evtaren.CYVIZA.Proxy.Validation
+namespace Evtaren.G8CLS.Proxy.Validation
 {
     /// <summary>
     /// Client-side wrapper over the validation service. Every public method follows one pattern. It

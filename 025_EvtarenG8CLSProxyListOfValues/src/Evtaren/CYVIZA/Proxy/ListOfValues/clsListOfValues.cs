@@ -1,10 +1,10 @@
 using System;
 using System.ServiceModel;
 using System.Data;
-using Evtaren.CYVIZA.BusinessLayer.ListOfValues;
-using Evtaren.CYVIZA.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.BusinessLayer.ListOfValues;
+using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
 
-namespace Evtaren.CYVIZA.Proxy.ListOfValues
+namespace Evtaren.G8CLS.Proxy.ListOfValues
 {
     public partial class clsListOfValues : ExceptionUtility.ExceptionManager
     {

@@ -10,7 +10,7 @@ namespace Evtaren.G8.Tests
     /// <summary>Starts the back end once, in this process, as its Main does, for every test that talks to it over WCF.</summary>
     public class HostFixture : IDisposable
     {
-        private readonly List<System.ServiceModel.ServiceHost> listHosts;
+        private List<System.ServiceModel.ServiceHost> listHosts;
 
         public HostFixture()
         {
@@ -36,6 +36,20 @@ namespace Evtaren.G8.Tests
             finally
             {
                 File.WriteAllText(stringFile, stringText);
+            }
+        }
+
+        /// <summary>Runs objAction while the back end is stopped, then starts it again.</summary>
+        public void WhileStopped(Action objAction)
+        {
+            Dispose();
+            try
+            {
+                objAction();
+            }
+            finally
+            {
+                listHosts = Evtaren.G8.ServiceHost.Program.Start();
             }
         }
 

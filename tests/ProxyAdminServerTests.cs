@@ -9,6 +9,24 @@ namespace Evtaren.G8.Tests
     [Collection("Host")]
     public class ProxyAdminServerTests
     {
+        private readonly HostFixture objHost;
+
+        public ProxyAdminServerTests(HostFixture objHostFixture)
+        {
+            objHost = objHostFixture;
+        }
+
+        [Fact]
+        public void AStoppedHostAnswersFailedWithTheProxysMessage()
+        {
+            string stringStatus = null;
+            string[] stringOutputResult = null;
+            int intCount;
+            objHost.WhileStopped(() => new AdminDataModification(Info("FWM0106R1V1", "N")).SearchList("", "", 1, 10, out intCount, out stringStatus, out stringOutputResult));
+            Assert.Equal("FAILED", stringStatus);
+            Assert.False(string.IsNullOrEmpty(stringOutputResult[1]));
+        }
+
         private static string[] Info(string stringForm, string stringOffline)
         {
             string[] stringInfo = CoreTests.StringInfo(stringForm);

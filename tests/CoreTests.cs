@@ -44,6 +44,29 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void InstallerCustomActionDeletesTheOldClientFilesUnderInstallUtil()
+        {
+            string stringFolder = Path.Combine(Path.GetTempPath(), "g8install" + Guid.NewGuid().ToString("N"));
+            string stringClient = Path.Combine(stringFolder, "C:", "Evtaren", "G8CLSR1V21_TOUCH");
+            Directory.CreateDirectory(stringClient);
+            File.WriteAllText(Path.Combine(stringClient, "G8CLSClientLibrary.dll"), "old");
+            File.WriteAllText(Path.Combine(stringClient, "Notes.txt"), "kept");
+            // Mono's installutil takes an argument starting with '/' for an option: the assembly goes by its relative name.
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeleteFolder.dll"), Path.Combine(stringFolder, "DeleteFolder.dll"));
+            System.Diagnostics.ProcessStartInfo objStart = new System.Diagnostics.ProcessStartInfo("mono", "/usr/lib/mono/4.5/installutil.exe DeleteFolder.dll");
+            objStart.WorkingDirectory = stringFolder;
+            objStart.UseShellExecute = false;
+            objStart.RedirectStandardOutput = true;
+            using (System.Diagnostics.Process objProcess = System.Diagnostics.Process.Start(objStart))
+            {
+                objProcess.StandardOutput.ReadToEnd();
+                objProcess.WaitForExit();
+            }
+            Assert.False(File.Exists(Path.Combine(stringClient, "G8CLSClientLibrary.dll")));
+            Assert.True(File.Exists(Path.Combine(stringClient, "Notes.txt")));
+        }
+
+        [Fact]
         public void LicenseKeyIsRefused()
         {
             Assert.False(SolviRen.G8LicenseMgr.IsValidLicenseKey("AAAA"));

@@ -41,7 +41,6 @@ namespace Evtaren.G8CLS.ClientLibrary
     {
         #region Variable
         internal static Application objApplication;         //Application object
-        public static Window objPageCurrent;                //Current Page instance
         public static DataSet objDatasetLOV;                //Dataset containing Text description messages
         public static DataSet objDatasetLocalization;       //Dataset containing Localization
         internal static DataSet objDatasetSAP;              //Dataset containing Service-Action pairs
@@ -49,7 +48,6 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// Keyed by component ID. Entries are added only by GetUIRelatedTables, and never replaced.
         /// </summary>
         public static Dictionary<string, DataSet> objDatasetAppDefault; //Object contains all default values for components.       
-        public static DataSet objDatasetUserSettings;        //Object contians User settings values.
         public static DataGrid objDataGridCurrent;
         public static FrameworkElement objFrameworkElementFocus;
 
@@ -71,20 +69,10 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static string[] stringResult;                //Message result from service call
 
 
-        internal static DataSet objDataSetDefaultTemp;
-
-        public static RoutedUICommand Add=new RoutedUICommand("Add","Add",typeof(CommonFunctions));
-
-        public static bool boolFind;
-
-        public static string stringStatus;
-        public static string stringConncetionONOFF;
-        public static bool boolReportingToolAccess;
         /// <summary>
         /// Set by GetUIRelatedTables once default values are available for a component.
         /// </summary>
         internal static bool boolDefaultValue;
-        public static bool boolFieldChangeByKeyIn;
         #endregion
 
 

@@ -13,14 +13,6 @@ using MessageBoxResult = System.Windows.MessageBoxResult;
 using Color = System.Windows.Media.Color;
 
 using Evtaren.UserControls;
-using Evtaren.G8Proxy.Collaboration;
-using Evtaren.G8Proxy.Admin;
-using Evtaren.G8Proxy.Billing;
-using Evtaren.G8Proxy.Operation;
-using Evtaren.G8Proxy.Sales;
-using Evtaren.G8Proxy.Purchase;
-using Evtaren.G8Proxy.POS;
-using Evtaren.G8Proxy.WMS;
 using Evtaren.G8Proxy.Server;
 
 using Microsoft.Win32;
@@ -36,7 +28,6 @@ using Evtaren.G8Proxy;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 
 using System.Data;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 using System.Collections.Specialized;
 using Evtaren.GSGCSSInterface.Proxy;
 using Evtaren.G8Proxy.FileTransfer;

@@ -80,13 +80,13 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                     {
                                                         // security -- if policy not allow, disable
                                                         if (GsNewBabySecurity.clsSecurity.SystemAccessPolicy(objDatasetSAP, (objFrmElement as GsButton).Tag.ToString()))
-                                                            ((objFrmElement as GsButton).IsEnabled = true);
+                                                            (objFrmElement as GsButton).IsEnabled = true;
                                                         else
-                                                            ((objFrmElement as GsButton).IsEnabled = false);
+                                                            (objFrmElement as GsButton).IsEnabled = false;
                                                     }
                                                     else if (objFrmElement is GsButton)
                                                     {
-                                                        ((objFrmElement as GsButton).IsEnabled = false);
+                                                        (objFrmElement as GsButton).IsEnabled = false;
                                                     }
                                                 }
                                             }
@@ -120,13 +120,13 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                             {
                                                                 // security -- if policy not allow, disable
                                                                 if (GsNewBabySecurity.clsSecurity.SystemAccessPolicy(objDatasetSAP, (objFrmElement as GsButton).Tag.ToString()))
-                                                                    ((objFrmElement as GsButton).IsEnabled = true);
+                                                                    (objFrmElement as GsButton).IsEnabled = true;
                                                                 else
-                                                                    ((objFrmElement as GsButton).IsEnabled = false);
+                                                                    (objFrmElement as GsButton).IsEnabled = false;
                                                             }
                                                             else if (objFrmElement is GsButton)
                                                             {
-                                                                ((objFrmElement as GsButton).IsEnabled = false);
+                                                                (objFrmElement as GsButton).IsEnabled = false;
                                                             }
                                                         }
                                                     }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows;
 using System.Windows.Controls;
-using GSUserControls.UserControls;
 #endregion
 
 namespace Evtaren.G8CLS.ClientLibrary

@@ -14,30 +14,7 @@ namespace Evtaren.G8CLS.ClientLibrary
     {
         #region VARIABLE DECLARATION
 
-        public static Window objPageCurrent;
-
-        public static bool boolInsert;
-        internal static bool boolEdit;
-        public static DataSet objDatasetLOV;
-        public static DataSet objDatasetTosave;
-        public static DataSet objDatasetTodelete;
-        public static DataGrid objDataGridCurrent;
-        public static GsTextBox objTextBoxCurrent;
-
-        public static FrameworkElement objFrameworkElementFocus;
-
-        public static string[] stringTransConfig;
         public static string stringLostFocusValue = "";
-
-        static clsListOfValues objListOfValues = new clsListOfValues();
-        public static string[] stringResult = new string[10];
-        public static RoutedUICommand Next = new RoutedUICommand();
-
-        public static bool boolFind;
-
-        public static string stringStatus;
-
-        public static bool boolAvoidRepeatedCall = false;
 
         #endregion
 

@@ -20,11 +20,6 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// them instead of parameters, so callers must set them before a lookup.
         /// </summary>
         public static Window objPageCurrent;
-        public static bool boolInsert;
-        internal static bool boolEdit;
-        public static DataSet objDatasetTosave;
-        public static DataGrid objDataGridCurrent;
-        public static GsTextBox objTextBoxCurrent;
         /// <summary>
         /// While boolFind is true, the row-assign and clear methods here do nothing.
         /// </summary>

@@ -23,11 +23,7 @@ using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8Proxy.Server;
 using Evtaren.G8Proxy.FileTransfer;
 using Evtaren.GSGCSSInterface.Proxy;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 
-using GSUserControls.Interface;
-using GSUserControls.Forms;
-using GSUserControls;
 
 
 

@@ -12,7 +12,6 @@ using System.Globalization;
 using Evtaren.G8Proxy.Server;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8CLS.Proxy.Validation;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 using Evtaren.UserControls;
 using GsUserControls = Evtaren.UserControls;
 
@@ -249,7 +248,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// To change the color and apply tabstop property for FIELD_TYPE =2 "2 Description"
         /// </summary>
         /// <param name="objControls"></param>
-        public static void SetDescription(object[] objControls)
+        public static void SetDescription(params object[] objControls)
         {
             try
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Controls;
-using GSUserControls.Classes;
 using System.Windows;
 using System.Windows.Media;
 
@@ -10,7 +9,6 @@ using Evtaren.UserControls;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Purchase;
 using Evtaren.G8CLS.Proxy.Billing;
-using Evtaren.G8CLSClient.AdminModule;
 using Evtaren.G8CLS.Proxy.Collaboration;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8CLS.Proxy.Operation;
@@ -21,7 +19,6 @@ using Evtaren.G8CLS.Proxy.WMS;
 using Evtaren.GSGCSSInterface.Proxy;
 using Evtaren.G8Proxy.FileTransfer;
 using Evtaren.G8CLS.Proxy.POS;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 using File = System.IO.File;
 
 namespace Evtaren.G8CLS.ClientLibrary
@@ -284,7 +281,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// Sets the mandatory.
         /// </summary>
         /// <param name="objControls">The object controls.</param>
-        public static void SetMandatory(object[] objControls)
+        public static void SetMandatory(params object[] objControls)
         {
             try
             {
@@ -336,7 +333,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// Sets the read only.
         /// </summary>
         /// <param name="objControls">The object controls.</param>
-        public static void SetReadOnly(object[] objControls)
+        public static void SetReadOnly(params object[] objControls)
         {
             try
             {
@@ -384,7 +381,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// Sets the optional.
         /// </summary>
         /// <param name="objControls">The object controls.</param>
-        public static void SetOptional(object[] objControls)
+        public static void SetOptional(params object[] objControls)
         {
             try
             {

@@ -389,16 +389,16 @@ namespace Evtaren.G8CLS.ClientLibrary
                             stringCondition += ((GsTextBox)objControl).Tag.ToString() + " LIKE '" + ((GsTextBox)objControl).Text.ToString().Trim().Replace("'", "''") + "%' AND ";
                         }
                     }
-                    else if (objControl is GsDatePicker)
+                    else if (objControl is GsDateTimePicker)
                     {
-                        if ((objControl as GsDatePicker) != null)
+                        if ((objControl as GsDateTimePicker) != null)
                         {
-                            if (((GsDatePicker)objControl).Value != null)
+                            if (((GsDateTimePicker)objControl).SelectedDate != null)
                             {
-                                DateTime dtDate = ((GsDatePicker)objControl).Value.Value;
-                                if (((GsDatePicker)objControl).Value.ToString() != "")
+                                DateTime dtDate = ((GsDateTimePicker)objControl).SelectedDate.Value;
+                                if (((GsDateTimePicker)objControl).SelectedDate.ToString() != "")
                                 {
-                                    stringCondition += ((GsDatePicker)objControl).Tag.ToString() + " = '" + ((GsDatePicker)objControl).Value.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
+                                    stringCondition += ((GsDateTimePicker)objControl).Tag.ToString() + " = '" + ((GsDateTimePicker)objControl).SelectedDate.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
                                 }
 
                             }

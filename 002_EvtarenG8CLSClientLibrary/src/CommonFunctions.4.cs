@@ -8,16 +8,11 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 
 using System.Data;
-using Evtaren.WebUtils;
 
 using System.Windows.Markup;
 
-using Evtaren.WPF;
-using Evtaren.Utils;
 using Evtaren.UserControls;
 using System.Data.SqlClient;
-using Evtaren.Web;
-using Evtaren.UserControls.Interfaces;
 
 namespace Evtaren.G8CLS.ClientLibrary
 {

@@ -22,7 +22,6 @@ namespace Evtaren.G8CLS.ClientLibrary
 {
     public partial class CommonFunctions
     {
-        internal static bool boolDefaultValue;
 
         public static void VerifyGRNGenerated(object objSender, DataGrid objListviewLevel1, DataGrid objListviewLevel2, DataGrid objListviewLevel3, GsButton objButtonSend, GsButton objButtonReport, GsButton objButtonConfirm, GsButton objButtonUnConfirm, GsButton objButtonCancel)
         {

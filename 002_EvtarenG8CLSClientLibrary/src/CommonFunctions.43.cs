@@ -146,13 +146,13 @@ namespace Evtaren.G8CLS.ClientLibrary
                         }
                         stringCondition = stringCondition + stringColumnDatabase + stringReplaceStart;
                     }
-                    else if (objControl is GsDatePicker)
+                    else if (objControl is GsDateTimePicker)
                     {
-                        if (((GsDatePicker)objControl) != null && ((GsDatePicker)objControl).Value != null)
+                        if (((GsDateTimePicker)objControl) != null && ((GsDateTimePicker)objControl).SelectedDate != null)
                         {
                             // The date clause is built only when the value's text is empty. In
                             // that branch the control is also cast to GsTextBox for its Tag.
-                            if (((GsDatePicker)objControl).Value.ToString() == "")
+                            if (((GsDateTimePicker)objControl).SelectedDate.ToString() == "")
                             {
                                 objRowUserSettings = objDatasetUserSettings.Tables[stringTableName].Select("ColumnName ='" + ((GsTextBox)objControl).Tag.ToString() + "'");
 
@@ -160,7 +160,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     stringColumnDatabase = objRowUserSettings[0]["tag1"].ToString();
                                 }
-                                stringCondition = stringCondition + stringColumnDatabase + " = '" + ((GsDatePicker)objControl).Value.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
+                                stringCondition = stringCondition + stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectedDate.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
                             }
                         }
                     }

@@ -5,7 +5,6 @@ using Gscss = Evtaren.GSGCSSInterface.Proxy;
 using G8Proxy = Evtaren.G8Proxy.Server;
 using Evtaren.G8CLS.Proxy.Sales;
 using System.Windows;
-using GlobalResource;
 using System.Data.SqlTypes;
 using System.Windows.Controls;
 using Evtaren.UserControls;

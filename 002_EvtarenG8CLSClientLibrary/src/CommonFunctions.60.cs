@@ -25,8 +25,6 @@ using Evtaren.G8CLS.Proxy.Purchase;
 using Evtaren.G8CLS.Proxy.Sales;
 using Evtaren.G8CLS.Proxy.WMS;
 
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
-using G8CLSClientLibrary.Forms.Admin;
 using Evtaren.G8CLS.Proxy.Validation;
 
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using Evtaren.ExceptionDialog;
 using Evtaren.UserControls;
 using System.Data;
 
@@ -99,12 +98,12 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                     return false;
                                                 }
                                             }
-                                            else if (objElement is Evtaren.UserControls.GsDatePicker)
+                                            else if (objElement is Evtaren.UserControls.GsDateTimePicker)
                                             {
-                                                if (((GsDatePicker)objElement).Tag.ToString() == stringColumnCurrent)
+                                                if (((GsDateTimePicker)objElement).Tag.ToString() == stringColumnCurrent)
                                                 {
-                                                    ShowSystemMessage("SYS_MSG_00065", ((GsDatePicker)objElement).GsFieldName.Replace(":", ""), " should not be NULL.", true);
-                                                    ((GsDatePicker)objElement).Focus();
+                                                    ShowSystemMessage("SYS_MSG_00065", ((GsDateTimePicker)objElement).GsFieldName.Replace(":", ""), " should not be NULL.", true);
+                                                    ((GsDateTimePicker)objElement).Focus();
                                                     return false;
                                                 }
                                             }
@@ -205,12 +204,12 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                     return false;
                                                 }
                                             }
-                                            else if (objElement is Evtaren.UserControls.GsDatePicker)
+                                            else if (objElement is Evtaren.UserControls.GsDateTimePicker)
                                             {
-                                                if (((GsDatePicker)objElement).Tag.ToString() == stringColumnCurrent)
+                                                if (((GsDateTimePicker)objElement).Tag.ToString() == stringColumnCurrent)
                                                 {
-                                                    ShowSystemMessage("SYS_MSG_00065", ((GsDatePicker)objElement).GsFieldName.Replace(":", ""), " should not be NULL.", true);
-                                                    ((GsDatePicker)objElement).Focus();
+                                                    ShowSystemMessage("SYS_MSG_00065", ((GsDateTimePicker)objElement).GsFieldName.Replace(":", ""), " should not be NULL.", true);
+                                                    ((GsDateTimePicker)objElement).Focus();
                                                     return false;
                                                 }
                                             }

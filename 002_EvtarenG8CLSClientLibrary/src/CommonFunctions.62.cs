@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Controls;
 using Evtaren.UserControls;
 using System.Configuration;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 using Evtaren.G8Proxy.FileTransfer;
 using Evtaren.G8Proxy;
 using System.Windows.Controls.Primitives;

@@ -8,10 +8,6 @@ using System.Windows.Media;
 using System.Data.SqlClient;
 using Evtaren.UserControls;
 using Evtaren.GSGCSSInterface.Proxy;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer.FileProvider;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer.FileReceiver;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer.FileSender;
 using System.Reflection;
 
 namespace Evtaren.G8CLS.ClientLibrary

@@ -310,7 +310,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         }
 
         // PURPOSE: To get the description for the data as per the attributenames of the text boxes
-        public static void GetDescription(object[] objTextBoxCollection)
+        public static void GetDescription(params object[] objTextBoxCollection)
         {
             DataRow[] rowsTemp;
             GsTextBox objGsTextBox;

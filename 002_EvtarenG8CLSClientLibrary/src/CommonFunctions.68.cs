@@ -11,7 +11,6 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Configuration;
 using Evtaren.G8Proxy.Server;
 using Evtaren.GSGCSSInterface.Proxy;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Evtaren.G8CLS.Proxy.Validation;

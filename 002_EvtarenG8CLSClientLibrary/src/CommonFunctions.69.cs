@@ -27,9 +27,6 @@ namespace Evtaren.G8CLS.ClientLibrary
         // THIS FIELD IS USED FOR TRACK THE NAVIGATION PREVIEW BUTTON
         public static bool boolNavigationPreview = false;
 
-        // THIS FIELD HOLD THE CURRENT DATAROW VALUE
-        public static DataRow objDataRowCurrent = null;
-
 
         /// <summary>
         /// THIS FIELD HOLD THE CLOSE CONTROL
@@ -137,9 +134,6 @@ namespace Evtaren.G8CLS.ClientLibrary
         // THIS FIELD HOLD THE SAVE STATUS
         internal static bool? boolMsgSaveSucess = null;
 
-        // THIS FIELD USE TO TRACK THE FIND OPERATION
-        public static bool boolFind = false;
-
         // THIS FIELD WILL USE TO KEEP TRACK OF .. User has cancelled the Business Unit Choice Selection
         public static bool boolBUSelectionCancel = false;
 
@@ -222,9 +216,6 @@ namespace Evtaren.G8CLS.ClientLibrary
 
         // THIS FIELD WILL HOLD THE EDIT MODE TRUE FALSE WHILE SEARCH OPERATION
         public static bool boolEditMode = true;
-
-        // THIS FIELD WILL HOLD THE ALLOW EDIT FIELD DEFAULT VALUES
-        internal static bool boolDefaultValue = false;
 
         // THIS FIELD WILL HOLD THE SETTINGS XML DOCUMENT DETAILS
         static XmlDocument objXmlDocument = new XmlDocument();

@@ -7,11 +7,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.Windows.Data;
 using Evtaren.UserControls;
-using Evtaren.UserControls.Custom;
-using Evtaren.G8CLS.Proxy.Common;
-using Evtaren.UserControls.Utilities;
-using Evtaren.UserControls.Common;
-using Evtaren.UserControls.Custom.MaskedTextBox;
 
 namespace Evtaren.G8CLS.ClientLibrary
 {

@@ -27,7 +27,6 @@ using Evtaren.G8CLS.Proxy.WMS;
 using Evtaren.G8Proxy.FileTransfer;
 using Evtaren.G8Proxy.Server;
 using Evtaren.GSGCSSInterface.Proxy;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 using Evtaren.UserControls;
 
 namespace Evtaren.G8CLS.ClientLibrary
@@ -47,9 +46,7 @@ namespace Evtaren.G8CLS.ClientLibrary
 		/// Window objects of different pages for easy reference
 		/// </summary>
         public static Window objAPW;
-        public static Window objPageCurrent;
         public static Window objWindowGateway;
-        internal static Application objApplication;
         internal static System.Windows.Input.Key objPropertyKey;
         internal static System.Windows.Input.Key objShortcutKey;
         internal static System.Windows.Input.Key objEditorKey;
@@ -79,11 +76,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static bool boolServicePointFeildChange;
         public static bool boolDOPrintStatus;
         public static bool boolADAuthenticationEnable;
-        public static DataSet objDatasetLOV; //For storing LOV
-        public static DataSet objDatasetLocalization;
-        internal static DataSet objDatasetSAP;
         public static DataSet objDatasetDefault; //For storing the settingsmodule
-        public static Dictionary<string,DataSet> objDatasetAppDefault; //For storing the settingsmodule
         /// <summary>
         /// Each table is named &lt;page Tag&gt;Level&lt;n&gt;. It holds one row per grid column,
         /// with DisplayName, ColumnWidth, ColumnName, FieldType, Visibility, ListViewPosition and
@@ -95,9 +88,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static DataSet objDatasetToFind; // For storing find dataset from find window no use
         private static DataSet objDatasetFindcopy;
         public static Window objPageToreturn; //Page use for return from find window to appropriate page
-        public static DataGrid objDataGridCurrent; //Page currently activate
         public static GsTextBox objTextBoxCurrent; //Textbox currently activate
-        public static FrameworkElement objFrameworkElementFocus;
 
         public static string[] stringTransConfig; //Array use to store all transaction pages parameter common to all transaction pages
         public static string stringSort; //Variable for binding sorting of transaction pages
@@ -106,21 +97,15 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static string stringSelectedDepartment;
         public static string stringValidation;
         public static string stringPreviousValue;
-        public static string stringLostFocusValue;
         public static string stringID;
         public static string stringID1;
         public static DataRow objDataRowSearch; //Contains currently selected recores for any search operation
         public static DataRow objDataRowRules; // Contain Replen rules
         public static DataRow objDataRowOrdCtrlVar; // Contain order control variable
         public static DataRow objDataStkCntStg; // Contain an active Stock take storage row
-        public static string stringBeID; //Unique number has to be passed always common
         public static string stringDuplicateRecord; //Response from server regarding duplicate records in table
 
         //Login Window details
-        public static string stringUserID;
-        public static string stringImperUserID;
-        public static string stringPassword;
-        public static string stringAuthenType;
         public static string stringBOName;
         public static string stringAddress;
         public static string stringCountryCode;
@@ -137,10 +122,8 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static string stringParentID;
         public static string stringUserManager;
         public static string stringUserEmailID1;
-        public static string stringUserName;
         public static string stringGrpSep;
         public static string stringDecimalSep;
-        public static string stringUserDepartment;
         public static string stringRptQtyFormat;
         public static string stringRptVolume;
         public static string stringRptWeight;
@@ -148,10 +131,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static string stringRptCurrency;
         public static string stringRptRegistrationNo;
         public static string stringRptTaxRefNo;
-        public static string stringApplicationName;
         public static string stringBusinessUnitSelectionEnable;
-        public static string stringLogisticsBusinessUnit;
-        public static string stringShrimpsBusinessUnit;
         public static string stringOrderControlCustomer;
         public static string stringOrderControlRetailPrice;
         public static string stringOrderControlDistriPrice;
@@ -193,11 +173,8 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static DateTime objDateTimeConfirm;
         public static DataSet objDatasetAllRules; //Contain all replen rules
         public static bool boolSearch;
-        static clsServerSettings objServerSettings;
-        static clsListOfValues objListOfValues;
 
         static NameValueCollection objNameValueCollection;
-        public static string[] stringResult;
 
         static bool boolSetFieldProtected;
         public static bool boolBUCount;

@@ -10,7 +10,6 @@ using System.Windows.Input;
 using System.Globalization;
 using System.Windows.Navigation;
 using System.Configuration;
-using Evtaren.G8CLS.ClientLibrary.AdminProxy;
 
 namespace Evtaren.G8CLS.ClientLibrary
 {

@@ -1,4 +1,3 @@
-using GParentWindow;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Billing;
 using Evtaren.G8CLS.Proxy.Collaboration;
@@ -7,7 +6,6 @@ using Evtaren.G8CLS.Proxy.Purchase;
 using Evtaren.G8CLS.Proxy.Sales;
 using Evtaren.G8CLS.Proxy.WMS;
 using Evtaren.G8Proxy.Server;
-using Evtaren.GSGCSSInterface.Proxy.ValidationManager;
 using Evtaren.UserControls;
 using Microsoft.Win32;
 using System;

@@ -1,4 +1,3 @@
-using Evtaren.G8CLS.ClientLibrary.components;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8CLS.Proxy.Validation;
 using Evtaren.UserControls;

@@ -755,7 +755,8 @@ namespace Evtaren.UserControls
         {
            Mandatory,
            Optional,
-           ReadOnly
+           ReadOnly,
+           Description, Alpha, NORMAL, DATE, MANDATORY = Mandatory, OPTIONAL = Optional, READONLY = ReadOnly, Readonly = ReadOnly, En_OptionalField = Optional, En_NonUpdateableField = Mandatory, En_DescriptionField = Description
         }
         #endregion
 

@@ -11,9 +11,9 @@ namespace Evtaren.UserControls
     /// </summary>
     public class GsTextBox : TextBox
     {
-        public enum _FieldType { Mandatory, Optional, ReadOnly }
-        public enum ValidationTypes { String, Numeric, Decimal, Currency, Time }
-        public enum NumberFormats { QTY, VOLUME, WEIGHT, EXRATE, MONEY, UNITPRICE }
+        public enum _FieldType { Mandatory, Optional, ReadOnly, Description, Number, Text, CHARACTER, Alpha, NORMAL, Show, Aclicklable, Output, MANDATORY = Mandatory, OPTIONAL = Optional, READONLY = ReadOnly, Readonly = ReadOnly, En_OptionalField = Optional, En_NonUpdateableField = Mandatory, En_DescriptionField = Description }
+        public enum ValidationTypes { String, Numeric, Decimal, Currency, Time, All, Number = Numeric, number = Numeric, Numbers = Numeric, NumericWithZero = Numeric, INTEGERWITHOUTCOMMA = Numeric, decimals = Decimal, amount = Currency, Money = Currency, MONEY = Currency, AlphaNumeric = String, Alphanumeric = String }
+        public enum NumberFormats { QTY, VOLUME, WEIGHT, EXRATE, MONEY, UNITPRICE, Qty = QTY, Quantity = QTY, Volume = VOLUME, Weight = WEIGHT, Exrate = EXRATE, ExchangeRate = EXRATE, Money = MONEY, AmountWithoutZero = MONEY, Unit = UNITPRICE, UnitPrice = UNITPRICE }
 
         public static readonly DependencyProperty Field_Type = DependencyProperty.Register("GsFieldType", typeof(_FieldType), typeof(GsTextBox));
         public static readonly DependencyProperty Producted_Field = DependencyProperty.Register("GsProductedField", typeof(bool), typeof(GsTextBox));

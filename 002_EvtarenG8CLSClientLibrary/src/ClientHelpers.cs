@@ -89,6 +89,17 @@ namespace Evtaren.G8CLS.ClientLibrary
                 foreach (DataColumn objDataColumn in objDatasetSAP.Tables["WMS Settings"].Columns)
                     if (objDataColumn.ColumnName.StartsWith("INV_BY_")) objDataTableWMSSettings.Columns.Add(objDataColumn.ColumnName);
         }
+
+        /// <summary>The selection column's editing template: the same cell as its display template.</summary>
+        public static DataTemplate CreateSelecttionCellEditingTemplate(DataRow objDataRow)
+        {
+            return CreateSelecttionCellTemplate(objDataRow);
+        }
+
+        public static DataTemplate CreateSelecttionCellEditingTemplateR1V21(DataRow objDataRow)
+        {
+            return CreateSelecttionCellTemplateR1V21(objDataRow);
+        }
     }
 }
 

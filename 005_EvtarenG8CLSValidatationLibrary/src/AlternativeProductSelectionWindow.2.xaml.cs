@@ -12,7 +12,6 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     using System.Windows.Input;
     using System.Windows.Interop;
     using Evtaren.G8CLS.ClientLibrary;
-    using GSValidatation = GSValidationManager;
     using GSUserControl = Evtaren.UserControls;
     #endregion
     /// <summary>

@@ -45,7 +45,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             // and this table stops reacting to edits.
                             objDataSetToSelect.Tables[0].RowChanged -= SelectionTable_RowChanged;
                             objDataSetToSelect.Tables[0].ColumnChanged -= SelectionTable_ColumnChanged;
-                            e.Row["QTY"] = CommonFunctions.ConvertToAppFormat("1", "QTYFORMAT");
+                            e.Row["QTY"] = GSValidatation.ConvertToAppFormat("1", "QTYFORMAT");
                             objDataSetToSelect.Tables[0].RowChanged += SelectionTable_RowChanged;
                             objDataSetToSelect.Tables[0].ColumnChanged += SelectionTable_ColumnChanged;
                             
@@ -81,7 +81,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         // not come back in through the quantity logic and tick the row again.
                         objDataSetToSelect.Tables[0].RowChanged -= SelectionTable_RowChanged;
                         objDataSetToSelect.Tables[0].ColumnChanged -= SelectionTable_ColumnChanged;
-                        e.Row["QTY"] = CommonFunctions.ConvertToAppFormat("0", "QTYFORMAT");
+                        e.Row["QTY"] = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                         objDataSetToSelect.Tables[0].RowChanged += SelectionTable_RowChanged;
                         objDataSetToSelect.Tables[0].ColumnChanged += SelectionTable_ColumnChanged;
 
@@ -130,7 +130,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             {
                                 objDataSetClone.Tables[0].RowChanged -= SelectedTable_RowChanged;
                                 objDataSetClone.Tables[0].ColumnChanged -= SelectedTable_ColumnChanged;
-                                e.Row["QTY"] = CommonFunctions.ConvertToAppFormat("0", "QTYFORMAT");
+                                e.Row["QTY"] = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                                 objDataSetClone.Tables[0].RowChanged += SelectedTable_RowChanged;
                                 objDataSetClone.Tables[0].ColumnChanged += SelectedTable_ColumnChanged;
 
@@ -168,7 +168,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             {
                                 objDataSetClone.Tables[0].RowChanged -= SelectedTable_RowChanged;
                                 objDataSetClone.Tables[0].ColumnChanged -= SelectedTable_ColumnChanged;
-                                e.Row["QTY"] = CommonFunctions.ConvertToAppFormat("1", "QTYFORMAT");
+                                e.Row["QTY"] = GSValidatation.ConvertToAppFormat("1", "QTYFORMAT");
                                 objDataSetClone.Tables[0].RowChanged += SelectedTable_RowChanged;
                                 objDataSetClone.Tables[0].ColumnChanged += SelectedTable_ColumnChanged;
                             }

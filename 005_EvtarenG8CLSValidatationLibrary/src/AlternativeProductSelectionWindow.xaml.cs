@@ -10,7 +10,6 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
     using System.Windows.Markup;
     using System.Windows.Data;
-    using Evtaren.Core.ListOfValues;
     using Evtaren.UserControls;
     using Evtaren.G8CLS.Proxy.ListOfValues;
     using System.Data.SqlClient;

@@ -10,10 +10,8 @@ using System.Windows;
 using System.Windows.Markup;
 using GSValidationManager;
 using System.Collections.Generic;
-using Evtaren.G8CLS.Proxy.List_Of_Values;
 using Evtaren.G8CLS.Proxy.WMS;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.G8CLS.ValidatationLibrary.ListOfValues;
 using System.Windows.Controls.Primitives;
 
 namespace Evtaren.G8CLS.ValidatationLibrary

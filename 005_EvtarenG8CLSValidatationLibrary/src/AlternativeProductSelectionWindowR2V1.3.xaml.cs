@@ -14,10 +14,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     using System.Linq;
 
     using Evtaren.UserControls;
-    using Evtaren.Core.CommonComponent;
     using Evtaren.G8CLS.ClientLibrary;
     using GSCommon = Evtaren.G8CLS.ClientLibrary;
-    using Evtaren.G8CLS.Client.MessageBroker;
 
     #endregion
 
@@ -696,5 +694,230 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             }
         }
         #endregion
+        private void TxtValue_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            try
+            {
+                if ((sender is GsTextBox && ((GsTextBox)sender).Text.Trim() != "*") || (sender is GsDateTimePicker && ((GsDateTimePicker)sender).Text.Trim() != "*"))
+                {
+                    if (!(e.NewFocus is Button) || ((Button)e.NewFocus).Name != "btnClear")
+                    {
+                        boolValidation = new GSValidationManager.clsValidationManager().Validator(sender, true);
+                        if (!boolValidation) e.Handled = true;
+                    }
+                    else if (sender is GsDateTimePicker)
+                    {
+                        (sender as GsDateTimePicker).SelectDate = DateTime.Now;
+                        (sender as GsDateTimePicker).SelectDate = null;
+                    }
+                }
+                if (!e.Handled) { objTextBox = null; objDatePicker = null; }
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void TxtValue_GotFocus(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (sender is GsTextBox) objTextBox = sender as GsTextBox;
+                else if (sender is GsDateTimePicker) objDatePicker = sender as GsDateTimePicker;
+                txtValue.SelectAll();
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void TextBox_GotFocus(object sender, RoutedEventArgs e)
+        {
+            try { CommonFunctions.GsTextBox_GotFocus(sender, e); }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+        }
+        private void TextBox_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            try { CommonFunctions.GsTextBox_PreviewLostKeyboardFocus(sender, e); }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+        }
+        private void TxtPageNo_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                int intParsedPageNo;
+                if (e.Key != Key.Return) return;
+                if (!Int32.TryParse(txtPageNo.Text.Trim(), out intParsedPageNo)) MessageBox.Show("Invalid Integer format");
+                else if (intParsedPageNo < 1 || intParsedPageNo > (intTotalRecord / intMaxRow) + 1) MessageBox.Show("Invalid Window number");
+                else
+                {
+                    intRecordFrom = ((intParsedPageNo - 1) * intMaxRow) + 1;
+                    intRecordTo = intRecordFrom + (intMaxRow - 1);
+                    SearchLOV();
+                }
+            }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+        }
+        private void DataGrid_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.Wait;
+                if (e == null || CommonFunctions.CheckDoubleClick(e))
+                {
+                    if (!boolSelect || objDataSetToSelect != null && objDataSetToSelect.Tables[0].Select(@"Select = 'Y'").Length != datagridSelection.Items.Count && intRecordTo == intTotalRecord)
+                    {
+                        if (datagridSelection.SelectedItems.Count > 0) objDataTableToSend = ((DataRowView)datagridSelection.SelectedItem).Row.Table.Clone();
+                        foreach (DataRowView dgr in datagridSelection.SelectedItems) objDataTableToSend.ImportRow(dgr.Row);
+                    }
+                    else
+                    {
+                        intRecordFrom = 1;
+                        intRecordTo = intTotalRecord;
+                        SearchLOV();
+                        if (datagridSelection.SelectedItem != null) datagridSelection.ScrollIntoView(datagridSelection.SelectedItem);
+                    }
+                    if (objDataTableToSend != null || (objDatasetSelected != null && objDatasetSelected.Tables.Count > 0 && objDatasetSelected.Tables[0].Rows.Count > 0)) delPassDataRow();
+                    this.Close();
+                }
+                this.Cursor = Cursors.Arrow;
+            }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+        }
+        private void DataGrid_PreviewMouseDown(object sender, MouseButtonEventArgs e)
+        {
+            if (e.OriginalSource != null && e.OriginalSource.ToString().Contains("DataGridHeaderBorder")) e.Handled = true;
+        }
+        private void DataGrid_GotFocus(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (datagridShowSelected.CurrentItem != CollectionView.NewItemPlaceholder && !(e.OriginalSource is GsCheckBox))
+                {
+                    datagridShowSelected.BeginEdit();
+                    if (CommonFunctions.objTextBoxCurrent != null) CommonFunctions.objTextBoxCurrent.SelectAll();
+                }
+            }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+            this.Cursor = Cursors.Arrow;
+        }
+        private void datagridSelection_GotFocus(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (datagridSelection.CurrentItem != CollectionView.NewItemPlaceholder && !(e.OriginalSource is GsCheckBox))
+                {
+                    if (datagridSelection.CurrentItem is DataRowView)
+                    {
+                        stringSOProduct = ((DataRowView)datagridSelection.CurrentItem).Row["ID"].ToString();
+                        stringSOColorID = ((DataRowView)datagridSelection.CurrentItem).Row["COLOR_ID"].ToString();
+                    }
+                    if (boolQtyKeyin == false || boolMouseDownSelection == true) datagridSelection.BeginEdit();
+                    if (CommonFunctions.objTextBoxCurrent != null) CommonFunctions.objTextBoxCurrent.SelectAll();
+                }
+            }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+            this.Cursor = Cursors.Arrow;
+        }
+        private void datagridSelected_GotFocus(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (datagridSelected.CurrentItem != CollectionView.NewItemPlaceholder && !(e.OriginalSource is GsCheckBox))
+                {
+                    if (boolQtyKeyin == false || boolMouseDownSelection == true) datagridSelected.BeginEdit();
+                    if (CommonFunctions.objTextBoxCurrent != null) CommonFunctions.objTextBoxCurrent.SelectAll();
+                }
+            }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+        }
+        private void DataGrid_BeginningEdit(object sender, DataGridBeginningEditEventArgs e)
+        {
+            try
+            {
+                if ((e.Column as GsDataGridTemplateColumn).GsFieldTypes != GsDataGridTemplateColumn._FieldTypes.GsLov) return;
+                e.Cancel = true;
+                if (sender == datagridShowSelected) CommonFunctions.DataGridControlRetriveFocus(e.Column.SortMemberPath);
+                else CommonFunctions.DataGridControlRetriveFocus_1(e.Column.SortMemberPath, (DataGrid)sender);
+                if (sender == datagridSelected && CommonFunctions.objTextBoxCurrent != null) CommonFunctions.objTextBoxCurrent.SelectAll();
+            }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+        }
+        private void DataGridSelection_BeginningEdit(object sender, DataGridBeginningEditEventArgs e) { DataGrid_BeginningEdit(sender, e); }
+        private void DataGridSelected_BeginningEdit(object sender, DataGridBeginningEditEventArgs e) { DataGrid_BeginningEdit(sender, e); }
+        private void DataGrid_CellEditEnding(object sender, DataGridCellEditEndingEventArgs e) { }
+        private void DataGridSelection_CellEditEnding(object sender, DataGridCellEditEndingEventArgs e) { }
+        private void DataGridSelected_CellEditEnding(object sender, DataGridCellEditEndingEventArgs e) { }
+        private void DataGrid_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) { }
+        private void datagridSelection_MouseUp(object sender, MouseButtonEventArgs e) { }
+        private void datagridSelection_SelectionChanged(object sender, SelectionChangedEventArgs e) { }
+        private void DataGrid_Sorting(object sender, DataGridSortingEventArgs e)
+        {
+            DataTable data = null;
+            int count = 0;
+            try
+            {
+                CommonFunctions.objDataGridCurrent = sender == datagridSelected ? datagridSelected : datagridSelection;
+                string stringSort = e.Column.SortMemberPath.ToString();
+                if (stringSort == "Select" || stringSort == "QTY" || stringSort == "QTY_AVAILABLE_1" || stringSort == "VALID_STATUS") { e.Handled = true; return; }
+                if (sender == datagridShowSelected) return;
+                e.Handled = true;
+                if (stringOrderByColumn != stringSort) { stringOrderByColumn = stringSort; stringOrderBy = GetAliasName(e); }
+                else stringOrderBy = stringOrderBy == null || stringOrderBy.EndsWith("desc") ? GetAliasName(e) : GetAliasName(e) + " desc";
+                if (sender == datagridSelected)
+                {
+                    bool boolFSL = stringPageCurrent.StartsWith("FSL0106") || stringPageCurrent.StartsWith("FSL0107") || stringPageCurrent.StartsWith("FSL0108") || stringPageCurrent.StartsWith("FSL0109");
+                    if (boolFSL && stringDBTableName.Trim() == "CostTemps") stringColumnTOSearch = "MUL_SELECT";
+                    if (boolFSL && stringDBTableName.Trim() == "LspQuotations") stringColumnTOSearch = "BESER_ID";
+                }
+                if (sender == datagridSelected && datagridSelected.Items.Count > 0 && (datagridSelected.SelectedItem as DataRowView).Row != null && objDataSetToSelect != null)
+                {
+                    DataRow objDataRow = (datagridSelected.SelectedItem as DataRowView).Row;
+                    if (stringDBTableName == "CostTemps")
+                        data = GSValidatation.RetrieveData("AND (QTNCTI.MUL_SELECT ='" + objDataRow["MUL_SELECT"].ToString().Replace("'", "''") + "')", stringOrderBy, true, "CostTempItems", 1, Int32.MaxValue, ref count);
+                    if (stringDBTableName == "LspQuotations" || stringDBTableName == "QtnPackages")
+                    {
+                        GSValidatation.stringSelectWindowAdditionalFilters = new string[] { objDataRow["REFERENCE_6"].ToString() };
+                        data = GSValidatation.RetrieveData("AND (lsqtni.lspqtn_id ='" + objDataRow["REFERENCE_6"].ToString().Replace("'", "''") + "')", stringOrderBy, true, stringDBTableName == "LspQuotations" ? "LspQuotationsItem" : "QtnPackageService", 1, Int32.MaxValue, ref count);
+                    }
+                    if (stringDBTableName == "ServicePackages")
+                        data = GSValidatation.RetrieveData("AND (sepser.serp_id ='" + objDataRow["SERP_ID"].ToString().Replace("'", "''") + "')", stringOrderBy, true, "ServicePackageServices", 1, Int32.MaxValue, ref count);
+                    if (stringDBTableName == "StrQtnOthers")
+                    {
+                        GSValidatation.stringSelectWindowAdditionalFilters = new string[] { objDataRow["ID"].ToString() };
+                        data = GSValidatation.RetrieveData("AND (strqtn.id ='" + objDataRow["ID"].ToString().Replace("'", "''") + "')", stringOrderBy, true, "StorageQtnOther", 1, Int32.MaxValue, ref count);
+                    }
+                    if (data != null) AddFlagColumn(data);
+                }
+                if ((object)CommonFunctions.objDataGridCurrent == (object)datagridSelection) SearchLOV();
+            }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+            finally { stringOrderBy = null; }
+        }
+        private void DataGrid_PreviewKeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                DataGrid objDataGrid = (DataGrid)sender;
+                if (e.Key == Key.F2 && objDataGrid.CurrentItem == CollectionView.NewItemPlaceholder) e.Handled = true;
+                else if ((e.Key == Key.Up && objDataGrid.SelectedIndex > 0) || (e.Key == Key.Down && objDataGrid.SelectedIndex <= objDataGrid.Items.Count))
+                {
+                    if (CommonFunctions.boolFieldChangeByKeyIn == true) e.Handled = CommonFunctions.GsTextBox_PreviewLostKeyboardFocus(CommonFunctions.objFrameworkElementFocus);
+                    if (!e.Handled)
+                    {
+                        objDataGrid.SelectedIndex = objDataGrid.SelectedIndex + (e.Key == Key.Up ? -1 : 1);
+                        CommonFunctions.DataGridControlRetriveFocus_1(((FrameworkElement)CommonFunctions.objTextBoxCurrent).Tag.ToString(), objDataGrid);
+                    }
+                }
+                else if (e.Key == Key.Return && CommonFunctions.boolFieldChangeByKeyIn == true) e.Handled = CommonFunctions.GsTextBox_PreviewLostKeyboardFocus(CommonFunctions.objFrameworkElementFocus);
+            }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+        }
+        private void DataGridSelection_PreviewKeyDown(object sender, KeyEventArgs e) { DataGrid_PreviewKeyDown(sender, e); }
+        private void DataGridSelected_PreviewKeyDown(object sender, KeyEventArgs e) { DataGrid_PreviewKeyDown(sender, e); }
+        private void DataGrid_KeyUp(object sender, KeyEventArgs e)
+        {
+            if ((e.Key == Key.Up || e.Key == Key.Down) && CommonFunctions.objFrameworkElementFocus is GsTextBox) ((GsTextBox)CommonFunctions.objFrameworkElementFocus).SelectAll();
+        }
+        private void DatagridSelection_KeyUp(object sender, KeyEventArgs e) { DataGrid_KeyUp(sender, e); }
+        private void DataGrid_KeyDown(object sender, KeyEventArgs e)
+        {
+            try { if (e.Key == Key.O) DataGrid_MouseDoubleClick(null, null); }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); }
+        }
     }
 }

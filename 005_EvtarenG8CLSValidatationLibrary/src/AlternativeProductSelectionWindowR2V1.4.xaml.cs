@@ -193,7 +193,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             // re-attached straight after; if the write throws, they stay detached.
                             objDataSetToSelect.Tables[0].RowChanged -= SelectionTable_RowChanged;
                             objDataSetToSelect.Tables[0].ColumnChanged -= SelectionTable_ColumnChanged;
-                            e.Row["QTY"] = CommonFunctions.ConvertToAppFormat("1", "QTYFORMAT");
+                            e.Row["QTY"] = GSValidatation.ConvertToAppFormat("1", "QTYFORMAT");
                             objDataSetToSelect.Tables[0].RowChanged += SelectionTable_RowChanged;
                             objDataSetToSelect.Tables[0].ColumnChanged += SelectionTable_ColumnChanged;
                         }
@@ -235,7 +235,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         // reset does not raise another change event.
                         objDataSetToSelect.Tables[0].RowChanged -= SelectionTable_RowChanged;
                         objDataSetToSelect.Tables[0].ColumnChanged -= SelectionTable_ColumnChanged;
-                        e.Row["QTY"] = CommonFunctions.ConvertToAppFormat("0", "QTYFORMAT"); ;
+                        e.Row["QTY"] = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT"); ;
                         objDataSetToSelect.Tables[0].RowChanged += SelectionTable_RowChanged;
                         objDataSetToSelect.Tables[0].ColumnChanged += SelectionTable_ColumnChanged;
                         if (objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString()
@@ -278,7 +278,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         {
                             objDataSetClone.Tables[0].RowChanged -= SelectedTable_RowChanged;
                             objDataSetClone.Tables[0].ColumnChanged -= SelectedTable_ColumnChanged;
-                            e.Row["QTY"] = CommonFunctions.ConvertToAppFormat("0", "QTYFORMAT");
+                            e.Row["QTY"] = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                             objDataSetClone.Tables[0].RowChanged += SelectedTable_RowChanged;
                             objDataSetClone.Tables[0].ColumnChanged += SelectedTable_ColumnChanged;
 
@@ -314,7 +314,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         {
                             objDataSetClone.Tables[0].RowChanged -= SelectedTable_RowChanged;
                             objDataSetClone.Tables[0].ColumnChanged -= SelectedTable_ColumnChanged;
-                            e.Row["QTY"] = CommonFunctions.ConvertToAppFormat("1", "QTYFORMAT");
+                            e.Row["QTY"] = GSValidatation.ConvertToAppFormat("1", "QTYFORMAT");
                             objDataSetClone.Tables[0].RowChanged += SelectedTable_RowChanged;
                             objDataSetClone.Tables[0].ColumnChanged += SelectedTable_ColumnChanged;
 

@@ -77,6 +77,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     stringUnicID = "ROWID";
 
                 InitializeComponent();
+                AttachEventHandlers();
 
                 Title = strinTableName;
 
@@ -160,6 +161,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             try
             {
                 InitializeComponent();
+                AttachEventHandlers();
 
                 Title = strinTableName;
 
@@ -382,95 +384,6 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         DataTable objDataTableItems;
         DataTable objDataTableItemsRemoved;
 
-        internal AlternativeProductSelectionWindowR2V1 wndSelectionWindow;
-        internal Grid LayoutRoot;
-        internal Grid gridDatas;
-        internal TabControl tabLevel1;
-        internal GsTabItem tabitemLevel11;
-        internal Grid grdSOProducts;
-        internal Grid grdLabels1;
-        internal GsLabel L1_BMP_1;
-        internal GsLabel lblProductID;
-        internal GsLabel lblProductName;
-        internal GsTextBox txtProduct;
-        internal GsTextBox txtProductID;
-        internal GsTextBox txtProductName;
-        internal DataGrid datagridSelection;
-        internal DataGrid datagridShowSelected;
-        internal DataGrid datagridSelected;
-        internal Grid gridGroupValue;
-        internal GsLabel lblRecord;
-        internal GsLabel lblRecords;
-        internal CheckBox chkbxSelect;
-        internal Border borderContainer;
-        internal Grid grdContainer;
-        internal StackPanel stackpanelLeft;
-        internal StackPanel stackpanelLeftInput;
-        internal StackPanel stackpanelRight;
-        internal StackPanel stackpanelRightInput;
-        internal Grid grdNewStyle;
-        internal StackPanel stackpanelAndOr;
-        internal StackPanel stackpanelColumnName;
-        internal ComboBox cmbbxColumnName;
-        internal StackPanel stackpanelCondition;
-        internal ComboBox cmbbxCondition;
-        internal StackPanel stackpanelValue;
-        internal GsTextBox txtValue;
-        internal GsLabel lblColumname;
-        internal GsLabel lblValue;
-        internal GsLabel lblCondition;
-        internal Grid grdNewStyleRight;
-        internal StackPanel stackpanelAndOr1;
-        internal StackPanel stackpanelColumnName1;
-        internal ComboBox cmbbxColumnName1;
-        internal StackPanel stackpanelCondition1;
-        internal ComboBox cmbbxCondition1;
-        internal StackPanel stackpanelValue1;
-        internal GsTextBox txtValue1;
-        internal GsLabel lblColumname1;
-        internal GsLabel lblValue1;
-        internal GsLabel lblCondition1;
-        internal TextBlock txtbAlterPdct;
-        internal GsButton btnSelectAll;
-        internal GsButton btnDeselectAll;
-        internal Grid grdSearch;
-        internal GsButton btnSearch;
-        internal GsLabel lblSearch;
-        internal Grid grdAdd;
-        internal GsButton btnAdd;
-        internal GsLabel lblAdd;
-        internal Grid grdDelete;
-        internal GsButton btnDelete;
-        internal GsLabel lblDelete;
-        internal Grid grdClear;
-        internal GsButton btnClear;
-        internal GsLabel lblClear;
-        internal System.Windows.Shapes.Rectangle Colorindication;
-        internal TextBlock ColorindicationMessage;
-        internal CheckBox chkbxSelectedItems;
-        internal GsButton btnSelectedItems;
-        internal GsButton btnCloseSelectedItems;
-        internal GsButton btnOk;
-        internal GsButton btnCancel;
-        internal StackPanel stkpanelNavigation;
-        internal GsButton btnFirst;
-        internal GsButton btnPrevious;
-        internal TextBox txtPageNo;
-        internal GsButton btnNext;
-        internal GsButton btnLast;
-        internal Grid gridKeyBoard;
-        internal GsButton btncal10;
-        internal GsButton btncal11;
-        internal GsButton btncal12;
-        internal GsButton btncal13;
-        internal GsButton btncal14;
-        internal GsButton btncal15;
-        internal GsButton btncal16;
-        internal GsButton btncal17;
-        internal GsButton btncal18;
-        internal GsButton btncalClear1;
-        internal GsButton btncal19;
-        internal GsButton btndot1;
 
         /// <summary>
         /// Virtual-key codes sent through keybd_event by the on-screen number pad. The digit codes

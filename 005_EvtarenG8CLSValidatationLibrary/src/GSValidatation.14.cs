@@ -12,7 +12,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     /// <summary>
     /// Place under application specific validation related functionalities
     /// </summary>
-    public class GSValidatation : CommonFunctions
+    public partial class GSValidatation : CommonFunctions
     {
         /// <summary>
         /// Read by callers to decide rebate recalculation; TempConfirmSaveChange sets it false
@@ -475,7 +475,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             Object objTabcontrol;
             TabItem objTabItem;
             GsTextBox objGSTextbox;
-            GsDatePicker objGsDatepicker;
+            GsDateTimePicker objGsDatepicker;
             bool boolValue = false;
             try
             {
@@ -507,9 +507,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                             // contain no text box never set the protected state.
                                             CommonFunctions.SetProductedField(true);
                                         }
-                                        else if (objItem is GsDatePicker)
+                                        else if (objItem is GsDateTimePicker)
                                         {
-                                            objGsDatepicker = objItem as GsDatePicker;
+                                            objGsDatepicker = objItem as GsDateTimePicker;
                                             objGsDatepicker.GsProductedField = boolValue;
                                         }
                                         else if (objItem is GsCheckBox)
@@ -546,7 +546,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             Object objTabCtrl;
             TabItem objTabItem;
             GsTextBox objGetextbox;
-            GsDatePicker objGsdatepicker;
+            GsDateTimePicker objGsdatepicker;
             bool boolValue = false;
 
             try
@@ -576,9 +576,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                             // which sets it only for text boxes.
                                             CommonFunctions.SetProductedField(false);
                                         }
-                                        else if (objItem is GsDatePicker)
+                                        else if (objItem is GsDateTimePicker)
                                         {
-                                            objGsdatepicker = objItem as GsDatePicker;
+                                            objGsdatepicker = objItem as GsDateTimePicker;
                                             objGsdatepicker.GsProductedField = boolValue;
                                             CommonFunctions.SetProductedField(false);
                                         }
@@ -669,5 +669,117 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 return true;
             }
         }
+        /// <summary>
+        /// Rows of a list of values (the objDatasetLOV table named stringTableName, else the current
+        /// text box's GsFieldSource): a screen-specific retrieval of RetriveDataVersion when it has
+        /// one, otherwise LOVSearch on the table's columns. Without boolLOV the current text is the ID.
+        /// </summary>
+        public static DataTable RetrieveData(string stringSearchCondition, string stringOrderBy, bool boolLOV, string stringTableName, int intRecordFrom, int intRecordTo, ref int intTotalRecord)
+        {
+            try
+            {
+                DataTable objDataTableToFind = objDatasetLOV.Tables[stringTableName ?? objTextBoxCurrent.GsFieldSource];
+                objDataSetTemp = null;
+                boolReteriveDataVersion = false;
+                RetriveDataVersion(stringSearchCondition, stringOrderBy, boolLOV, objDataTableToFind, ref objDataSetTemp, intRecordFrom, intRecordTo, ref intTotalRecord, ref stringStatus, ref stringResult);
+                if (!boolReteriveDataVersion)
+                {
+                    string stringColumns = string.Join(", ", objDataTableToFind.Columns.Cast<DataColumn>().Select(objColumn => objColumn.ColumnName));
+                    if (!boolLOV) stringSearchCondition = "AND (ID = Upper('" + objTextBoxCurrent.Text.Trim().Replace("'", "''") + "'))" + stringSearchCondition;
+                    objDataSetTemp = new Proxy.ListOfValues.clsListOfValues(ServiceSettings()).LOVSearch(stringColumns.Length > 0 ? stringColumns : "*", objDataTableToFind.Namespace,
+                        stringSearchCondition, intRecordFrom, intRecordTo, out intTotalRecord, out stringStatus, out stringResult);
+                }
+                return objDataSetTemp != null && objDataSetTemp.Tables.Count > 0 ? objDataSetTemp.Tables[0] : null;
+            }
+            catch (Exception objException)
+            {
+                ShowException(objException);
+                return null;
+            }
+        }
+
+        public static void CalculateTareWeight(GsTextBox objGsTextBox)
+        {
+            try
+            {
+                decimal value;
+                if (objDataGridCurrent == null || !(objDataGridCurrent.SelectedItem is DataRowView) || !decimal.TryParse(objGsTextBox.Text.Trim(), out value)) return;
+                DataRow objDataRow = (objDataGridCurrent.SelectedItem as DataRowView).Row;
+                if (!objDataRow.Table.Columns.Contains("TARE_WEIGHT") || !objDataRow.Table.Columns.Contains("GROSS_WEIGHT") || !objDataRow.Table.Columns.Contains("NET_WEIGHT")) return;
+                if (objGsTextBox.Tag.ToString() == "GROSS_WEIGHT")
+                {
+                    if (objDataRow["NET_WEIGHT"].ToString() != "" && value >= Convert.ToDecimal(objDataRow["NET_WEIGHT"]))
+                    {
+                        objDataRow["GROSS_WEIGHT"] = value;
+                        objDataRow["TARE_WEIGHT"] = value - Convert.ToDecimal(objDataRow["NET_WEIGHT"]);
+                    }
+                }
+                else if (objDataRow["GROSS_WEIGHT"].ToString() != "" && value <= Convert.ToDecimal(objDataRow["GROSS_WEIGHT"]))
+                {
+                    objDataRow["NET_WEIGHT"] = value;
+                    objDataRow["TARE_WEIGHT"] = Convert.ToDecimal(objDataRow["GROSS_WEIGHT"]) - value;
+                }
+            }
+            catch (Exception e) { ShowException(e); }
+        }
+
+        /// <summary>True (rejected) when the typed value is more than the row's column stringLimitColumn.</summary>
+        static bool CheckQtyLimit(GsTextBox objGsTextBox, string stringLimitColumn, string stringMessageID, string stringMessage)
+        {
+            try
+            {
+                double doubleValue, doubleLimit;
+                if (boolFind || objDataGridCurrent == null || !(objDataGridCurrent.SelectedItem is DataRowView)) return false;
+                DataRow objDataRow = (objDataGridCurrent.SelectedItem as DataRowView).Row;
+                if (!objDataRow.Table.Columns.Contains(stringLimitColumn) || !double.TryParse(objGsTextBox.Text.Trim(), out doubleValue) || !double.TryParse(objDataRow[stringLimitColumn].ToString(), out doubleLimit) || doubleValue <= doubleLimit) return false;
+                ShowSystemMessage(stringMessageID, stringMessage);
+                return true;
+            }
+            catch (Exception ex) { ShowException(ex); return true; }
+        }
+
+        public static bool CheckQtyAvailable(GsTextBox objGsTextBox) { return CheckQtyLimit(objGsTextBox, "QTY_AVAILABLE", "SYS_MSG_00064", "Quantity should be less than available quantity."); }
+
+        public static bool CheckRecivedQty(GsTextBox objGsTextBox) { return CheckQtyLimit(objGsTextBox, "QTY_BALANCE", "SYS_MSG_CLS_00205", "Could not enter qty more than the available Qty"); }
+
+        /// <summary>True (rejected) when the row's minimum price is above its maximum price.</summary>
+        public static bool CheckMinMaxPrice(GsTextBox objGsTextBox)
+        {
+            try
+            {
+                double doubleMin, doubleMax;
+                if (boolFind || objDataGridCurrent == null || !(objDataGridCurrent.SelectedItem is DataRowView)) return false;
+                DataRow objDataRow = (objDataGridCurrent.SelectedItem as DataRowView).Row;
+                string stringMin = objGsTextBox.Tag.ToString() == "MIN_PRICE" ? objGsTextBox.Text : objDataRow.Table.Columns.Contains("MIN_PRICE") ? objDataRow["MIN_PRICE"].ToString() : "";
+                string stringMax = objGsTextBox.Tag.ToString() == "MAX_PRICE" ? objGsTextBox.Text : objDataRow.Table.Columns.Contains("MAX_PRICE") ? objDataRow["MAX_PRICE"].ToString() : "";
+                if (!double.TryParse(stringMin, out doubleMin) || !double.TryParse(stringMax, out doubleMax) || doubleMin <= doubleMax) return false;
+                ShowSystemMessage("SYS_MSG_CLS_00770", "Minimum Price should not be greater than Maximum Price.");
+                return true;
+            }
+            catch (Exception ex) { ShowException(ex); return true; }
+        }
+
+        /// <summary>The day before objDateTime that is not a Saturday or a Sunday.</summary>
+        public static DateTime GetPreviousWorkingDay(DateTime objDateTime)
+        {
+            do objDateTime = objDateTime.AddDays(-1); while (objDateTime.DayOfWeek == DayOfWeek.Saturday || objDateTime.DayOfWeek == DayOfWeek.Sunday);
+            return objDateTime;
+        }
+
+        /// <summary>Fields where the WMS N/A value is not accepted: none in this version.</summary>
+        public static bool DontAllowNAValues(string stringColumnName) { return false; }
+
+        // Screen-specific rules of this version (as CheckSellingPrice): none, the entry is accepted
+        // and no field is renamed or locked.
+        public static bool CheckUnitPrice(GsTextBox objGsTextBox) { return false; }
+        public static bool CheckMax(GsTextBox objGsTextBox) { return false; }
+        public static void CheckUnitPriceAndLockFields(GsTextBox objGsTextBox) { }
+        public static void CheckUnitPriceAndLockFieldsR1V14(GsTextBox objGsTextBox) { }
+        public static void CheckUnitPriceAndLockFieldsLSPQtn(GsTextBox objGsTextBox) { }
+        public static void CheckUnitPrice_AMTAndLockFields(GsTextBox objGsTextBox) { }
+        public static void CheckUnitPrice_AMTAndLockFieldsR1V14(GsTextBox objGsTextBox) { }
+        public static void CheckUnitPrice_AMTAndLockFieldsLSPQtn(GsTextBox objGsTextBox) { }
+        public static void ChangeRowColumnNameVer(DataTable objDataTable, DataRow objDataRow, int intSelectedIndex, string stringColumnName) { }
+        public static void ChangeRowColumnNameReverseVer(DataTable objDataTable, DataRow objDataRow, int intSelectedIndex, string stringColumnName) { }
     }
 }

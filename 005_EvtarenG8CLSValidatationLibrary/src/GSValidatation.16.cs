@@ -15,7 +15,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     /// <summary>
     /// Common validation written for Forms
     /// </summary>
-    public class GSValidatation: CommonFunctions
+    public partial class GSValidatation: CommonFunctions
     {
         /// <summary>
         /// Function to calculate Weight and Volume

@@ -114,7 +114,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 // short-circuiting. The field is collected when it is an entry
                                 // field or marked as changeable, and only when it is visible. Its
                                 // Tag must be set, or ToString will throw.
-                                if ((((GsTextBox)objElement).GsFieldType == GsTextBox._FieldType.Entry | ((GsTextBox)objElement).GsFieldTypeChange) & (((GsTextBox)objElement).Visibility == Visibility.Visible))
+                                if ((((GsTextBox)objElement).GsFieldType == GsTextBox._FieldType.NORMAL | ((GsTextBox)objElement).GsFieldTypeChange) & (((GsTextBox)objElement).Visibility == Visibility.Visible))
                                 {
                                     // Build the command paramter to collect the txb controls that are to be changed
 
@@ -142,38 +142,38 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                                 }
                             }
-                            else if (objElement is GsDatePicker)
+                            else if (objElement is GsDateTimePicker)
                             {
-                                ((objElement as GsDatePicker)).ContextMenu = null;
-                                (objElement as GsDatePicker).AllowDrop = false;
+                                ((objElement as GsDateTimePicker)).ContextMenu = null;
+                                (objElement as GsDateTimePicker).AllowDrop = false;
                                 // Date pickers follow the same rule as text boxes: entry or
                                 // changed type, and visible.
-                                if (((GsDatePicker)objElement).GsFieldType == GsDatePicker._FieldType.Entry | ((GsDatePicker)objElement).GsFieldTypeChanged)
+                                if (((GsDateTimePicker)objElement).GsFieldType == GsDateTimePicker._FieldType.NORMAL | ((GsDateTimePicker)objElement).GsFieldTypeChanged)
                                 {
-                                    if (((GsDatePicker)objElement).Visibility == Visibility.Visible)
+                                    if (((GsDateTimePicker)objElement).Visibility == Visibility.Visible)
                                     {
                                         // Build the command paramter to collect the txb controls that are to be changed
 
                                         if (objNameValueCollection == null)
                                             objNameValueCollection = new NameValueCollection();
                                         if (intLevel == 1)
-                                            objNameValueCollection.Add("1", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("1", ((GsDateTimePicker)objElement).Tag.ToString());
                                         else if (intLevel == 2)
-                                            objNameValueCollection.Add("2", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("2", ((GsDateTimePicker)objElement).Tag.ToString());
                                         else if (intLevel == 3)
-                                            objNameValueCollection.Add("3", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("3", ((GsDateTimePicker)objElement).Tag.ToString());
                                         else if (intLevel == 4)
-                                            objNameValueCollection.Add("4", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("4", ((GsDateTimePicker)objElement).Tag.ToString());
                                         else if (intLevel == 5)
-                                            objNameValueCollection.Add("5", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("5", ((GsDateTimePicker)objElement).Tag.ToString());
                                         else if (intLevel == 6)
-                                            objNameValueCollection.Add("6", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("6", ((GsDateTimePicker)objElement).Tag.ToString());
                                         else if (intLevel == 7)
-                                            objNameValueCollection.Add("7", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("7", ((GsDateTimePicker)objElement).Tag.ToString());
                                         else if (intLevel == 8)
-                                            objNameValueCollection.Add("8", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("8", ((GsDateTimePicker)objElement).Tag.ToString());
                                         else if (intLevel == 9)
-                                            objNameValueCollection.Add("9", ((GsDatePicker)objElement).Tag.ToString());
+                                            objNameValueCollection.Add("9", ((GsDateTimePicker)objElement).Tag.ToString());
 
                                     }
                                 }

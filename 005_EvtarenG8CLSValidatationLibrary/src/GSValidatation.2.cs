@@ -11,7 +11,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     /// <summary>
     /// This Class is used for Field Validation.
     /// </summary>
-    public class GSValidatation : ClientLibrary.CommonFunctions
+    public partial class GSValidatation : ClientLibrary.CommonFunctions
     {
 
         /// <summary>

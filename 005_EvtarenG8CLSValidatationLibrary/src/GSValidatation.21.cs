@@ -12,7 +12,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     /// shared state inherited from CommonFunctions (current page, current grid, dataset, status
     /// fields), so they must run on the thread that owns the current page.
     /// </summary>
-    public class GSValidatation : CommonFunctions
+    public partial class GSValidatation : CommonFunctions
     {
         /// <summary>
         /// Sets both exchange-rate UI flags on the first header row of table "t1". They are true

@@ -10,16 +10,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     /// The shared page, grid, currency and status fields used below come from CommonFunctions.
     /// Because they are static, all callers see the same values.
     /// </summary>
-    public class GSValidatation : CommonFunctions
+    public partial class GSValidatation : CommonFunctions
     {
-        public static string stringComponent;
-        public static Evtaren.G8Proxy.Server.clsServerSettings objServerSettings;
-        public static DataSet objReportDataSet;
-        public static string stringReportTitle;
-        public static string stringReportFormat;
-
-        public static string stringReportTitle1;
-        public static string stringReportFormat1;
         public static void CalculateFirstlvlTaxExrate(string stringCurrencyTo, DataRow objDataRow)
         {
             try

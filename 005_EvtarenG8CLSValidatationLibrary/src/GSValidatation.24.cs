@@ -115,7 +115,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             // Only FOP0101 pages recalculate weight and volume. They pass
                             // QTY_AVAILABLE and a zero starting value.
                             if(objPageCurrent.Tag.ToString().StartsWith("FOP0101"))
-                                 WeightAndVolumeCalculation(objGsTextBox, tempString, tempDecimalValue);
+                                 WeightAndVolumeCalculation(objGsTextBox.Tag.ToString(), Convert.ToDouble(objGsTextBox.Text), tempString, tempDecimalValue);
                         }
                     }
                     else if ((objGsTextBox.Tag.ToString() == "ZIP_CODE_1" || objGsTextBox.Tag.ToString() == "ZIP_CODE") && (objPageCurrent.Tag.ToString().StartsWith("FCL0202") ||

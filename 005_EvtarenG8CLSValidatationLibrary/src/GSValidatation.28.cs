@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Evtaren.G8CLS.ClientLibrary;
-using G8CLSClientLibrary;
 using System.Data;
 using Evtaren.UserControls;
 using System.Configuration;

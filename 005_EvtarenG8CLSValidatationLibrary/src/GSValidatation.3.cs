@@ -10,6 +10,12 @@ using System.Windows.Documents;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Evtaren.G8CLS.ClientLibrary;
+using ContractSelectionWindow = Evtaren.G8CLS.ValidatationLibrary.InputWindow;
+using OrderProductSelectionWindow = Evtaren.G8CLS.ValidatationLibrary.InputWindow;
+using ServicePointSelectionWindow = Evtaren.G8CLS.ValidatationLibrary.InputWindow;
+using CustomerSelectionWindow = Evtaren.G8CLS.ValidatationLibrary.InputWindow;
+using StorageContractIDSelectionWindow = Evtaren.G8CLS.ValidatationLibrary.InputWindow;
+using InJobNoSelectionWindow = Evtaren.G8CLS.ValidatationLibrary.InputWindow;
 using Evtaren.G8CLS.Proxy.Validation;
 #endregion
 
@@ -32,6 +38,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             ServicePointSelectionWindow objServicePointSelectionWindow = null;
             CustomerSelectionWindow objCustomerSelectionWindow = null;
             StorageContractIDSelectionWindow objStorageContractIDSelectionWindow = null;
+            InJobNoSelectionWindow ObjInJobNoSelectionWindow = null;
+            ListOfValues objHelpWindow = null;
             clsValidation objClsValidation;
             DataGrid objDatagridGrouped;
             string stringResultExrate = null;

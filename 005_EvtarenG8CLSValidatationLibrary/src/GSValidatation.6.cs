@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Controls;
-using GSUserControls;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.Proxy.Operation;
-using Evtaren.G8CLS.Proxy.Server;
 using Evtaren.G8CLS.Proxy.Validation;
 using Evtaren.G8CLS.Proxy.Sales;
 using System.Windows;
@@ -18,7 +16,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     /// Validation helpers for lookup picks. They act on the current page, grid, row and text box
     /// kept in the shared state of CommonFunctions.
     /// </summary>
-    public class GSValidatation : CommonFunctions
+    public partial class GSValidatation : CommonFunctions
     {
         /// <summary>
         /// Copies fields from the row picked in a lookup list (objDataRow of objDataTable) into the

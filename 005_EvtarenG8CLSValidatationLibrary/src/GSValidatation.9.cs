@@ -26,7 +26,7 @@ using Evtaren.G8CLS.Proxy.Collaboration;
 
 namespace Evtaren.G8CLS.ValidatationLibrary
 {
-    public class GSValidatation : CommonFunctions
+    public partial class GSValidatation : CommonFunctions
     {
         #region VariableDeclaration
 

@@ -15,7 +15,6 @@ using System.Windows;
 
 using Evtaren.G8CLS.ClientLibrary;
 
-using GS.APIWrapper;
 
 using Evtaren.G8Proxy.Server;
 
@@ -228,6 +227,13 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         public static DateTime objDateTimeConfirm;
 
         public static bool boolReteriveData;
+        public static bool boolReteriveDataVersion, boolPickRowValues, boolMouseDoubleClick, boolReovePickedRows, boolQtyCheck, boolVersionPreviewLost, boolVersionLost,
+            boolChangeRowColumnname, boolChangeRowColumnnameReverse, boolFirstQtnID, boolSelectWndLov, boolMulProValues, boolNavigatToVessel;
+        public static DataSet objDataSetTemp;
+        public static DataRow objDataRowJobClosingJob, objDataRowReportSettingsRule, objDataRowBillingConfigurationRules;
+        public static string stringJobClosingContractID, stringSearchMasterExpression;
+        public static string[] stringSelectWindowAdditionalFilters;
+        public static double DoubleAlterAvailableQty, DoubleSOProductAvailableQty;
 
         /// <summary>
         /// With no access modifier this is private, so only the partial parts of this class can

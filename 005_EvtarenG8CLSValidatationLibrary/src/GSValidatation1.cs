@@ -9,44 +9,7 @@ using System.Data;
 
 
 
-using GSUserControls;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.G8CLS.ClientLibrary.Common;
-using Evtaren.G8CLS.ClientLibrary.Masters;
-using Evtaren.G8CLS.ClientLibrary.Operation;
-using Evtaren.G8CLS.ClientLibrary.Sales;
-using Evtaren.G8CLS.ClientLibrary.FrontOffice;
-using Evtaren.G8CLS.ClientLibrary.Maintenance;
-using Evtaren.G8CLS.ClientLibrary.Administration;
-using Evtaren.G8CLS.ClientLibrary.Security;
-using Evtaren.G8CLS.ClientLibrary.StartUp;
-using Evtaren.G8CLS.ClientLibrary.Utilities;
-using Evtaren.G8CLS.ClientLibrary.Accounts;
-using Evtaren.G8CLS.ClientLibrary.Accounts.Information;
-using Evtaren.G8CLS.ClientLibrary.Accounts.Setup;
-using Evtaren.G8CLS.ClientLibrary.Accounts.Transactions;
-using Evtaren.G8CLS.ClientLibrary.Accounts.Reports;
-using Evtaren.G8CLS.ClientLibrary.Estimation;
-using Evtaren.G8CLS.ClientLibrary.Project;
-using Evtaren.G8CLS.ClientLibrary.Purchase;
-using Evtaren.G8CLS.ClientLibrary.Purchase.Registeration;
-using Evtaren.G8CLS.ClientLibrary.Inventory;
-using Evtaren.G8CLS.ClientLibrary.Contract;
-using Evtaren.G8CLS.ClientLibrary.Billing;
-using Evtaren.G8CLS.ClientLibrary.Collaboration;
-using Evtaren.G8CLS.ClientLibrary.Sales.Report;
-using Evtaren.G8CLS.ClientLibrary.Sales.Transactions;
-using Evtaren.G8CLS.ClientLibrary.Sales.Internal_Control;
-using Evtaren.G8CLS.ClientLibrary.Inventory.OnHand;
-using Evtaren.G8CLS.ClientLibrary.Inventory.Setup;
-using Evtaren.G8CLS.ClientLibrary.Inventory.Javelin_Integration;
-using Evtaren.G8CLS.ClientLibrary.Administration.Access_Control;
-using Evtaren.G8CLS.ClientLibrary.Administration.Calendar;
-using Evtaren.G8CLS.ClientLibrary.Administration.Context_Settings;
-using Evtaren.G8CLS.ClientLibrary.Administration.Currency;
-using Evtaren.G8CLS.ClientLibrary.Administration.Manage_Files;
-using Evtaren.G8CLS.ClientLibrary.Administration.Module_Maintenance;
-using Evtaren.G8CLS.ClientLibrary.Administration.User_Groups;
 
 
 

@@ -732,5 +732,65 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 exp = null;
             }  
         }
+        private void Combobox_DropDownClosed(object sender, EventArgs e)
+        {
+            try { ((ComboBox)sender).MoveFocus(new TraversalRequest(FocusNavigationDirection.Next)); }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void CmbbxColumnName_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                if (((ComboBox)sender).Parent == stackpanelColumnName) SetDataType(sender, stackpanelColumnName, stackpanelValue, stackpanelCondition);
+                else if (((ComboBox)sender).Parent == stackpanelColumnName1) SetDataType(sender, stackpanelColumnName1, stackpanelValue1, stackpanelCondition1);
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void CmbbxCondition_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                if (((ComboBox)sender).SelectedItem == null) return;
+                if (((ComboBox)sender).Parent == stackpanelCondition) LoadConditionCombboox(sender, stackpanelColumnName, stackpanelCondition, stackpanelValue);
+                else LoadConditionCombboox(sender, stackpanelColumnName1, stackpanelCondition1, stackpanelValue1);
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void Common_KeyDown(object sender, KeyEventArgs e)
+        {
+            try { if (e.Key == Key.Return && boolValidation) BtnSearch_Click(null, null); }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void TxtValue_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            try
+            {
+                if ((sender is GsTextBox && ((GsTextBox)sender).Text.Trim() != "*") || (sender is GsDateTimePicker && ((GsDateTimePicker)sender).Text.Trim() != "*"))
+                {
+                    if (!(e.NewFocus is Button) || ((Button)e.NewFocus).Name != "btnClear")
+                    {
+                        boolValidation = new GSValidationManager.clsValidationManager().Validator(sender, true);
+                        if (!boolValidation) e.Handled = true;
+                    }
+                    else if (sender is GsDateTimePicker)
+                    {
+                        (sender as GsDateTimePicker).SelectDate = DateTime.Now;
+                        (sender as GsDateTimePicker).SelectDate = null;
+                    }
+                }
+                if (!e.Handled) { objTextBox = null; objDatePicker = null; }
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void TxtValue_GotFocus(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (sender is GsTextBox) objTextBox = sender as GsTextBox;
+                else if (sender is GsDateTimePicker) objDatePicker = sender as GsDateTimePicker;
+                txtValue.SelectAll();
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
     }
 }

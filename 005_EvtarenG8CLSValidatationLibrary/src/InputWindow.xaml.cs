@@ -28,6 +28,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         /// <para>Service client for list of values.</para>
         /// </summary>
         private Proxy.ListOfValues.clsListOfValues objListOfValues;
+        public static bool boolVersionMulSelect = false;
+        public bool boolServiceptWndClose;
+        public delegate void PassDataRow(DataRow objDataRow);
+        public delegate void PassDataTable(DataTable objDataTable);
         /// <summary>
         /// <para>Reference to first data row.</para>
         /// </summary>
@@ -751,6 +755,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // searched again after it has been closed.
                 stringDBTableName = null;
                 stringExpressionFilter = null;
+                boolServiceptWndClose = true;
             }
             catch (Exception exc)
             {

@@ -2,7 +2,6 @@ using System;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.UserControls;
 using GSValidationManager;
-using GSWindow;
 using System.Windows;
 using System.Data;
 using System.Windows.Data;

@@ -23,7 +23,6 @@ namespace Evtaren.G8CLS.ValidatationLibrary
     public partial class ListOfValues : Window
     {
         
-        public delegate void PassDataRow(DataRow objDataRow);
         public enum wndsize
         {
             Small = 0,

@@ -9,7 +9,6 @@ using Evtaren.G8CLS.Proxy.Validation;
 using Evtaren.G8CLS.Proxy.Operation;
 using System.Data;
 using System.Windows.Markup;
-using G8CLSControls;
 using System.Globalization;
 using Evtaren.G8CLS.Proxy.Collaboration;
 namespace Evtaren.G8CLS.ValidatationLibrary

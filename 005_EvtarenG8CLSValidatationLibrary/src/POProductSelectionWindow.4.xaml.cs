@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -500,6 +501,156 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             }
         }
         #endregion
+        public static bool boolVersionMulSelect = false;
+        bool boolSelect, boolSelectionLocked;
+        int intGblCount = 1, intRecordFrom = 1, intTotalRecord, intTemp, intIndex = 8;
+        DataSet objDataSetClone, objDataSetRemove, objDataSetToSelect;
+        DataTable objDataTableGridView, objDataTableToSend;
+        DataRow[] objDataRows, objDataRowRemoveCollection;
+        string stringAlreadySelected, stringAlreadySelected1, stringColNameToselect, stringColumn_Name, stringDBTableName, stringDataType, stringExpressionFilter, stringNameToselect, stringOrderBy, stringUnicID, stringUserSettingTableName = "";
+        GsTextBox objTextBox;
+        GsDateTimePicker objDatePicker;
+        ComboBoxItem objComboBoxItem;
+        static string stringStatus, stringExpression;
+        static string[] stringResult;
+        bool boolValidation = true;
+        int intMaxRow = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SelectionWindowRowCount"]), intRecordTo = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["SelectionWindowRowCount"]);
+        private void Combobox_DropDownClosed(object sender, EventArgs e)
+        {
+            try { ((ComboBox)sender).MoveFocus(new TraversalRequest(FocusNavigationDirection.Next)); }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void CmbbxColumnName_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                if (((ComboBox)sender).Parent == stackpanelColumnName) SetDataType(sender, stackpanelColumnName, stackpanelValue, stackpanelCondition);
+                else if (((ComboBox)sender).Parent == stackpanelColumnName1) SetDataType(sender, stackpanelColumnName1, stackpanelValue1, stackpanelCondition1);
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void CmbbxCondition_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                if (((ComboBox)sender).SelectedItem == null) return;
+                if (((ComboBox)sender).Parent == stackpanelCondition) LoadConditionCombboox(sender, stackpanelColumnName, stackpanelCondition, stackpanelValue);
+                else LoadConditionCombboox(sender, stackpanelColumnName1, stackpanelCondition1, stackpanelValue1);
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void Common_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                if (e.Key == Key.Return && boolValidation && ShortCutValidation())
+                {
+                    CreateAdvSearchExpression();
+                    intRecordFrom = 1; intRecordTo = intMaxRow;
+                    SearchLOV();
+                }
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void TxtValue_PreviewLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            try
+            {
+                if ((sender is GsTextBox && ((GsTextBox)sender).Text.Trim() != "*") || (sender is GsDateTimePicker && ((GsDateTimePicker)sender).Text.Trim() != "*"))
+                {
+                    if (!(e.NewFocus is Button) || ((Button)e.NewFocus).Name != "btnClear")
+                    {
+                        boolValidation = new GSValidationManager.clsValidationManager().Validator(sender, true);
+                        if (!boolValidation) e.Handled = true;
+                    }
+                    else if (sender is GsDateTimePicker)
+                    {
+                        (sender as GsDateTimePicker).SelectDate = DateTime.Now;
+                        (sender as GsDateTimePicker).SelectDate = null;
+                    }
+                }
+                if (!e.Handled) { objTextBox = null; objDatePicker = null; }
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void TxtValue_GotFocus(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (sender is GsTextBox) objTextBox = sender as GsTextBox;
+                else if (sender is GsDateTimePicker) objDatePicker = sender as GsDateTimePicker;
+                txtValue.SelectAll();
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void BtnAdd_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (!ShortCutValidation()) return;
+                intTemp++;
+                if (intGblCount >= 10 || intGblCount >= cmbbxColumnName.Items.Count)
+                {
+                    CommonFunctions.ShowSystemMessage("SYS_MSG_00045", "Selection range reached the maximum level.");
+                    intTemp--;
+                    return;
+                }
+                btnDelete.IsEnabled = true;
+                ComboBox objComboBoxLogic = new ComboBox() { Width = 48, Height = 21, Name = "objLogic" + intGblCount, Style = (Style)FindResource("GSComboBoxStyle"), BorderBrush = Brushes.Black, BorderThickness = new Thickness(0.75), Margin = new Thickness(1) };
+                objComboBoxLogic.TabIndex = grdNewStyleRight.Visibility != Visibility.Visible ? 4 : intIndex++;
+                objComboBoxLogic.Items.Add("AND");
+                objComboBoxLogic.Items.Add("OR");
+                objComboBoxLogic.SelectedIndex = 1;
+                intGblCount++;
+                ComboBox objComboBoxColumnName = new ComboBox() { Width = 128, Height = 21, Name = "objColumnName" + intGblCount, Style = (Style)FindResource("GSComboBoxStyle"), TabIndex = intIndex++, BorderBrush = Brushes.Black, BorderThickness = new Thickness(0.75), Margin = new Thickness(1), MaxDropDownHeight = 105 };
+                objComboBoxColumnName.DropDownClosed += Combobox_DropDownClosed;
+                objComboBoxColumnName.SelectionChanged += CmbbxColumnName_SelectionChanged;
+                foreach (DataGridColumn objColumn in datagridSelection.Columns)
+                    if (objColumn.Header != null && objColumn.SortMemberPath != null && objColumn.SortMemberPath != "DOCUMENT_ATTACHED" && objColumn.SortMemberPath != "Select")
+                        objComboBoxColumnName.Items.Add(new ComboBoxItem() { Name = objColumn.SortMemberPath, Content = objColumn.Header });
+                ComboBox objComboBoxCondition = new ComboBox() { Width = 65, Height = 21, Name = "objCondition" + intGblCount, MaxDropDownHeight = 105, Style = (Style)FindResource("GSComboBoxStyle"), BorderBrush = Brushes.Black, BorderThickness = new Thickness(0.75), Margin = new Thickness(1) };
+                foreach (string stringCondition in new string[] { "LIKE", "=", "<>", ">", "<", ">=", "<=", "is" }) objComboBoxCondition.Items.Add(stringCondition);
+                objComboBoxCondition.SelectedIndex = 0;
+                objComboBoxCondition.TabIndex = intIndex++;
+                objComboBoxCondition.DropDownClosed += Combobox_DropDownClosed;
+                objComboBoxCondition.SelectionChanged += CmbbxCondition_SelectionChanged;
+                GsTextBox objTxtBox = new GsTextBox() { Width = 133, Height = 21, Name = "objValue" + intGblCount, MaxLength = 128, Text = "", Style = (Style)FindResource("GSTextBoxStyle"), TabIndex = intIndex++, BorderBrush = Brushes.Black, BorderThickness = new Thickness(0.6), GsFieldName = "Value", AllowDrop = false, Margin = new Thickness(1), VerticalContentAlignment = VerticalAlignment.Center };
+                objTxtBox.GotFocus += TxtValue_GotFocus;
+                objTxtBox.PreviewLostKeyboardFocus += TxtValue_PreviewLostKeyboardFocus;
+                objTxtBox.KeyDown += Common_KeyDown;
+                if (intTemp == 1)
+                {
+                    stackpanelAndOr.Children.Add(objComboBoxLogic);
+                    grdNewStyleRight.Visibility = Visibility.Visible;
+                    SelectColumnName(cmbbxColumnName1);
+                    CmbbxColumnName_SelectionChanged(cmbbxColumnName1, null);
+                    if (stackpanelValue1.Children[0] is GsDateTimePicker)
+                    {
+                        DateTimeFormatInfo objDtFormatInfo;
+                        CommonFunctions.DateTimeFormatInformation(out objDtFormatInfo);
+                        ((GsDateTimePicker)stackpanelValue1.Children[0]).SelectDate = Convert.ToDateTime(DateTime.Today, objDtFormatInfo);
+                    }
+                }
+                else
+                {
+                    (intTemp % 2 == 0 ? stackpanelAndOr1 : stackpanelAndOr).Children.Add(objComboBoxLogic);
+                    (intTemp % 2 == 0 ? stackpanelColumnName : stackpanelColumnName1).Children.Add(objComboBoxColumnName);
+                    (intTemp % 2 == 0 ? stackpanelValue : stackpanelValue1).Children.Add(objTxtBox);
+                    (intTemp % 2 == 0 ? stackpanelCondition : stackpanelCondition1).Children.Add(objComboBoxCondition);
+                }
+                SelectColumnName(objComboBoxColumnName);
+                objComboBoxColumnName.Focus();
+            }
+            catch (Exception objException) { CommonFunctions.ShowException(objException); }
+        }
+        private void SelectColumnName(ComboBox objComboBox)
+        {
+            if (stringNameToselect == null) { objComboBox.SelectedIndex = 0; return; }
+            objComboBox.Text = stringNameToselect;
+            if (objComboBox.SelectionBoxItem != null && objComboBox.SelectionBoxItem.ToString() == "")
+                for (int intI = 0; intI < objComboBox.Items.Count; intI++)
+                    if (((ComboBoxItem)objComboBox.Items[intI]).Name == stringColNameToselect) { objComboBox.SelectedIndex = intI; break; }
+        }
 
     }
 }

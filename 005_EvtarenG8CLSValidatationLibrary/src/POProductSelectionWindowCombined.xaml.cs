@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Documents;
-using Evtaren.Controls;
 using System.Data;
 using System.Configuration;
 

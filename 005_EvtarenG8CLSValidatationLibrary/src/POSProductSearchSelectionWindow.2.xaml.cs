@@ -8,8 +8,6 @@ using System.Windows.Input;
 using System.Windows.Data;
 using System.Windows.Controls;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.G8CLS.Validation.Proxy.Beans;
-using Evtaren.G8CLS.ValidatationLibrary.Validation;
 using Evtaren.UserControls;
 using Evtaren.G8Proxy.Server;
 

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using Evtaren.G8CLS.ClientLibrary;
 
 using System.Globalization;
-using Evtaren.G8CLS.ClientLibrary.Global;
 using Evtaren.UserControls;
 namespace Evtaren.G8CLS.ValidatationLibrary
 {

@@ -9,7 +9,6 @@ using Evtaren.G8CLS.ClientLibrary;
 using System.Data;
 using System.Configuration;
 using Evtaren.G8CLS.Proxy.Collaboration;
-using Evtaren.ClientUserControls;
 using Evtaren.G8CLS.Proxy.Validation;
 
 namespace Evtaren.G8CLS.ValidatationLibrary

@@ -60,7 +60,7 @@ namespace Evtaren.UserControls
 
     public class GsDataGridTemplateColumn : DataGridTemplateColumn
     {
-        public enum _FieldTypes { Mandatory, Optional, ReadOnly, INVENTORY, ListofValue, MANDATORY = Mandatory, OPTIONAL = Optional, READONLY = ReadOnly }
+        public enum _FieldTypes { Mandatory, Optional, ReadOnly, INVENTORY, ListofValue, Numeric, DataEntry, MANDATORY = Mandatory, OPTIONAL = Optional, READONLY = ReadOnly, GsLov = ListofValue }
         public _FieldTypes GsFieldTypes { get; set; }
     }
 

@@ -1,11 +1,11 @@
 #region Using Directives
 
-using Evtaren.CYVIZA.Proxy.Admin;
-using Evtaren.CYVIZA.Proxy.POS;
-using Evtaren.CYVIZA.Proxy.Purchase;
-using Evtaren.CYVIZA.Proxy.Reporting;
-using Evtaren.CYVIZA.Proxy.Sales;
-using Evtaren.CYVIZA.Proxy.Validation;
+using Evtaren.G8CLS.Proxy.Admin;
+using Evtaren.G8CLS.Proxy.POS;
+using Evtaren.G8CLS.Proxy.Purchase;
+using Evtaren.G8CLS.Proxy.Reporting;
+using Evtaren.G8CLS.Proxy.Sales;
+using Evtaren.G8CLS.Proxy.Validation;
 using Evtaren.UserControls;
 using System;
 using System.Data;
@@ -16,240 +16,15 @@ using System.Windows.Controls;
 #endregion
 
 
-namespace Evtaren.CYVIZA.ValidatationLibrary
+namespace Evtaren.G8CLS.ValidatationLibrary
 {
     /// <summary>
     /// This class contains all common attributes of CLS 
     /// </summary>
-    public partial class GSValidatation : Evtaren.CYVIZA.ClientLibrary.CommonFunctions
+    public partial class GSValidatation : Evtaren.G8CLS.ClientLibrary.CommonFunctions
     {
+        public static string StringPriceBookID, StringSOQtnCustomerID, StringTransferInWarehouse;
         #region "Common Function for Validation"
-
-        #region ValidateAccountsPeriod(System.DateTime objDateTimeTransDate, bool boolShowMessage, string stringDateDisplay) 
-        
-        /// <summary>
-        /// Returns true only when the period check applies and finds a problem (no period covers
-        /// the date, or its status is not "OPEN"). It returns false when the check does not apply,
-        /// when the period is open, or when an error occurs. Callers treat true as "block the
-        /// transaction".
-        /// </summary>
-        public static bool ValidateAccountsPeriod(System.DateTime objDateTimeTransDate
-                                                    , bool boolShowMessage
-                                                    , string stringDateDisplay)
-        {
-            string stringValidateMsg = "";
-
-            string stringDateFormat = "yyyy-MM-dd";
-
-            try
-            {
-                //Need To Check Accounts Period
-                if (objDatasetAllRules != null && objDatasetAllRules.Tables != null
-                    && objDatasetAllRules.Tables["t2"].Rows[0]["REFERENCE_7"].ToString() == "Y"
-               && IsValidateAccountPeriod())
-                {
-                    // stringPeriodStatus and stringType are shared static fields, so a caller may
-                    // set them before calling to skip the page-tag lookup. The finally block
-                    // always clears both, so a preset value lasts for one call only.
-                    if (stringPeriodStatus == "")
-                    {
-                        //Incoming
-                        if (ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FPU")
-                            || ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FSL01")
-                            || ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FWM0501")
-                            || ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FWM0502"))
-                        {
-                            stringType = "Incoming Transactions";
-                            // The value is used below as a column name in table t1, so it must
-                            // match a status column there exactly.
-                            stringPeriodStatus = "INCOMING_STATUS";
-                        }
-                        else if (ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FBL02")
-                          || ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FSL0206"))
-                        {
-                            stringType = "AR Transactions";
-                            stringPeriodStatus = "AR_STATUS";
-                        }
-                        else if (ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FSL")
-                           || ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FWM0101")
-                           || ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FWM0102"))
-                        {
-                            stringType = "Outgoing Transactions";
-                            stringPeriodStatus = "OUTGOING_STATUS";
-                        }
-                        else if (ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FWM"))
-                        {
-                            stringType = "Warehousing Transactions";
-                            stringPeriodStatus = "WAREHOUSING_STATUS";
-                        }
-                        else if (ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FBL05"))
-                        {
-                            stringType = "AP Transactions";
-                            stringPeriodStatus = "AP_STATUS";
-                        }
-                        else
-                        {
-                            // An unmatched page tag leaves both fields empty, which skips the
-                            // period check and makes the method return false.
-                            stringType = "";
-                            stringPeriodStatus = "";
-                        }
-                    }
-
-                    // stringType and stringPeriodStatus can only both be empty or both be set by
-                    // the branches above, unless a caller presets just one of them.
-                    if (stringType != "" && stringPeriodStatus != "")
-                    {
-                        //Check PeriodStatus in t1
-                        DataRow[] stringResult = null;
-                        // The date is tried in both formats because START_DATE and END_DATE are
-                        // compared as text in the filter. The first format that selects a row
-                        // wins. "dd/MMM/yy" uses the current culture's month abbreviations.
-                        string[] stringAllDateFormat = {
-                            "dd/MMM/yy"
-                            , stringDateFormat
-                        };
-
-                        foreach (string item in stringAllDateFormat)
-                        {
-                            //Check Date Range
-                            string stringFilter = "START_DATE <= '" + objDateTimeTransDate.ToString(item)
-                                                + "' AND END_DATE >= '" + objDateTimeTransDate.ToString(item) + "'";
-                            // If no format matches, stringResult holds the empty result of the
-                            // last Select, so the Length check below does not hit a null.
-                            stringResult = objDatasetAllRules.Tables["t1"].Select(stringFilter);
-
-                            if (stringResult != null && stringResult.Length > 0)
-                            {
-                                break;
-                            }
-                        }
-                        if (stringResult.Length > 0)
-                        {
-                            // Only the first matching period row is looked at. If periods overlap,
-                            // any later rows are ignored.
-                            if (stringResult[0][stringPeriodStatus].ToString() == "OPEN")
-                            {
-                                stringValidateMsg = "";
-                            }
-                            else
-                            {
-                                stringValidateMsg = "Account Period Closed";
-                            }
-                        }
-                        else
-                        {
-                            stringValidateMsg = "No Account Period";
-                        }
-                        stringResult = null;
-                    }
-                    // A message is shown only when boolShowMessage is set. True is returned either
-                    // way, so silent callers can still block the save.
-                    if (stringType != "" && stringValidateMsg != "" && stringPeriodStatus != "")
-                    {
-                        if (boolShowMessage)
-                        {
-                            DateTimeFormatInfo objDateTimeFormatInfo;
-                            DateTimeFormatInformation(out objDateTimeFormatInfo);
-
-                            // The message text is matched literally against the value set above.
-                            // Changing either string without the other sends every failure to the
-                            // "no period" message.
-                            if (stringValidateMsg == "Account Period Closed")
-                            {
-                                ShowSystemMessage("SYS_MSG_00419"
-                                                 , stringType
-                                                 , stringDateDisplay + " "
-                                                 + objDateTimeTransDate.ToString(objDateTimeFormatInfo.ShortDatePattern)
-                                                 , "Account Period is Closed for "
-                                                 );
-                            }
-                            else
-                            {
-                                ShowSystemMessage("SYS_MSG_00420"
-                                                 , stringType
-                                                 , stringDateDisplay + " "
-                                                 + objDateTimeTransDate.ToString(objDateTimeFormatInfo.ShortDatePattern)
-                                                 , "There is no Account Period for "
-                                                 );
-                            }
-                        }
-                        return true;
-                    }
-                    else
-                    {
-                        return false;
-                    }
-
-                }
-                else
-                {
-                    return false;
-                }
-            }
-            catch (Exception objException)
-            {
-                // An exception returns false, so the transaction is not blocked by the period
-                // check.
-                ShowException(objException);
-
-                objException = null;
-                return false;
-            }
-            finally
-            {
-                // Clearing the static fields here keeps one page's period type from carrying over
-                // into the next call.
-                stringPeriodStatus = "";
-                stringType = "";
-            }
-        }
-        #endregion
-
-        #region Check FCL FAD
-        /// <summary>
-        /// Return true - Need to validate , Return false - No need to validate
-        /// </summary>
-        /// <returns></returns>
-        public static bool IsValidateAccountPeriod()
-        {
-            // Returns false for pages whose tag starts with "FCL" or "FAD", and true for every
-            // other page. An exception also returns false, which turns the period check off.
-            try
-            {
-
-                //Domestic Common Screen will not validate accounts period
-                string[] stringNoValidatePage = {
-                                                  "FCL"//Domestic Common Screen
-                                                  , "FAD"//Ad hoc Report
-                                                };
-
-                bool boolCanValidate = false;
-                // The loop stops at the first excluded prefix. A tag counts as needing validation
-                // only if it matches none of the prefixes.
-                foreach (string item in stringNoValidatePage)
-                {
-                    if (ClientLibrary.CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(item))
-                    {
-                        boolCanValidate = false;
-                        break;
-                    }
-                    else
-                    {
-                        boolCanValidate = true;
-                    }
-                }
-                return boolCanValidate;
-            }
-            catch (Exception objException)
-            {
-                ShowException(objException);
-
-                objException = null;
-                return false;
-            }
-        }
-        #endregion
 
         #region CheckReceivedQty() User Can't Save Datarow if OUT_SCAN_QTY is not Assign.
         /// <summary>
@@ -285,51 +60,6 @@ namespace Evtaren.CYVIZA.ValidatationLibrary
                 // An error returns true, so a failed check blocks the save instead of letting it
                 // through.
                 return true;
-            }
-        }
-        #endregion
-
-        #region UpdateLastRecords
-        /// <summary>
-        /// Fetches the latest record for the transaction ID and type in the first t1 row, and keeps
-        /// its first row in objDataStkCntStg. With no t1 rows, a failed status or an empty result,
-        /// the previously stored row is left as it is.
-        /// </summary>
-        public static void StockCountStrategy()
-        {
-            DataRow objDataRow = null;
-            DataSet objDatasetLast = null;
-            AdminDataModification objProxyAdmin = null;
-            try
-            {
-                if (ClientLibrary.CommonFunctions.objDatasetTosave != null && ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows.Count > 0)
-                {
-                    objDataRow = ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0];
-                    objProxyAdmin = new AdminDataModification(ClientLibrary.CommonFunctions.ServiceSettings("FAD0105R1V1"));
-                    // Status and result come back through shared static fields, so any earlier
-                    // call's values are overwritten here.
-                    objDatasetLast = objProxyAdmin.LastRecord(objDataRow["BETRNT_BETRN_ID"].ToString()
-                                                                , objDataRow["TRANS_TYPE"].ToString()
-                                                                , out ClientLibrary.CommonFunctions.stringStatus
-                                                                , out ClientLibrary.CommonFunctions.stringResult);
-                    if (ClientLibrary.CommonFunctions.stringStatus == "SUCCESS")
-                    {
-                        if (objDatasetLast.Tables[0].Rows.Count > 0)
-                        {
-                            ClientLibrary.CommonFunctions.objDataStkCntStg = objDatasetLast.Tables[0].Rows[0];
-                        }
-                    }
-                }
-            }
-            catch (Exception objException)
-            {
-                ShowException(objException);
-            }
-            finally
-            {
-                objDataRow = null;
-                objDatasetLast = null;
-                objProxyAdmin = null;
             }
         }
         #endregion
@@ -683,50 +413,6 @@ namespace Evtaren.CYVIZA.ValidatationLibrary
             }
         }
 
-        /// <summary>
-        /// The result comes from the shared intMessageResult after the dialog is shown. With a null
-        /// message ID no dialog is shown and the last stored result is returned. An error returns
-        /// No.
-        /// </summary>
-        public static MessageBoxResult ShowConfirmMessage(string stringMessageID)
-        {
-            try
-            {
-                if (stringMessageID != null)
-                {
-                    ClientLibrary.GSConfirmMessage objGSConfirmMessage = new ClientLibrary.GSConfirmMessage(ShowSystemMessage(stringMessageID));
-                    // The date picked in the dialog is stored in objDateTimeConfirm through
-                    // AssignConfirmDate.
-                    objGSConfirmMessage.delPassDatas = delegate(DateTime objDateTimeCnmDte)
-                                                       {
-                                                           AssignConfirmDate(objDateTimeCnmDte);
-                                                       };
-                    ShowWindow(objGSConfirmMessage);
-                }
-
-                return (MessageBoxResult)(Convert.ToInt16(intMessageResult));
-            }
-            catch (Exception obj)
-            {
-                ShowException(obj);
-                obj = null;
-                return MessageBoxResult.No;
-            }
-        }
-
-        public static void AssignConfirmDate(DateTime objDateTimeCnmDte)
-        {
-            try
-            {
-                objDateTimeConfirm = objDateTimeCnmDte;
-            }
-
-            catch (Exception obj)
-            {
-                ShowException(obj);
-                obj = null;
-            }
-        }
         public static MessageBoxResult ShowConfirmContractMessage(string stringMessageID)
         {
             try
@@ -863,44 +549,6 @@ namespace Evtaren.CYVIZA.ValidatationLibrary
                 StringTransferInWarehouse = StringUserTransferInWarehouse;
             }
 
-            catch (Exception obj)
-            {
-                ShowException(obj);
-                obj = null;
-            }
-        }
-
-        /// <summary>
-        /// To Bind Data
-        /// </summary>
-        /// <param name="objDataSet"></param>
-        /// <param name="objListView"></param>
-        /// <param name="objTablist"></param>
-        /// <param name="objTablLevel"></param>
-        /// <param name="stringTableName"></param>
-        public static void BindData(DataSet objDataSet, DataGrid objListView, TabControl objTablist, TabControl objTablLevel, string stringTableName)
-        {
-            // Nothing is bound when no page is current. objTablist is not used.
-            try
-            {
-                if (ClientLibrary.CommonFunctions.objPageCurrent != null)
-                {
-                    // The list and every Grid tab share the table's default view, so selection and
-                    // currency stay in step across them.
-                    objListView.ItemsSource=System.Windows.Data.CollectionViewSource.GetDefaultView(objDataSet.Tables[stringTableName]);
-
-                    foreach (TabItem objTabItem in objTablLevel.Items)
-                    {
-                        if (objTabItem.Content is Grid && objDataSet.Tables[stringTableName] != null)
-                        {
-                            (objTabItem.Content as Grid).DataContext = System.Windows.Data.CollectionViewSource.GetDefaultView(objDataSet.Tables[stringTableName]);
-                            // AcceptChanges marks all rows as unchanged, so any pending edits in
-                            // this table stop counting as changes after binding.
-                            objDataSet.Tables[stringTableName].AcceptChanges();
-                        }
-                    }
-                }
-            }
             catch (Exception obj)
             {
                 ShowException(obj);

@@ -113,6 +113,7 @@ namespace GSValidationManager
     /// </summary>
     public class clsValidationManager
     {
+        public static bool boolInsert;
         public bool Validator(object sender, bool boolMandatory)
         {
             GsTextBox objTextBox = sender as GsTextBox;

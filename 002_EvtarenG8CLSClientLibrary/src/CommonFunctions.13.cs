@@ -531,7 +531,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// Input values: Current component ID.
         /// Returns: None
         /// </summary>        
-        public static void GetServiceConfig(string stringServiceID, Grid objGrid)
+        public static bool GetServiceConfig(string stringServiceID, Grid objGrid)
         {
             DataTable objData;
             DataRow[] objDataRow;
@@ -564,10 +564,12 @@ namespace Evtaren.G8CLS.ClientLibrary
                         }
                     }                    
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 ShowException(ex);
+                return false;
             }
             finally
             {

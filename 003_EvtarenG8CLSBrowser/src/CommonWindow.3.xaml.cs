@@ -4,11 +4,8 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Evtaren.Core;
 using System.Linq;
 using Evtaren.UserControls;
-using Evtaren.WPFRootControl;
-using Evtaren.G8CLS.ValidationLibrary;
 using Microsoft.Win32;
 using Evtaren.G8CLS.Proxy.Tracking;
 using Evtaren.G8CLS.Proxy.Operation;
@@ -17,8 +14,6 @@ using System.Windows.Data;
 using System.Windows.Threading;
 using System.Windows.Controls.Primitives;
 using System.Security.Cryptography;
-using Evtaren.ServiceConstants;
-using G8CLSR1V21_TABPOS;
 
 namespace Evtaren.G8CLS.Browser
 {

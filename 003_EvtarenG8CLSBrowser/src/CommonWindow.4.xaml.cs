@@ -10,7 +10,6 @@ using System.Data;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.UserControls;
 using Evtaren.G8CLS.ValidatationLibrary;
-using G8CLSClientLibrary;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Billing;
 using Evtaren.G8CLS.Browser.Properties;

@@ -10,7 +10,6 @@ using Evtaren.G8CLS.Proxy.Collaboration;
 using Evtaren.G8CLS.Proxy.Billing;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8Proxy.FileTransfer;
-using GSUserControls;
 namespace Evtaren.G8CLS.Browser
 {
     /// <summary>

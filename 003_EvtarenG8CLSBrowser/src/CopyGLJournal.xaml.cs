@@ -212,10 +212,10 @@ namespace Evtaren.G8CLS.Browser
             try
             {
                 CommonFunctions.SetDBNull(sender);
-                // && binds tighter than ||, so a GsDatePicker is always validated. A GsTextBox is
+                // && binds tighter than ||, so a GsDateTimePicker is always validated. A GsTextBox is
                 // validated only when its text differs from stringValidation and it is not a
                 // GS_NORMAL_INTEGER field.
-                if (sender is GsDatePicker || sender is GsTextBox && CommonFunctions.stringValidation != ((TextBox)(GsTextBox)sender).Text && ((GsTextBox)sender).GsFieldType != GsTextBox._FieldType.GS_NORMAL_INTEGER)
+                if (sender is GsDateTimePicker || sender is GsTextBox && CommonFunctions.stringValidation != ((TextBox)(GsTextBox)sender).Text && ((GsTextBox)sender).GsFieldType != GsTextBox._FieldType.GS_NORMAL_INTEGER)
                 {
 
                     CommonFunctions.Validation(sender, e);

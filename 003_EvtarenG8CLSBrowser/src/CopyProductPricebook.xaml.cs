@@ -167,7 +167,7 @@ namespace Evtaren.G8CLS.Browser
                 CommonFunctions.SetDBNull(sender);
                 // Validation runs for date pickers, and for text boxes that are not DTP fields and
                 // whose text differs from CommonFunctions.stringValidation.
-                if (sender is GsDatePicker || (sender is GsTextBox && CommonFunctions.stringValidation != ((GsTextBox)sender).Text && ((GsTextBox)sender).GsFieldType != GsTextBox._FieldType.DTP))
+                if (sender is GsDateTimePicker || (sender is GsTextBox && CommonFunctions.stringValidation != ((GsTextBox)sender).Text && ((GsTextBox)sender).GsFieldType != GsTextBox._FieldType.DTP))
                 {
                     CommonFunctions.Validation(sender, e);
                 }

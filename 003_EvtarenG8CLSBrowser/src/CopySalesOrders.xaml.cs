@@ -165,7 +165,7 @@ namespace Evtaren.G8CLS.Browser
                 CommonFunctions.SetDBNull(sender);
                 // Validation runs for any date picker, and for a text box only when its text
                 // differs from CommonFunctions.stringValidation and it is not a Number field.
-                if ((sender is GsDatePicker) || ((sender is GsTextBox) && (CommonFunctions.stringValidation != ((GsTextBox)sender).Text && ((GsTextBox)sender).GsFieldType != GsTextBox._FieldType.Number)))
+                if ((sender is GsDateTimePicker) || ((sender is GsTextBox) && (CommonFunctions.stringValidation != ((GsTextBox)sender).Text && ((GsTextBox)sender).GsFieldType != GsTextBox._FieldType.Number)))
                 {
                     CommonFunctions.Validation(sender, e);
                 }

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.ValidatationLibrary;
 using Evtaren.UserControls;
-using Evtaren.G8CLS.DS.ListOfValues;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using System.Windows.Markup;
 

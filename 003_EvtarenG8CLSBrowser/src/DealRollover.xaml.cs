@@ -6,7 +6,6 @@ using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.UserControls;
 using Evtaren.G8CLS.ValidatationLibrary;
 using System.Windows.Automation;
-using Evtaren.Reporting;
 
 namespace Evtaren.G8CLS.Browser
 {

@@ -1429,9 +1429,9 @@ namespace Evtaren.G8CLS.Browser
                     // When the grid's current item is the new-row placeholder, a click that lands
                     // outside a real row is swallowed. This keeps focus from leaving the pending
                     // row.
-                    if (CommonFunctions.objDataGridCurrent.CurrentItem == DataGrid.NewItemPlaceholder)
+                    if (CommonFunctions.objDataGridCurrent.CurrentItem == CollectionView.NewItemPlaceholder)
                     {
-                        if (dataRow == null || dataRow.Item == DataGrid.NewItemPlaceholder)
+                        if (dataRow == null || dataRow.Item == CollectionView.NewItemPlaceholder)
                         {
                             e.Handled = true;
                         }
@@ -1477,9 +1477,9 @@ namespace Evtaren.G8CLS.Browser
                     {
                         dataRow = CommonFunctions.FindVisualParent<DataGridRow>((Evtaren.UserControls.GsTextBlock)e.OriginalSource);
                     }
-                    if (CommonFunctions.objDataGridCurrent.CurrentItem == DataGrid.NewItemPlaceholder)
+                    if (CommonFunctions.objDataGridCurrent.CurrentItem == CollectionView.NewItemPlaceholder)
                     {
-                        if (dataRow == null || dataRow.Item == DataGrid.NewItemPlaceholder)
+                        if (dataRow == null || dataRow.Item == CollectionView.NewItemPlaceholder)
                         {
                             e.Handled = true;
                         }

@@ -10,11 +10,7 @@ using System.Windows.Data;
 using System.Windows.Media;
 using System.Data.Common;
 using Evtaren.G8CLS;
-using EpsonStatusAPI;
-using Evtaren.G8CLSClientLibrary;
-using Evtaren.G8CLSValidationLibrary;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.Localization;
 using Evtaren.UserControls;
 using System.Windows.Markup;
 using Evtaren.G8CLS.Proxy.Reporting;
@@ -610,9 +606,9 @@ namespace Evtaren.G8CLS.Browser
                         {
                             (sender as GsTextBox).Focus();
                         }
-                        else if (sender is GsDatePicker)
+                        else if (sender is GsDateTimePicker)
                         {
-                            (sender as GsDatePicker).Focus();
+                            (sender as GsDateTimePicker).Focus();
                         }
                     }
 

@@ -374,7 +374,7 @@ namespace Evtaren.G8CLS.Browser
                         }
 
                     }
-                    else if (sender != null && sender is GsDatePicker)
+                    else if (sender != null && sender is GsDateTimePicker)
                     {
                         // Date pickers only go through the standard validation and have no
                         // dependent fields.

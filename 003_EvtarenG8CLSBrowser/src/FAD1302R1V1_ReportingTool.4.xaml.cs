@@ -15,8 +15,6 @@ namespace Evtaren.G8CLS.Browser
     using System.Data;
     using Evtaren.G8CLS.Proxy.Admin;
     using System.Windows.Threading;
-    using frwInDynaForWin;
-    using GSUserControls;
     using Evtaren.G8CLS.ValidatationLibrary;
     using Evtaren.G8CLS.ValidatationLibrary;
     using Evtaren.G8CLS.Proxy.ListOfValues;

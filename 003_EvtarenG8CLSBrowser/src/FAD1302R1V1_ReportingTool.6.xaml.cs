@@ -203,7 +203,7 @@ namespace Evtaren.G8CLS.Browser
 		///  This function creates Gs DatePicker dynamically based on the values of the row passed as a parameter
 		/// </summary>
 		/// <param name="objDataRow">Datarow as parameter, values of the parameter is used to create dynamic datepicker</param>
-		/// <returns>StackPanel which contains Label and GsDatePicker</returns>
+		/// <returns>StackPanel which contains Label and GsDateTimePicker</returns>
 		private StackPanel CreateGsDatePicker(DataRow objDataRow)
 		{
 			try
@@ -462,7 +462,7 @@ namespace Evtaren.G8CLS.Browser
 							}
 						}
 					}
-					// Unlike the first two panels, this one checks GsDatePicker rather than
+					// Unlike the first two panels, this one checks GsDateTimePicker rather than
 					// GsDateTimePicker. It is reached only when one of the first two panels has
 					// children.
 					if (blnResults && objStackPanel2.Children.Count > 0)
@@ -482,12 +482,12 @@ namespace Evtaren.G8CLS.Browser
 											blnResults = false;
 										}
 									}
-									else if (objChild2 is Evtaren.UserControls.GsDatePicker && ((Evtaren.UserControls.GsDatePicker)objChild2).GsFieldType == Evtaren.UserControls.GsDatePicker._FieldType.Mandatory)
+									else if (objChild2 is Evtaren.UserControls.GsDateTimePicker && ((Evtaren.UserControls.GsDateTimePicker)objChild2).GsFieldType == Evtaren.UserControls.GsDateTimePicker._FieldType.Mandatory)
 									{
-										if (((Evtaren.UserControls.GsDatePicker)objChild2).Text.Trim().Length == 0)
+										if (((Evtaren.UserControls.GsDateTimePicker)objChild2).Text.Trim().Length == 0)
 										{
-											CommonFunctions.ShowSystemMessage("SYS_MSG_00065", ((Evtaren.UserControls.GsDatePicker)objChild2).GsFieldName.Replace(":", ""), " should not be NULL.", true);
-											((Evtaren.UserControls.GsDatePicker)objChild2).Focus();
+											CommonFunctions.ShowSystemMessage("SYS_MSG_00065", ((Evtaren.UserControls.GsDateTimePicker)objChild2).GsFieldName.Replace(":", ""), " should not be NULL.", true);
+											((Evtaren.UserControls.GsDateTimePicker)objChild2).Focus();
 											blnResults = false;
 										}
 									}

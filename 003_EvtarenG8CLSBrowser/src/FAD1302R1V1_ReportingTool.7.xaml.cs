@@ -13,9 +13,7 @@ using Evtaren.UserControls;
 using System.Globalization;
 using Evtaren.G8CLS.ValidatationLibrary;
 using Evtaren.G8CLS.Proxy.Reporting;
-using Evtaren.G8CLS.ControlLibrary.DashBoards;
 using System.Configuration;
-using Evtaren.G8CLS.Proxy.Server;
 #endregion
 namespace Evtaren.G8CLS.Browser
 {

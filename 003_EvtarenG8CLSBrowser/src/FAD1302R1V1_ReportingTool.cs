@@ -300,8 +300,8 @@ namespace Evtaren.G8CLS.Browser
                                     else if (stringControlName.StartsWith("dtp"))
                                     {
                                         // In this panel a "dtp" name is matched against
-                                        // GsDatePicker controls.
-                                        if (obj is GsDatePicker && ((GsDatePicker)obj).Name == stringControlName)
+                                        // GsDateTimePicker controls.
+                                        if (obj is GsDateTimePicker && ((GsDateTimePicker)obj).Name == stringControlName)
                                         {
                                             boolNotFound = false;
                                             return obj;
@@ -375,7 +375,7 @@ namespace Evtaren.G8CLS.Browser
                                 }
                                 else if (stringControlName.StartsWith("dtp"))
                                 {
-                                    if (obj is GsDatePicker && ((GsDatePicker)obj).Name == stringControlName)
+                                    if (obj is GsDateTimePicker && ((GsDateTimePicker)obj).Name == stringControlName)
                                     {
                                         boolNotFound = false;
                                         boolIsFound = true;
@@ -427,7 +427,7 @@ namespace Evtaren.G8CLS.Browser
                                     }
                                     else if (stringControlName.StartsWith("dtp"))
                                     {
-                                        if (obj is GsDateTimePicker && ((GsDatePicker)obj).Name == stringControlName)
+                                        if (obj is GsDateTimePicker && ((GsDateTimePicker)obj).Name == stringControlName)
                                         {
                                             boolNotFound = false;
                                             boolIsFound = true;
@@ -482,7 +482,7 @@ namespace Evtaren.G8CLS.Browser
                                     }
                                     else if (stringControlName.StartsWith("dtp"))
                                     {
-                                        if (obj is GsDateTimePicker && ((GsDatePicker)obj).Name == stringControlName)
+                                        if (obj is GsDateTimePicker && ((GsDateTimePicker)obj).Name == stringControlName)
                                         {
                                             boolNotFound = false;
                                             boolIsFound = true;

@@ -90,7 +90,7 @@ namespace Evtaren.G8CLS.Browser
             try
             {
 
-                CommonFunctions.PageLocalization(this);
+                CommonFunctions.PageLocalization(this, false, "ID");
                 if (objListOfValues == null)
                 {
                     objListOfValues = new Evtaren.G8CLS.Proxy.ListOfValues.clsListOfValues(CommonFunctions.ServiceSettings());

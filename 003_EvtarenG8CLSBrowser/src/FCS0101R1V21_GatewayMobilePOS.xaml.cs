@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.G8CLS.ValidationLibrary;
 using System.Data;
 using System.Collections.Generic;
 using Evtaren.UserControls;

@@ -5,16 +5,11 @@ using System.ServiceModel;
 using System.IO.IsolatedStorage;
 using System.ServiceModel.Channels;
 
-using Evtaren.WebUI.UserControls;
-using G8CLSClientLibrary;
-using Evtaren.Lib.Validation;
 using Evtaren.UserControls;
 
 using Evtaren.G8CLS.Proxy;
 using Evtaren.G8CLS.Proxy.WMS;
 using Evtaren.G8Proxy.FileTransfer;
-using Evtaren.G8CLS.Components;
-using Evtaren.G8CLS.Proxy.Hrm;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Collaboration;
 using Evtaren.G8CLS.Proxy.Operation;
@@ -272,15 +267,6 @@ namespace Evtaren.G8CLS.Browser
         internal Grid grdSend;
         internal GsButton btnSend;
         internal GsLabel lblSend;
-
-        /// <summary>
-        /// Builds the whole visual tree in code. All fields are assigned by the time the
-        /// constructor returns.
-        /// </summary>
-        public FOP0133R1V1_GRN()
-        {
-            this.InitializeComponent();
-        }
 
         /// <summary>
         /// Window events are subscribed before any child exists, so Loaded and the key and mouse

@@ -537,7 +537,7 @@ namespace Evtaren.G8CLS.Browser
             DataRow[] objDataRows;
             try
             {
-                if (CommonFunctions.CheckDateValue(true))
+                if (GSValidatation.CheckDateValue(true))
                 {
                     CommonFunctions.AssignColumnWarehouse();
                     // Before saving, UOM_QTY is copied from QTY on inserted and updated sub-lines
@@ -606,7 +606,7 @@ namespace Evtaren.G8CLS.Browser
         {
             try
             {
-                if (CommonFunctions.objDatasetTosave != null && CommonFunctions.CheckDateValueDelete(true))
+                if (CommonFunctions.objDatasetTosave != null && GSValidatation.CheckDateValueDelete(true))
                 {
                     // boolDelete stays true while rows are removed and is reset once the action
                     // buttons have been re-evaluated.

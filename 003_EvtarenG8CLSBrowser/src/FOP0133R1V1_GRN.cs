@@ -26,7 +26,7 @@ namespace Evtaren.G8CLS.Browser
                 {
                     if (CommonFunctions.objDataGridCurrent == datagridLevel3 || CommonFunctions.objDataGridCurrent == datagridLevel31 || CommonFunctions.objDataGridCurrent == datagridLevel32 || CommonFunctions.objDataGridCurrent == datagridLevel33)
                     {
-                        if (CommonFunctions.CheckDateValue(true) == true)
+                        if (GSValidatation.CheckDateValue(true) == true)
                         {
                             // The location key is generated within the selected item's GRNI_ID,
                             // with ".0" appended. This needs a selected item in datagridLevel2. If
@@ -47,7 +47,7 @@ namespace Evtaren.G8CLS.Browser
                     }
                     else if (CommonFunctions.objDataGridCurrent == datagridLevel2 || CommonFunctions.objDataGridCurrent == datagridLevel21 || CommonFunctions.objDataGridCurrent == datagridLevel22 || CommonFunctions.objDataGridCurrent == datagridLevel23)
                     {
-                        if (CommonFunctions.CheckDateValue(true) == true)
+                        if (GSValidatation.CheckDateValue(true) == true)
                         {
                             // A second item line is only allowed when the configuration or the
                             // header's trans type is DIRECT. Otherwise it is allowed only while

@@ -28,9 +28,9 @@ namespace Evtaren.G8CLS.Browser
 
         SalesDataModification objSalesDataModification;
         OperationDataModification objOperationDataModification;
-        clsGRN objGRN;
+        Evtaren.G8CLS.Proxy.Operation.clsGRN objGRN;
         POProductSelectionWindow objPOProductSelectionWindow;
-        SelectionWindow objSelectionWindow;
+        GroupSelectionWindow objSelectionWindow;
         /// <summary>
         /// Holds the messages returned by SendToPutaway. It is set only while BtnSend_Click runs.
         /// </summary>
@@ -58,239 +58,6 @@ namespace Evtaren.G8CLS.Browser
 
         #endregion
 
-        #region CONTROLS
-
-        internal Evtaren.G8CLS.Browser.FOP0133R1V1_GRN GRN;
-        internal System.Windows.Controls.Grid LayoutRoot;
-        internal System.Windows.Controls.ContentControl ContentControlToolBar;
-        internal System.Windows.Controls.StackPanel stackpanelServices;
-        internal Evtaren.UserControls.GsButton btnServiceAdmin;
-        internal Evtaren.UserControls.GsButton btnServiceCollaboration;
-        internal Evtaren.UserControls.GsButton btnServicePurchase;
-        internal Evtaren.UserControls.GsButton btnServiceSales;
-        internal Evtaren.UserControls.GsButton btnServiceWMS;
-        internal Evtaren.UserControls.GsButton btnServiceBilling;
-        internal Evtaren.UserControls.GsButton btnServiceTracking;
-        internal Evtaren.UserControls.GsButton btnServiceReporting;
-        internal Evtaren.UserControls.GsButton btnHome;
-        internal System.Windows.Controls.StackPanel stackpanelComponent;
-        internal System.Windows.Controls.Grid grdContainer;
-        internal System.Windows.Controls.TabControl tabLevel3;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel31;
-        internal System.Windows.Controls.Grid grdLevel3;
-        internal System.Windows.Controls.DataGrid datagridLevel3;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel32;
-        internal System.Windows.Controls.Grid grdLevel31;
-        internal System.Windows.Controls.DataGrid datagridLevel31;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel33;
-        internal System.Windows.Controls.Grid grdLevel32;
-        internal System.Windows.Controls.DataGrid datagridLevel32;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel34;
-        internal System.Windows.Controls.Grid grdLevel33;
-        internal System.Windows.Controls.DataGrid datagridLevel33;
-        internal System.Windows.Controls.TabControl tabLevel2;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel21;
-        internal System.Windows.Controls.Grid grdLevel2;
-        internal System.Windows.Controls.Border borderTotal;
-        internal System.Windows.Controls.ScrollViewer scrollviewweTotal1;
-        internal System.Windows.Controls.Grid gridGroupValue1;
-        internal Evtaren.UserControls.GsLabel lblRecord1;
-        internal Evtaren.UserControls.GsLabel lblRecords1;
-        internal System.Windows.Controls.DataGrid datagridLevel2;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel22;
-        internal System.Windows.Controls.Grid grdLevel21;
-        internal System.Windows.Controls.DataGrid datagridLevel21;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel23;
-        internal System.Windows.Controls.Grid grdLevel22;
-        internal System.Windows.Controls.DataGrid datagridLevel22;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel24;
-        internal System.Windows.Controls.Grid grdLevel23;
-        internal System.Windows.Controls.DataGrid datagridLevel23;
-        internal System.Windows.Controls.TabControl tabLevel1;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel11;
-        internal System.Windows.Controls.Grid grdGRNtab;
-        internal System.Windows.Controls.Grid grdLabels11;
-        internal Evtaren.UserControls.GsLabel lblTransID;
-        internal Evtaren.UserControls.GsLabel L1_IN_WO_ID;
-        internal Evtaren.UserControls.GsLabel L1_PIL_ID;
-        internal Evtaren.UserControls.GsLabel L1_TRANS_DATE;
-        internal Evtaren.UserControls.GsLabel lblTransType;
-        internal Evtaren.UserControls.GsLabel L1_CONFIRM_DATE;
-        internal Evtaren.UserControls.GsLabel lblCustomer;
-        internal Evtaren.UserControls.GsLabel lblConsignee;
-        internal Evtaren.UserControls.GsLabel lblRemarks;
-        internal Evtaren.UserControls.GsLabel lblSupplier;
-        internal Evtaren.UserControls.GsLabel lblServiceProvider;
-        internal Evtaren.UserControls.GsLabel lblWarehouse;
-        internal Evtaren.UserControls.GsLabel lblRentalStartDate;
-        internal Evtaren.UserControls.GsButton btnAttach;
-        internal System.Windows.Controls.Image imgAttachement;
-        internal System.Windows.Controls.Image imgAttachement_Copy;
-        internal Evtaren.UserControls.GsLabel lblRentalFreeDays;
-        internal Evtaren.UserControls.GsLabel L1_CREATED_BY;
-        internal Evtaren.UserControls.GsLabel L1_BUYER_1;
-        internal Evtaren.UserControls.GsLabel L1_OUR_REF;
-        internal Evtaren.UserControls.GsLabel L1_AREA;
-        internal Evtaren.UserControls.GsLabel L1_YOUR_REF;
-        internal Evtaren.UserControls.GsLabel L1_BARCODE;
-        internal Evtaren.UserControls.GsTextBox txtBarcode;
-        internal Evtaren.UserControls.GsTextBox txttab;
-        internal Evtaren.UserControls.GsLabel L1_REFERENCE_5;
-        internal Evtaren.UserControls.GsLabel L1_INVOICE_NO;
-        internal Evtaren.UserControls.GsLabel lblPOSupInvNo;
-        internal Evtaren.UserControls.GsLabel L1_INVOICE_DATE;
-        internal Evtaren.UserControls.GsLabel lblTransInvoiceDate;
-        internal Evtaren.UserControls.GsLabel lblCurrencyExrate;
-        internal Evtaren.UserControls.GsLabel lblTransProcStatus;
-        internal Evtaren.UserControls.GsLabel lblPOPickingNO;
-        internal Evtaren.UserControls.GsLabel lblTransConfirmDate;
-        internal Evtaren.UserControls.GsLabel L1_TRANS_STATUS;
-        internal Evtaren.UserControls.GsLabel L1_REFERENCE_4;
-        internal Evtaren.UserControls.GsLabel L1_PROCESS_STATUS;
-        internal Evtaren.UserControls.GsTextBox txtCustomer;
-        internal Evtaren.UserControls.GsTextBox txtCustomerDes;
-        internal Evtaren.UserControls.GsTextBox txtMfgName;
-        internal System.Windows.Controls.CheckBox chkbxQCOrderRequired;
-        internal Evtaren.UserControls.GsDateTimePicker dtpRentalStartDate;
-        internal System.Windows.Controls.Image imgAttachement1;
-        internal Evtaren.UserControls.GsTextBox txtTransID;
-        internal Evtaren.UserControls.GsTextBox txtTransID_Copy;
-        internal Evtaren.UserControls.GsDateTimePicker dtpTransDate;
-        internal Evtaren.UserControls.GsDateTimePicker dtpCofirmDate;
-        internal Evtaren.UserControls.GsTextBox txtTransType;
-        internal Evtaren.UserControls.GsTextBox txtJobNo;
-        internal Evtaren.UserControls.GsTextBox txtPickingNo;
-        internal Evtaren.UserControls.GsTextBox txtSupINVNo;
-        internal Evtaren.UserControls.GsDateTimePicker dtpInvDate;
-        internal Evtaren.UserControls.GsTextBox txtWarehouse;
-        internal Evtaren.UserControls.GsTextBox txtWarehouseDes;
-        internal Evtaren.UserControls.GsTextBox txtSupplier;
-        internal Evtaren.UserControls.GsTextBox txtSupplierDes;
-        internal Evtaren.UserControls.GsTextBox txtAddress;
-        internal Evtaren.UserControls.GsTextBox txtRemarks;
-        internal Evtaren.UserControls.GsTextBox txtAPInvoiceNo;
-        internal Evtaren.UserControls.GsTextBox txtStatus;
-        internal Evtaren.UserControls.GsTextBox txtProcessStatus;
-        internal Evtaren.UserControls.GsTabItem tabitemLevel12;
-        internal System.Windows.Controls.Grid grdDetails;
-        internal System.Windows.Controls.Grid grdLabels12;
-        internal Evtaren.UserControls.GsLabel lblContainerNo;
-        internal Evtaren.UserControls.GsLabel L1_BEPYTT_ID;
-        internal Evtaren.UserControls.GsLabel L1_REFERENCE_8;
-        internal Evtaren.UserControls.GsLabel lblTruckNo;
-        internal Evtaren.UserControls.GsLabel L1_BECTY_ID;
-        internal Evtaren.UserControls.GsLabel lbBuyer1Createdby;
-        internal Evtaren.UserControls.GsLabel lbYourOurRefNo;
-        internal Evtaren.UserControls.GsLabel L1_REFERENCE_7;
-        internal Evtaren.UserControls.GsLabel L1_BESP_ID;
-        internal Evtaren.UserControls.GsLabel L1_GROSS_AMT;
-        internal Evtaren.UserControls.GsLabel L1_TAXABLE_AMT;
-        internal Evtaren.UserControls.GsLabel L1_TAX_AMT;
-        internal Evtaren.UserControls.GsLabel L1_TOTAL_AMT;
-        internal Evtaren.UserControls.GsLabel L1_DISCOUNT_AMT;
-        internal Evtaren.UserControls.GsLabel L1_FREIGHT_COST;
-        internal Evtaren.UserControls.GsLabel L1_LOCAL_GROSS_AMT;
-        internal Evtaren.UserControls.GsLabel L1_LOCAL_TAXABLE_AMT;
-        internal Evtaren.UserControls.GsLabel L1_LOCAL_TAX_AMT;
-        internal Evtaren.UserControls.GsLabel L1_LOCAL_TOTAL_AMT;
-        internal Evtaren.UserControls.GsLabel L1_LOCAL_DISCOUNT_AMT;
-        internal Evtaren.UserControls.GsLabel L1_LOCAL_FREIGHT_COST;
-        internal Evtaren.UserControls.GsLabel L1_INV_CURRENCY_LABEL;
-        internal Evtaren.UserControls.GsLabel L1_INV_LOCAL_CURRENCY_LABEL;
-        internal Evtaren.UserControls.GsLabel lblContainerNoTruckNo;
-        internal Evtaren.UserControls.GsLabel L1_ADJUST_AMT;
-        internal Evtaren.UserControls.GsLabel L1_LOCAL_ADJUST_AMT;
-        internal Evtaren.UserControls.GsLabel L1_EXRATE;
-        internal Evtaren.UserControls.GsLabel lblCurrencyExrate_Copy;
-        internal Evtaren.UserControls.GsTextBox txtPhoneNo;
-        internal Evtaren.UserControls.GsTextBox txtContainerNo;
-        internal Evtaren.UserControls.GsTextBox txtTruckNo;
-        internal Evtaren.UserControls.GsTextBox txtPaymentTerms;
-        internal Evtaren.UserControls.GsTextBox txtCounty;
-        internal Evtaren.UserControls.GsTextBox txtCountyDescription;
-        internal Evtaren.UserControls.GsTextBox txtBuyer1;
-        internal Evtaren.UserControls.GsTextBox txtCreatedUser;
-        internal Evtaren.UserControls.GsTextBox txtYourReference;
-        internal Evtaren.UserControls.GsTextBox txtOurReference;
-        internal Evtaren.UserControls.GsTextBox txtRequestOrderID;
-        internal Evtaren.UserControls.GsTextBox txtAgent;
-        internal Evtaren.UserControls.GsTextBox txtAgentDesc;
-        internal Evtaren.UserControls.GsTextBox txtGrossAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtTaxableAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtTaxAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtTotalAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtTotalDiscAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtTotalFreightCost;
-        internal Evtaren.UserControls.GsTextBox txtLocalGrossAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtLocalTaxableAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtLocalTaxAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtLocalTotalAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtLocalTotalDiscAmtCurrency;
-        internal Evtaren.UserControls.GsTextBox txtLocalTotalFreightCost;
-        internal Evtaren.UserControls.GsTextBox txtInvoiceAdjustmentAmt;
-        internal Evtaren.UserControls.GsTextBox txtInvoiceAdjustmentLocalAmt;
-        internal Evtaren.UserControls.GsTextBox txtExrate;
-        internal Evtaren.UserControls.GsTextBox txtCurrency;
-        internal System.Windows.Controls.DataGrid datagridLevel1;
-        internal System.Windows.Controls.GridSplitter grdSplitter2;
-        internal Evtaren.UserControls.GsButton btnEMail;
-        internal Evtaren.UserControls.GsLabel lblTitle;
-        internal System.Windows.Controls.Image imgCompanyLogo_Copy;
-        internal System.Windows.Controls.Grid grdFind;
-        internal Evtaren.UserControls.GsButton btnFind;
-        internal Evtaren.UserControls.GsLabel lblFind;
-        internal System.Windows.Controls.Button btnSelections;
-        internal System.Windows.Controls.Button btnConfirmations;
-        internal System.Windows.Controls.Grid grdSelections;
-        internal System.Windows.Controls.Grid grdSelectPickingProducts;
-        internal Evtaren.UserControls.GsButton btnSelectPickingProducts;
-        internal Evtaren.UserControls.GsLabel lblSelectPickingProducts;
-        internal System.Windows.Controls.Grid grdSelectProduct;
-        internal Evtaren.UserControls.GsButton btnSelectProducts;
-        internal Evtaren.UserControls.GsLabel lblSelectProducts;
-        internal System.Windows.Controls.Grid grdSelectService;
-        internal Evtaren.UserControls.GsButton btnSelectService;
-        internal Evtaren.UserControls.GsLabel lblSelectService;
-        internal System.Windows.Controls.Grid grdSelectPOProducts;
-        internal Evtaren.UserControls.GsButton btnSelectPOProducts;
-        internal Evtaren.UserControls.GsLabel lblSelectPOProducts;
-        internal System.Windows.Controls.Grid grdRefresh;
-        internal Evtaren.UserControls.GsButton btnRefresh;
-        internal Evtaren.UserControls.GsLabel lblRefresh;
-        internal System.Windows.Controls.Grid grdReport;
-        internal Evtaren.UserControls.GsButton btnReport;
-        internal Evtaren.UserControls.GsLabel lblReport;
-        internal System.Windows.Controls.Grid grdSearch;
-        internal Evtaren.UserControls.GsButton btnSearch;
-        internal Evtaren.UserControls.GsLabel lblSearch;
-        internal System.Windows.Controls.Grid grdConfirmation;
-        internal System.Windows.Controls.Grid grdConfirm;
-        internal Evtaren.UserControls.GsButton btnConfirm;
-        internal Evtaren.UserControls.GsLabel lblConfirm;
-        internal System.Windows.Controls.Grid grdSendToAPInvoice;
-        internal Evtaren.UserControls.GsButton btnSendToAPInvoice;
-        internal Evtaren.UserControls.GsLabel lblSendToAPInvoice;
-        internal System.Windows.Controls.Grid grdCancel;
-        internal Evtaren.UserControls.GsButton btnCancel;
-        internal Evtaren.UserControls.GsLabel lblCancel;
-        internal System.Windows.Controls.Grid grdPrintPreview;
-        internal Evtaren.UserControls.GsButton btnPrintPreview;
-        internal Evtaren.UserControls.GsLabel lblPrintPreview;
-        internal System.Windows.Controls.Grid grdRefresh_Copy1;
-        internal Evtaren.UserControls.GsButton btnRefresh2;
-        internal Evtaren.UserControls.GsLabel lblRefresh2;
-        internal System.Windows.Controls.Grid grdReport1;
-        internal Evtaren.UserControls.GsButton btnReport2;
-        internal Evtaren.UserControls.GsLabel lblDocumentReport;
-        internal System.Windows.Controls.Grid grdSearch1;
-        internal Evtaren.UserControls.GsButton btnSearch2;
-        internal Evtaren.UserControls.GsLabel lblSearch2;
-        internal System.Windows.Controls.Grid grdSend;
-        internal Evtaren.UserControls.GsButton btnSend;
-        internal Evtaren.UserControls.GsLabel lblSend;
-
-        #endregion
-
         public FOP0133R1V1_GRN()
         {
             try
@@ -302,7 +69,7 @@ namespace Evtaren.G8CLS.Browser
                 // here and the objects stay null until Page_Loaded rebuilds them.
                 objOperationDataModification = new OperationDataModification(CommonFunctions.ServiceSettings(this.Tag.ToString()));
                 objSalesDataModification = new SalesDataModification(CommonFunctions.ServiceSettings(this.Tag.ToString()));
-                objGRN = new clsGRN(CommonFunctions.ServiceSettings(this.Tag.ToString()));
+                objGRN = new Evtaren.G8CLS.Proxy.Operation.clsGRN(CommonFunctions.ServiceSettings(this.Tag.ToString()));
                 // The reporting service is built from the parameterless ServiceSettings(), not
                 // from the window Tag.
                 objReportingService = new clsReportingService(CommonFunctions.ServiceSettings());
@@ -349,7 +116,7 @@ namespace Evtaren.G8CLS.Browser
                     CommonFunctions.boolTracking = false;
                     objSalesDataModification = new SalesDataModification(CommonFunctions.ServiceSettings());
                     objOperationDataModification = new OperationDataModification(CommonFunctions.ServiceSettings());
-                    objGRN = new clsGRN(CommonFunctions.ServiceSettings());
+                    objGRN = new Evtaren.G8CLS.Proxy.Operation.clsGRN(CommonFunctions.ServiceSettings());
 
                     // A non-null CommonFunctions.stringID means an existing note is opened.
                     // Otherwise defaults are loaded and a new note is started.
@@ -612,14 +379,14 @@ namespace Evtaren.G8CLS.Browser
                 // Sending requires that the click came from a GsButton that can take focus and
                 // that CheckDateValue(true) passes. A row with an empty QTY is skipped without any
                 // message.
-                if (sender is GsButton && (sender as GsButton).Focus() && CommonFunctions.CheckDateValue(true))
+                if (sender is GsButton && (sender as GsButton).Focus() && GSValidatation.CheckDateValue(true))
                 {
                     this.Cursor = Cursors.Wait;
                     // The QTY check rejects null and DBNull as well, since both give an empty
                     // string from ToString().
                     if (datagridLevel2.SelectedItem != null && datagridLevel2.SelectedItem is DataRowView && ((DataRowView)datagridLevel2.SelectedItem).Row["QTY"].ToString().Length > 0)
                     {
-                        if (CommonFunctions.CheckDateValue(true))
+                        if (GSValidatation.CheckDateValue(true))
                         {
                             MessageBoxResult result = CommonFunctions.ShowConfirmMessage("SYS_MSG_CLS_00497");
                             if (result == MessageBoxResult.Yes)

@@ -2,6 +2,7 @@
 
 using System;
 using Evtaren.G8CLS.ClientLibrary;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser  
 {
@@ -64,15 +65,15 @@ namespace Evtaren.G8CLS.Browser
                         objListDataTable = System.Data.DataTableExtensions.CopyToDataTable(CommonFunctions.objDatasetTosave.Tables["t2"].Select(""));
                         foreach (System.Data.DataRow dr in objListDataTable.Rows)
                         {
-                            stringDisc = dr["DISC_AMT"].ToString() == "0" ? "     " : CommonFunctions.ConvertToAppFormat(dr["DISC_AMT"].ToString(), "CURRENCYFORMAT")+ "%";
+                            stringDisc = dr["DISC_AMT"].ToString() == "0" ? "     " : GSValidatation.ConvertToAppFormat(dr["DISC_AMT"].ToString(), "CURRENCYFORMAT")+ "%";
                             if (dr["ITEM_NAME"].ToString().Length > (this.intNoOfChar - 20))
                                 stringDataReceipt = stringDataReceipt + dr["ITEM_NAME"].ToString().Remove((this.intNoOfChar - 20)) + " " + stringDisc + " " + dr["BEI_ID"].ToString() + " " + dr["COLOR_ID"].ToString() + "\n";
                             else
                                 stringDataReceipt = stringDataReceipt + dr["ITEM_NAME"].ToString() + this.writtenSpace((this.intNoOfChar - 14 - dr["ITEM_NAME"].ToString().Length), "") + " " + dr["BEI_ID"].ToString()
                                     + " " + dr["COLOR_ID"].ToString() + "\n";
 
-                            stringDataReceipt = stringDataReceipt + FillSpaceForQtyAndAmount(((this.intNoOfChar / 3) - 5), CommonFunctions.ConvertToAppFormat(dr["QTY"].ToString(), "QTYFORMAT")) + "  x"
-                                + FillSpaceForQtyAndAmount(((this.intNoOfChar / 3)), CommonFunctions.ConvertToAppFormat(dr["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount(((this.intNoOfChar / 3) + 1), CommonFunctions.ConvertToAppFormat(dr["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            stringDataReceipt = stringDataReceipt + FillSpaceForQtyAndAmount(((this.intNoOfChar / 3) - 5), GSValidatation.ConvertToAppFormat(dr["QTY"].ToString(), "QTYFORMAT")) + "  x"
+                                + FillSpaceForQtyAndAmount(((this.intNoOfChar / 3)), GSValidatation.ConvertToAppFormat(dr["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount(((this.intNoOfChar / 3) + 1), GSValidatation.ConvertToAppFormat(dr["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     stringDataReceipt += "\n";
@@ -88,16 +89,16 @@ namespace Evtaren.G8CLS.Browser
                     }
                     stringDataReceipt = stringDataReceipt + this.writtenLine() + "\n";
                     
-                    stringDataReceipt = stringDataReceipt + " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringDataReceipt = stringDataReceipt + " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     Double stringDiscRoundDownAmount = this.GetCorporatePOSDiscRoundownAmount();
                     if (Convert.ToDouble(stringDiscRoundDownAmount.ToString()) > 0)
                     {
-                        stringDataReceipt = stringDataReceipt + " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + CommonFunctions.ConvertToAppFormat(this.GetCorporatePOSDiscRoundownAmount().ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringDataReceipt = stringDataReceipt + " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(this.GetCorporatePOSDiscRoundownAmount().ToString(), "CURRENCYFORMAT")) + "\n";
                     }
-                    stringDataReceipt = stringDataReceipt + " Before GST     :" + FillSpaceForQtyAndAmount(14, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
-                    stringDataReceipt = stringDataReceipt + " GST " + this.GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringDataReceipt = stringDataReceipt + " Before GST     :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringDataReceipt = stringDataReceipt + " GST " + this.GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     stringDataReceipt = stringDataReceipt + FillSpaceForQtyAndAmount(intNoOfChar - 19, "_________________") + "\n";
-                    stringDataReceipt = stringDataReceipt + " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
+                    stringDataReceipt = stringDataReceipt + " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString()) > 0)
                     {
@@ -109,9 +110,9 @@ namespace Evtaren.G8CLS.Browser
                             foreach (System.Data.DataRow dr in objPaymentListDataTable.DefaultView.ToTable().Rows)
                             {
                                 stringDataReceipt = stringDataReceipt + "     " + dr["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar -
-                                    (dr["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(dr["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                    (dr["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(dr["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                             }
-                            stringDataReceipt = stringDataReceipt + " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            stringDataReceipt = stringDataReceipt + " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     else if (CommonFunctions.objDatasetTosave != null && CommonFunctions.objDatasetTosave.Tables.Contains("t4") && CommonFunctions.objDatasetTosave.Tables["t4"].Rows.Count > 0)
@@ -122,12 +123,12 @@ namespace Evtaren.G8CLS.Browser
                         foreach (System.Data.DataRow dr in objPaymentListDataTable.DefaultView.ToTable().Rows)
                         {
                             stringDataReceipt = stringDataReceipt + "     " + dr["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar -
-                                (dr["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(dr["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                (dr["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(dr["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                         }
                     }
                     if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "RETURNED" && Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString()) != 0)
                     {
-                        stringDataReceipt = stringDataReceipt + " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringDataReceipt = stringDataReceipt + " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
                     stringDataReceipt += "\n";
                     stringDataReceipt += FillSpaceForCenterAlingnment("******* THANK YOU *******\n");
@@ -185,8 +186,8 @@ namespace Evtaren.G8CLS.Browser
             double stringPOSDiscRoundOff = 0;
             try
             {
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out stringPOSDiscAmount);
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out stringRoundDown);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out stringPOSDiscAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out stringRoundDown);
                 stringPOSDiscAmount = Math.Round(stringPOSDiscAmount, 2);
                 stringPOSDiscRoundOff = Math.Round(stringPOSDiscAmount - stringRoundDown, 2);
 
@@ -197,22 +198,6 @@ namespace Evtaren.G8CLS.Browser
             }
             return stringPOSDiscRoundOff;
         }
-        #region IComponentConnector Members
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/G8CLSR1V21_TABPOS;component/fps0101r1v21_posordersnewtabletui.xaml", System.UriKind.Relative);
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-        }
-
-
-        #endregion
     }
 #pragma warning restore 1591
 }

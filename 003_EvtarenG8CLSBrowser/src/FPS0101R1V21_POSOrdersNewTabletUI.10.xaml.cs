@@ -10,6 +10,7 @@ using Evtaren.G8CLS.Proxy.POS;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using com.epson.pos.driver;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -399,7 +400,7 @@ namespace Evtaren.G8CLS.Browser
                         // REFERENCE_NO_1 gives the tender order: cash 1, NETS 2, cheque 6, voucher
                         // 7. Cards take their order from GetCreditCardsOrder.
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["REFERENCE_NO_1"] = 1;
-                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
                         // "I" marks a row that is not yet saved and will be inserted.
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["DML_INDICATOR"] = "I";
                     }
@@ -411,7 +412,7 @@ namespace Evtaren.G8CLS.Browser
                         if (drCashDetail != null)
                         {
                             drCashDetail["LOCAL_AMOUNT"] = drCashDetail["GROSS_AMOUNT"] = doubleCash.ToString();
-                            drCashDetail["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                            drCashDetail["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
                             // A row still marked "I" keeps that mark. Changing it to "U" would try
                             // to update a row the database does not have yet.
                             if(drCashDetail["DML_INDICATOR"].ToString()!="I")
@@ -607,7 +608,7 @@ namespace Evtaren.G8CLS.Browser
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["BEPYTT_ID"] = "CASH";
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["REFERENCE_11"] = txtPaymentRef.Text;
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["REFERENCE_NO_1"] = 1;
-                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intMaxRow]["DML_INDICATOR"] = "I";
                     }
 
@@ -673,11 +674,11 @@ namespace Evtaren.G8CLS.Browser
 
                     }
                     // Tenders with no row show a formatted zero.
-                    txtCash.Text = CommonFunctions.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
-                    txtNETS.Text = CommonFunctions.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
-                    txtCheque.Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-                    txtCreditCards.Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-                    txtVoucher.Text = CommonFunctions.ConvertToAppFormat(doubleVouchers.ToString(), "CURRENCYFORMAT");
+                    txtCash.Text = GSValidatation.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
+                    txtNETS.Text = GSValidatation.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
+                    txtCheque.Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+                    txtCreditCards.Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+                    txtVoucher.Text = GSValidatation.ConvertToAppFormat(doubleVouchers.ToString(), "CURRENCYFORMAT");
 
                 }
                 // A selected line that is posted (POSTED is anything but "N") locks the payment

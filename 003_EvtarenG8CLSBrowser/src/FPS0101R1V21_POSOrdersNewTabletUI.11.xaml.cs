@@ -16,6 +16,7 @@ namespace Evtaren.G8CLS.Browser
   using Evtaren.G8CLS.Proxy.Sales;
   using Evtaren.UserControls;
   using Evtaren.G8CLS.Proxy.Tracking;
+  using Evtaren.G8CLS.ValidatationLibrary;
 
   /// <summary>
   /// It represents the POS Order operations' additional methods. 
@@ -72,11 +73,11 @@ namespace Evtaren.G8CLS.Browser
             this.txtPaymentRef1.Text = dr["REFERENCE_11"].ToString();
           }
 
-          this.txtCash1.Text = CommonFunctions.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
-          this.txtNETS1.Text = CommonFunctions.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
-          this.txtCheque1.Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-          this.txtCreditCards1.Text = CommonFunctions.ConvertToAppFormat(doubleCreditCard.ToString(), "CURRENCYFORMAT");
-          this.txtVoucher1.Text = CommonFunctions.ConvertToAppFormat(doubleVoucher.ToString(), "CURRENCYFORMAT");
+          this.txtCash1.Text = GSValidatation.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
+          this.txtNETS1.Text = GSValidatation.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
+          this.txtCheque1.Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+          this.txtCreditCards1.Text = GSValidatation.ConvertToAppFormat(doubleCreditCard.ToString(), "CURRENCYFORMAT");
+          this.txtVoucher1.Text = GSValidatation.ConvertToAppFormat(doubleVoucher.ToString(), "CURRENCYFORMAT");
         }
         
         // Once an order is posted, payment entry is locked. Anything unposted, or no row selected,
@@ -154,22 +155,22 @@ namespace Evtaren.G8CLS.Browser
             this.GrdCorporateSO.Visibility = Visibility.Visible;
             // The received amount starts at the rounded-down total, so by default exactly the
             // amount due is treated as paid.
-            this.txtRoundDown2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-            this.txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
-            this.txtReceiptNoPayment1.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
-            this.txtAmountRecvd2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-            this.txtCash1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-            this.txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
+            this.txtRoundDown2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+            this.txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
+            this.txtReceiptNoPayment1.Text = GSValidatation.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
+            this.txtAmountRecvd2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+            this.txtCash1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+            this.txtDiffamt1.Text = GSValidatation.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
 
             double.TryParse(((DataRowView)this.datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), out doubleRoundDown);
             double doubleAmtRcvd;
 
             double.TryParse(((DataRowView)this.datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), out doubleAmtRcvd);
-            this.txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-            this.txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-            this.txtDiscountPercentageSO.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-            this.txtDiscAmountSO.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-            this.txtNETS1.Text = this.txtCheque1.Text = this.txtCreditCards1.Text = this.txtVoucher1.Text = CommonFunctions.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
+            this.txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+            this.txtDiffamt1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+            this.txtDiscountPercentageSO.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+            this.txtDiscAmountSO.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+            this.txtNETS1.Text = this.txtCheque1.Text = this.txtCreditCards1.Text = this.txtVoucher1.Text = GSValidatation.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
             // This must run after the payment boxes are zeroed above, so any mode without a row in
             // "t4" stays at zero and the rest are filled from the saved payment rows.
             this.LoadCorporateSOPaymentLevelDetails();
@@ -178,20 +179,20 @@ namespace Evtaren.G8CLS.Browser
             // above.
             if (((DataRowView)this.datagridLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString() != "PENDING")
             {
-              this.txtAmountRecvd2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), "CURRENCYFORMAT");
+              this.txtAmountRecvd2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)this.datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), "CURRENCYFORMAT");
               // Received minus the rounded-down total: a positive value is change owed and shows
               // as balance, and zero or less shows as difference. For example, 50.00 received on
               // 47.35 gives a balance of 2.65, and 45.00 received gives a difference of -2.35.
               double doubleBalAmt = (doubleAmtRcvd - doubleRoundDown);
               if (doubleBalAmt > 0)
               {
-                this.txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat(doubleBalAmt.ToString(), "CURRENCYFORMAT");
-                this.txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                this.txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat(doubleBalAmt.ToString(), "CURRENCYFORMAT");
+                this.txtDiffamt1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
               }
               else
               {
-                this.txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat(doubleBalAmt.ToString(), "CURRENCYFORMAT");
-                this.txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                this.txtDiffamt1.Text = GSValidatation.ConvertToAppFormat(doubleBalAmt.ToString(), "CURRENCYFORMAT");
+                this.txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
               }
             }
 
@@ -262,7 +263,7 @@ namespace Evtaren.G8CLS.Browser
           CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BECUS_ID"] = this.txtCorportateCustomer.Text.Trim();
           CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CUST_NAME"] = this.txtCorportateCustomerName.Text.Trim();
           CommonFunctions.objDataGridCurrent = datagridLevel1;
-          CommonFunctions.GetDefaultCustomerValues(this.txtCorportateCustomer);
+          CommonFunctions.GetDefaultCustomerValues(new object[] { this.txtCorportateCustomer });
 
           if (((DataRowView)this.datagridLevel1.SelectedItem).Row["DML_INDICATOR"].ToString() == "DEFAULT" &&
               ((DataRowView)this.datagridLevel1.SelectedItem).Row["HOLD_STATUS"].ToString() == "HOLD")
@@ -609,7 +610,7 @@ namespace Evtaren.G8CLS.Browser
         // runs the lost-focus handler so the totals are recalculated.
         this.stringCardName = "";
         this.grdPaymentMode1.Visibility = Visibility.Collapsed;
-        this.txtCreditCards.Text = this.txtCreditCards.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+        this.txtCreditCards.Text = this.txtCreditCards.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
         this.doubleCreditCards = 0;
         this.TextBox_PreviewLostKeyboardFocus(txtCreditCards, null);          
       }

@@ -9,10 +9,8 @@ using Evtaren.G8CLS.Proxy.POS;
 using Evtaren.G8Proxy;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.PrintLibrary;
 using System.Drawing.Printing;
 using System.IO.Ports;
-using EpsonStatusAPI;
 using System.Windows.Media.Animation;
 using System.Data.SqlClient;
 

@@ -18,7 +18,6 @@ using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.Proxy.Reporting;
 
 using Evtaren.G8CLS.Proxy.POS;
-using Evtaren.G8CLS.Proxy.Server;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8CLS.Proxy.Admin;
 

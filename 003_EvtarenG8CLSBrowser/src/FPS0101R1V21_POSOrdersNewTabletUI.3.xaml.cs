@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Evtaren.G8CLS.ClientLibrary;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -25,14 +26,14 @@ namespace Evtaren.G8CLS.Browser
             {
                 // A colour window that is already open is brought forward instead of opening a
                 // second one.
-                if (btnColor.Focus() && !CommonFunctions.ShowSingleWindow("wndPOSColorsR2V1"))
+                if (btnColor.Focus() && !CommonFunctions.ShowSingleWindow("wndPOSColors"))
                 {
                     if (txtProcessStatus.Text == "PENDING")
                     {
                         this.Cursor = Cursors.Wait;
                         // Remove(7) keeps only the first seven characters of the tag and throws if
                         // the tag is shorter.
-                        objPOSColorsR2V1 = new POSColorsR2V1(Tag.ToString().Remove(7));
+                        objPOSColorsR2V1 = new POSColors(Tag.ToString().Remove(7));
                         // The typed product takes priority; otherwise BEI_ID from the selected
                         // line is used, or an empty string when nothing suitable is selected.
                         objPOSColorsR2V1._stringProduct = txtProduct.Text.Length > 0 ? txtProduct.Text : datagridLevel2.SelectedItem != null ? datagridLevel2.SelectedItem is System.Data.DataRowView ? (datagridLevel2.SelectedItem as System.Data.DataRowView).Row["BEI_ID"].ToString() : "" : "";
@@ -97,20 +98,20 @@ namespace Evtaren.G8CLS.Browser
                             grdPaymentMode.Visibility = Visibility.Collapsed;
                             grdVoucherMode.Visibility = Visibility.Collapsed;
                             txtbPOSID1.Text = ((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["PORD_ID"].ToString();
-                            ((TextBox)txtGrossAmount).Text = CommonFunctions.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["GROSS_AMT"].ToString());
-                            ((TextBox)txtRoundDown1).Text = CommonFunctions.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString());
-                            ((TextBox)txtBalanceAmt1).Text = CommonFunctions.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString());
-                            ((TextBox)txtReceiptNoPayment).Text = CommonFunctions.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString());
-                            ((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"] = ((TextBox)txtAmounttobeRecvd).Text = ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString());
-                            ((TextBox)txtDiffamt).Text = CommonFunctions.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString());
+                            ((TextBox)txtGrossAmount).Text = GSValidatation.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtRoundDown1).Text = GSValidatation.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtBalanceAmt1).Text = GSValidatation.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtReceiptNoPayment).Text = GSValidatation.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
+                            ((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"] = ((TextBox)txtAmounttobeRecvd).Text = ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtDiffamt).Text = GSValidatation.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
                             double doubleRound = 0;
                             double doubleAmtRecvd = 0;
                             double.TryParse(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), out doubleRound);
                             double.TryParse(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), out doubleAmtRecvd);
-                            ((TextBox)txtChangeDue).Text = CommonFunctions.ConvertToAppFormat("0");
-                            ((TextBox)txtDiscountPercentagePOS).Text = CommonFunctions.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["REFERENCE_NO_2"].ToString());
-                            ((TextBox)txtDiscAmountPOS).Text = CommonFunctions.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["REFERENCE_NO_3"].ToString());
-                            ((TextBox)txtNETS).Text = ((TextBox)txtCheque).Text = ((TextBox)txtCreditCards).Text = ((TextBox)txtVoucher).Text = CommonFunctions.ConvertToAppFormat(round.ToString());
+                            ((TextBox)txtChangeDue).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            ((TextBox)txtDiscountPercentagePOS).Text = GSValidatation.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtDiscAmountPOS).Text = GSValidatation.ConvertToAppFormat(((System.Data.DataRowView)datagridLevel1.SelectedItem).Row["REFERENCE_NO_3"].ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtNETS).Text = ((TextBox)txtCheque).Text = ((TextBox)txtCreditCards).Text = ((TextBox)txtVoucher).Text = GSValidatation.ConvertToAppFormat(round.ToString(), "CURRENCYFORMAT");
                             LoadPaymentLevelDetails();
                             // A default row that is not on hold is marked for insert, so the first
                             // payment saves it as a new record.
@@ -128,13 +129,13 @@ namespace Evtaren.G8CLS.Browser
                                 double doubleBal = doubleAmtRecvd - doubleRound;
                                 if (doubleBal > 0)
                                 {
-                                    ((TextBox)txtBalanceAmt1).Text = CommonFunctions.ConvertToAppFormat(doubleBal.ToString());
-                                    ((TextBox)txtDiffamt).Text = CommonFunctions.ConvertToAppFormat("0");
+                                    ((TextBox)txtBalanceAmt1).Text = GSValidatation.ConvertToAppFormat(doubleBal.ToString(), "CURRENCYFORMAT");
+                                    ((TextBox)txtDiffamt).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                 }
                                 else
                                 {
-                                    ((TextBox)txtDiffamt).Text = CommonFunctions.ConvertToAppFormat(doubleBal.ToString());
-                                    ((TextBox)txtBalanceAmt1).Text = CommonFunctions.ConvertToAppFormat("0");
+                                    ((TextBox)txtDiffamt).Text = GSValidatation.ConvertToAppFormat(doubleBal.ToString(), "CURRENCYFORMAT");
+                                    ((TextBox)txtBalanceAmt1).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                 }
 
                             }
@@ -145,7 +146,7 @@ namespace Evtaren.G8CLS.Browser
                             }
                         }
                         CommonFunctions.SetReadOnly(new object[] { txtAmountRecvd1 });
-                        ((TextBox)txtAmounttobeRecvd).Text = ((TextBox)txtBalanceAmt1).Text = ((TextBox)txtDiffamt).Text = CommonFunctions.ConvertToAppFormat("0");
+                        ((TextBox)txtAmounttobeRecvd).Text = ((TextBox)txtBalanceAmt1).Text = ((TextBox)txtDiffamt).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         ((TextBox)txtPaymentRef).Text = "";
                         ((TextBox)txtCash).Focus();
                         ((TextBox)txtCash).SelectAll();
@@ -216,8 +217,8 @@ namespace Evtaren.G8CLS.Browser
                                 CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["AMOUNT_RECEIVED"] = dbleRecvdAmt.ToString();
                                 CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_TOL_AMT"] = ((TextBox)txtRoundDown).Text = ((TextBox)txtRoundDown1).Text;
                                 CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["BALANCE_AMOUNT"] = ((TextBox)txtBalanceAmt).Text = ((TextBox)txtBalanceAmt1).Text;
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString());
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString());
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                                 // An empty DML indicator marks an existing header row, so it is
                                 // flagged as an update; an indicator already set is kept.
                                 if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "")
@@ -326,7 +327,7 @@ namespace Evtaren.G8CLS.Browser
             {
                 GrdPaymentWindow.Visibility = Visibility.Collapsed;
                 stringCardName = "";
-                ((TextBox)txtDiscountPercentagePOS).Text = CommonFunctions.ConvertToAppFormat("0");
+                ((TextBox)txtDiscountPercentagePOS).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 // Calling the lost-focus handler directly recalculates totals after the discount
                 // is reset to zero.
                 TextBox_PreviewLostKeyboardFocus(txtDiscountPercentagePOS, null);
@@ -346,7 +347,7 @@ namespace Evtaren.G8CLS.Browser
             {
                 stringCardName = "";
                 grdPaymentMode.Visibility = System.Windows.Visibility.Collapsed;
-                ((TextBox)txtCreditCards).Text = ((TextBox)txtCreditCards).Text = CommonFunctions.ConvertToAppFormat("0");
+                ((TextBox)txtCreditCards).Text = ((TextBox)txtCreditCards).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 doubleCreditCards = 0;
                 // The card amount is zeroed and totals recalculated, so a cancelled card payment
                 // leaves nothing owed to cards.
@@ -405,7 +406,7 @@ namespace Evtaren.G8CLS.Browser
             {
                 stringVoucherCardName = "";
                 grdVoucherMode.Visibility = System.Windows.Visibility.Collapsed;
-                ((TextBox)txtVoucher).Text = CommonFunctions.ConvertToAppFormat("0");
+                ((TextBox)txtVoucher).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 doublevoucher = 0;
                 TextBox_PreviewLostKeyboardFocus(txtVoucher, null);
             }

@@ -10,6 +10,7 @@ using Evtaren.G8CLS.ClientLibrary;
 using System.Data;
 
 using System.Drawing.Printing;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -18,9 +19,6 @@ namespace Evtaren.G8CLS.Browser
     /// </summary>
     public partial class FPS0101R1V21_POSOrdersNewTabletUI : Window
     {
-        private string PRINTER_NAME;
-        private int intNoOfChar;
-
         /// <summary>
         /// Any error from printing is reported through ShowException instead of escaping the
         /// handler.
@@ -103,7 +101,7 @@ namespace Evtaren.G8CLS.Browser
                             if (drSaleOrderItem["DISC_AMT"].ToString() == "0")
                                 stringDiscPer = "     ";
                             else
-                                stringDiscPer = CommonFunctions.ConvertToAppFormat(drSaleOrderItem["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
+                                stringDiscPer = GSValidatation.ConvertToAppFormat(drSaleOrderItem["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
                             // Names longer than intNoOfChar - 20 are cut to exactly that length,
                             // leaving room for the discount text, size and colour on the same
                             // line. With 40 characters a name is cut to 20.
@@ -122,7 +120,7 @@ namespace Evtaren.G8CLS.Browser
                             // of the width each. With 40 characters the widths are 8, 13 and 14,
                             // plus the three characters of "  x", which fills the 38 usable
                             // columns.
-                            strText += FillSpaceForQtyAndAmount(intNoOfChar / 3 - 5, CommonFunctions.ConvertToAppFormat(drSaleOrderItem["QTY"].ToString(), "QTYFORMAT")) + "  x" + FillSpaceForQtyAndAmount((intNoOfChar / 3), CommonFunctions.ConvertToAppFormat(drSaleOrderItem["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount(intNoOfChar / 3 + 1, CommonFunctions.ConvertToAppFormat(drSaleOrderItem["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            strText += FillSpaceForQtyAndAmount(intNoOfChar / 3 - 5, GSValidatation.ConvertToAppFormat(drSaleOrderItem["QTY"].ToString(), "QTYFORMAT")) + "  x" + FillSpaceForQtyAndAmount((intNoOfChar / 3), GSValidatation.ConvertToAppFormat(drSaleOrderItem["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount(intNoOfChar / 3 + 1, GSValidatation.ConvertToAppFormat(drSaleOrderItem["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     strText += "\n";
@@ -139,25 +137,25 @@ namespace Evtaren.G8CLS.Browser
 
                     strText += writtenLine() + "\n";
 
-                    string strTotalAmt = CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
-                    strText += " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    string strTotalAmt = GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
+                    strText += " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString()) > 0)
                     {
-                        strText += " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        strText += " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
 
                     }
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString()) != 0)
                     {
-                        strText += " Round down Amt :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        strText += " Round down Amt :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
 
                     // Before GST and the tax line use a fixed width of 14, while the other total
                     // lines use intNoOfChar - 19, so these two only align with the rest when
                     // intNoOfChar is 33.
-                    strText += " Before GST     :" + FillSpaceForQtyAndAmount(14, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
-                    strText += " GST " + GetTaxPresentage() + "         :" + FillSpaceForQtyAndAmount(14, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    strText += " Before GST     :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    strText += " GST " + GetTaxPresentage() + "         :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     strText += FillSpaceForQtyAndAmount(intNoOfChar - 19, "_________________") + "\n";
-                    strText += " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
+                    strText += " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                     #endregion
 
@@ -182,16 +180,16 @@ namespace Evtaren.G8CLS.Browser
                                 // every other payment type prints GROSS_AMOUNT.
                                 if (drCardItem["BEPYTT_ID"].ToString() == "CASH")
                                 {
-                                    strText += "     " + drCardItem["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drCardItem["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(drCardItem["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                    strText += "     " + drCardItem["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drCardItem["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(drCardItem["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                                 }
                                 else
                                 {
-                                    strText += "     " + drCardItem["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drCardItem["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(drCardItem["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                    strText += "     " + drCardItem["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drCardItem["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(drCardItem["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                                 }
 
                             }
 
-                            strText += " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            strText += " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     else if (CommonFunctions.objDatasetTosave != null && CommonFunctions.objDatasetTosave.Tables.Contains("t4") && CommonFunctions.objDatasetTosave.Tables["t4"].Rows.Count > 0)
@@ -203,11 +201,11 @@ namespace Evtaren.G8CLS.Browser
                         {
                             if (drCardItem["BEPYTT_ID"].ToString() == "CASH")
                             {
-                                strText += "     " + drCardItem["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drCardItem["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(drCardItem["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                strText += "     " + drCardItem["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drCardItem["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(drCardItem["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                             }
                             else
                             {
-                                strText += "     " + drCardItem["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drCardItem["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(drCardItem["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                strText += "     " + drCardItem["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drCardItem["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(drCardItem["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                             }
 
                         }
@@ -216,7 +214,7 @@ namespace Evtaren.G8CLS.Browser
                     // Returned orders never show change, and a zero balance prints no change line.
                     if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "RETURNED" && Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString()) != 0)
                     {
-                        strText += " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        strText += " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
                     strText += "\n";
                     #endregion
@@ -284,9 +282,9 @@ namespace Evtaren.G8CLS.Browser
             double dblNet = 0;
             try
             {
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT"), out dblGross);
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out dblDiscount);
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out dblRndDwn);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT"), out dblGross);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out dblDiscount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out dblRndDwn);
                 dblGross = Math.Round(dblGross, 2);
                 dblDiscount = Math.Round(dblDiscount, 2);
 
@@ -308,7 +306,7 @@ namespace Evtaren.G8CLS.Browser
             {
                 // After GST prints the stored rounded total as given; it is not recomputed from
                 // the lines above, so the printed figures need not add up if the data disagree.
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT"), out dblTotalAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT"), out dblTotalAmount);
                 return dblTotalAmount;
             }
             catch (Exception ex)

@@ -144,13 +144,13 @@ namespace Evtaren.G8CLS.Browser
                         {
                             // An empty quantity shows as formatted zero, and a zero quantity later
                             // means the rule default quantity is used.
-                            txtQty.Text = CommonFunctions.ConvertToAppFormat("0", "QTYFORMAT");
+                            txtQty.Text = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                         }
                         // When the quantity does not parse, doubtQty is 0, so the box is reset to
                         // formatted zero.
                         if (double.TryParse(txtQty.Text, out doubtQty) != true)
                         {
-                            txtQty.Text = CommonFunctions.ConvertToAppFormat(doubtQty.ToString(), "QTYFORMAT");
+                            txtQty.Text = GSValidatation.ConvertToAppFormat(doubtQty.ToString(), "QTYFORMAT");
 
                         }
                         // ID, NAME and BARCODE must be in the lookup result or these renames
@@ -242,8 +242,8 @@ namespace Evtaren.G8CLS.Browser
                                                         // For example, an existing quantity of 2 plus a
                                                         // typed 3 gives 5, and with a unit price of 4.50
                                                         // TOTAL_AMT becomes 22.50.
-                                                        drv["QTY"] = doubleQty + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(txtQty.Text, "QTYFORMAT"));
-                                                        drv["TOTAL_AMT"] = (doubleQty + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(txtQty.Text, "QTYFORMAT"))) * doubUPrice;
+                                                        drv["QTY"] = doubleQty + Convert.ToDouble(GSValidatation.ConvertToAppFormat(txtQty.Text, "QTYFORMAT"));
+                                                        drv["TOTAL_AMT"] = (doubleQty + Convert.ToDouble(GSValidatation.ConvertToAppFormat(txtQty.Text, "QTYFORMAT"))) * doubUPrice;
                                                     }
                                                     // if qty column is empty then the local dataset column "DEFAULt_Qty" will have the value from Input Screen which will be incremanted to 1 duplicate scanned value
                                                     else
@@ -306,7 +306,7 @@ namespace Evtaren.G8CLS.Browser
                                         // set it, so the usual result is just the typed quantity.
                                         // With a zero typed quantity, the lookup's own QTY is
                                         // kept.
-                                        dr["QTY"] = doubleQty + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(txtQty.Text, "QTYFORMAT"));
+                                        dr["QTY"] = doubleQty + Convert.ToDouble(GSValidatation.ConvertToAppFormat(txtQty.Text, "QTYFORMAT"));
                                     }
 
                                     dr["DML_INDICATOR"] = "I";
@@ -382,18 +382,18 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = System.Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
                             {
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
                             }
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
                         }
                     }
                     else if (sender == txtAmountRecvd2 && txtAmountRecvd2.Text.Length > 0)
@@ -407,18 +407,18 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = System.Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
                             {
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
                             }
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = (GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT"));
                         }
                     }
 
@@ -438,12 +438,12 @@ namespace Evtaren.G8CLS.Browser
                         double.TryParse(txtVoucher.Text, out doublevoucher);
                         double.TryParse(txtDiscountPercentagePOS.Text, out doubleDiscountPercentage);
 
-                        txtCash.Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
-                        txtNETS.Text = CommonFunctions.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
-                        txtCheque.Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-                        txtCreditCards.Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-                        txtVoucher.Text = CommonFunctions.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
-                        txtDiscountPercentagePOS.Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                        txtCash.Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                        txtNETS.Text = GSValidatation.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
+                        txtCheque.Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+                        txtCreditCards.Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+                        txtVoucher.Text = GSValidatation.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
+                        txtDiscountPercentagePOS.Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
 
                         // The amount due is the header total less the default-level discount kept
                         // in REFERENCE_NO_1.
@@ -486,11 +486,11 @@ namespace Evtaren.G8CLS.Browser
                                 {
                                     doubleFinalDisc = 0;
                                     doubleDiscountPercentage = 0;
-                                    CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_2"] = (txtDiscountPercentagePOS.Text = CommonFunctions.ConvertToAppFormat(txtDiscountPercentagePOS.Text.ToString(), "CURRENCYFORMAT"));
-                                    CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountPOS.Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT"));
+                                    CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_2"] = (txtDiscountPercentagePOS.Text = GSValidatation.ConvertToAppFormat(txtDiscountPercentagePOS.Text.ToString(), "CURRENCYFORMAT"));
+                                    CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountPOS.Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT"));
                                     AmountCalclutation(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0], true);
                                     double.TryParse(txtTotalAmtCurrency.Text, out doubleAmounttobeRecv);
-                                    txtAmountRecvd1.Text = (txtRoundDown1.Text = CommonFunctions.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
+                                    txtAmountRecvd1.Text = (txtRoundDown1.Text = GSValidatation.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
                                 }
                                 else
                                 {
@@ -518,16 +518,16 @@ namespace Evtaren.G8CLS.Browser
                                         {
                                             // ROUND_DOWN_AMT is stored as a negative number, for
                                             // example -0.02.
-                                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = CommonFunctions.ConvertToAppFormat((doubTotalAmt - doubleAmounttobeRecv).ToString(), "CURRENCYFORMAT");
+                                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((doubTotalAmt - doubleAmounttobeRecv).ToString(), "CURRENCYFORMAT");
                                             doubleAmounttobeRecv = doubTotalAmt;
                                         }
                                     }
-                                    txtAmountRecvd1.Text = (txtRoundDown1.Text = CommonFunctions.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
+                                    txtAmountRecvd1.Text = (txtRoundDown1.Text = GSValidatation.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
                                     // Causes the header totals to be worked out again near the end
                                     // of this handler.
                                     boolRoundDown = true;
-                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(txtDiscountPercentagePOS.Text.ToString(), "CURRENCYFORMAT");
-                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountPOS.Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT"));
+                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(txtDiscountPercentagePOS.Text.ToString(), "CURRENCYFORMAT");
+                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountPOS.Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT"));
                                 }
                             }
                         }
@@ -535,11 +535,11 @@ namespace Evtaren.G8CLS.Browser
                         {
                             doubleFinalDisc = 0;
                             doubleDiscountPercentage = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_2"] = (txtDiscountPercentagePOS.Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT"));
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountPOS.Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT"));
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_2"] = (txtDiscountPercentagePOS.Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT"));
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountPOS.Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT"));
                             AmountCalclutation(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0], true);
                             double.TryParse(txtTotalAmtCurrency.Text, out doubleAmounttobeRecv);
-                            txtAmountRecvd1.Text = (txtRoundDown1.Text = CommonFunctions.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
+                            txtAmountRecvd1.Text = (txtRoundDown1.Text = GSValidatation.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
                         }
 
                         if (sender == txtDiscountPercentagePOS)
@@ -563,7 +563,7 @@ namespace Evtaren.G8CLS.Browser
                                         double.TryParse(txtRoundDown1.Text, out doubleTotalPayment);
 
                                         doubleTotal = System.Math.Round(doubleTotalPayment - doubleOtherTender,2);
-                                        txtCash.Text = CommonFunctions.ConvertToAppFormat(doubleTotal.ToString(), "CURRENCYFORMAT");
+                                        txtCash.Text = GSValidatation.ConvertToAppFormat(doubleTotal.ToString(), "CURRENCYFORMAT");
                                         double.TryParse(txtCash.Text, out doublecash);
                                     }
                                 }
@@ -576,10 +576,10 @@ namespace Evtaren.G8CLS.Browser
                         // Overpayment goes to the balance box and any shortfall, as a negative
                         // number, goes to the difference box.
                         double.TryParse(txtAmountRecvd1.Text, out doublecashReturn);
-                        txtAmountRecvd1.Text = CommonFunctions.ConvertToAppFormat(doublecashReturn.ToString(), "CURRENCYFORMAT");
+                        txtAmountRecvd1.Text = GSValidatation.ConvertToAppFormat(doublecashReturn.ToString(), "CURRENCYFORMAT");
                         double.TryParse(txtRoundDown1.Text, out doublechange);
-                        txtBalanceAmt1.Text = doublecashReturn - doublechange > 0 ? CommonFunctions.ConvertToAppFormat((doublecashReturn - doublechange).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        txtDiffamt.Text = doublecashReturn - doublechange < 0 ? CommonFunctions.ConvertToAppFormat((doublecashReturn - doublechange).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtBalanceAmt1.Text = doublecashReturn - doublechange > 0 ? GSValidatation.ConvertToAppFormat((doublecashReturn - doublechange).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtDiffamt.Text = doublecashReturn - doublechange < 0 ? GSValidatation.ConvertToAppFormat((doublecashReturn - doublechange).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 
                         //functionality for other payment values deduction precedence will be cash
                         double doubletotalValue = 0;
@@ -602,12 +602,12 @@ namespace Evtaren.G8CLS.Browser
                                         doublecashAdjust = System.Math.Round(doublecash - doublecashFrom, 2);
                                         if (doublecashAdjust > 0)
                                         {
-                                            txtCash.Text = CommonFunctions.ConvertToAppFormat(doublecashAdjust.ToString(), "CURRENCYFORMAT");
+                                            txtCash.Text = GSValidatation.ConvertToAppFormat(doublecashAdjust.ToString(), "CURRENCYFORMAT");
                                             doublecash = doublecashAdjust;
                                         }
                                         else
                                         {
-                                            txtCash.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                            txtCash.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                             double.TryParse(txtCash.Text, out doublecash);
                                         }
                                     }
@@ -615,7 +615,7 @@ namespace Evtaren.G8CLS.Browser
                                     {
                                         double.TryParse(CommonFunctions.stringPreviousValue, out doublecashFrom);
                                         doublecash = System.Math.Round(doublecash + doublecashFrom, 2);
-                                        txtCash.Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                                        txtCash.Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
                                     }
                                 }
                             }
@@ -648,11 +648,11 @@ namespace Evtaren.G8CLS.Browser
                                 doubletotalValue = doubletotalValue + doublevoucher;
                             }
                             double.TryParse(txtCash.Text, out doublecash);
-                            txtAmounttobeRecvd.Text = CommonFunctions.ConvertToAppFormat((doublechange - doubletotalValue).ToString(), "CURRENCYFORMAT");
+                            txtAmounttobeRecvd.Text = GSValidatation.ConvertToAppFormat((doublechange - doubletotalValue).ToString(), "CURRENCYFORMAT");
                         }
                         else
                         {
-                            txtAmounttobeRecvd.Text = CommonFunctions.ConvertToAppFormat(doublechange.ToString(), "CURRENCYFORMAT");
+                            txtAmounttobeRecvd.Text = GSValidatation.ConvertToAppFormat(doublechange.ToString(), "CURRENCYFORMAT");
                         }
                         doubleTotalPayments = doublecash + doubleNets + doubleCheque + doubleCreditCards + doublevoucher;
 
@@ -667,18 +667,18 @@ namespace Evtaren.G8CLS.Browser
                             double.TryParse((doubleTotalPayments - doubleTotalPayment).ToString(), out doublerounddown);
                             if (doublerounddown > 0 && doublecash < doublerounddown)
                             {
-                                txtChangeDue.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                txtChangeDue.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                 txtBalanceAmt1.Visibility = Visibility.Collapsed;
                             }
                             else
                             {
-                                txtBalanceAmt1.Text = CommonFunctions.ConvertToAppFormat((doubleTotalPayments - doubleTotalPayment).ToString(), "CURRENCYFORMAT");
+                                txtBalanceAmt1.Text = GSValidatation.ConvertToAppFormat((doubleTotalPayments - doubleTotalPayment).ToString(), "CURRENCYFORMAT");
                                 txtChangeDue.Visibility = Visibility.Collapsed;
                             }
                         }
                         else
                         {
-                            txtChangeDue.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            txtChangeDue.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             txtBalanceAmt1.Visibility = Visibility.Collapsed;
                         }
 
@@ -698,12 +698,12 @@ namespace Evtaren.G8CLS.Browser
                         double.TryParse(txtVoucher1.Text, out doublevoucher);
                         double.TryParse(txtDiscountPercentageSO.Text, out doubleDiscountPercentage);
 
-                        txtCash1.Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
-                        txtNETS1.Text = CommonFunctions.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
-                        txtCheque1.Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-                        txtCreditCards1.Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-                        txtVoucher1.Text = CommonFunctions.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
-                        txtDiscountPercentageSO.Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                        txtCash1.Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                        txtNETS1.Text = GSValidatation.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
+                        txtCheque1.Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+                        txtCreditCards1.Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+                        txtVoucher1.Text = GSValidatation.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
+                        txtDiscountPercentageSO.Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
 
                         double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_AMT_1"].ToString(), out doubleAmounttobeRecv);
                         double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_1"].ToString(), out doubledefaultlvldisc);
@@ -736,11 +736,11 @@ namespace Evtaren.G8CLS.Browser
                                 {
                                     doubleFinalDisc = 0;
                                     doubleDiscountPercentage = 0;
-                                    CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_2"] = (txtDiscountPercentageSO.Text = CommonFunctions.ConvertToAppFormat(txtDiscountPercentageSO.Text.ToString(), "CURRENCYFORMAT"));
-                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountSO.Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT"));
+                                    CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_2"] = (txtDiscountPercentageSO.Text = GSValidatation.ConvertToAppFormat(txtDiscountPercentageSO.Text.ToString(), "CURRENCYFORMAT"));
+                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountSO.Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT"));
                                     AmountCalclutation(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0], true);
                                     double.TryParse(txtTotalAmtCurrency.Text, out doubleAmounttobeRecv);
-                                    txtAmountRecvd2.Text = (txtRoundDown2.Text = CommonFunctions.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
+                                    txtAmountRecvd2.Text = (txtRoundDown2.Text = GSValidatation.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
                                 }
                                 else
                                 {
@@ -756,15 +756,15 @@ namespace Evtaren.G8CLS.Browser
                                         doubTotalAmt = doubleAmounttobeRecv - (doubleAmounttobeRecv - Math.Truncate(doubleAmounttobeRecv)) % doubleCashDown;
                                         if (doubleAmounttobeRecv - doubTotalAmt > 0)
                                         {
-                                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = CommonFunctions.ConvertToAppFormat((doubTotalAmt - doubleAmounttobeRecv).ToString(), "CURRENCYFORMAT");
+                                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((doubTotalAmt - doubleAmounttobeRecv).ToString(), "CURRENCYFORMAT");
                                             doubleAmounttobeRecv = doubTotalAmt;
                                         }
                                     }
-                                    txtAmountRecvd2.Text = (txtRoundDown2.Text = CommonFunctions.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
+                                    txtAmountRecvd2.Text = (txtRoundDown2.Text = GSValidatation.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
                                     boolRoundDown = true;
-                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(txtDiscountPercentageSO.Text.ToString(), "CURRENCYFORMAT");
+                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(txtDiscountPercentageSO.Text.ToString(), "CURRENCYFORMAT");
                                     // This writes to the POS discount-amount box, not the SO one.
-                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountPOS.Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT"));
+                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountPOS.Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT"));
                                 }
                             }
                         }
@@ -772,11 +772,11 @@ namespace Evtaren.G8CLS.Browser
                         {
                             doubleFinalDisc = 0;
                             doubleDiscountPercentage = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_2"] = (txtDiscountPercentageSO.Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT"));
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountSO.Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT"));
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_2"] = (txtDiscountPercentageSO.Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT"));
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = (txtDiscAmountSO.Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT"));
                             AmountCalclutation(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0], true);
                             double.TryParse(txtTotalAmtCurrency.Text, out doubleAmounttobeRecv);
-                            txtAmountRecvd2.Text = (txtRoundDown2.Text = CommonFunctions.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
+                            txtAmountRecvd2.Text = (txtRoundDown2.Text = GSValidatation.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT"));
                         }
 
                         if (sender == txtDiscountPercentageSO)
@@ -789,7 +789,7 @@ namespace Evtaren.G8CLS.Browser
                                     {
                                         // Cash is set to the whole amount due after the discount,
                                         // with no other tenders subtracted.
-                                        txtCash1.Text = CommonFunctions.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT");
+                                        txtCash1.Text = GSValidatation.ConvertToAppFormat(doubleAmounttobeRecv.ToString(), "CURRENCYFORMAT");
                                         double.TryParse(txtCash1.Text, out doublecash);
                                     }
                                 }
@@ -798,10 +798,10 @@ namespace Evtaren.G8CLS.Browser
 
                         double.TryParse(txtRoundDown2.Text, out doubleTotalPayment);
                         double.TryParse(txtAmountRecvd2.Text, out doublecashReturn);
-                        txtAmountRecvd2.Text = CommonFunctions.ConvertToAppFormat(doublecashReturn.ToString(), "CURRENCYFORMAT");
+                        txtAmountRecvd2.Text = GSValidatation.ConvertToAppFormat(doublecashReturn.ToString(), "CURRENCYFORMAT");
                         double.TryParse(txtRoundDown2.Text, out doublechange);
-                        txtBalanceAmt2.Text = doublecashReturn - doublechange > 0 ? CommonFunctions.ConvertToAppFormat((doublecashReturn - doublechange).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        txtDiffamt1.Text = doublecashReturn - doublechange < 0 ? CommonFunctions.ConvertToAppFormat((doublecashReturn - doublechange).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtBalanceAmt2.Text = doublecashReturn - doublechange > 0 ? GSValidatation.ConvertToAppFormat((doublecashReturn - doublechange).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtDiffamt1.Text = doublecashReturn - doublechange < 0 ? GSValidatation.ConvertToAppFormat((doublecashReturn - doublechange).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 
                         // On the SO side, cash is always whatever the other tenders leave unpaid,
                         // and never goes below zero.
@@ -824,7 +824,7 @@ namespace Evtaren.G8CLS.Browser
                             {
                                 doubletotalValue = doubletotalValue + doublevoucher;
                             }
-                            txtCash1.Text = doublechange - doubletotalValue > 0 ? CommonFunctions.ConvertToAppFormat((doublechange - doubletotalValue).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            txtCash1.Text = doublechange - doubletotalValue > 0 ? GSValidatation.ConvertToAppFormat((doublechange - doubletotalValue).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             double.TryParse(txtCash1.Text, out doublecash);
                         }
                         doubleTotalPayments = doublecash + doubleNets + doubleCheque + doubleCreditCards + doublevoucher;
@@ -834,10 +834,10 @@ namespace Evtaren.G8CLS.Browser
                         double doubleAmtRec1 = 0;
                         double doubleRoundDown1 = 0;
                         double.TryParse(txtAmountRecvd1.Text, out doubleAmtRec1);
-                        txtAmountRecvd1.Text = CommonFunctions.ConvertToAppFormat(doubleAmtRec1.ToString(), "CURRENCYFORMAT");
+                        txtAmountRecvd1.Text = GSValidatation.ConvertToAppFormat(doubleAmtRec1.ToString(), "CURRENCYFORMAT");
                         double.TryParse(txtRoundDown1.Text, out doubleRoundDown1);
-                        txtBalanceAmt1.Text = doubleAmtRec1 - doubleRoundDown1 > 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        txtDiffamt.Text = doubleAmtRec1 - doubleRoundDown1 < 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtBalanceAmt1.Text = doubleAmtRec1 - doubleRoundDown1 > 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtDiffamt.Text = doubleAmtRec1 - doubleRoundDown1 < 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         // Change is sent to the customer display only when the amount received
                         // covers the total. txtDiffamt is 0 on that path, so the display shows a
                         // zero amount.
@@ -858,10 +858,10 @@ namespace Evtaren.G8CLS.Browser
                         double doubleAmtRec1 = 0;
                         double doubleRoundDown1 = 0;
                         double.TryParse(txtAmountRecvd2.Text, out doubleAmtRec1);
-                        txtAmountRecvd2.Text = CommonFunctions.ConvertToAppFormat(doubleAmtRec1.ToString(), "CURRENCYFORMAT");
+                        txtAmountRecvd2.Text = GSValidatation.ConvertToAppFormat(doubleAmtRec1.ToString(), "CURRENCYFORMAT");
                         double.TryParse(txtRoundDown2.Text, out doubleRoundDown1);
-                        txtBalanceAmt2.Text = doubleAmtRec1 - doubleRoundDown1 > 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        txtDiffamt1.Text = doubleAmtRec1 - doubleRoundDown1 < 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtBalanceAmt2.Text = doubleAmtRec1 - doubleRoundDown1 > 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtDiffamt1.Text = doubleAmtRec1 - doubleRoundDown1 < 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         if ((doubleAmtRec1 - doubleRoundDown1) >= 0)
                         {
                             if (objSerialPort != null && objSerialPort.IsOpen)

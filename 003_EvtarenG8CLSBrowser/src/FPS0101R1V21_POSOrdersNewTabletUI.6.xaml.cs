@@ -48,18 +48,18 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
                             {
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     else if (sender == txtAmountRecvd1 && txtAmountRecvd1.Text.Length > 0)
@@ -72,18 +72,18 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
                             {
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     if (datagridLevel1.SelectedItem is DataRowView)
@@ -168,19 +168,19 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
                             {
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
 
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     CommonFunctions.VerifyPOSSOConfirmedR1V21(null, datagridLevel1, datagridLevel2, datagridLevel3, datagridLevel4, btnConfirm, btnSend, BtnPost, btnGeneratePO, btnReturn, btnAdd, btnDelete, btnSave, btnPrint, btnReportPreview, btnCorporateSO, btnHold);
@@ -238,7 +238,7 @@ namespace Evtaren.G8CLS.Browser
                     }
                 }
                 // Quantity resets to 1 on leaving the product box, ready for the next item.
-                txtQty.Text = CommonFunctions.ConvertToAppFormat("1", "QTYFORMAT");
+                txtQty.Text = GSValidatation.ConvertToAppFormat("1", "QTYFORMAT");
             }
             catch (Exception ex)
             {
@@ -435,8 +435,8 @@ namespace Evtaren.G8CLS.Browser
                             // price times the new quantity restores the non-return total.
                             objDataRowCurrent2ndlvl["QTY"] = -doubleQty;
                             objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * -doubleQty).ToString();
-                            objDataRowCurrent2ndlvl["DISC_AMT"] = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                            objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            objDataRowCurrent2ndlvl["DISC_AMT"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             AmountCalclutation(objDataRowCurrent2ndlvl, false);
                             objGsCheckBox.GsInputValue = "N";
                         }

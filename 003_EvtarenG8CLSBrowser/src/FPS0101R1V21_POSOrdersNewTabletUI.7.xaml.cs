@@ -6,7 +6,7 @@ namespace Evtaren.G8CLS.Browser {
     /// <summary>
     /// FPS0101R1V21_POSOrdersNewTabletUI
     /// </summary>
-    public partial class FPS0101R1V21_POSOrdersNewTabletUI : System.Windows.Window, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+    public partial class FPS0101R1V21_POSOrdersNewTabletUI : System.Windows.Window, System.Windows.Markup.IComponentConnector {
         private void DataGrid_PreviewMouseLeftButtonUp(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
             try

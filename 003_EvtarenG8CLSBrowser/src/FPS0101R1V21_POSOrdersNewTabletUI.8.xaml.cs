@@ -36,7 +36,7 @@ namespace Evtaren.G8CLS.Browser
                 {
                     if (CommonFunctions.objDataGridCurrent == datagridLevel3 || CommonFunctions.objDataGridCurrent == datagridLevel31)
                     {
-                        if (CommonFunctions.CheckDateValue(true))
+                        if (GSValidatation.CheckDateValue(true))
                         {
                             // Sub-line numbers are generated within the selected line's PORDI_ID,
                             // and ".0" is appended to the result to form the sequence value.
@@ -193,8 +193,8 @@ namespace Evtaren.G8CLS.Browser
                                 // Customer and warehouse descriptions and defaults are loaded
                                 // after the price book is set.
                                 CommonFunctions.GetDescription(txtWarehouse, txtCustomer);
-                                CommonFunctions.GetDefaultCustomerValues(txtCustomer);
-                                CommonFunctions.GetDefaultWarehouseValues(txtWarehouse);
+                                CommonFunctions.GetDefaultCustomerValues(new object[] { txtCustomer });
+                                CommonFunctions.GetDefaultWarehouseValues(new object[] { txtWarehouse });
                                 txtProduct.Focus();
                                 VerifyDocumentAttached();
                                 sequence();

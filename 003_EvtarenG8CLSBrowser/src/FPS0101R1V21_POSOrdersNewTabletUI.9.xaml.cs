@@ -125,7 +125,7 @@ namespace Evtaren.G8CLS.Browser
                                         int.TryParse(drTemp["QTY"].ToString(), out intExistingQty);
                                         int.TryParse(drAlternativeProducts["QTY"].ToString(), out intTemp);
                                         int intFinal = intExistingQty + intTemp;
-                                        drTemp["QTY"] = CommonFunctions.ConvertToAppFormat(intFinal.ToString(), "QTYFORMAT");
+                                        drTemp["QTY"] = GSValidatation.ConvertToAppFormat(intFinal.ToString(), "QTYFORMAT");
                                         doubleUnitPrice = 0;
                                         double.TryParse(drTemp["UNIT_PRICE"].ToString(), out doubleUnitPrice);
                                         drTemp["TOTAL_AMT"] = intFinal * doubleUnitPrice;
@@ -387,7 +387,7 @@ namespace Evtaren.G8CLS.Browser
                                 // For example, an existing QTY of 4 plus a picked QTY of 6 gives
                                 // 10, and at a UNIT_PRICE of 2.5 the TOTAL_AMT becomes 25.
                                 int intSum = intValue1 + intValue;
-                                drTemp["QTY"] = CommonFunctions.ConvertToAppFormat(intSum.ToString(), "QTYFORMAT");
+                                drTemp["QTY"] = GSValidatation.ConvertToAppFormat(intSum.ToString(), "QTYFORMAT");
                                 double doubleUnitPrice = 0;
                                 double.TryParse(drTemp["UNIT_PRICE"].ToString(), out doubleUnitPrice);
                                 drTemp["TOTAL_AMT"] = intSum * doubleUnitPrice;

@@ -10,11 +10,9 @@ using System.Collections.Generic;
 using System.Windows.Controls.Primitives;
 using Evtaren.G8CLS.Proxy.Operation;
 using Evtaren.G8CLS.Proxy.POS;
-using Evtaren.G8CLS.PrintEngine;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.ValidatationLibrary;
 using Evtaren.G8CLS.Proxy.ListOfValues;
-using Evtaren.G8CLS.Proxy.Common;
 using Evtaren.UserControls;
 using System.Data.SqlClient;
 
@@ -43,7 +41,7 @@ namespace Evtaren.G8CLS.Browser
                 {
                     if (CommonFunctions.objDataGridCurrent == datagridLevel3 || CommonFunctions.objDataGridCurrent == datagridLevel31)
                     {
-                        if (CommonFunctions.CheckDateValue(true))
+                        if (GSValidatation.CheckDateValue(true))
                         {
                             // The sub-line sequence is built under the selected line's PORDI_ID,
                             // with ".0" appended.

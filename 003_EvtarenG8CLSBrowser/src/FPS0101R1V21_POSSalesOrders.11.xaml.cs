@@ -115,7 +115,7 @@ namespace Evtaren.G8CLS.Browser
 
                                     qty3 = qty2 + qty1;
 
-                                    row["QTY"] = CommonFunctions.ConvertToAppFormat(qty3.ToString(), "QTYFORMAT");
+                                    row["QTY"] = GSValidatation.ConvertToAppFormat(qty3.ToString(), "QTYFORMAT");
 
                                     double unitprice = 0;
 
@@ -397,7 +397,7 @@ namespace Evtaren.G8CLS.Browser
 
                                     qty3 = qty2 + qty1;
 
-                                    drProduct["QTY"] = CommonFunctions.ConvertToAppFormat(qty3.ToString(), "QTYFORMAT");
+                                    drProduct["QTY"] = GSValidatation.ConvertToAppFormat(qty3.ToString(), "QTYFORMAT");
 
                                     double unitprice = 0;
 

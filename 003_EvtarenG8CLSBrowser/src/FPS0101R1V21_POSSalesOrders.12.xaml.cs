@@ -8,6 +8,7 @@ using System.Windows.Input;
 using Evtaren.UserControls;
 using  Evtaren.G8CLS.ClientLibrary;
 using System.Windows.Controls.Primitives;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -391,7 +392,7 @@ namespace Evtaren.G8CLS.Browser
                         // for NETS, 6 for cheque, 7 for voucher, and for cards the value from
                         // GetCreditCardsOrder.
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["REFERENCE_NO_1"] = 1;
-                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["DML_INDICATOR"] = "I";
                     }
                     else
@@ -400,7 +401,7 @@ namespace Evtaren.G8CLS.Browser
                         if (dr != null)
                         {
                             dr["LOCAL_AMOUNT"] = dr["GROSS_AMOUNT"] = doubleCash.ToString();
-                            dr["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                            dr["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
                             // A row still marked "I" (not yet saved) stays an insert; only rows
                             // that already exist are marked "U", so the save never tries to update
                             // a row it has not inserted.
@@ -611,7 +612,7 @@ namespace Evtaren.G8CLS.Browser
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["BEPYTT_ID"] = "CASH"; ;
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["REFERENCE_11"] = txtPaymentRef.Text;
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["REFERENCE_NO_1"] = 1;
-                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intCount]["DML_INDICATOR"] = "I";
                     }
                 }
@@ -669,11 +670,11 @@ namespace Evtaren.G8CLS.Browser
                         txtPaymentRef.Text = dr["REFERENCE_11"].ToString();
                     }
 
-                    txtCash.Text = CommonFunctions.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
-                    txtNETS.Text = CommonFunctions.ConvertToAppFormat(doubleNETS.ToString(), "CURRENCYFORMAT");
-                    txtCheque.Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-                    txtCreditCards.Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-                    txtVoucher.Text = CommonFunctions.ConvertToAppFormat(doubleVoucher.ToString(), "CURRENCYFORMAT");
+                    txtCash.Text = GSValidatation.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
+                    txtNETS.Text = GSValidatation.ConvertToAppFormat(doubleNETS.ToString(), "CURRENCYFORMAT");
+                    txtCheque.Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+                    txtCreditCards.Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+                    txtVoucher.Text = GSValidatation.ConvertToAppFormat(doubleVoucher.ToString(), "CURRENCYFORMAT");
                 }
 
                 // Entry is locked only when the selected header row has POSTED other than "N";

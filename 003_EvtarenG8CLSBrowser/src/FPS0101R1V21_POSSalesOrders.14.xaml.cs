@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 using Evtaren.GSGCSSInterface.Proxy;
 using Evtaren.UserControls;
 using System.Windows.Media.Media3D;
@@ -22,6 +21,7 @@ using Microsoft.Win32;
 using System.Data.SqlClient;
 using System.Data;
 using Evtaren.G8CLS.Proxy.Sales;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Browser
                                 stringDiscountHeader = "     ";
                             else
                             {
-                                stringDiscountHeader = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(row["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
+                                stringDiscountHeader = GSValidatation.ConvertToAppFormat(row["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
 
                             }
 
@@ -147,9 +147,9 @@ namespace Evtaren.G8CLS.Browser
                             // the widths are 9, 14 and 15. The "  x" between quantity and price
                             // takes the rest.
                             stringItemCote = stringItemCote
-                                + FillSpaceForQtyAndAmount((intNoOfChar / 3) - 5, Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(row["QTY"].ToString(), "QTYFORMAT")) + "  x"
-                                + FillSpaceForQtyAndAmount(intNoOfChar / 3, Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(row["UNIT_PRICE"].ToString(), "UNITFORMAT"))
-                                + FillSpaceForQtyAndAmount(intNoOfChar / 3 + 1, Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(row["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                                + FillSpaceForQtyAndAmount((intNoOfChar / 3) - 5, GSValidatation.ConvertToAppFormat(row["QTY"].ToString(), "QTYFORMAT")) + "  x"
+                                + FillSpaceForQtyAndAmount(intNoOfChar / 3, GSValidatation.ConvertToAppFormat(row["UNIT_PRICE"].ToString(), "UNITFORMAT"))
+                                + FillSpaceForQtyAndAmount(intNoOfChar / 3 + 1, GSValidatation.ConvertToAppFormat(row["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
 
                             //Fill the All item details end.
                         }
@@ -180,23 +180,23 @@ namespace Evtaren.G8CLS.Browser
 
                     stringItemCote = stringItemCote + writtenLine() + "\n";
 
-                    String stringGross = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
+                    String stringGross = GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
 
                     // Amount columns use intNoOfChar - 19 so they line up under the 17-character
                     // labels.
-                    stringItemCote = stringItemCote + " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringItemCote = stringItemCote + " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     // The discount shown is the header discount minus the round-down amount. The
                     // line appears only when that net value is above zero.
                     double dblDiscountTotalAmount = GetCorporatePOSDiscRoundownAmount();
                     if (Convert.ToDouble(dblDiscountTotalAmount.ToString()) > 0)
-                        stringItemCote = stringItemCote + " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(GetCorporatePOSDiscRoundownAmount().ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringItemCote = stringItemCote + " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(GetCorporatePOSDiscRoundownAmount().ToString(), "CURRENCYFORMAT")) + "\n";
                     // The Before GST and GST amounts use a fixed width of 14, unlike the other
                     // totals.
-                    stringItemCote = stringItemCote + " Before GST     :" + FillSpaceForQtyAndAmount(14, Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
-                    stringItemCote = stringItemCote + " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringItemCote = stringItemCote + " Before GST     :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringItemCote = stringItemCote + " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     stringItemCote = stringItemCote
                         + FillSpaceForQtyAndAmount(intNoOfChar - 19, "_________________") + "\n";
-                    stringItemCote = stringItemCote + " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
+                    stringItemCote = stringItemCote + " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                     // A positive outstanding balance prints the payments and then a Balance Amount
                     // line. Otherwise only the payments are listed.
@@ -214,11 +214,11 @@ namespace Evtaren.G8CLS.Browser
                                 stringItemCote = stringItemCote
                                     + "     "
                                     + row["BEPYTT_ID"].ToString()
-                                    + FillSpaceForQtyAndAmount(intNoOfChar - (row["BEPYTT_ID"].ToString().Length + 7), Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(row["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT"))
+                                    + FillSpaceForQtyAndAmount(intNoOfChar - (row["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(row["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT"))
                                     + "\n\n";
                             }
 
-                            stringItemCote = stringItemCote + " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            stringItemCote = stringItemCote + " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
 
                     }
@@ -234,7 +234,7 @@ namespace Evtaren.G8CLS.Browser
                                 stringItemCote = stringItemCote
                                     + "     "
                                     + row["BEPYTT_ID"].ToString()
-                                    + FillSpaceForQtyAndAmount(intNoOfChar - (row["BEPYTT_ID"].ToString().Length + 7), Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(row["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT"))
+                                    + FillSpaceForQtyAndAmount(intNoOfChar - (row["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(row["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT"))
                                     + "\n\n";
                             }
                         }
@@ -244,7 +244,7 @@ namespace Evtaren.G8CLS.Browser
                     // zero. When shown, it has a leading minus sign.
                     if ((Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "RETURNED") && (Convert.ToDouble(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString()) != 0.0))
                     {
-                        stringItemCote = stringItemCote + " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringItemCote = stringItemCote + " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
 
                     // ADD SPACE AND PRINT NOTE 
@@ -318,8 +318,8 @@ namespace Evtaren.G8CLS.Browser
             {
 
                 // A value that fails to parse leaves its amount at 0 rather than throwing.
-                double.TryParse(Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out dbltotalDiscAmount);
-                double.TryParse(Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out dbltotalRoundDownAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out dbltotalDiscAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out dbltotalRoundDownAmount);
                 dbltotalDiscAmount = Math.Round(dbltotalDiscAmount, 2);
                 return dblTotalAmount = Math.Round(dbltotalDiscAmount - dbltotalRoundDownAmount, 2);
             }

@@ -7,9 +7,7 @@ using System.Globalization;
 using System.Windows.Threading;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.Proxy.POS;
-using Evtaren.G8CLS.ValidationLibrary;
 using Evtaren.GSGCSSInterface.Proxy;
-using Evtaren.GSGCSSInterface.Proxy.FileTransfer;
 using Evtaren.G8CLS.Proxy.Admin;
 
 namespace Evtaren.G8CLS.Browser

@@ -11,8 +11,6 @@ using Microsoft.Win32;
 using System.IO.Ports;
 using System.Windows.Automation;
 using System.Windows.Automation.Peers;
-using Evtaren.G8CLS.ClientLibrary.Properties;
-using Evtaren.G8CLS.ListOfValues;
 
 using System.Windows.Interop;
 using Evtaren.G8CLS.Proxy.POS;
@@ -22,39 +20,8 @@ namespace Evtaren.G8CLS.Browser
 {
     public partial class FPS0101R1V21_POSSalesOrders : Window
     {
-        /// <summary>
-        /// Service proxies; the order and picking calls below use them without a null check, so
-        /// they must be created before those buttons are used.
-        /// </summary>
-        POSDataModification objPOSDataModification = null;
-        clsPOSOrders objPOSOrders = null;
-        clsPOSPicking objPOSPicking = null;
 
-        string[] stringResult = null;
-        DataRow[] objDataRows2 = null;
-        /// <summary>
-        /// Created on the first search and kept, so later searches show the same window with its
-        /// saved criteria instead of building a new one.
-        /// </summary>
-        Search objSearch = null; // used for to get saved Search
-
-        /// <summary>
-        /// Column lists checked by Confirm for the header (t1), lines (t2) and payment (t4) tables;
-        /// a field named here must be filled before an order can be confirmed.
-        /// </summary>
-        private string[] stringValidateArrayColumns1stlvl;
-        private string[] stringValidateArrayColumns2ndlvl;
-        private string[] stringValidateArrayColumns4thlvl;
-        string stringStatus;
-
-        /// <summary>
-        /// Pole display port; Confirm writes to it only when it is set and open, so the window also
-        /// works with no display attached.
-        /// </summary>
-        System.IO.Ports.SerialPort objSerialPort = null;
-
-
-        public static RoutedUICommand Search = new RoutedUICommand("Func7", "Func7", typeof(BrowserFrame));
+        public static RoutedUICommand Search = new RoutedUICommand("Func7", "Func7", typeof(FPS0101R1V21_POSSalesOrders));
 
         /// <summary>
         /// Opens order search only when the button can take focus and the user has dealt with

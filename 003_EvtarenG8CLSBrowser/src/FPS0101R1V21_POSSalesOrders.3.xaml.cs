@@ -12,7 +12,6 @@ namespace Evtaren.G8CLS.Browser {
     using System.Windows.Media.Animation;
     using Evtaren.G8CLS.ClientLibrary;
     using Evtaren.G8Proxy.Server;
-    using Epson_Status_API_CSHARP.FunctionLibrary;
     using System.Data;
     using System.Windows.Threading;
     using Evtaren.G8CLS.Proxy.Sales;
@@ -26,7 +25,7 @@ namespace Evtaren.G8CLS.Browser {
     /// <summary>
     /// FPS0101R1V21 Interaction logic.
     /// </summary>
-    public partial class FPS0101R1V21_POSSalesOrders : Window, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+    public partial class FPS0101R1V21_POSSalesOrders : Window, System.Windows.Markup.IComponentConnector {
         #region Keypad Numbers
         /// <summary>
         /// Handles every keypad digit and the dot button. Each press edits the typed text held in

@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Media;
 using System.Collections.Generic;
 using Evtaren.UserControls;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -381,26 +382,26 @@ namespace Evtaren.G8CLS.Browser
                             grdPaymentMode.Visibility = Visibility.Collapsed;
                             grdVoucherMode.Visibility = Visibility.Collapsed;
                             txtbPOSID1.Text = ((DataRowView)datagridLevel1.SelectedItem).Row["PORD_ID"].ToString();
-                            txtGrossAmount.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
-                            txtRoundDown1.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-                            txtBalanceAmt1.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
-                            txtReceiptNoPayment.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
+                            txtGrossAmount.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
+                            txtRoundDown1.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+                            txtBalanceAmt1.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
+                            txtReceiptNoPayment.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
                             ((DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"] =
-                            txtAmounttobeRecvd.Text = txtAmountRecvd1.Text = txtCash.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+                            txtAmounttobeRecvd.Text = txtAmountRecvd1.Text = txtCash.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
 
-                            txtDiffamt.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
+                            txtDiffamt.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
                             double dblAmtToBeReceived;
                             // A value that fails to parse leaves 0, so a blank amount is treated
                             // as zero.
                             double.TryParse(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), out dblAmtToBeReceived);
                             double dblAmtReceived;
                             double.TryParse(((DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), out dblAmtReceived);
-                            txtChangeDue.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                            txtDiscountPercentagePOS.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT");
-                            txtDiscAmountPOS.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["REFERENCE_NO_3"].ToString(), "CURRENCYFORMAT");
+                            txtChangeDue.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            txtDiscountPercentagePOS.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT");
+                            txtDiscAmountPOS.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["REFERENCE_NO_3"].ToString(), "CURRENCYFORMAT");
                             // The other tenders start at 0 and are formatted the same way as the
                             // amounts.
-                            txtNETS.Text = txtCheque.Text = txtCreditCards.Text = txtVoucher.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(decCount.ToString(), "CURRENCYFORMAT");
+                            txtNETS.Text = txtCheque.Text = txtCreditCards.Text = txtVoucher.Text = GSValidatation.ConvertToAppFormat(decCount.ToString(), "CURRENCYFORMAT");
 
                             LoadPaymentLevelDetails();
 
@@ -421,13 +422,13 @@ namespace Evtaren.G8CLS.Browser
                                 double Difference = dblAmtReceived - dblAmtToBeReceived;
                                 if (Difference > 0)
                                 {
-                                    txtBalanceAmt1.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Difference.ToString(), "CURRENCYFORMAT");
-                                    txtDiffamt.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                    txtBalanceAmt1.Text = GSValidatation.ConvertToAppFormat(Difference.ToString(), "CURRENCYFORMAT");
+                                    txtDiffamt.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                 }
                                 else
                                 {
-                                    txtDiffamt.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(Difference.ToString(), "CURRENCYFORMAT");
-                                    txtBalanceAmt1.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                    txtDiffamt.Text = GSValidatation.ConvertToAppFormat(Difference.ToString(), "CURRENCYFORMAT");
+                                    txtBalanceAmt1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 
                                 }
 
@@ -442,7 +443,7 @@ namespace Evtaren.G8CLS.Browser
                         Evtaren.G8CLS.ClientLibrary.CommonFunctions.SetReadOnly(txtAmountRecvd1);
                         // These fields are cleared after the panel is filled, so any amounts set
                         // above are overwritten with 0.
-                        txtAmounttobeRecvd.Text = txtBalanceAmt1.Text = txtDiffamt.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtAmounttobeRecvd.Text = txtBalanceAmt1.Text = txtDiffamt.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         txtPaymentRef.Text = "";
                         // Cash gets focus with its text selected, so the first keypad entry
                         // replaces the default amount.

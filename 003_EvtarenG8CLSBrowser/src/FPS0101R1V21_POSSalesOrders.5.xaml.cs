@@ -7,6 +7,7 @@ using System.Windows.Input;
 using System.Windows;
 using Evtaren.G8CLS.Proxy.Reporting;
 using System.Windows.Controls;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 
 namespace Evtaren.G8CLS.Browser
@@ -98,10 +99,10 @@ namespace Evtaren.G8CLS.Browser
                                 // the other text box and the row.
                                 CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_TOL_AMT"] = txtRoundDown.Text = txtRoundDown1.Text;
                                 CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["BALANCE_AMOUNT"] = txtBalanceAmt.Text = txtBalanceAmt1.Text;
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(txtDiscountPercentagePOS.Text.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(txtDiscountPercentagePOS.Text.ToString(), "CURRENCYFORMAT");
                                 
                                 //To Record How much amount has been discounted for this order
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                                 
                                 // A blank DML indicator is set to "U" so the header row is saved
                                 // as an update; an indicator that is already set is kept.
@@ -223,7 +224,7 @@ namespace Evtaren.G8CLS.Browser
                 stringCardName = "";
                 // The discount is reset to zero and the lost-focus handler is run by hand so the
                 // totals are worked out again without the discount.
-                txtDiscountPercentagePOS.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                txtDiscountPercentagePOS.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 TextBox_PreviewLostKeyboardFocus(txtDiscountPercentagePOS, null);
                 txtProduct.Focus();
             }
@@ -246,7 +247,7 @@ namespace Evtaren.G8CLS.Browser
                 grdPaymentMode.Visibility = Visibility.Collapsed;
                 // Cancelling the card picker drops the card amount to zero; the handler below
                 // recomputes the totals from it.
-                txtCreditCards.Text = txtCreditCards.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                txtCreditCards.Text = txtCreditCards.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 doubleCreditCards = 0;
                 TextBox_PreviewLostKeyboardFocus(txtCreditCards, null);
             }
@@ -313,7 +314,7 @@ namespace Evtaren.G8CLS.Browser
             {
                 stringVoucherCardName = "";
                 grdVoucherMode.Visibility = Visibility.Collapsed;
-                txtVoucher.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                txtVoucher.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 doublevoucher = 0;
                 TextBox_PreviewLostKeyboardFocus(txtVoucher, null);
             }

@@ -14,20 +14,14 @@ using System.Windows.Media.Effects;
 using System.Printing;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
-using AATFHeader;
-using G8CLSClientLibrary;
-using Evtaren.Core.CoreServerProxy;
-using G8CLSValidationLibrary;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.Core.UserException;
 using System.Web;
 using Evtaren.G8CLS.Proxy.POS;
 using System.Linq;
 using System.Data.SqlTypes;
-using DevExpress.Data.Linq.Helpers;
 using System.Drawing.Imaging;
-using Microsoft.Reporting.WinForms;
 using System.IO.Ports;
+using Evtaren.G8CLS.ValidatationLibrary;
 #endregion
 namespace Evtaren.G8CLS.Browser
 {
@@ -95,7 +89,7 @@ namespace Evtaren.G8CLS.Browser
                         {
                             // Only the exact text "0" counts as no discount. Five spaces are used
                             // instead, so the columns that follow stay in place.
-                            string strDisc = _DataRow["DISC_AMT"].ToString() == "0" ? "     " : CommonFunctions.ConvertToAppFormat(_DataRow["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
+                            string strDisc = _DataRow["DISC_AMT"].ToString() == "0" ? "     " : GSValidatation.ConvertToAppFormat(_DataRow["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
                             // Long names are cut to intNoOfChar - 20 characters; with 40 columns
                             // that is 20 characters. Shorter names are padded out to column
                             // intNoOfChar - 14. Because they are short, the padding count stays
@@ -111,7 +105,7 @@ namespace Evtaren.G8CLS.Browser
                             // This is the second line of each item: quantity, "  x", unit price
                             // and line total, in widths of n/3 - 5, n/3 and n/3 + 1. With 42
                             // columns that is 9 + 3 + 14 + 15 = 41 characters.
-                            mInprints = mInprints + FillSpaceForQtyAndAmount(((intNoOfChar / 3) - 5), CommonFunctions.ConvertToAppFormat(_DataRow["QTY"].ToString(), "QTYFORMAT")) + "  x" + FillSpaceForQtyAndAmount((intNoOfChar / 3), CommonFunctions.ConvertToAppFormat(_DataRow["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount(((intNoOfChar / 3) + 1), CommonFunctions.ConvertToAppFormat(_DataRow["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            mInprints = mInprints + FillSpaceForQtyAndAmount(((intNoOfChar / 3) - 5), GSValidatation.ConvertToAppFormat(_DataRow["QTY"].ToString(), "QTYFORMAT")) + "  x" + FillSpaceForQtyAndAmount((intNoOfChar / 3), GSValidatation.ConvertToAppFormat(_DataRow["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount(((intNoOfChar / 3) + 1), GSValidatation.ConvertToAppFormat(_DataRow["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
 
                     }
@@ -132,24 +126,24 @@ namespace Evtaren.G8CLS.Browser
                         mInprints += FillSpaceForCenterAlingnment("Duplicate Copy\n");
                     }
                     mInprints = mInprints + writtenLine() + "\n";
-                    string strGrossAmt = CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
-                    mInprints = mInprints + " Total Amount   :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    string strGrossAmt = GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
+                    mInprints = mInprints + " Total Amount   :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString()) > 0)
                     {
-                        mInprints = mInprints + " Discount Amount:" + FillSpaceForQtyAndAmount((intNoOfChar - 19), "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        mInprints = mInprints + " Discount Amount:" + FillSpaceForQtyAndAmount((intNoOfChar - 19), "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString()) != 0)
                     {
-                        mInprints = mInprints + " Round down Amt :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        mInprints = mInprints + " Round down Amt :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
                     // The GST lines use a fixed width of 14 rather than intNoOfChar - 19.
-                    mInprints = mInprints + " Before GST     :" + FillSpaceForQtyAndAmount((14), CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    mInprints = mInprints + " Before GST     :" + FillSpaceForQtyAndAmount((14), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     // When no tax percentage is available, GetTaxPresentage returns "", leaving
                     // only "GST" before the colon.
-                    mInprints = mInprints + " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount((14), CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    mInprints = mInprints + " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount((14), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     mInprints = mInprints + FillSpaceForQtyAndAmount((intNoOfChar - 19), "_________________") + "\n";
                     // The after-GST figure is ROUND_DOWN_TOL_AMT, not a sum of the lines above.
-                    mInprints = mInprints + " After GST      :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), CommonFunctions.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n";
+                    mInprints = mInprints + " After GST      :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n";
                     mInprints = mInprints + "\n";
                     // Payments are listed in both branches. The Balance Amount line appears only
                     // when TOTAL_BALANCE_AMT is above zero.
@@ -171,18 +165,18 @@ namespace Evtaren.G8CLS.Browser
                                 {
                                     mInprints = mInprints + "     " + _DataRow["BEPYTT_ID"].ToString() +
                                         FillSpaceForQtyAndAmount((intNoOfChar - (_DataRow["BEPYTT_ID"].ToString().Length + 7)),
-                                        CommonFunctions.ConvertToAppFormat(_DataRow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                        GSValidatation.ConvertToAppFormat(_DataRow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                                 }
                                 else
                                 {
                                     mInprints = mInprints + "     " + _DataRow["BEPYTT_ID"].ToString() +
                                     FillSpaceForQtyAndAmount((intNoOfChar - (_DataRow["BEPYTT_ID"].ToString().Length + 7)),
-                                    CommonFunctions.ConvertToAppFormat((_DataRow["GROSS_AMOUNT"].ToString()), "CURRENCYFORMAT")) + "\n\n";
+                                    GSValidatation.ConvertToAppFormat((_DataRow["GROSS_AMOUNT"].ToString()), "CURRENCYFORMAT")) + "\n\n";
                                 }
                             }
 
-                            mInprints += " Balance Amount :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            mInprints += " Balance Amount :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     else
@@ -198,14 +192,14 @@ namespace Evtaren.G8CLS.Browser
                                 {
                                     mInprints = mInprints + "     " + _DataRow["BEPYTT_ID"].ToString() +
                                         FillSpaceForQtyAndAmount((intNoOfChar - (_DataRow["BEPYTT_ID"].ToString().Length + 7)),
-                                        CommonFunctions.ConvertToAppFormat(_DataRow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                        GSValidatation.ConvertToAppFormat(_DataRow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                                 }
                                 else
                                 {
                                     mInprints = mInprints + "     " + _DataRow["BEPYTT_ID"].ToString() +
                                     FillSpaceForQtyAndAmount((intNoOfChar - (_DataRow["BEPYTT_ID"].ToString().Length + 7)),
-                                    CommonFunctions.ConvertToAppFormat(_DataRow["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                    GSValidatation.ConvertToAppFormat(_DataRow["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                                 }
                             }
 
@@ -216,7 +210,7 @@ namespace Evtaren.G8CLS.Browser
                     // zero.
                     if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "RETURNED" && Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString()) != 0)
                     {
-                        mInprints = mInprints + " Change Given   :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        mInprints = mInprints + " Change Given   :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
 
                     mInprints += "\n";
@@ -282,9 +276,9 @@ namespace Evtaren.G8CLS.Browser
             double GrossAmount = 0, DiscountAmount = 0, Amount = 0, RoundDownAmount = 0;
             try
             {
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT"), out GrossAmount);
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out DiscountAmount);
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out RoundDownAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT"), out GrossAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out DiscountAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out RoundDownAmount);
                 GrossAmount = Math.Round(GrossAmount, 2);
                 DiscountAmount = Math.Round(DiscountAmount, 2);
                 // Subtracting the negated round-down adds it. For example, 100.00 - 5.00 + (-0.03)
@@ -305,7 +299,7 @@ namespace Evtaren.G8CLS.Browser
             try
             {
                 // When the text fails to parse, this returns 0.
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT"), out Amount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT"), out Amount);
                 return Amount;
             }
             catch (Exception ex)

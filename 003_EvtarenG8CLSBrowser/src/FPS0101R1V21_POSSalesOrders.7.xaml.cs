@@ -10,6 +10,7 @@ using System.Windows.Media;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.UserControls;
 using System.Windows.Threading;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 
 namespace Evtaren.G8CLS.Browser
@@ -183,7 +184,7 @@ namespace Evtaren.G8CLS.Browser
 
                             txtbSendToPrint = new TextBlock();
                             txtbSendToPrint.HorizontalAlignment = System.Windows.HorizontalAlignment.Left;
-                            txtbSendToPrint.Text = CommonFunctions.ConvertToAppFormat(DataRowPayment["QTY"].ToString(), "QTYFORMAT") + " X ";
+                            txtbSendToPrint.Text = GSValidatation.ConvertToAppFormat(DataRowPayment["QTY"].ToString(), "QTYFORMAT") + " X ";
                             txtbSendToPrint.Margin = new Thickness(20, 0, 0, 0);
                             objUnigrid.Children.Add(txtbSendToPrint);
 
@@ -191,14 +192,14 @@ namespace Evtaren.G8CLS.Browser
                             txtbSendToPrint = new TextBlock();
                             txtbSendToPrint.HorizontalAlignment = System.Windows.HorizontalAlignment.Left;
                             txtbSendToPrint.Margin = new Thickness(20, 0, 0, 0);
-                            txtbSendToPrint.Text = CommonFunctions.ConvertToAppFormat(DataRowPayment["UNIT_PRICE"].ToString(), "UNITFORMAT");
+                            txtbSendToPrint.Text = GSValidatation.ConvertToAppFormat(DataRowPayment["UNIT_PRICE"].ToString(), "UNITFORMAT");
                             objUnigrid.Children.Add(txtbSendToPrint);
 
                             //Amount
                             txtbSendToPrint = new TextBlock();
                             txtbSendToPrint.HorizontalAlignment = System.Windows.HorizontalAlignment.Right;
                             txtbSendToPrint.Margin = new Thickness(60, 0, 0, 10);
-                            txtbSendToPrint.Text = CommonFunctions.ConvertToAppFormat(DataRowPayment["TOTAL_AMT"].ToString(), "CURRENCYFORMAT");
+                            txtbSendToPrint.Text = GSValidatation.ConvertToAppFormat(DataRowPayment["TOTAL_AMT"].ToString(), "CURRENCYFORMAT");
                             objUnigrid.Children.Add(txtbSendToPrint);
 
 
@@ -213,11 +214,11 @@ namespace Evtaren.G8CLS.Browser
                 }
 
 
-                txtbGrossAmountReport.Text = CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString()
+                txtbGrossAmountReport.Text = GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString()
                     , "CURRENCYFORMAT");
 
-                txtbAfterGST.Text = CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT");
-                txtbIncludeGST.Text = CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT");
+                txtbAfterGST.Text = GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT");
+                txtbIncludeGST.Text = GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT");
 
 
                 // The discount row appears only for a positive order discount and is shown with a
@@ -225,7 +226,7 @@ namespace Evtaren.G8CLS.Browser
                 if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString()) > 0)
                 {
                     UniformGrdDiscAmount.Visibility = System.Windows.Visibility.Visible;
-                    txtbDiscAmountReport.Text = "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT");
+                    txtbDiscAmountReport.Text = "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT");
 
                 }
                 else
@@ -239,7 +240,7 @@ namespace Evtaren.G8CLS.Browser
                 if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString()) != 0)
                 {
                     UniformGrdRoundDownAmount.Visibility = System.Windows.Visibility.Visible;
-                    txtbRoubdDownAmountReport.Text = CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT");
+                    txtbRoubdDownAmountReport.Text = GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT");
                 }
                 else
                 {
@@ -247,7 +248,7 @@ namespace Evtaren.G8CLS.Browser
                 }
 
                 // The total comes from GetTotalAmount rather than a column of "t1".
-                txtbTotalAmountReport.Text = CommonFunctions.ConvertToAppFormat(GetTotalAmount().ToString().ToString(), "CURRENCYFORMAT");
+                txtbTotalAmountReport.Text = GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString().ToString(), "CURRENCYFORMAT");
 
 
                 //Payment
@@ -291,11 +292,11 @@ namespace Evtaren.G8CLS.Browser
                         // the customer handed over.
                         if (DataRowPayment["bepytt_id"].ToString()== "CASH")
                         {
-                            txtbSendToPrint.Text = CommonFunctions.ConvertToAppFormat(DataRowPayment["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT");
+                            txtbSendToPrint.Text = GSValidatation.ConvertToAppFormat(DataRowPayment["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT");
                         }
                         else
                         {
-                            txtbSendToPrint.Text = CommonFunctions.ConvertToAppFormat(DataRowPayment["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT");
+                            txtbSendToPrint.Text = GSValidatation.ConvertToAppFormat(DataRowPayment["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT");
                         }
                         objUnigrid.Children.Add(txtbSendToPrint);
 
@@ -333,7 +334,7 @@ namespace Evtaren.G8CLS.Browser
                 if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "RETURNED" &&  Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString()) != 0)
                 {
                     UniformGrdChangeGiven.Visibility = System.Windows.Visibility.Visible;
-                    txtbChangeGivenAmount.Text = "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
+                    txtbChangeGivenAmount.Text = "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
                 }
                 else
                 {
@@ -447,7 +448,7 @@ namespace Evtaren.G8CLS.Browser
                             boolColorWndOpen = false;
                         }
                     }
-                    txtQty.Text = CommonFunctions.ConvertToAppFormat("1", "QTYFORMAT");
+                    txtQty.Text = GSValidatation.ConvertToAppFormat("1", "QTYFORMAT");
                     txtProduct.Text = "";
                     txtProduct.Focus();
 

@@ -6,22 +6,18 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using Evtaren.Core.ExceptionHandling;
-using Microsoft.Reporting.WinForms;
 using Evtaren.UserControls;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.POS;
 using System.Data;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.ValidatationLibrary;
-using Evtaren.G8CLS.Collaboration.Browser;
 using System.Data.SqlClient;
 using System.Data.Sql;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8CLS.Browser;
 
 using Evtaren.G8CLS.Proxy.Reporting;
-using Microsoft.Reporting.WinForms;
 using Evtaren.G8CLS.Proxy.Sales;
 #endregion
 namespace Evtaren.G8CLS.Browser
@@ -60,18 +56,18 @@ namespace Evtaren.G8CLS.Browser
                             {
                                 // The balance is written to the first row of t1, so t1 must
                                 // already hold its header row whenever an order is selected.
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     else if (sender == txtAmountRecvd1 && txtAmountRecvd1.Text.Length > 0)
@@ -84,18 +80,18 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
                             {
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     if (datagridLevel1.SelectedItem is DataRowView)
@@ -177,18 +173,18 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
                             {
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     CommonFunctions.VerifyPOSSOConfirmedR1V21(null, datagridLevel1, datagridLevel2,
@@ -244,7 +240,7 @@ namespace Evtaren.G8CLS.Browser
                         boolColorWndOpen = false;
                     }
                 }
-                txtQty.Text = CommonFunctions.ConvertToAppFormat("1", "QTYFORMAT");
+                txtQty.Text = GSValidatation.ConvertToAppFormat("1", "QTYFORMAT");
             }
             catch (Exception ex)
             {
@@ -454,8 +450,8 @@ namespace Evtaren.G8CLS.Browser
                             // discounts are reset to zero before the recalculation.
                             objDataRowCurrent2ndlvl["QTY"] = -doubleQty;
                             objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * -doubleQty).ToString();
-                            objDataRowCurrent2ndlvl["DISC_AMT"] = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                            objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            objDataRowCurrent2ndlvl["DISC_AMT"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             AmountCalclutation(objDataRowCurrent2ndlvl, false);
                             objGsCheckBox.GsInputValue = "N";
                         }

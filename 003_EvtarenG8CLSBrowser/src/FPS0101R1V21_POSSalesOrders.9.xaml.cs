@@ -12,7 +12,6 @@ using System.Windows.Controls.Primitives;
 using Evtaren.UserControls;
 using Evtaren.G8CLS.ValidatationLibrary;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.G8CLS.Reporting.Reports;
 
 namespace Evtaren.G8CLS.Browser
 {

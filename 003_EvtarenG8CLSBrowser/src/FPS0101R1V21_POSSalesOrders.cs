@@ -42,9 +42,9 @@ namespace Evtaren.G8CLS.Browser
         /// <summary>
         /// Field initializers like these run for each new window before any constructor body runs.
         /// </summary>
-        private POSDataModification objPOSDataModification = new POSDataModification();
-        private AdminDataModification objAdminDataModification = new AdminDataModification();
-        private SalesDataModification objSalesDataModification = new SalesDataModification();
+        private POSDataModification objPOSDataModification = new POSDataModification(CommonFunctions.ServiceSettings());
+        private AdminDataModification objAdminDataModification = new AdminDataModification(CommonFunctions.ServiceSettings());
+        private SalesDataModification objSalesDataModification = new SalesDataModification(CommonFunctions.ServiceSettings());
         /// <summary>
         /// Static, so one value is shared by every instance of this window in the process, unlike
         /// the per-window objects above it. It starts null and stays null until something assigns
@@ -52,10 +52,10 @@ namespace Evtaren.G8CLS.Browser
         /// </summary>
         private static clsServerSettings objServerSettings = null;
         private AlternativeProductSelectionWindow objAlternativeProductSelectionWindow;
-        private clsPOSOrders objPOSOrders = new clsPOSOrders();
-        private clsPOSPicking objPOSPicking = new clsPOSPicking();
-        private POSColors objPOSColors = new POSColors();
-        private clsOrders objOrders = new clsOrders();
+        private clsPOSOrders objPOSOrders = new clsPOSOrders(CommonFunctions.ServiceSettings());
+        private clsPOSPicking objPOSPicking = new clsPOSPicking(CommonFunctions.ServiceSettings());
+        private POSColors objPOSColors = new POSColors("FPS0101");
+        private clsOrders objOrders = new clsOrders(CommonFunctions.ServiceSettings());
         private string[] stringResult = null;
         private int intBarcodeLength = 0;
         private POSProductSearchSelectionWindow objPOSProductSearchSelectionWindow;
@@ -80,10 +80,8 @@ namespace Evtaren.G8CLS.Browser
         private bool boolAcceptReject = true;
         private bool boolBOMFlage = false;
 
-        private clsListOfValues objListOfValues = new clsListOfValues();
+        private clsListOfValues objListOfValues = new clsListOfValues(CommonFunctions.ServiceSettings());
         private Search objSearch;
-        private InventoriesWthDetails objInvWthDetails = null;
-        private Inventories objInventories = new Inventories();
         private GsTextBox objGsTextBox;
         private DataSet objDataset;
         string[] stringValidateArrayColumns1stlvl = null;
@@ -117,7 +115,7 @@ namespace Evtaren.G8CLS.Browser
         private Double doubledScanQty = 0;
         private Double doubleActualCash = 0;
         private string stringInvoiceNo = "";
-        private clsReportingService objReportingService = new clsReportingService();
+        private clsReportingService objReportingService = new clsReportingService(CommonFunctions.ServiceSettings());
 
         private bool boolColorWndOpen;
 

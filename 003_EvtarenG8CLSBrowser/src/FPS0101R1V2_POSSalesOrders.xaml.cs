@@ -8,6 +8,7 @@ using System.Drawing.Printing;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.Proxy.Sales;
 using System.Linq;
+using Evtaren.G8CLS.ValidatationLibrary;
 namespace Evtaren.G8CLS.Browser
 {
     /// <summary>
@@ -45,11 +46,11 @@ namespace Evtaren.G8CLS.Browser
                         // row hold the same value.
                         CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_TOL_AMT"] = txtRoundDown1.Text = txtRoundDown2.Text;
                         CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["BALANCE_AMOUNT"] = txtBalanceAmt1.Text = txtBalanceAmt2.Text;
-                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(txtDiscountPercentageSO.Text.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(txtDiscountPercentageSO.Text.ToString(), "CURRENCYFORMAT");
 
                         if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() == "PENDING")
                         {
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                         }
 
                         // The indicator is set to "U" only when it is still blank, so an indicator

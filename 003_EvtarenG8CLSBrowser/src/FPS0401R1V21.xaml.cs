@@ -19,11 +19,11 @@ using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Sales;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
-using EpsonStatusAPI;
 using Evtaren.G8CLS.Proxy.POS;
 using System.Configuration;
 using Evtaren.UserControls;
 using Evtaren.GSGCSSInterface.Proxy;
+using Evtaren.G8CLS.ValidatationLibrary;
 #endregion
 
 namespace Evtaren.G8CLS.Browser
@@ -83,11 +83,11 @@ namespace Evtaren.G8CLS.Browser
                         // payment mode.
                         this.txtPaymentRef1.Text = forcecashconfirmR2V21Row["REFERENCE_11"].ToString();
                     }
-                    this.txtCash1.Text = CommonFunctions.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
-                    this.txtNETS1.Text = CommonFunctions.ConvertToAppFormat(doubletNETS.ToString(), "CURRENCYFORMAT");
-                    this.txtCheque1.Text = CommonFunctions.ConvertToAppFormat(doubletChq.ToString(), "CURRENCYFORMAT");
-                    this.txtCreditCards1.Text = CommonFunctions.ConvertToAppFormat(doubleCredit.ToString(), "CURRENCYFORMAT");
-                    this.txtVoucher1.Text = CommonFunctions.ConvertToAppFormat(doubleVoucher.ToString(), "CURRENCYFORMAT");
+                    this.txtCash1.Text = GSValidatation.ConvertToAppFormat(doubleCash.ToString(), "CURRENCYFORMAT");
+                    this.txtNETS1.Text = GSValidatation.ConvertToAppFormat(doubletNETS.ToString(), "CURRENCYFORMAT");
+                    this.txtCheque1.Text = GSValidatation.ConvertToAppFormat(doubletChq.ToString(), "CURRENCYFORMAT");
+                    this.txtCreditCards1.Text = GSValidatation.ConvertToAppFormat(doubleCredit.ToString(), "CURRENCYFORMAT");
+                    this.txtVoucher1.Text = GSValidatation.ConvertToAppFormat(doubleVoucher.ToString(), "CURRENCYFORMAT");
                 }
                 // Once the selected order's POSTED flag is anything other than "N", the payment
                 // fields are locked and the pay button is disabled; otherwise they become editable
@@ -152,30 +152,30 @@ namespace Evtaren.G8CLS.Browser
                         boolReceiptlvlDisc = true;
                         GrdCorporateSO.Visibility = Visibility.Visible;
 
-                        txtRoundDown2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-                        txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
-                        txtReceiptNoPayment1.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
+                        txtRoundDown2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+                        txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
+                        txtReceiptNoPayment1.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
                         // The amount received starts at the rounded total (ROUND_DOWN_TOL_AMT) as
                         // a suggested payment. The balance and difference fields set above are
                         // cleared again a few lines down.
-                        txtAmountRecvd2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-                        txtCash1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
+                        txtAmountRecvd2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+                        txtCash1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtDiffamt1.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
                         Double.TryParse(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), out doubleroundofftolerancelimit);
                         Double doubleDiffAmount = 0d, doubleAmountreceived = 0d;
                         Double.TryParse(((DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), out doubleAmountreceived);
-                        txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        txtDiscountPercentageSO.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        txtDiscAmountSO.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        this.txtNETS1.Text = this.txtCheque1.Text = this.txtCreditCards1.Text = this.txtVoucher1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtDiffamt1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtDiscountPercentageSO.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        txtDiscAmountSO.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        this.txtNETS1.Text = this.txtCheque1.Text = this.txtCreditCards1.Text = this.txtVoucher1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         // Loading the saved payment rows comes after all fields are cleared to 0,
                         // so the saved amounts replace those zeros.
                         LoadCorporateSOPaymentLevelDetails();
                         if (((DataRowView)datagridLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString() != "PENDING")
                         {
                             // If the status is not pending the received amount is shown
-                            txtAmountRecvd2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), "CURRENCYFORMAT");
+                            txtAmountRecvd2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), "CURRENCYFORMAT");
                             // For a non-pending order, the difference is the amount received minus
                             // the rounded total. Example: 105 received against 100 shows a balance
                             // of 5 and a difference of 0, while 95 received shows a difference of
@@ -183,13 +183,13 @@ namespace Evtaren.G8CLS.Browser
                             doubleDiffAmount = doubleAmountreceived - doubleroundofftolerancelimit;
                             if (doubleDiffAmount > 0)
                             {
-                                txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat(doubleDiffAmount.ToString(), "CURRENCYFORMAT");
-                                txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat(doubleDiffAmount.ToString(), "CURRENCYFORMAT");
+                                txtDiffamt1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             }
                             else
                             {
-                                txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat(doubleDiffAmount.ToString(), "CURRENCYFORMAT");
-                                txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                txtDiffamt1.Text = GSValidatation.ConvertToAppFormat(doubleDiffAmount.ToString(), "CURRENCYFORMAT");
+                                txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 
                             }
                         }
@@ -259,7 +259,7 @@ namespace Evtaren.G8CLS.Browser
                     CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BECUS_ID"] = txtCorportateCustomer.Text.Trim();
                     CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CUST_NAME"] = txtCorportateCustomerName.Text.Trim();
                     CommonFunctions.objDataGridCurrent = datagridLevel1;
-                    CommonFunctions.GetDefaultCustomerValues(txtCorportateCustomer);
+                    CommonFunctions.GetDefaultCustomerValues(new object[] { txtCorportateCustomer });
                     // A held order that still reads "DEFAULT" is saved as an update instead of an
                     // insert.
                     if (((DataRowView)datagridLevel1.SelectedItem).Row["DML_INDICATOR"].ToString() == "DEFAULT" && ((DataRowView)datagridLevel1.SelectedItem).Row["HOLD_STATUS"].ToString() == "HOLD")
@@ -585,7 +585,7 @@ namespace Evtaren.G8CLS.Browser
                 // reloaded.
                 stringCardName = "";
                 this.grdPaymentMode1.Visibility = Visibility.Collapsed;
-                this.txtCreditCards.Text = this.txtCreditCards.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                this.txtCreditCards.Text = this.txtCreditCards.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 doubleCreditCards = 0;
                 // This call is made by hand to run the lost-focus handling, which refreshes
                 // anything that depends on the card amount.

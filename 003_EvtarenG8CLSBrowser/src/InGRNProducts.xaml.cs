@@ -10,6 +10,7 @@ namespace Evtaren.G8CLS.Browser
     using System.Windows.Input;
     using System.Windows.Media.Animation;
     using System.Windows.Data;
+    using System.Windows.Controls.Primitives;
     using UserControls;
     using System.Data.SqlClient;
     using System.Configuration;
@@ -18,6 +19,7 @@ namespace Evtaren.G8CLS.Browser
     using Evtaren.G8CLS.Proxy.Admin;
     using Evtaren.G8CLS.Proxy.ListOfValues;
     using Evtaren.G8CLS.ClientLibrary;
+    using Evtaren.G8CLS.ValidatationLibrary;
     #endregion
 
     /// <summary>
@@ -133,10 +135,10 @@ namespace Evtaren.G8CLS.Browser
                 objMachineReceipt = new clsMachineReceipt(CommonFunctions.ServiceSettings());
 
                 doubleQtyPerPallet = Convert.ToDouble(txtQtyPerPallet.Text.ToString());
-                txtQtyPerPallet.Text = CommonFunctions.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
+                txtQtyPerPallet.Text = GSValidatation.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
 
                 doubleNoofPallet = Convert.ToDouble(txtNoofPallets.Text.ToString());
-                txtNoofPallets.Text = CommonFunctions.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
+                txtNoofPallets.Text = GSValidatation.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
 
                 // AUTOMATED mode fixes the pallet count at 1, locks both pallet fields and hides
                 // the location, which EmptyVerification then skips.
@@ -144,7 +146,7 @@ namespace Evtaren.G8CLS.Browser
                 {
                     txtNoofPallets.Text = "1";
                     doubleNoofPallet = Convert.ToDouble(txtNoofPallets.Text.ToString());
-                    txtNoofPallets.Text = CommonFunctions.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
+                    txtNoofPallets.Text = GSValidatation.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
                     CommonFunctions.SetReadOnly(txtNoofPallets, txtQtyPerPallet);
                     lblBELOC_ID.Visibility = Visibility.Collapsed;
                     txtLocation.Visibility = Visibility.Collapsed;
@@ -365,12 +367,12 @@ namespace Evtaren.G8CLS.Browser
                     if (txtQtyPerPallet.Text.Trim().Length > 0)
                     {
                         doubleQtyPerPallet = Convert.ToDouble(txtQtyPerPallet.Text.ToString());
-                        txtQtyPerPallet.Text = CommonFunctions.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
+                        txtQtyPerPallet.Text = GSValidatation.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
                     }
                     if (txtNoofPallets.Text.Trim().Length > 0)
                     {
                         doubleNoofPallet = Convert.ToDouble(txtNoofPallets.Text.ToString());
-                        txtNoofPallets.Text = CommonFunctions.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
+                        txtNoofPallets.Text = GSValidatation.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
                     }
                 }
                 CommonFunctions.GsTextBox_GotFocus(sender, e);
@@ -413,13 +415,13 @@ namespace Evtaren.G8CLS.Browser
                 if (!e.Handled && sender == txtQtyPerPallet && txtQtyPerPallet.Text.Trim().Length > 0)
                 {
                     doubleQtyPerPallet = Convert.ToDouble(txtQtyPerPallet.Text.ToString());
-                    txtQtyPerPallet.Text = CommonFunctions.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
+                    txtQtyPerPallet.Text = GSValidatation.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
                 }
 
                 if (!e.Handled && sender == txtNoofPallets && txtNoofPallets.Text.Trim().Length > 0)
                 {
                     doubleNoofPallet = Convert.ToDouble(txtNoofPallets.Text.ToString());
-                    txtNoofPallets.Text = CommonFunctions.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
+                    txtNoofPallets.Text = GSValidatation.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
                 }
             }
             catch (Exception ex)
@@ -444,13 +446,13 @@ namespace Evtaren.G8CLS.Browser
                     if (txtQtyPerPallet.Text.Trim().Length > 0)
                     {
                         doubleQtyPerPallet = Convert.ToDouble(txtQtyPerPallet.Text.ToString());
-                        txtQtyPerPallet.Text = CommonFunctions.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
+                        txtQtyPerPallet.Text = GSValidatation.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
                     }
 
                     if (txtNoofPallets.Text.Trim().Length > 0)
                     {
                         doubleNoofPallet = Convert.ToDouble(txtNoofPallets.Text.ToString());
-                        txtNoofPallets.Text = CommonFunctions.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
+                        txtNoofPallets.Text = GSValidatation.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
 
                     }
                    
@@ -508,8 +510,8 @@ namespace Evtaren.G8CLS.Browser
                         doubleQtyPerPallet = Convert.ToDouble(txtQtyPerPallet.Text.ToString());
                         doubleNoofPallet = Convert.ToDouble(txtNoofPallets.Text.ToString());
 
-                        txtNoofPallets.Text = CommonFunctions.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
-                        txtQtyPerPallet.Text = CommonFunctions.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
+                        txtNoofPallets.Text = GSValidatation.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
+                        txtQtyPerPallet.Text = GSValidatation.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
 
                         CommonFunctions.SetReadOnly(txtNoofPallets, txtQtyPerPallet);
                     }
@@ -521,8 +523,8 @@ namespace Evtaren.G8CLS.Browser
                         doubleQtyPerPallet = Convert.ToDouble(txtQtyPerPallet.Text.ToString());
                         doubleNoofPallet = Convert.ToDouble(txtNoofPallets.Text.ToString());
 
-                        txtNoofPallets.Text = CommonFunctions.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
-                        txtQtyPerPallet.Text = CommonFunctions.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
+                        txtNoofPallets.Text = GSValidatation.ConvertToAppFormat(doubleNoofPallet.ToString(), "QTYFORMAT");
+                        txtQtyPerPallet.Text = GSValidatation.ConvertToAppFormat(doubleQtyPerPallet.ToString(), "QTYFORMAT");
 
                         CommonFunctions.SetMandatory(txtNoofPallets, txtQtyPerPallet);
                     }
@@ -670,7 +672,7 @@ namespace Evtaren.G8CLS.Browser
                 if ((e.Column as GsDataGridTemplateColumn).GsFieldTypes == GsDataGridTemplateColumn._FieldTypes.LabelText)
                 {
                     e.Cancel = true;
-                    CommonFunctions.DataGridControlRetriveFocus(e.Column.SortMemberPath, datagridSelected);
+                    DataGridControlRetriveFocus(e.Column.SortMemberPath, datagridSelected);
                 }
             }
             catch (Exception ex)
@@ -793,7 +795,7 @@ namespace Evtaren.G8CLS.Browser
                         datagridSelected.SelectedIndex = datagridSelected.SelectedIndex - 1;
                         // The current text box's Tag holds its column name, so the same column
                         // gets focus in the new row.
-                        CommonFunctions.DataGridControlRetriveFocus(CommonFunctions.objTextBoxCurrent.Tag.ToString(), datagridSelected);
+                        DataGridControlRetriveFocus(CommonFunctions.objTextBoxCurrent.Tag.ToString(), datagridSelected);
                     }
                 }
                 else if (e.Key == Key.Down && datagridSelected.SelectedIndex <= datagridSelected.Items.Count)
@@ -806,7 +808,7 @@ namespace Evtaren.G8CLS.Browser
                     if (!e.Handled)
                     {
                         datagridSelected.SelectedIndex = datagridSelected.SelectedIndex + 1;
-                        CommonFunctions.DataGridControlRetriveFocus(CommonFunctions.objTextBoxCurrent.Tag.ToString(), datagridSelected);
+                        DataGridControlRetriveFocus(CommonFunctions.objTextBoxCurrent.Tag.ToString(), datagridSelected);
                     }
                 }
                 else if (e.Key == Key.Enter && CommonFunctions.boolFieldChangeByKeyIn)

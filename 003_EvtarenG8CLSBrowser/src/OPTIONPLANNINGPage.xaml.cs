@@ -17,7 +17,7 @@ namespace Evtaren.G8CLS.Browser
 {
     #region CommonWindow Class
 
-    public partial class CommonWindow : Window, System.Windows.Markup.IComponentConnector
+    public partial class CommonWindow : Window
     {
         #region Function to dynamically add controls.
         private void DynamicDatePicker(System.Windows.Controls.ComboBox objComboBox, System.Windows.Controls.StackPanel objStkpnlValue, int intChildIndex, string stringDataType)

@@ -413,7 +413,7 @@ namespace Evtaren.G8CLS.Browser
                     if (!objDataSetGRN.Tables[0].Columns.Contains("QTY"))
                     {
                         objDataSetGRN.Tables[0].Columns.Add("QTY", typeof(System.Decimal));
-                        objDataSetGRN.Tables[0].Columns["QTY"].DefaultValue = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "QTYFORMAT");
+                        objDataSetGRN.Tables[0].Columns["QTY"].DefaultValue = Evtaren.G8CLS.ValidatationLibrary.GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                     }
 
                     if (!objDataSetGRN.Tables[0].Columns.Contains("TRANS_STATUS_FLAGS"))

@@ -12,11 +12,9 @@ using Evtaren.G8CLS;
 using Evtaren.UserControls;
 using Evtaren.G8CLS.ValidatationLibrary;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.G8CLS.POS.POSSales.POSSalesOrders;
 using System.Windows.Media.Effects;
 using System.Windows.Interop;
 using System.Windows.Resources;
-using Evtaren.G8CLS.POS.Reports;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using System.IO.Ports;
@@ -176,13 +174,13 @@ namespace Evtaren.G8CLS.Browser
                         // the order's DEFAULT_QTY is used for existing lines.
                         if (((TextBox)txtQty).Text.Trim().Length == 0)
                         {
-                            ((TextBox)txtQty).Text = CommonFunctions.ConvertToAppFormat("0", "QTYFORMAT");
+                            ((TextBox)txtQty).Text = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                         }
                         // When the text does not parse, QuantityforOrder becomes 0 and the box is
                         // rewritten as a formatted 0.
                         if (!double.TryParse(((TextBox)txtQty).Text, out QuantityforOrder))
                         {
-                            ((TextBox)txtQty).Text = CommonFunctions.ConvertToAppFormat(QuantityforOrder.ToString(), "QTYFORMAT");
+                            ((TextBox)txtQty).Text = GSValidatation.ConvertToAppFormat(QuantityforOrder.ToString(), "QTYFORMAT");
                         }
                         dtProdResult.Columns.Add("QTY");
                         dtProdResult.Columns.Add("DML_INDICATOR");
@@ -284,8 +282,8 @@ namespace Evtaren.G8CLS.Browser
                                                         // rather than replacing it. For example, a line of 2
                                                         // at 3.50 plus a scan with quantity 1 becomes 3 and
                                                         // a total of 10.50.
-                                                        dr["QTY"] = (DecimalValueforCount + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT")));
-                                                        dr["TOTAL_AMT"] = ((DecimalValueforCount + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT"))) * doubleUnitPrice);
+                                                        dr["QTY"] = (DecimalValueforCount + Convert.ToDouble(GSValidatation.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT")));
+                                                        dr["TOTAL_AMT"] = ((DecimalValueforCount + Convert.ToDouble(GSValidatation.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT"))) * doubleUnitPrice);
                                                     }
                                                     else
                                                     {
@@ -338,7 +336,7 @@ namespace Evtaren.G8CLS.Browser
                                     // scan updated a line.
                                     if(Convert.ToDouble(((TextBox)txtQty).Text) != 0)
                                     {
-                                        drAddRows["QTY"] = (DecimalValueforCount + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT")));
+                                        drAddRows["QTY"] = (DecimalValueforCount + Convert.ToDouble(GSValidatation.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT")));
                                     }
                                     drAddRows["DML_INDICATOR"] = "I";
                                     // The whole result table is passed on for each new row, with
@@ -418,7 +416,7 @@ namespace Evtaren.G8CLS.Browser
                                 doubleBalanceAmt = 0;
                             }
                         }
-                        CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                     }
                     else if (sender == txtAmountRecvd2 && ((TextBox)txtAmountRecvd2).Text.Length > 0)
                     {
@@ -435,7 +433,7 @@ namespace Evtaren.G8CLS.Browser
                                 doubleBalanceAmt = 0;
                             }
                         }
-                        CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                     }
 
                     // The POS payment set. Every payment box is parsed and reformatted, and
@@ -450,12 +448,12 @@ namespace Evtaren.G8CLS.Browser
                         double.TryParse(((TextBox)txtCreditCards).Text, out doubleCreditCards);
                         double.TryParse(((TextBox)txtVoucher).Text, out doublevoucher);
                         double.TryParse(((TextBox)txtDiscountPercentagePOS).Text, out doubleDiscountPercentage);
-                        ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtNETS).Text = CommonFunctions.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtCheque).Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtCreditCards).Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtVoucher).Text = CommonFunctions.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtDiscountPercentagePOS).Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtNETS).Text = GSValidatation.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtCheque).Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtCreditCards).Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtVoucher).Text = GSValidatation.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtDiscountPercentagePOS).Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
                         // The net total is the header's TOTAL_AMT_1 minus REFERENCE_NO_1. For
                         // example, 120 - 20 leaves 100 before the receipt discount.
                         double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_AMT_1"].ToString(), out doubleNetTotal);
@@ -518,18 +516,18 @@ namespace Evtaren.G8CLS.Browser
                                         // ROUND_DOWN_AMT holds the rounding as a negative amount,
                                         // for example -0.02, and is written only when something
                                         // was rounded off.
-                                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = CommonFunctions.ConvertToAppFormat((doubleRoundedTotal - doubleNetTotal).ToString(), "CURRENCYFORMAT");
+                                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((doubleRoundedTotal - doubleNetTotal).ToString(), "CURRENCYFORMAT");
                                         doubleNetTotal = doubleRoundedTotal;
                                     }
                                 }
-                                ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = CommonFunctions.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
+                                ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = GSValidatation.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
                                 // boolstatus makes the header amounts be recalculated once the
                                 // payment fields are updated.
                                 boolstatus = true;
                                 // REFERENCE_NO_2 stores the discount as typed, and REFERENCE_NO_3
                                 // stores the discount amount worked out above.
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                             }
                             else
                             {
@@ -537,11 +535,11 @@ namespace Evtaren.G8CLS.Browser
                                 // recalculated from the lines and shown as the amount due.
                                 doubleDiscountPercentage = 0;
                                 doubleFinalDisc = 0;
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentagePOS).Text = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentagePOS).Text = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                                 AmountCalclutation(CommonFunctions.objDatasetTosave.Tables[0].Rows[0], true);
                                 double.TryParse(((TextBox)txtTotalAmtCurrency).Text, out doubleNetTotal);
-                                ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = CommonFunctions.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
+                                ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = GSValidatation.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
                             }
                         }
                         else if (doubleDiscountPercentage == 0 && sender == txtDiscountPercentagePOS && txtDiscountPercentagePOS.GsFieldType != GsTextBox._FieldType.Display)
@@ -550,11 +548,11 @@ namespace Evtaren.G8CLS.Browser
                             // total.
                             doubleDiscountPercentage = 0;
                             doubleFinalDisc = 0;
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentagePOS).Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentagePOS).Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                             AmountCalclutation(CommonFunctions.objDatasetTosave.Tables[0].Rows[0], true);
                             double.TryParse(((TextBox)txtTotalAmtCurrency).Text, out doubleNetTotal);
-                            ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = CommonFunctions.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = GSValidatation.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
                         }
                         // When the discount changes while cash is entered, cash is reset to cover
                         // whatever the other payments do not. For example, a total of 90 with 30
@@ -569,7 +567,7 @@ namespace Evtaren.G8CLS.Browser
                             double doubleOtherPayments = doubleNets + doubleCheque + doubleCreditCards + doublevoucher;
                             double.TryParse(((TextBox)txtRoundDown1).Text, out doubleTotalPayment);
                             double doubleCashBalance = Math.Round(doubleTotalPayment - doubleOtherPayments, 2);
-                            ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(doubleCashBalance.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(doubleCashBalance.ToString(), "CURRENCYFORMAT");
                             double.TryParse(((TextBox)txtCash).Text, out doublecash);
                         }
                         // The change box shows how much the amount received exceeds the rounded
@@ -577,10 +575,10 @@ namespace Evtaren.G8CLS.Browser
                         // 0 when the difference runs the other way.
                         double.TryParse(((TextBox)txtRoundDown1).Text, out doubleTotalPayment);
                         double.TryParse(((TextBox)txtAmountRecvd1).Text, out doubleAmtRecvd);
-                        ((TextBox)txtAmountRecvd1).Text = CommonFunctions.ConvertToAppFormat(doubleAmtRecvd.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtAmountRecvd1).Text = GSValidatation.ConvertToAppFormat(doubleAmtRecvd.ToString(), "CURRENCYFORMAT");
                         double.TryParse(((TextBox)txtRoundDown1).Text, out doubleRoundDown);
-                        ((TextBox)txtBalanceAmt1).Text = doubleAmtRecvd - doubleRoundDown > 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        ((TextBox)txtDiffamt).Text = doubleAmtRecvd - doubleRoundDown < 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtBalanceAmt1).Text = doubleAmtRecvd - doubleRoundDown > 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtDiffamt).Text = doubleAmtRecvd - doubleRoundDown < 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         // Entering a non-cash payment takes that amount off the cash, never going
                         // below 0. Setting it back to 0 or less adds the previous value back to
                         // cash instead. Nothing changes if the text equals stringPreviousValue.
@@ -597,12 +595,12 @@ namespace Evtaren.G8CLS.Browser
                                     double doubleNewCash = Math.Round(doublecash - doubleSenderAmt, 2);
                                     if (doubleNewCash > 0)
                                     {
-                                        ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(doubleNewCash.ToString(), "CURRENCYFORMAT");
+                                        ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(doubleNewCash.ToString(), "CURRENCYFORMAT");
                                         doublecash = doubleNewCash;
                                     }
                                     else
                                     {
-                                        ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                        ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                         double.TryParse(((TextBox)txtCash).Text, out doublecash);
                                     }
                                 }
@@ -610,7 +608,7 @@ namespace Evtaren.G8CLS.Browser
                                 {
                                     double.TryParse(CommonFunctions.stringPreviousValue, out doubleSenderAmt);
                                     doublecash = Math.Round(doublecash + doubleSenderAmt, 2);
-                                    ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                                    ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
                                 }
                             }
                         }
@@ -640,11 +638,11 @@ namespace Evtaren.G8CLS.Browser
                                 doubleTotalReceived += doublevoucher;
                             }
                             double.TryParse(((TextBox)txtCash).Text, out doublecash);
-                            ((TextBox)txtAmounttobeRecvd).Text = CommonFunctions.ConvertToAppFormat((doubleRoundDown - doubleTotalReceived).ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtAmounttobeRecvd).Text = GSValidatation.ConvertToAppFormat((doubleRoundDown - doubleTotalReceived).ToString(), "CURRENCYFORMAT");
                         }
                         else
                         {
-                            ((TextBox)txtAmounttobeRecvd).Text = CommonFunctions.ConvertToAppFormat(doubleRoundDown.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtAmounttobeRecvd).Text = GSValidatation.ConvertToAppFormat(doubleRoundDown.ToString(), "CURRENCYFORMAT");
                         }
                         // The total paid is compared with the rounded total to decide which of the
                         // two boxes is shown.
@@ -659,18 +657,18 @@ namespace Evtaren.G8CLS.Browser
                             // change due shows 0. Only cash can be given back as change.
                             if (doubleExcess > 0 && doublecash < doubleExcess)
                             {
-                                ((TextBox)txtChangeDue).Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                ((TextBox)txtChangeDue).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                 txtBalanceAmt1.Visibility = Visibility.Collapsed;
                             }
                             else
                             {
-                                ((TextBox)txtBalanceAmt1).Text = CommonFunctions.ConvertToAppFormat((doubleTotalPayments - doubleTotalPayment).ToString(), "CURRENCYFORMAT");
+                                ((TextBox)txtBalanceAmt1).Text = GSValidatation.ConvertToAppFormat((doubleTotalPayments - doubleTotalPayment).ToString(), "CURRENCYFORMAT");
                                 txtChangeDue.Visibility = Visibility.Collapsed;
                             }
                         }
                         else
                         {
-                            ((TextBox)txtChangeDue).Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            ((TextBox)txtChangeDue).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             txtBalanceAmt1.Visibility = Visibility.Collapsed;
                         }
                     }
@@ -684,12 +682,12 @@ namespace Evtaren.G8CLS.Browser
                         double.TryParse(((TextBox)txtCreditCards1).Text, out doubleCreditCards);
                         double.TryParse(((TextBox)txtVoucher1).Text, out doublevoucher);
                         double.TryParse(((TextBox)txtDiscountPercentageSO).Text, out doubleDiscountPercentage);
-                        ((TextBox)txtCash1).Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtNETS1).Text = CommonFunctions.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtCheque1).Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtCreditCards1).Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtVoucher1).Text = CommonFunctions.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
-                        ((TextBox)txtDiscountPercentageSO).Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtCash1).Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtNETS1).Text = GSValidatation.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtCheque1).Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtCreditCards1).Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtVoucher1).Text = GSValidatation.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtDiscountPercentageSO).Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
                         double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_AMT_1"].ToString(), out doubleNetTotal);
                         double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_1"].ToString(), out doubleReference1);
                         doubleNetTotal -= doubleReference1;
@@ -727,50 +725,50 @@ namespace Evtaren.G8CLS.Browser
                                     double doubleRoundedTotal = doubleNetTotal - (doubleNetTotal - Math.Truncate(doubleNetTotal)) % doubleCashDownConfig;
                                     if (doubleNetTotal - doubleRoundedTotal > 0)
                                     {
-                                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = CommonFunctions.ConvertToAppFormat((doubleRoundedTotal - doubleNetTotal).ToString(), "CURRENCYFORMAT");
+                                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((doubleRoundedTotal - doubleNetTotal).ToString(), "CURRENCYFORMAT");
                                         doubleNetTotal = doubleRoundedTotal;
                                     }
                                 }
-                                ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = CommonFunctions.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
+                                ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = GSValidatation.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
                                 boolstatus = true;
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentageSO).Text.ToString(), "CURRENCYFORMAT");
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentageSO).Text.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                             }
                             else
                             {
                                 doubleDiscountPercentage = 0;
                                 doubleFinalDisc = 0;
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentageSO).Text = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentageSO).Text.ToString(), "CURRENCYFORMAT");
-                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentageSO).Text = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentageSO).Text.ToString(), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                                 AmountCalclutation(CommonFunctions.objDatasetTosave.Tables[0].Rows[0], true);
                                 double.TryParse(((TextBox)txtTotalAmtCurrency).Text, out doubleNetTotal);
-                                ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = CommonFunctions.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
+                                ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = GSValidatation.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
                             }
                         }
                         else if (doubleDiscountPercentage == 0 && sender == txtDiscountPercentageSO && txtDiscountPercentageSO.GsFieldType != GsTextBox._FieldType.Display)
                         {
                             doubleDiscountPercentage = 0;
                             doubleFinalDisc = 0;
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentageSO).Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentageSO).Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                             AmountCalclutation(CommonFunctions.objDatasetTosave.Tables[0].Rows[0], true);
                             double.TryParse(((TextBox)txtTotalAmtCurrency).Text, out doubleNetTotal);
-                            ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = CommonFunctions.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = GSValidatation.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
                         }
                         // After a discount change, cash is set to the whole discounted total,
                         // without taking off any other payments.
                         if (sender == txtDiscountPercentageSO && doubleDiscountPercentage > 0
                             && boolDiscChanged && txtDiscountPercentageSO.GsFieldType != GsTextBox._FieldType.Display && doublecash > 0 && doublecash > doubleDiscountPercentage)
                         {
-                            ((TextBox)txtCash1).Text = CommonFunctions.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtCash1).Text = GSValidatation.ConvertToAppFormat(doubleNetTotal.ToString(), "CURRENCYFORMAT");
                             double.TryParse(((TextBox)txtCash1).Text, out doublecash);
                         }
                         double.TryParse(((TextBox)txtRoundDown2).Text, out doubleTotalPayment);
                         double.TryParse(((TextBox)txtAmountRecvd2).Text, out doubleAmtRecvd);
-                        ((TextBox)txtAmountRecvd2).Text = CommonFunctions.ConvertToAppFormat(doubleAmtRecvd.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtAmountRecvd2).Text = GSValidatation.ConvertToAppFormat(doubleAmtRecvd.ToString(), "CURRENCYFORMAT");
                         double.TryParse(((TextBox)txtRoundDown2).Text, out doubleRoundDown);
-                        ((TextBox)txtBalanceAmt2).Text = doubleAmtRecvd - doubleRoundDown > 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        ((TextBox)txtDiffamt1).Text = doubleAmtRecvd - doubleRoundDown < 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtBalanceAmt2).Text = doubleAmtRecvd - doubleRoundDown > 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtDiffamt1).Text = doubleAmtRecvd - doubleRoundDown < 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         // Cash is then set to cover what is left after the other payments, never
                         // below 0. For example, a total of 100 with 40 by voucher gives cash of
                         // 60.
@@ -793,7 +791,7 @@ namespace Evtaren.G8CLS.Browser
                             {
                                 doubleOtherPayments += doublevoucher;
                             }
-                            ((TextBox)txtCash1).Text = doubleRoundDown - doubleOtherPayments > 0 ? CommonFunctions.ConvertToAppFormat((doubleRoundDown - doubleOtherPayments).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            ((TextBox)txtCash1).Text = doubleRoundDown - doubleOtherPayments > 0 ? GSValidatation.ConvertToAppFormat((doubleRoundDown - doubleOtherPayments).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             double.TryParse(((TextBox)txtCash1).Text, out doublecash);
                         }
                         doubleTotalPayments = doublecash + doubleNets + doubleCheque + doubleCreditCards + doublevoucher;
@@ -803,10 +801,10 @@ namespace Evtaren.G8CLS.Browser
                     {
                         double doubleAmtRecvd = 0, doubleRoundDown = 0;
                         double.TryParse(((TextBox)txtAmountRecvd1).Text, out doubleAmtRecvd);
-                        ((TextBox)txtAmountRecvd1).Text = CommonFunctions.ConvertToAppFormat(doubleAmtRecvd.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtAmountRecvd1).Text = GSValidatation.ConvertToAppFormat(doubleAmtRecvd.ToString(), "CURRENCYFORMAT");
                         double.TryParse(((TextBox)txtRoundDown1).Text, out doubleRoundDown);
-                        ((TextBox)txtBalanceAmt1).Text = doubleAmtRecvd - doubleRoundDown > 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        ((TextBox)txtDiffamt).Text = doubleAmtRecvd - doubleRoundDown < 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtBalanceAmt1).Text = doubleAmtRecvd - doubleRoundDown > 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtDiffamt).Text = doubleAmtRecvd - doubleRoundDown < 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         // The amount received is written to the customer display only when the
                         // port is open and the payment is not short. The shortfall box always
                         // reads 0 in this case.
@@ -819,10 +817,10 @@ namespace Evtaren.G8CLS.Browser
                     {
                         double doubleAmtRecvd = 0, doubleRoundDown = 0;
                         double.TryParse(((TextBox)txtAmountRecvd2).Text, out doubleAmtRecvd);
-                        ((TextBox)txtAmountRecvd2).Text = CommonFunctions.ConvertToAppFormat(doubleAmtRecvd.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtAmountRecvd2).Text = GSValidatation.ConvertToAppFormat(doubleAmtRecvd.ToString(), "CURRENCYFORMAT");
                         double.TryParse(((TextBox)txtRoundDown2).Text, out doubleRoundDown);
-                        ((TextBox)txtBalanceAmt2).Text = doubleAmtRecvd - doubleRoundDown > 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                        ((TextBox)txtDiffamt1).Text = doubleAmtRecvd - doubleRoundDown < 0 ? CommonFunctions.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtBalanceAmt2).Text = doubleAmtRecvd - doubleRoundDown > 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtDiffamt1).Text = doubleAmtRecvd - doubleRoundDown < 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRecvd - doubleRoundDown).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         // This is the same customer-display output, for the second payment set.
                         if (doubleAmtRecvd - doubleRoundDown >= 0 && objSerialPort != null && objSerialPort.IsOpen)
                         {

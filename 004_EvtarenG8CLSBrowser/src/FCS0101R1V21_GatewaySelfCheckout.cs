@@ -15,7 +15,6 @@ namespace Evtaren.G8CLS.Browser
     using System.Configuration;
     using System.Security.Principal;
     using System.Windows.Media.Effects;
-    using StatusAPI;
     using Evtaren.G8CLS.Proxy.Operation;
     using Evtaren.G8CLS.Proxy.Admin;
     using System.Net.Sockets;
@@ -725,7 +724,7 @@ namespace Evtaren.G8CLS.Browser
                 CommonFunctions.ConnectionClose();
                 // The login window is shown before this one closes, so another window is already
                 // open when the gateway goes away.
-                FLM0102R3V1_LogInPage loginpage = new FLM0102R3V1_LogInPage();
+                FLM0102R2V1_LogInPage loginpage = new FLM0102R2V1_LogInPage();
                 loginpage.Show();
                 this.Close();
             }

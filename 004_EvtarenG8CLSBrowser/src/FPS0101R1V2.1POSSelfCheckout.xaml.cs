@@ -21,7 +21,7 @@ using System.Windows.Markup;
 
 namespace Evtaren.G8CLS.Browser
 {
-    public partial class FPS0101R1V21_POSSelfCheckout : Window, IComponentConnector, IStyleConnector
+    public partial class FPS0101R1V21_POSSelfCheckout : Window, IComponentConnector
     {
         private string stringStatus = "";
         private string stringTemp = "";
@@ -44,6 +44,7 @@ namespace Evtaren.G8CLS.Browser
             try
             {
                 this.InitializeComponent();
+                this.AttachLayoutEventHandlers();
                 CommonFunctions.WindowHeight((Window)this);
                 // Tag is read after InitializeComponent. If it is null, ToString throws, the catch
                 // shows the error, and the remaining clients stay null, which sends Page_Loaded
@@ -87,7 +88,7 @@ namespace Evtaren.G8CLS.Browser
                 CommonFunctions.ADNRules();
                 CommonFunctions.POSRules(this.datagridLevel1);
                 CommonFunctions.OrderControlVariables();
-                this.objServerSettings = new clsServerSettings(CommonFunctions.ServiceSettings());
+                objServerSettings = new clsServerSettings(CommonFunctions.ServiceSettings());
                 // Page_Unloaded sets objPOSDataModification to null, so a window loaded again
                 // takes this branch, as does a pending tracking request. This branch rebuilds the
                 // clients from the parameterless ServiceSettings and resets the bindings.

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using com.epson.pos.driver;
 using Evtaren.G8CLS.ClientLibrary;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -371,7 +372,7 @@ namespace Evtaren.G8CLS.Browser
                         // REFERENCE_NO_1 sets the payment order: CASH 1, NETS 2, CHQ 6, voucher 7,
                         // and cards as given by GetCreditCardsOrder.
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["REFERENCE_NO_1"] = 1;
-                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["DML_INDICATOR"] = "I";
                     }
                     else
@@ -382,7 +383,7 @@ namespace Evtaren.G8CLS.Browser
                             // The chained assignment writes the same string to LOCAL_AMOUNT and
                             // GROSS_AMOUNT.
                             objDataRow["LOCAL_AMOUNT"] = objDataRow["GROSS_AMOUNT"] = doubleCash.ToString();
-                            objDataRow["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                            objDataRow["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
 
                             if (objDataRow["DML_INDICATOR"].ToString() != "I")
                             {
@@ -592,7 +593,7 @@ namespace Evtaren.G8CLS.Browser
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["BEPYTT_ID"] = "CASH";
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["REFERENCE_11"] = txtPaymentRef.Text;
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["REFERENCE_NO_1"] = 1;
-                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(doubleActualCash.ToString(), "CURRENCYFORMAT");
                         CommonFunctions.objDatasetTosave.Tables["t4"].Rows[intInsertingRow]["DML_INDICATOR"] = "I";
                     }
                 }
@@ -653,11 +654,11 @@ namespace Evtaren.G8CLS.Browser
                     }
                     // The text boxes are refreshed only when t4 has rows. With no rows, the
                     // previous text stays.
-                    txtCash.Text = CommonFunctions.ConvertToAppFormat(doubleCashT4.ToString(), "CURRENCYFORMAT");
-                    txtNETS.Text = CommonFunctions.ConvertToAppFormat(doubleNETST4.ToString(), "CURRENCYFORMAT");
-                    txtCheque.Text = CommonFunctions.ConvertToAppFormat(doubleChequeT4.ToString(), "CURRENCYFORMAT");
-                    txtCreditCards.Text = CommonFunctions.ConvertToAppFormat(doubleCreditCardST4.ToString(), "CURRENCYFORMAT");
-                    txtVoucher.Text = CommonFunctions.ConvertToAppFormat(doubleVoucherT4.ToString(), "CURRENCYFORMAT");
+                    txtCash.Text = GSValidatation.ConvertToAppFormat(doubleCashT4.ToString(), "CURRENCYFORMAT");
+                    txtNETS.Text = GSValidatation.ConvertToAppFormat(doubleNETST4.ToString(), "CURRENCYFORMAT");
+                    txtCheque.Text = GSValidatation.ConvertToAppFormat(doubleChequeT4.ToString(), "CURRENCYFORMAT");
+                    txtCreditCards.Text = GSValidatation.ConvertToAppFormat(doubleCreditCardST4.ToString(), "CURRENCYFORMAT");
+                    txtVoucher.Text = GSValidatation.ConvertToAppFormat(doubleVoucherT4.ToString(), "CURRENCYFORMAT");
                 }
 
                 // Any POSTED value other than "N" locks the payment fields. If there is no

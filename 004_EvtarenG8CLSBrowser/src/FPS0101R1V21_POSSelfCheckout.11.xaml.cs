@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Evtaren.UserControls;
 using System.Windows.Controls.Primitives;
 using System.Resources;
-using Reporting = Evtaren.UserControls.Reporting;
 using System.Data;
 using System.Linq;
 using System.IO.Ports;

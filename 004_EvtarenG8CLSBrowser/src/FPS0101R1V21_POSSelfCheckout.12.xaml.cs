@@ -10,6 +10,7 @@ using Evtaren.G8CLS.Proxy.Reporting;
 using System.IO.Ports;
 using System.Windows.Controls.Primitives;
 using Evtaren.UserControls;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -63,11 +64,11 @@ namespace Evtaren.G8CLS.Browser
 						// The reference field ends up holding the last t4 row's REFERENCE_11.
 						txtPaymentRef1.Text = drEXits["REFERENCE_11"].ToString();
 					}
-					txtCash1.Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
-					txtNETS1.Text = CommonFunctions.ConvertToAppFormat(doubleNetsGro.ToString(), "CURRENCYFORMAT");
-					txtCheque1.Text = CommonFunctions.ConvertToAppFormat(doublecheque.ToString(), "CURRENCYFORMAT");
-					txtCreditCards1.Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-					txtVoucher1.Text = CommonFunctions.ConvertToAppFormat(doubleVoucher.ToString(), "CURRENCYFORMAT");
+					txtCash1.Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+					txtNETS1.Text = GSValidatation.ConvertToAppFormat(doubleNetsGro.ToString(), "CURRENCYFORMAT");
+					txtCheque1.Text = GSValidatation.ConvertToAppFormat(doublecheque.ToString(), "CURRENCYFORMAT");
+					txtCreditCards1.Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+					txtVoucher1.Text = GSValidatation.ConvertToAppFormat(doubleVoucher.ToString(), "CURRENCYFORMAT");
 				}
 				// Nothing selected, or POSTED equal to "N", leaves the payment fields editable and
 				// payment enabled. Any other POSTED value locks them.
@@ -134,27 +135,27 @@ namespace Evtaren.G8CLS.Browser
 						}
 						boolReceiptlvlDisc = true;
 						GrdCorporateSO.Visibility = Visibility.Visible;
-						txtRoundDown2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-						txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
-						txtReceiptNoPayment1.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
-						txtAmountRecvd2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-						txtCash1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-						txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
+						txtRoundDown2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+						txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
+						txtReceiptNoPayment1.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
+						txtAmountRecvd2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+						txtCash1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+						txtDiffamt1.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
 						double.TryParse(((DataRowView)datagridLevel1.SelectedItem).Row["ROUND_DOWN_TOL_AMT"].ToString(), out double temp);
 						double.TryParse(((DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), out double temp1);
-						txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-						txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+						txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+						txtDiffamt1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 
-						txtDiscountPercentageSO.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-						txtDiscAmountSO.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+						txtDiscountPercentageSO.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+						txtDiscAmountSO.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 						// doubleCreditCards is always 0 here, so the other tenders start at zero.
 						// LoadCorporateSOPaymentLevelDetails then fills them from t4 when it has
 						// rows.
-						txtNETS1.Text = txtCheque1.Text = txtCreditCards1.Text = txtVoucher1.Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+						txtNETS1.Text = txtCheque1.Text = txtCreditCards1.Text = txtVoucher1.Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
 						LoadCorporateSOPaymentLevelDetails();
 						if (((DataRowView)datagridLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString() != "PENDING")
 						{
-							txtAmountRecvd2.Text = CommonFunctions.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), "CURRENCYFORMAT");
+							txtAmountRecvd2.Text = GSValidatation.ConvertToAppFormat(((DataRowView)datagridLevel1.SelectedItem).Row["AMOUNT_RECEIVED"].ToString(), "CURRENCYFORMAT");
 							// Received minus rounded-down tolerance. Received 105.00 against
 							// 100.00 gives 5.00, shown as balance with diff 0. Received 95.00
 							// gives -5.00, shown as diff with balance 0. Both values were parsed
@@ -163,13 +164,13 @@ namespace Evtaren.G8CLS.Browser
 							double doubleDiff = temp1 - temp;
 							if (doubleDiff > 0)
 							{
-								txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat(doubleDiff.ToString(), "CURRENCYFORMAT");
-								txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+								txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat(doubleDiff.ToString(), "CURRENCYFORMAT");
+								txtDiffamt1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 							}
 							else
 							{
-								txtDiffamt1.Text = CommonFunctions.ConvertToAppFormat(doubleDiff.ToString(), "CURRENCYFORMAT");
-								txtBalanceAmt2.Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+								txtDiffamt1.Text = GSValidatation.ConvertToAppFormat(doubleDiff.ToString(), "CURRENCYFORMAT");
+								txtBalanceAmt2.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 							}
 						}
 						if (objSerialPort != null && objSerialPort.IsOpen)
@@ -244,7 +245,7 @@ namespace Evtaren.G8CLS.Browser
 					CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BECUS_ID"] = txtCorportateCustomer.Text.Trim();
 					CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CUST_NAME"] = txtCorportateCustomerName.Text.Trim();
 					CommonFunctions.objDataGridCurrent = datagridLevel1;
-					CommonFunctions.GetDefaultCustomerValues(txtCorportateCustomer);
+					CommonFunctions.GetDefaultCustomerValues(new object[] { txtCorportateCustomer });
 					if (((DataRowView)datagridLevel1.SelectedItem).Row["DML_INDICATOR"].ToString() == "DEFAULT" && ((DataRowView)datagridLevel1.SelectedItem).Row["HOLD_STATUS"].ToString() == "HOLD")
 					{
 						((DataRowView)datagridLevel1.SelectedItem).Row["DML_INDICATOR"] = "U";
@@ -569,7 +570,7 @@ namespace Evtaren.G8CLS.Browser
 				stringCardName = "";
 				grdPaymentMode1.Visibility = Visibility.Collapsed;
 				txtCreditCards.Text = txtCreditCards.Text
-					= CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+					= GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 				doubleCreditCards = 0.0d;
 				// The lost-focus handler is called directly with null event args once the card
 				// amount is zeroed.

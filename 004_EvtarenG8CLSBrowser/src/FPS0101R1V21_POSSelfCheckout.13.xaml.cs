@@ -3,7 +3,6 @@ using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.POS;
 using Evtaren.G8CLS.Proxy.Sales;
-using Evtaren.G8CLS.Validation;
 using Evtaren.UserControls;
 using System;
 using System.Data;
@@ -12,6 +11,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using com.epson.pos.driver;
 using System.IO.Ports;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
 {
@@ -62,10 +62,10 @@ namespace Evtaren.G8CLS.Browser
                         // The row gets the same text.
                         CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_TOL_AMT"] = txtRoundDown1.Text = txtRoundDown2.Text;
                         CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["BALANCE_AMOUNT"] = txtBalanceAmt1.Text = txtBalanceAmt2.Text;
-                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(txtDiscountPercentageSO.Text.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(txtDiscountPercentageSO.Text.ToString(), "CURRENCYFORMAT");
                         if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() == "PENDING")
                         {
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                         }
 
                         // The row is marked "U" only for a pending order with no indicator yet, so

@@ -7,17 +7,12 @@ using System.Web;
 using System.Diagnostics;
 using System.Data;
 using System.IO.Ports;
-using Evtaren.WebTrader;
 using Evtaren.UserControls;
-using Epson;
 using Evtaren.G8CLS.ValidatationLibrary;
 using Evtaren.G8CLS.ClientLibrary;
-using Microsoft.Reporting.WinForms;
 using System.Windows.Media.Animation;
 using Evtaren.G8CLS.Proxy.POS;
-using Evtaren.G8CLS.Proxy.WebTrader;
 using Evtaren.G8CLS.Proxy.ListOfValues;
-using Evtaren.G8Proxy.s001ws01;
 using Evtaren.G8CLS.Proxy.Operation;
 
 namespace Evtaren.G8CLS.Browser

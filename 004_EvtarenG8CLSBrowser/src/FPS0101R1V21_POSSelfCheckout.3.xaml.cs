@@ -2,6 +2,7 @@
 
 using System;
 using System.Windows;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser {
     
@@ -9,7 +10,7 @@ namespace Evtaren.G8CLS.Browser {
     /// <summary>
     /// FPS0101R1V21_POSSelfCheckout
     /// </summary>
-    public partial class FPS0101R1V21_POSSelfCheckout : System.Windows.Window, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+    public partial class FPS0101R1V21_POSSelfCheckout : System.Windows.Window, System.Windows.Markup.IComponentConnector {
         
         
         #region Events
@@ -20,14 +21,14 @@ namespace Evtaren.G8CLS.Browser {
             {
                 // Focus() runs first, so the colour window opens only if the button can take
                 // focus. It also requires that ShowSingleWindow returns false for
-                // "wndPOSColorsR2V1" and that the sale is PENDING.
-                if (btnColor.Focus() && !Evtaren.G8CLS.ClientLibrary.CommonFunctions.ShowSingleWindow("wndPOSColorsR2V1") && txtProcessStatus.Text == "PENDING")
+                // "wndPOSColors" and that the sale is PENDING.
+                if (btnColor.Focus() && !Evtaren.G8CLS.ClientLibrary.CommonFunctions.ShowSingleWindow("wndPOSColors") && txtProcessStatus.Text == "PENDING")
                 {
                     this.Cursor = System.Windows.Input.Cursors.Wait;
 
                     // Only the first seven characters of the window Tag are passed to the colour
                     // window.
-                    objPOSColorsR2V1 = new POSColorsR2V1(this.Tag.ToString().Remove(7));
+                    objPOSColorsR2V1 = new POSColors(this.Tag.ToString().Remove(7));
 
                     // The product is taken from the typed product if one is present. Otherwise it
                     // is the BEI_ID of the selected level-2 row, or an empty string when no
@@ -38,7 +39,7 @@ namespace Evtaren.G8CLS.Browser {
                     Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDataGridCurrent= datagridLevel2;
                     // Quantities chosen in the colour window come back through
                     // POSColorsR2V1GetQty.
-                    objPOSColorsR2V1.delPassDataRow = new Evtaren.G8CLS.Browser.POSColorsR2V1.PassDataRowView(POSColorsR2V1GetQty);
+                    objPOSColorsR2V1.delPassDataRow = new Evtaren.G8CLS.Browser.POSColors.PassDataRowView(POSColorsR2V1GetQty);
                     Evtaren.G8CLS.ClientLibrary.CommonFunctions.ShowWindow(objPOSColorsR2V1);
                 }
             }
@@ -97,21 +98,21 @@ namespace Evtaren.G8CLS.Browser {
                                 grdPaymentMode.Visibility = Visibility.Collapsed;
                                 grdVoucherMode.Visibility = Visibility.Collapsed;
                                 txtbPOSID1.Text = (datagridLevel1.SelectedItem as System.Data.DataRowView).Row["PORD_ID"].ToString();
-                                txtGrossAmount.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
-                                txtRoundDown1.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-                                txtBalanceAmt1.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
-                                txtReceiptNoPayment.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
-                                (datagridLevel1.SelectedItem as System.Data.DataRowView).Row["AMOUNT_RECEIVED"] = txtAmounttobeRecvd.Text = txtAmountRecvd1.Text = txtCash.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
-                                txtDiffamt.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
+                                txtGrossAmount.Text = GSValidatation.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
+                                txtRoundDown1.Text = GSValidatation.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+                                txtBalanceAmt1.Text = GSValidatation.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT");
+                                txtReceiptNoPayment.Text = GSValidatation.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["RECEIPT_NO"].ToString(), "CURRENCYFORMAT");
+                                (datagridLevel1.SelectedItem as System.Data.DataRowView).Row["AMOUNT_RECEIVED"] = txtAmounttobeRecvd.Text = txtAmountRecvd1.Text = txtCash.Text = GSValidatation.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT");
+                                txtDiffamt.Text = GSValidatation.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["DIFF_AMT"].ToString(), "CURRENCYFORMAT");
                                 double doubleRoundedOff, doubleReceiveAmt;
                                 double.TryParse((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["ROUND_DOWN_TOL_AMT"].ToString(), out doubleRoundedOff);
                                 double.TryParse((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["AMOUNT_RECEIVED"].ToString(), out doubleReceiveAmt);
-                                txtChangeDue.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                                txtDiscountPercentagePOS.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT");
-                                txtDiscAmountPOS.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["REFERENCE_NO_3"].ToString(), "CURRENCYFORMAT");
+                                txtChangeDue.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                txtDiscountPercentagePOS.Text = GSValidatation.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT");
+                                txtDiscAmountPOS.Text = GSValidatation.ConvertToAppFormat((datagridLevel1.SelectedItem as System.Data.DataRowView).Row["REFERENCE_NO_3"].ToString(), "CURRENCYFORMAT");
                                 // doubleChangeDue is still zero here, so NETS, cheque, card and
                                 // voucher all start at a formatted zero.
-                                txtNETS.Text = txtCheque.Text = txtCreditCards.Text = txtVoucher.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(doubleChangeDue.ToString(), "CURRENCYFORMAT");
+                                txtNETS.Text = txtCheque.Text = txtCreditCards.Text = txtVoucher.Text = GSValidatation.ConvertToAppFormat(doubleChangeDue.ToString(), "CURRENCYFORMAT");
                                 LoadPaymentLevelDetails();
 
 
@@ -126,13 +127,13 @@ namespace Evtaren.G8CLS.Browser {
                                     double doubleBalanceAmt = doubleReceiveAmt - doubleRoundedOff;
                                     if (doubleBalanceAmt > 0)
                                     {
-                                        txtBalanceAmt1.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
-                                        txtDiffamt.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                        txtBalanceAmt1.Text = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                        txtDiffamt.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                     }
                                     else
                                     {
-                                        txtDiffamt.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
-                                        txtBalanceAmt1.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                        txtDiffamt.Text = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                                        txtBalanceAmt1.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 
                                     }
 
@@ -152,7 +153,7 @@ namespace Evtaren.G8CLS.Browser {
                             // This overwrites the to-be-received, balance and difference values
                             // loaded above. It runs even when there are no t2 rows, so the window
                             // always opens with these at zero.
-                            txtAmounttobeRecvd.Text = txtBalanceAmt1.Text = txtDiffamt.Text= Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            txtAmounttobeRecvd.Text = txtBalanceAmt1.Text = txtDiffamt.Text= GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             txtPaymentRef.Text = "";
                             txtCash.Focus();
                             txtCash.SelectAll();
@@ -229,8 +230,8 @@ namespace Evtaren.G8CLS.Browser {
                                     Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["AMOUNT_RECEIVED"] = doubleAmounttoAmountReceived.ToString();
                                     Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_TOL_AMT"] = txtRoundDown.Text = txtRoundDown1.Text;
                                     Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["BALANCE_AMOUNT"] = txtBalanceAmt.Text = txtBalanceAmt1.Text;
-                                    Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(txtDiscountPercentagePOS.Text.ToString(), "CURRENCYFORMAT");
-                                    Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                                    Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(txtDiscountPercentagePOS.Text.ToString(), "CURRENCYFORMAT");
+                                    Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                                     // An empty DML_INDICATOR is set to "U". Any indicator already
                                     // present, such as "I" set when the tender window opened, is
                                     // kept.
@@ -345,7 +346,7 @@ namespace Evtaren.G8CLS.Browser {
             {
                 GrdPaymentWindow.Visibility = Visibility.Collapsed;
                 stringCardName = "";
-                txtDiscountPercentagePOS.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                txtDiscountPercentagePOS.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 // The lost-focus handler is run by hand with null args, so the zeroed discount is
                 // processed as if the user had left the box.
                 TextBox_PreviewLostKeyboardFocus(txtDiscountPercentagePOS, null);
@@ -362,7 +363,7 @@ namespace Evtaren.G8CLS.Browser {
             try
             {
                 stringCardName = ""; grdPaymentMode.Visibility = Visibility.Collapsed;
-                txtCreditCards.Text =  txtCreditCards.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                txtCreditCards.Text =  txtCreditCards.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 doubleCreditCards = 0;
                 // The lost-focus handler is run by hand so the zeroed card amount is processed as
                 // if the user had left the box.
@@ -416,7 +417,7 @@ namespace Evtaren.G8CLS.Browser {
             try
             {
                 stringVoucherCardName = ""; grdVoucherMode.Visibility = Visibility.Collapsed;
-                txtVoucher.Text = Evtaren.G8CLS.ClientLibrary.CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                txtVoucher.Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                 doublevoucher = 0;
                 // The lost-focus handler is run by hand so the zeroed voucher amount is processed
                 // as if the user had left the box.

@@ -8,7 +8,6 @@ using System.Windows.Automation.Peers;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using EpsonStatusAPI;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.Proxy;
 using Evtaren.G8CLS.Proxy.Operation;
@@ -147,11 +146,11 @@ namespace Evtaren.G8CLS.Browser
                         dtProduct2.Columns.Add("DISC_AMT_FLAG");
                         if (((TextBox)txtQty).Text.Trim().Length == 0)
                         {
-                            ((TextBox)txtQty).Text = CommonFunctions.ConvertToAppFormat("0", "QTYFORMAT");
+                            ((TextBox)txtQty).Text = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                         }
                         if (!double.TryParse(((TextBox)txtQty).Text, out doubleDODefaultqty))
                         {
-                            ((TextBox)txtQty).Text = CommonFunctions.ConvertToAppFormat(doubleDODefaultqty.ToString(), "QTYFORMAT");
+                            ((TextBox)txtQty).Text = GSValidatation.ConvertToAppFormat(doubleDODefaultqty.ToString(), "QTYFORMAT");
                         }
                         dtProduct2.Columns.Add("QTY");
                         dtProduct2.Columns.Add("DML_INDICATOR");
@@ -228,8 +227,8 @@ namespace Evtaren.G8CLS.Browser
                                                     // With typed 0 and DEFAULT_QTY 1 it gives QTY 3.
                                                     if (Convert.ToDouble(((TextBox)txtQty).Text) != 0)
                                                     {
-                                                        foundRow["QTY"] = doubleQty + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT"));
-                                                        foundRow["TOTAL_AMT"] = (doubleQty + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT"))) * doubleunitprice;
+                                                        foundRow["QTY"] = doubleQty + Convert.ToDouble(GSValidatation.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT"));
+                                                        foundRow["TOTAL_AMT"] = (doubleQty + Convert.ToDouble(GSValidatation.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT"))) * doubleunitprice;
 
                                                     }
                                                     else
@@ -264,7 +263,7 @@ namespace Evtaren.G8CLS.Browser
                                     {
                                         if (Convert.ToDouble(((TextBox)txtQty).Text) != 0)
                                         {
-                                            dr["QTY"] = doubleQty + Convert.ToDouble(CommonFunctions.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT"));
+                                            dr["QTY"] = doubleQty + Convert.ToDouble(GSValidatation.ConvertToAppFormat(((TextBox)txtQty).Text, "QTYFORMAT"));
                                         }
                                         dr["DML_INDICATOR"] = "I";
                                         ScanProductRowCollection(dtProduct2);
@@ -344,18 +343,18 @@ namespace Evtaren.G8CLS.Browser
                         doubleBalanceAmt = (Math.Round(doubleBalanceAmt, 2));
                         if (doubleBalanceAmt > 0)
                         {
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     else
                     {
                         doubleBalanceAmt = 0;
-                        CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                     }
                 }
                 else if (sender == txtAmountRecvd2 && ((TextBox)txtAmountRecvd2).Text.Length > 0)
@@ -368,18 +367,18 @@ namespace Evtaren.G8CLS.Browser
                         doubleBalanceAmt = (Math.Round(doubleBalanceAmt, 2));
                         if (doubleBalanceAmt > 0)
                         {
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     else
                     {
                         doubleBalanceAmt = 0;
-                        CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(doubleBalanceAmt.ToString(), "CURRENCYFORMAT");
                     }
                 }
                 #endregion
@@ -403,12 +402,12 @@ namespace Evtaren.G8CLS.Browser
                     double.TryParse(((TextBox)txtDiscountPercentagePOS).Text, out doubleDiscountPercentage);
 
 
-                    ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtNETS).Text = CommonFunctions.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtCheque).Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtCreditCards).Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtVoucher).Text = CommonFunctions.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtDiscountPercentagePOS).Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtNETS).Text = GSValidatation.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtCheque).Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtCreditCards).Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtVoucher).Text = GSValidatation.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtDiscountPercentagePOS).Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
 
                     double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_AMT_1"].ToString(), out subTotalAmt);
                     double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_1"].ToString(), out dblPOSReceiptDiscAmt);
@@ -482,31 +481,31 @@ namespace Evtaren.G8CLS.Browser
                                     // ROUND_DOWN_AMT is stored as a negative figure (rounded minus
                                     // unrounded), e.g. -0.02 in the 47.37 example. It is written
                                     // only when something was actually removed.
-                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = CommonFunctions.ConvertToAppFormat((subTotalAmt1 - subTotalAmt).ToString(), "CURRENCYFORMAT");
+                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((subTotalAmt1 - subTotalAmt).ToString(), "CURRENCYFORMAT");
                                     subTotalAmt = subTotalAmt1;
 
                                 }
                             }
-                            ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = CommonFunctions.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = GSValidatation.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
                             boolPOSValueUpdated = true;
                             // REFERENCE_NO_2 keeps the figure as typed and REFERENCE_NO_3 keeps
                             // the discount amount.
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
-                            ((TextBox)txtDiscAmountPOS).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtDiscAmountPOS).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                         }
                         else
                         {
                             doubleDiscountPercentage = 0;
                             doubleFinalDisc = 0;
 
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentagePOS).Text = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentagePOS).Text = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentagePOS).Text.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                             // After the header recalculation, the payable is read back from
                             // txtTotalAmtCurrency.
                             AmountCalclutation(CommonFunctions.objDatasetTosave.Tables[0].Rows[0], true);
                             double.TryParse(((TextBox)txtTotalAmtCurrency).Text, out subTotalAmt);
-                            ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = CommonFunctions.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = GSValidatation.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     else if (doubleDiscountPercentage == 0 && sender == txtDiscountPercentagePOS && txtDiscountPercentagePOS.GsFieldType != GsTextBox._FieldType.Computed)
@@ -514,11 +513,11 @@ namespace Evtaren.G8CLS.Browser
                         doubleDiscountPercentage = 0;
                         doubleFinalDisc = 0;
 
-                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentagePOS).Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
-                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentagePOS).Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountPOS).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                         AmountCalclutation(CommonFunctions.objDatasetTosave.Tables[0].Rows[0], true);
                         double.TryParse(((TextBox)txtTotalAmtCurrency).Text, out subTotalAmt);
-                        ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = CommonFunctions.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtAmountRecvd1).Text = ((TextBox)txtRoundDown1).Text = GSValidatation.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
 
 
                     }
@@ -540,7 +539,7 @@ namespace Evtaren.G8CLS.Browser
                                 dblNonCashTotal = doubleNets + doubleCheque + doubleCreditCards + doublevoucher;
                                 double.TryParse(((TextBox)txtRoundDown1).Text, out doubleTotalPayment);
                                 dblCashValue = Math.Round(doubleTotalPayment - dblNonCashTotal, 2);
-                                ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(dblCashValue.ToString(), "CURRENCYFORMAT");
+                                ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(dblCashValue.ToString(), "CURRENCYFORMAT");
                                 double.TryParse(((TextBox)txtCash).Text, out doublecash);
                             }
                         }
@@ -551,11 +550,11 @@ namespace Evtaren.G8CLS.Browser
                     // gives balance 2.65 and diff 0. With 40.00 received it gives balance 0 and
                     // diff -7.35.
                     double.TryParse(((TextBox)txtAmountRecvd1).Text, out dblAmtRecvd);
-                    ((TextBox)txtAmountRecvd1).Text = CommonFunctions.ConvertToAppFormat(dblAmtRecvd.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtAmountRecvd1).Text = GSValidatation.ConvertToAppFormat(dblAmtRecvd.ToString(), "CURRENCYFORMAT");
                     double.TryParse(((TextBox)txtRoundDown1).Text, out dblAmtToBeRecvd);
                     // condition added to avoid showing balance amount when amount received is smaller than or equal to the total receivables
-                    ((TextBox)txtBalanceAmt1).Text = dblAmtRecvd - dblAmtToBeRecvd > 0 ? CommonFunctions.ConvertToAppFormat((dblAmtRecvd - dblAmtToBeRecvd).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                    ((TextBox)txtDiffamt).Text = dblAmtRecvd - dblAmtToBeRecvd < 0 ? CommonFunctions.ConvertToAppFormat((dblAmtRecvd - dblAmtToBeRecvd).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                    ((TextBox)txtBalanceAmt1).Text = dblAmtRecvd - dblAmtToBeRecvd > 0 ? GSValidatation.ConvertToAppFormat((dblAmtRecvd - dblAmtToBeRecvd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                    ((TextBox)txtDiffamt).Text = dblAmtRecvd - dblAmtToBeRecvd < 0 ? GSValidatation.ConvertToAppFormat((dblAmtRecvd - dblAmtToBeRecvd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 
                     double dblBalanceCashValue = 0;
                     double dblTotalCashValue = 0;
@@ -576,12 +575,12 @@ namespace Evtaren.G8CLS.Browser
 
                                 if (dblBalanceCashValue > 0)
                                 {
-                                    ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(dblBalanceCashValue.ToString(), "CURRENCYFORMAT");
+                                    ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(dblBalanceCashValue.ToString(), "CURRENCYFORMAT");
                                     doublecash = dblBalanceCashValue;
                                 }
                                 else
                                 {
-                                    ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                                    ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                                     double.TryParse(((TextBox)txtCash).Text, out doublecash);
                                 }
                             }
@@ -591,7 +590,7 @@ namespace Evtaren.G8CLS.Browser
 
                                 doublecash = Math.Round(doublecash + dblTotalCashValue, 2);
 
-                                ((TextBox)txtCash).Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                                ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
                             }
                         }
                     }
@@ -622,11 +621,11 @@ namespace Evtaren.G8CLS.Browser
                             doubleTotalAmount += doublevoucher;
                         }
                         double.TryParse(((TextBox)txtCash).Text, out doublecash);
-                        ((TextBox)txtAmounttobeRecvd).Text = CommonFunctions.ConvertToAppFormat((dblAmtToBeRecvd - doubleTotalAmount).ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtAmounttobeRecvd).Text = GSValidatation.ConvertToAppFormat((dblAmtToBeRecvd - doubleTotalAmount).ToString(), "CURRENCYFORMAT");
                     }
                     else
                     {
-                        ((TextBox)txtAmounttobeRecvd).Text = CommonFunctions.ConvertToAppFormat(dblAmtToBeRecvd.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtAmounttobeRecvd).Text = GSValidatation.ConvertToAppFormat(dblAmtToBeRecvd.ToString(), "CURRENCYFORMAT");
                     }
                     doubleTotalPayments = doublecash + doubleNets + doubleCheque + doubleCreditCards + doublevoucher;
 
@@ -642,18 +641,18 @@ namespace Evtaren.G8CLS.Browser
 
                         if (NonCashTotalChangeDue > 0 && doublecash < NonCashTotalChangeDue)
                         {
-                            ((TextBox)txtChangeDue).Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            ((TextBox)txtChangeDue).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             ((TextBox)txtBalanceAmt1).Visibility = Visibility.Collapsed;
                         }
                         else
                         {
-                            ((TextBox)txtBalanceAmt1).Text = CommonFunctions.ConvertToAppFormat((doubleTotalPayments - doubleTotalPayment).ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtBalanceAmt1).Text = GSValidatation.ConvertToAppFormat((doubleTotalPayments - doubleTotalPayment).ToString(), "CURRENCYFORMAT");
                             ((TextBox)txtChangeDue).Visibility = Visibility.Collapsed;
                         }
                     }
                     else
                     {
-                        ((TextBox)txtChangeDue).Text = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                        ((TextBox)txtChangeDue).Text = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         ((TextBox)txtBalanceAmt1).Visibility = Visibility.Collapsed;
                     }
                 }
@@ -669,12 +668,12 @@ namespace Evtaren.G8CLS.Browser
                     double.TryParse(((TextBox)txtDiscountPercentageSO).Text, out doubleDiscountPercentage);
 
 
-                    ((TextBox)txtCash1).Text = CommonFunctions.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtNETS1).Text = CommonFunctions.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtCheque1).Text = CommonFunctions.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtCreditCards1).Text = CommonFunctions.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtVoucher1).Text = CommonFunctions.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
-                    ((TextBox)txtDiscountPercentageSO).Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtCash1).Text = GSValidatation.ConvertToAppFormat(doublecash.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtNETS1).Text = GSValidatation.ConvertToAppFormat(doubleNets.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtCheque1).Text = GSValidatation.ConvertToAppFormat(doubleCheque.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtCreditCards1).Text = GSValidatation.ConvertToAppFormat(doubleCreditCards.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtVoucher1).Text = GSValidatation.ConvertToAppFormat(doublevoucher.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtDiscountPercentageSO).Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
 
                     double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_AMT_1"].ToString(), out subTotalAmt);
                     double.TryParse(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["REFERENCE_NO_1"].ToString(), out dblPOSReceiptDiscAmt);
@@ -721,27 +720,27 @@ namespace Evtaren.G8CLS.Browser
                                 dbltempsum = (subTotalAmt - (subTotalAmt - Math.Truncate(subTotalAmt)) % dblCashDown);
                                 if ((subTotalAmt - dbltempsum) > 0)
                                 {
-                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = CommonFunctions.ConvertToAppFormat((dbltempsum - subTotalAmt).ToString(), "CURRENCYFORMAT");
+                                    CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((dbltempsum - subTotalAmt).ToString(), "CURRENCYFORMAT");
                                     subTotalAmt = dbltempsum;
 
                                 }
                             }
-                            ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = CommonFunctions.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = GSValidatation.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
                             boolPOSValueUpdated = true;
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentageSO).Text.ToString(), "CURRENCYFORMAT");
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
-                            ((TextBox)txtDiscAmountPOS).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentageSO).Text.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtDiscAmountPOS).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                         }
                         else
                         {
                             doubleDiscountPercentage = 0;
                             doubleFinalDisc = 0;
 
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentageSO).Text = CommonFunctions.ConvertToAppFormat(((TextBox)txtDiscountPercentageSO).Text.ToString(), "CURRENCYFORMAT");
-                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentageSO).Text = GSValidatation.ConvertToAppFormat(((TextBox)txtDiscountPercentageSO).Text.ToString(), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                             AmountCalclutation(CommonFunctions.objDatasetTosave.Tables[0].Rows[0], true);
                             double.TryParse(((TextBox)txtTotalAmtCurrency).Text, out subTotalAmt);
-                            ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = CommonFunctions.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
+                            ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = GSValidatation.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
                         }
                     }
                     else if (doubleDiscountPercentage == 0 && sender == txtDiscountPercentageSO && txtDiscountPercentageSO.GsFieldType != GsTextBox._FieldType.Computed)
@@ -749,11 +748,11 @@ namespace Evtaren.G8CLS.Browser
                         doubleDiscountPercentage = 0;
                         doubleFinalDisc = 0;
 
-                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentageSO).Text = CommonFunctions.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
-                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = CommonFunctions.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_2"] = ((TextBox)txtDiscountPercentageSO).Text = GSValidatation.ConvertToAppFormat(doubleDiscountPercentage.ToString(), "CURRENCYFORMAT");
+                        CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["REFERENCE_NO_3"] = ((TextBox)txtDiscAmountSO).Text = GSValidatation.ConvertToAppFormat(doubleFinalDisc.ToString(), "CURRENCYFORMAT");
                         AmountCalclutation(CommonFunctions.objDatasetTosave.Tables[0].Rows[0], true);
                         double.TryParse(((TextBox)txtTotalAmtCurrency).Text, out subTotalAmt);
-                        ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = CommonFunctions.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
+                        ((TextBox)txtAmountRecvd2).Text = ((TextBox)txtRoundDown2).Text = GSValidatation.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
                     }
                     if (sender == txtDiscountPercentageSO)
                     {
@@ -763,18 +762,18 @@ namespace Evtaren.G8CLS.Browser
                             // to payable minus non-cash tenders.
                             if (POSReceiptDiscUpdated && txtDiscountPercentageSO.GsFieldType != GsTextBox._FieldType.Computed && doublecash > 0 && doublecash > doubleDiscountPercentage)
                             {
-                                ((TextBox)txtCash1).Text = CommonFunctions.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
+                                ((TextBox)txtCash1).Text = GSValidatation.ConvertToAppFormat(subTotalAmt.ToString(), "CURRENCYFORMAT");
                                 double.TryParse(((TextBox)txtCash1).Text, out doublecash);
                             }
                         }
                     }
                     double.TryParse(((TextBox)txtRoundDown2).Text, out doubleTotalPayment);
                     double.TryParse(((TextBox)txtAmountRecvd2).Text, out dblAmtRecvd);
-                    ((TextBox)txtAmountRecvd2).Text = CommonFunctions.ConvertToAppFormat(dblAmtRecvd.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtAmountRecvd2).Text = GSValidatation.ConvertToAppFormat(dblAmtRecvd.ToString(), "CURRENCYFORMAT");
                     double.TryParse(((TextBox)txtRoundDown2).Text, out dblAmtToBeRecvd);
                     // condition added to avoid showing balance amount when amount received is smaller than or equal to the total receivables
-                    ((TextBox)txtBalanceAmt2).Text = dblAmtRecvd - dblAmtToBeRecvd > 0 ? CommonFunctions.ConvertToAppFormat((dblAmtRecvd - dblAmtToBeRecvd).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                    ((TextBox)txtDiffamt1).Text = dblAmtRecvd - dblAmtToBeRecvd < 0 ? CommonFunctions.ConvertToAppFormat((dblAmtRecvd - dblAmtToBeRecvd).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                    ((TextBox)txtBalanceAmt2).Text = dblAmtRecvd - dblAmtToBeRecvd > 0 ? GSValidatation.ConvertToAppFormat((dblAmtRecvd - dblAmtToBeRecvd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                    ((TextBox)txtDiffamt1).Text = dblAmtRecvd - dblAmtToBeRecvd < 0 ? GSValidatation.ConvertToAppFormat((dblAmtRecvd - dblAmtToBeRecvd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                     // Unlike the POS path, cash here is always recalculated as due minus non-cash
                     // tenders, with a floor of 0. This overrides typed cash. Example: due 47.35
                     // with card 20.00 sets cash to 27.35.
@@ -797,7 +796,7 @@ namespace Evtaren.G8CLS.Browser
                         {
                             doubleTotalAmount += doublevoucher;
                         }
-                        ((TextBox)txtCash1).Text = CommonFunctions.ConvertToAppFormat((dblAmtToBeRecvd - doubleTotalAmount) > 0 ? (dblAmtToBeRecvd - doubleTotalAmount).ToString() : "0", "CURRENCYFORMAT");
+                        ((TextBox)txtCash1).Text = GSValidatation.ConvertToAppFormat((dblAmtToBeRecvd - doubleTotalAmount) > 0 ? (dblAmtToBeRecvd - doubleTotalAmount).ToString() : "0", "CURRENCYFORMAT");
                         double.TryParse(((TextBox)txtCash1).Text, out doublecash);
                     }
                     doubleTotalPayments = doublecash + doubleNets + doubleCheque + doubleCreditCards + doublevoucher;
@@ -811,11 +810,11 @@ namespace Evtaren.G8CLS.Browser
                     double dblAmountRecd = 0, dblTotalToBeRecd = 0;
 
                     double.TryParse(((TextBox)txtAmountRecvd1).Text, out dblAmountRecd);
-                    ((TextBox)txtAmountRecvd1).Text = CommonFunctions.ConvertToAppFormat(dblAmountRecd.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtAmountRecvd1).Text = GSValidatation.ConvertToAppFormat(dblAmountRecd.ToString(), "CURRENCYFORMAT");
 
                     double.TryParse(((TextBox)txtRoundDown1).Text, out dblTotalToBeRecd);
-                    ((TextBox)txtBalanceAmt1).Text = (dblAmountRecd - dblTotalToBeRecd) > 0 ? CommonFunctions.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                    ((TextBox)txtDiffamt).Text = (dblAmountRecd - dblTotalToBeRecd) < 0 ? CommonFunctions.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                    ((TextBox)txtBalanceAmt1).Text = (dblAmountRecd - dblTotalToBeRecd) > 0 ? GSValidatation.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                    ((TextBox)txtDiffamt).Text = (dblAmountRecd - dblTotalToBeRecd) < 0 ? GSValidatation.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
 
                     // The change line goes to the customer display only when the amount received
                     // covers the amount due and the serial port is open.
@@ -829,11 +828,11 @@ namespace Evtaren.G8CLS.Browser
                     double dblAmountRecd = 0, dblTotalToBeRecd = 0;
 
                     double.TryParse(((TextBox)txtAmountRecvd2).Text, out dblAmountRecd);
-                    ((TextBox)txtAmountRecvd2).Text = CommonFunctions.ConvertToAppFormat(dblAmountRecd.ToString(), "CURRENCYFORMAT");
+                    ((TextBox)txtAmountRecvd2).Text = GSValidatation.ConvertToAppFormat(dblAmountRecd.ToString(), "CURRENCYFORMAT");
 
                     double.TryParse(((TextBox)txtRoundDown2).Text, out dblTotalToBeRecd);
-                    ((TextBox)txtBalanceAmt2).Text = (dblAmountRecd - dblTotalToBeRecd) > 0 ? CommonFunctions.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                    ((TextBox)txtDiffamt1).Text = (dblAmountRecd - dblTotalToBeRecd) < 0 ? CommonFunctions.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                    ((TextBox)txtBalanceAmt2).Text = (dblAmountRecd - dblTotalToBeRecd) > 0 ? GSValidatation.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                    ((TextBox)txtDiffamt1).Text = (dblAmountRecd - dblTotalToBeRecd) < 0 ? GSValidatation.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                     if (dblAmountRecd - dblTotalToBeRecd >= 0 && objSerialPort != null && objSerialPort.IsOpen)
                     {
                         objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtDiffamt1).Text.Trim().ToString()));

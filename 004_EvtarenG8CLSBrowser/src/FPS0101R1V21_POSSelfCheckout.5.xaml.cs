@@ -56,17 +56,17 @@ namespace Evtaren.G8CLS.Browser
                             // from the subtraction does not count as change.
                             doubleBalanceAmt = Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                         }
                     }
                     else if (sender == txtAmountRecvd1 && txtAmountRecvd1.Text.Length > 0)
@@ -80,17 +80,17 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = doubleamtRecvd - doubletotalamt;
                             doubleBalanceAmt = Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                         }
                     }                    
                     if (datagridLevel1.SelectedItem is DataRowView)
@@ -174,17 +174,17 @@ namespace Evtaren.G8CLS.Browser
                             doubleBalanceAmt = doubleamtRecvd - doubletotalamt;
                             doubleBalanceAmt = Math.Round(doubleBalanceAmt, 2);
                             if (doubleBalanceAmt > 0)
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                             else
                             {
                                 doubleBalanceAmt = 0;
-                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                                CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                             }
                         }
                         else
                         {
                             doubleBalanceAmt = 0;
-                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = CommonFunctions.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
+                            CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"] = GSValidatation.ConvertToAppFormat(Convert.ToString(doubleBalanceAmt), "CURRENCYFORMAT");
                         }
                     }
                     CommonFunctions.VerifyPOSSOConfirmedR1V21(null, datagridLevel1, datagridLevel2, datagridLevel3, datagridLevel4, btnConfirm, btnSend, BtnPost, btnGeneratePO, btnReturn, btnAdd, btnDelete, btnSave, btnPrint, btnReportPreview, btnCorporateSO, btnHold);
@@ -243,7 +243,7 @@ namespace Evtaren.G8CLS.Browser
 
                 }
                 // Runs on every focus loss, even when no product was entered.
-                txtQty.Text = CommonFunctions.ConvertToAppFormat("1", "QTYFORMAT");
+                txtQty.Text = GSValidatation.ConvertToAppFormat("1", "QTYFORMAT");
             }
             catch (Exception exception)
             {
@@ -448,8 +448,8 @@ namespace Evtaren.G8CLS.Browser
                             objDataRowCurrent2ndlvl["REFERENCE_6"] = "N";
                             objDataRowCurrent2ndlvl["QTY"] = -Qty;
                             objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * -Qty).ToString();
-                            objDataRowCurrent2ndlvl["DISC_AMT"] = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
-                            objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = CommonFunctions.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            objDataRowCurrent2ndlvl["DISC_AMT"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             AmountCalclutation(objDataRowCurrent2ndlvl, false);
                             objGsCheckBox.GsInputValue = "N";
                         }

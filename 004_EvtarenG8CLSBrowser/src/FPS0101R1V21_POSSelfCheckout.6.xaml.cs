@@ -16,24 +16,9 @@ using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.G8CLS.Proxy.POS;
 using Evtaren.G8Proxy;
 
-using Evtaren.G8CLS.ListOfValues.ClientWindow;
-using Evtaren.G8CLS.Admin.Client;
-using Evtaren.G8CLS.Operation.Client;
-using Evtaren.G8CLS.POS.Client;
-using Evtaren.G8CLS.Sales.Client;
-using Evtaren.G8CLS.Inventory.Client;
-using Evtaren.G8CLS.WMS.Client;
-using Evtaren.G8CLS.Billing.Client;
-using Evtaren.G8CLS.Simulation.Client;
-using Evtaren.G8CLS.Collaboration.Client;
-using Evtaren.G8CLS.Tracking.Client;
-using Evtaren.G8CLS.Reporting.Client;
-using POS = Evtaren.G8CLS.POS.Client;
-using Admin = Evtaren.G8CLS.Admin.Client;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using System.Data.Sql;
-using Report = Evtaren.G8CLS.Reporting.Client;
 using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser

@@ -10,10 +10,8 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Controls;
 using System.Timers;
-using Evtaren.G8CLS.Proxy.EntityObjects;
 using Evtaren.G8CLS.ClientLibrary;
 using Evtaren.UserControls;
-using Evtaren.G8CLS.Validation;
 using Evtaren.G8CLS.Proxy.POS;
 
 #endregion USING DIRECTIVES

@@ -22,15 +22,10 @@ namespace Evtaren.G8CLS.Browser
     using System.Windows.Data;
     using System.Windows.Documents;
     using System.Windows.Forms.DataVisualization.Charting;
-    using Evtaren.G8CLS.ValidatationLibrary.Properties;
-    using EpsonStatusAPI;
     using System.IO.Ports;
-    using Evtaren.G8CLS.ValidatationLibrary.POSScanTraceability;
     using Microsoft.Win32;
     using System.Net.NetworkInformation;
     using System.ComponentModel;
-    using Evtaren.G8CLS.ValidatationLibrary.POSConfchangePrice;
-    using Evtaren.G8CLS.ValidatationLibrary.POSSubPriceList;
     using System.Collections.Generic;
 
     public partial class FPS0101R1V21_POSSelfCheckout : Window
@@ -50,7 +45,7 @@ namespace Evtaren.G8CLS.Browser
                 {                   
                     if (CommonFunctions.objDataGridCurrent == datagridLevel3 || CommonFunctions.objDataGridCurrent == datagridLevel31)
                     {
-                        if (CommonFunctions.CheckDateValue(true))
+                        if (GSValidatation.CheckDateValue(true))
                         {
                             //Code for Generation of Lookup Code for Datagrid Level-3 Starts here
                             stringNewRowSequenceCode = CommonFunctions.OrderSequenceGenerator(CommonFunctions.objDatasetTosave.Tables["t3"], "PORDID_ID", datagridLevel3, "PORDI_ID", ((DataRowView)datagridLevel2.SelectedItem).Row["PORDI_ID"].ToString()) + ".0";

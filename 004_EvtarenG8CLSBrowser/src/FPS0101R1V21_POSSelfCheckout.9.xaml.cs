@@ -8,7 +8,6 @@ using System.ComponentModel;
 using Evtaren.G8CLS.Proxy.POS;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8CLS.ClientLibrary;
-using Evtaren.G8CLS.SystemAdmin;
 using Evtaren.G8CLS.Proxy.Sales;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.UserControls;
@@ -16,7 +15,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using Evtaren.G8CLS.Proxy.Operation;
 using System.Linq;
-using Evtaren.G8CLS.Proxy.Report;
 using Evtaren.G8CLS.ValidatationLibrary;
 
 namespace Evtaren.G8CLS.Browser
@@ -128,7 +126,7 @@ namespace Evtaren.G8CLS.Browser
 
                                         int _intSumQTY = intExistingRowQTY + inDefaultQTY;
 
-                                        dr["QTY"] = CommonFunctions.ConvertToAppFormat(_intSumQTY.ToString(), "QTYFORMAT");
+                                        dr["QTY"] = GSValidatation.ConvertToAppFormat(_intSumQTY.ToString(), "QTYFORMAT");
 
                                         double dbbUnitPrice = 0.0;
                                         double.TryParse(dr["UNIT_PRICE"].ToString(), out dbbUnitPrice);
@@ -387,7 +385,7 @@ namespace Evtaren.G8CLS.Browser
                                 int.TryParse(objExistingRow["QTY"].ToString(), out intExistingQTY);
                                 int.TryParse(objSelectedRow["QTY"].ToString(), out intSelectedQTY);
                                 int intSumQTY = intExistingQTY + intSelectedQTY;
-                                objExistingRow["QTY"] = CommonFunctions.ConvertToAppFormat(intSumQTY.ToString(), "QTYFORMAT");
+                                objExistingRow["QTY"] = GSValidatation.ConvertToAppFormat(intSumQTY.ToString(), "QTYFORMAT");
 
                                 double dblUnitPrice = 0.0;
                                 double.TryParse(objExistingRow["UNIT_PRICE"].ToString(), out dblUnitPrice);

@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.Drawing.Printing;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 
 
@@ -80,7 +81,7 @@ namespace Evtaren.G8CLS.Browser
                             string stringPercentage;
                             // Five spaces keep the column width for a zero discount. Only the
                             // exact text "0" counts as zero, so "0.00" prints as a percentage.
-                            stringPercentage = drow["DISC_AMT"].ToString() == "0" ? "     " : CommonFunctions.ConvertToAppFormat(drow["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
+                            stringPercentage = drow["DISC_AMT"].ToString() == "0" ? "     " : GSValidatation.ConvertToAppFormat(drow["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
                             // Names longer than intNoOfChar - 20 are cut. With intNoOfChar 40,
                             // that limit is 20 characters.
                             if (drow["ITEM_NAME"].ToString().Length > intNoOfChar - 20)
@@ -96,7 +97,7 @@ namespace Evtaren.G8CLS.Browser
                             }
                             // Quantity, unit price and total take about a third of the width each.
                             // With intNoOfChar 42 the fields are 9, 14 and 15.
-                            stringPrintString += FillSpaceForQtyAndAmount(intNoOfChar / 3 - 5, CommonFunctions.ConvertToAppFormat(drow["QTY"].ToString(), "QTYFORMAT")) + "  x" + FillSpaceForQtyAndAmount((intNoOfChar / 3), CommonFunctions.ConvertToAppFormat(drow["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount((intNoOfChar / 3) + 1, CommonFunctions.ConvertToAppFormat(drow["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            stringPrintString += FillSpaceForQtyAndAmount(intNoOfChar / 3 - 5, GSValidatation.ConvertToAppFormat(drow["QTY"].ToString(), "QTYFORMAT")) + "  x" + FillSpaceForQtyAndAmount((intNoOfChar / 3), GSValidatation.ConvertToAppFormat(drow["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount((intNoOfChar / 3) + 1, GSValidatation.ConvertToAppFormat(drow["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     stringPrintString += "\n";
@@ -109,25 +110,25 @@ namespace Evtaren.G8CLS.Browser
                         stringPrintString = stringPrintString + FillSpaceForCenterAlingnment("Duplicate Copy\n");
                     }
                     stringPrintString += writtenLine() + "\n";
-                    stringPrintString += " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrintString += " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString()) > 0)
                     {
-                        stringPrintString += " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringPrintString += " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
                     // Printed for any nonzero value, with its stored sign. Unlike the discount, no
                     // minus is added.
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString()) != 0)
-                        stringPrintString = stringPrintString + " Round down Amt :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(),"CURRENCYFORMAT")) + "\n";
+                        stringPrintString = stringPrintString + " Round down Amt :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(),"CURRENCYFORMAT")) + "\n";
                     // The fixed width 14 lines up with the intNoOfChar - 19 rows only when
                     // intNoOfChar is 33.
-                    stringPrintString += " Before GST     :" + FillSpaceForQtyAndAmount(14, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrintString += " Before GST     :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     // GetTaxPresentage returns "" when tax is not allowed, which leaves a bare
                     // "GST" label.
-                    stringPrintString += " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrintString += " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     stringPrintString += FillSpaceForQtyAndAmount(intNoOfChar - 19, "_________________") + "\n";
                     // The after-GST figure is ROUND_DOWN_TOL_AMT as stored, not a sum of the lines
                     // above.
-                    stringPrintString += " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
+                    stringPrintString += " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
 
 
                     // Both branches print the same payment list. Only this one adds the Balance
@@ -149,14 +150,14 @@ namespace Evtaren.G8CLS.Browser
                                 {
                                     // With intNoOfChar 40, "CASH" gets an amount field of 40 - (4
                                     // + 7) = 29, so 5 + 4 + 29 = 38 characters.
-                                    stringPrintString += "     " + drow["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drow["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(drow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                    stringPrintString += "     " + drow["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drow["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(drow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                                 }
                                 else
                                 {
-                                    stringPrintString += "     " + drow["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drow["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(drow["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                    stringPrintString += "     " + drow["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drow["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(drow["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                                 }
                             }
-                            stringPrintString += " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            stringPrintString += " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     else
@@ -170,11 +171,11 @@ namespace Evtaren.G8CLS.Browser
                             {
                                 if (drow["BEPYTT_ID"].ToString() == "CASH")
                                 {
-                                    stringPrintString += "     " + drow["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drow["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(drow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                    stringPrintString += "     " + drow["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drow["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(drow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                                 }
                                 else
                                 {
-                                    stringPrintString += "     " + drow["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drow["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(drow["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                                    stringPrintString += "     " + drow["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (drow["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(drow["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                                 }
                             }
                         }
@@ -184,7 +185,7 @@ namespace Evtaren.G8CLS.Browser
                     // printed with a leading minus.
                     if ((CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "RETURNED") && ((Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString()) != 0)))
                     {
-                        stringPrintString = stringPrintString + " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringPrintString = stringPrintString + " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
 
                     }
                     stringPrintString += "\n";
@@ -253,9 +254,9 @@ namespace Evtaren.G8CLS.Browser
             double BeforeGSTAmt = 0;
             try
             {
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(),"CURRENCYFORMAT"), out GROSS_AMT);
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out DISC_AMT);
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out ROUND_DOWN_AMT);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(),"CURRENCYFORMAT"), out GROSS_AMT);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out DISC_AMT);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out ROUND_DOWN_AMT);
 
                 // Only gross and discount are rounded before the sum. The result is rounded again.
                 GROSS_AMT = Math.Round(GROSS_AMT, 2);
@@ -278,7 +279,7 @@ namespace Evtaren.G8CLS.Browser
             double BeforeGSTAmt = 0;
             try
             {
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT"), out BeforeGSTAmt);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_TOL_AMT"].ToString(), "CURRENCYFORMAT"), out BeforeGSTAmt);
                 return BeforeGSTAmt;
             }
             catch (Exception ex)

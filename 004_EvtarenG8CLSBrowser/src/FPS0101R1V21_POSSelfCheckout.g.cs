@@ -19,13 +19,14 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
 using System.Windows.Media.Media3D;
 using System.Windows.Media.TextFormatting;
+using Evtaren.G8CLS.ValidatationLibrary;
 
 
 namespace Evtaren.G8CLS.Browser {
     /// <summary>
     /// FPS0101R1V21_POSSelfCheckout
     /// </summary>
-    public partial class FPS0101R1V21_POSSelfCheckout : System.Windows.Window, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+    public partial class FPS0101R1V21_POSSelfCheckout : System.Windows.Window, System.Windows.Markup.IComponentConnector {
         
         private void pdPrintCorporatePOS_PrintPage(object sender, PrintPageEventArgs e) {
             DataTable tblItems, tblPayments;
@@ -64,16 +65,16 @@ namespace Evtaren.G8CLS.Browser {
                     if (CommonFunctions.objDatasetTosave.Tables.Contains("t2") && CommonFunctions.objDatasetTosave.Tables["t2"].Rows.Count > 0) {
                         tblItems = CommonFunctions.objDatasetTosave.Tables["t2"].Select("").CopyToDataTable();
                         foreach (DataRow rowItem in tblItems.Rows) {
-                            stringDisc = rowItem["DISC_AMT"].ToString() == "0" ? "     " : CommonFunctions.ConvertToAppFormat(rowItem["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
+                            stringDisc = rowItem["DISC_AMT"].ToString() == "0" ? "     " : GSValidatation.ConvertToAppFormat(rowItem["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
                             if (rowItem["ITEM_NAME"].ToString().Length > intNoOfChar - 20) {
                                 stringPrint += rowItem["ITEM_NAME"].ToString().Remove(intNoOfChar - 20) + " " + stringDisc + " " + rowItem["BEI_ID"].ToString() + " " + rowItem["COLOR_ID"].ToString() + "\n";
                             } else {
                                 stringPrint += rowItem["ITEM_NAME"].ToString() + writtenSpace(intNoOfChar - 14 - rowItem["ITEM_NAME"].ToString().Length, "") + " " + rowItem["BEI_ID"].ToString() + " " + rowItem["COLOR_ID"].ToString() + "\n";
                             }
-                            stringPrint += FillSpaceForQtyAndAmount(intNoOfChar / 3 - 5, CommonFunctions.ConvertToAppFormat(rowItem["QTY"].ToString(), "QTYFORMAT"))
+                            stringPrint += FillSpaceForQtyAndAmount(intNoOfChar / 3 - 5, GSValidatation.ConvertToAppFormat(rowItem["QTY"].ToString(), "QTYFORMAT"))
                                 + "  x"
-                                + FillSpaceForQtyAndAmount(intNoOfChar / 3, CommonFunctions.ConvertToAppFormat(rowItem["UNIT_PRICE"].ToString(), "UNITFORMAT"))
-                                + FillSpaceForQtyAndAmount(intNoOfChar / 3 + 1, CommonFunctions.ConvertToAppFormat(rowItem["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                                + FillSpaceForQtyAndAmount(intNoOfChar / 3, GSValidatation.ConvertToAppFormat(rowItem["UNIT_PRICE"].ToString(), "UNITFORMAT"))
+                                + FillSpaceForQtyAndAmount(intNoOfChar / 3 + 1, GSValidatation.ConvertToAppFormat(rowItem["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     stringPrint += "\n";
@@ -84,16 +85,16 @@ namespace Evtaren.G8CLS.Browser {
                         stringPrint += FillSpaceForCenterAlingnment("Duplicate Copy\n");
                     }
                     stringPrint += writtenLine() + "\n";
-                    stringPrint += " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(rowHeader["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrint += " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(rowHeader["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
 
                     double doubleDiscount = GetCorporatePOSDiscRoundownAmount();
                     if (doubleDiscount > 0d) {
-                        stringPrint += " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + CommonFunctions.ConvertToAppFormat(doubleDiscount.ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringPrint += " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(doubleDiscount.ToString(), "CURRENCYFORMAT")) + "\n";
                     }
-                    stringPrint += " Before GST     :" + FillSpaceForQtyAndAmount(14, CommonFunctions.ConvertToAppFormat(rowHeader["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
-                    stringPrint += " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, CommonFunctions.ConvertToAppFormat(rowHeader["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrint += " Before GST     :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(rowHeader["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrint += " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(rowHeader["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     stringPrint += FillSpaceForQtyAndAmount(intNoOfChar - 19, "_________________") + "\n";
-                    stringPrint += " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
+                    stringPrint += " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                     bool hasPayments = CommonFunctions.objDatasetTosave.Tables.Contains("t4") && CommonFunctions.objDatasetTosave.Tables["t4"].Rows.Count > 0;
                     if (hasPayments) {
@@ -101,17 +102,17 @@ namespace Evtaren.G8CLS.Browser {
                         tblPayments.DefaultView.Sort = "REFERENCE_NO_1 ASC";
                         stringPrint += " Voucher /Cash Received \n\n";
                         foreach (DataRow rowPayment in tblPayments.DefaultView.ToTable().Rows) {
-                            stringPrint += "     " + rowPayment["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (rowPayment["BEPYTT_ID"].ToString().Length + 7), CommonFunctions.ConvertToAppFormat(rowPayment["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
+                            stringPrint += "     " + rowPayment["BEPYTT_ID"].ToString() + FillSpaceForQtyAndAmount(intNoOfChar - (rowPayment["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(rowPayment["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                         }
                         if (Convert.ToDouble(rowHeader["TOTAL_BALANCE_AMT"].ToString()) > 0d) {
-                            stringPrint += " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, CommonFunctions.ConvertToAppFormat(rowHeader["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            stringPrint += " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(rowHeader["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     } else {
                         Convert.ToDouble(rowHeader["TOTAL_BALANCE_AMT"].ToString());
                     }
 
                     if (rowHeader["PROCESS_STATUS"].ToString() != "RETURNED" && Convert.ToDouble(rowHeader["BALANCE_AMOUNT"].ToString()) != 0d) {
-                        stringPrint += " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + CommonFunctions.ConvertToAppFormat(rowHeader["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringPrint += " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(rowHeader["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
                     stringPrint += "\n";
                     stringPrint += FillSpaceForCenterAlingnment("******* THANK YOU *******\n");
@@ -166,8 +167,8 @@ namespace Evtaren.G8CLS.Browser {
             double doubleRoundDownAmount = 0d;
             double doubleResult = 0d;
             try {
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out doubleDiscAmount);
-                double.TryParse(CommonFunctions.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out doubleRoundDownAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT"), out doubleDiscAmount);
+                double.TryParse(GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT"), out doubleRoundDownAmount);
                 doubleDiscAmount = Math.Round(doubleDiscAmount, 2);
                 doubleResult = Math.Round(doubleDiscAmount - doubleRoundDownAmount, 2);
                 return doubleResult;
@@ -264,25 +265,6 @@ namespace Evtaren.G8CLS.Browser {
             } catch (Exception ex) {
                 CommonFunctions.ShowException(ex);
             }
-        }
-        
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/G8CLSR1V21_TOUCH;component/fps0101r1v21_posselfcheckout.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\FPS0101R1V21_POSSelfCheckout.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
         }
     }
 }

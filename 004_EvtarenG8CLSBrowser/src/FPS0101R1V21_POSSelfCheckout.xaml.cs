@@ -158,7 +158,7 @@ namespace Evtaren.G8CLS.Browser
         /// <summary>
         /// Refers the colour selected
         /// </summary>
-        POSColorsR2V1 objPOSColorsR2V1;
+        POSColors objPOSColorsR2V1;
 
         /// <summary>
         /// Initialize the sales order component.
@@ -194,15 +194,7 @@ namespace Evtaren.G8CLS.Browser
         /// </summary>
         bool boolFullBarcoeLength;
 
-        /// <summary>
-        /// To Check if it is Row HeaderMouse Down
-        /// </summary>
-        bool boolRowHeader;
 
-        /// <summary>
-        /// Concept for mouse down
-        /// </summary>
-        bool boolMouseDown;
         
         /// <summary>
         /// to Check .
@@ -256,16 +248,6 @@ namespace Evtaren.G8CLS.Browser
         /// </summary>
         Search objSearch;
 
-        /// <summary>
-        /// initializing inventory
-        /// </summary>
-        InventoriesWthDetails objInvWthDetails;
-
-        /// <summary>
-        /// initializing inventory details
-        /// </summary>
-        Inventories objInventories;
-
         GsTextBox objGsTextBox;
         #region InventoryGridview
         private DataSet objDataset;
@@ -296,10 +278,6 @@ namespace Evtaren.G8CLS.Browser
                                                         "INV_RELATION_TYPE"
                                                          };
 
-        /// <summary>
-        /// To Check Scanned
-        /// </summary>
-        bool boolScanBarcode;
         #endregion
 
 
@@ -308,10 +286,6 @@ namespace Evtaren.G8CLS.Browser
         /// </summary>
         Audit1 objAudit1;
 
-        /// <summary>
-        /// to Check the double click event
-        /// </summary>
-        bool boolDoubleclick = false;
 
         /// <summary>
         /// To Specify the local path
@@ -475,10 +449,6 @@ namespace Evtaren.G8CLS.Browser
         /// </summary>
         bool boolqtyval=false;
 
-        /// <summary>
-        /// Refers the Bullet decorator
-        /// </summary>
-        bool boolBulletDecorator;
 
         /// <summary>
         /// Refers is delete icon added or not

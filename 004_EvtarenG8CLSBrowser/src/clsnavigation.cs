@@ -697,7 +697,7 @@ namespace Evtaren.G8CLS.Browser
                         // the operation dashboard, FBI0102R1V20 warehouse trading, and
                         // FBI0103R1V20 management trading. Any other value, including null, also
                         // gives warehouse trading.
-                        ClientLibrary.CommonFunctions.GetServiceConfig("BI_DASHBOARD", ClientLibrary.CommonFunctions.stringDefaultDashboard);
+                        ClientLibrary.CommonFunctions.GetServiceConfig("BI_DASHBOARD", new string[] { ClientLibrary.CommonFunctions.stringDefaultDashboard });
 
                         if (ClientLibrary.CommonFunctions.stringDefaultDashboard == "FBI0101R1V1")
                         {

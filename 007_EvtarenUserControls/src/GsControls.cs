@@ -21,7 +21,7 @@ namespace Evtaren.UserControls
     /// <summary>Grid cell text whose field type the client library reads.</summary>
     public class GsTextBlock : TextBlock
     {
-        public enum _FieldType { Mandatory, Optional, ReadOnly, Description, DateTime, Time, Output, Protected = ReadOnly, ReadOnlyNoBackground = ReadOnly }
+        public enum _FieldType { Mandatory, Optional, ReadOnly, Description, DateTime, Time, Output, Protected = ReadOnly, ReadOnlyNoBackground = ReadOnly, CheckBox, LabelText }
         public static readonly DependencyProperty Field_Type = DependencyProperty.Register("GsFieldType", typeof(_FieldType), typeof(GsTextBlock));
         public _FieldType GsFieldType { get { return (_FieldType)GetValue(Field_Type); } set { SetValue(Field_Type, value); } }
     }
@@ -60,7 +60,7 @@ namespace Evtaren.UserControls
 
     public class GsDataGridTemplateColumn : DataGridTemplateColumn
     {
-        public enum _FieldTypes { Mandatory, Optional, ReadOnly, INVENTORY, ListofValue, Numeric, DataEntry, MANDATORY = Mandatory, OPTIONAL = Optional, READONLY = ReadOnly, GsLov = ListofValue }
+        public enum _FieldTypes { Mandatory, Optional, ReadOnly, INVENTORY, ListofValue, Numeric, DataEntry, MANDATORY = Mandatory, OPTIONAL = Optional, READONLY = ReadOnly, GsLov = ListofValue, LOV = ListofValue, ValueHelp = ListofValue, TextBox, Button, COLUMN_CHECKBOX, Image, LabelText, MasterData, NormalText, PASSWORD }
         public _FieldTypes GsFieldTypes { get; set; }
     }
 

@@ -36,7 +36,7 @@ namespace Evtaren.G8CLS.Browser
 
                             // Defaults are copied from the selected item in two passes: first the
                             // listed columns, then the overload without a column list.
-                            CommonFunctions.LocationDefaultValue(datagridLevel2, "UNIT_PRICE", "GROSS_WEIGHT", "NET_WEIGHT", "VOLUME", "LENGTH", "WIDTH", "CV_RATE",  "HEIGHT", "EXPIRY_DATE", "MFG_DATE");
+                            CommonFunctions.LocationDefaultValue(datagridLevel2, new string[] { "UNIT_PRICE", "GROSS_WEIGHT", "NET_WEIGHT", "VOLUME", "LENGTH", "WIDTH", "CV_RATE",  "HEIGHT", "EXPIRY_DATE", "MFG_DATE" });
                             CommonFunctions.LocationDefaultValue(datagridLevel2);
                             // The new location's QTY starts as its REMAIN_QTY.
                             // ProductRowCollection overwrites it with the imported item's QTY.

@@ -431,5 +431,325 @@ namespace Evtaren.G8CLS.Browser
             this.Cursor = Cursors.Arrow;
         }
 
+        /// <summary>
+        /// Opens the GRN search over the operation proxy. The proxy is dropped here, so the
+        /// Page_Loaded the search runs on return reloads the chosen GRN through LoadData(true).
+        /// </summary>
+        private void BtnSearch_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (btnSearch.Focus() && CommonFunctions.ConfirmSaveChanges())
+                {
+                    if (objSearch == null)
+                    {
+                        this.Cursor = Cursors.Wait;
+                        objSearch = new Search(this.Tag.ToString(), new clsNavigation());
+                        objSearch._stringTitle = "GRN Search";
+                        objSearch._StringComponentName = this.Tag.ToString();
+                        objSearch._ObjectToSearch = objOperationDataModification;
+                        CommonFunctions.stringSort = "GRN_ID";
+                        this.MouseEnter += new MouseEventHandler(Page_MouseEnter);
+                        objOperationDataModification = null;
+                        ShowWindows();
+                    }
+                    else
+                    {
+                        CommonFunctions.objPageToreturn = this;
+                        objSearch.Owner = this;
+                        objSearch.ShowInTaskbar = true;
+                        objSearch.Visibility = Visibility.Visible;
+                        objOperationDataModification = null;
+                        CommonFunctions.objPageCurrent = objSearch;
+                        this.Visibility = Visibility.Hidden;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            this.Cursor = Cursors.Arrow;
+        }
+
+        private void BtnFind_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void BtnServices_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (sender is GsButton && (sender as GsButton).Focus() && CommonFunctions.ConfirmSaveChanges())
+                {
+                    new clsNavigation().NavigateToModule(((Button)sender).Name.ToString(), this);
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Shows the button group that was picked (selections or confirmations) and hides the other.
+        /// </summary>
+        private void BtnGroups_Click(object sender, RoutedEventArgs e)
+        {
+            grdSelections.Visibility = sender == btnSelections ? Visibility.Visible : Visibility.Collapsed;
+            grdConfirmation.Visibility = sender == btnConfirmations ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        private void BtnAttach_Click(object sender, RoutedEventArgs e)
+        {
+            Attachment objAttachment = null;
+            try
+            {
+                if (sender is GsButton && (sender as GsButton).Focus() && !CommonFunctions.ShowSingleWindow("wndAttachment"))
+                {
+                    objAttachment = new Attachment();
+                    objAttachment._stringId = txtTransID.Text;
+                    objAttachment._DataRowViewCurrent = (DataRowView)datagridLevel1.SelectedItem;
+                    CommonFunctions.ShowWindow(objAttachment);
+                    VerifyDocumentAttached();
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            finally
+            {
+                objAttachment = null;
+            }
+        }
+
+        private void BtnSelectPickingProducts_Click(object sender, RoutedEventArgs e)
+        {
+            SelectPOProducts(sender, PickingProductRowCollection);
+        }
+
+        private void BtnSelectProducts_Click(object sender, RoutedEventArgs e)
+        {
+            SelectPOProducts(sender, ProductRowCollection);
+        }
+
+        private void BtnTruckJob_Click(object sender, RoutedEventArgs e)
+        {
+            SelectProducts(sender, "Products");
+        }
+
+        private void BtnSelectService_Click(object sender, RoutedEventArgs e)
+        {
+            SelectProducts(sender, "NonInventoryPdts");
+        }
+
+        /// <summary>
+        /// Lines are added only to an open GRN. The PO selection window is modal, so its picked
+        /// rows are read once it closes.
+        /// </summary>
+        private void SelectPOProducts(object sender, Action delRowCollection)
+        {
+            try
+            {
+                if (sender is GsButton && (sender as GsButton).Focus() && datagridLevel1.SelectedItem is DataRowView && CommonFunctions.CheckTransStatus(datagridLevel1))
+                {
+                    objPOProductSelectionWindow = new POProductSelectionWindow();
+                    CommonFunctions.ShowWindow(objPOProductSelectionWindow);
+                    delRowCollection();
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            finally
+            {
+                objPOProductSelectionWindow = null;
+            }
+        }
+
+        private void SelectProducts(object sender, string stringTableName)
+        {
+            try
+            {
+                if (sender is GsButton && (sender as GsButton).Focus() && datagridLevel1.SelectedItem is DataRowView && CommonFunctions.CheckTransStatus(datagridLevel1))
+                {
+                    objSelectionWindow = new GroupSelectionWindow(stringTableName, "", "", "", this.Tag.ToString());
+                    objSelectionWindow.delPassDataRow = new GroupSelectionWindow.PassDataRow(NonINVProductRowCollection);
+                    CommonFunctions.ShowWindow(objSelectionWindow);
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            finally
+            {
+                objSelectionWindow = null;
+            }
+        }
+
+        /// <summary>
+        /// With unsaved changes the user may save them; otherwise the GRN is reloaded.
+        /// </summary>
+        private void BtnRefresh_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                Mouse.OverrideCursor = Cursors.Wait;
+                if (CommonFunctions.objDatasetTosave != null && CommonFunctions.EmptyVerification())
+                {
+                    if (CommonFunctions.CheckForUpdates())
+                    {
+                        if (MessageBox.Show(CommonFunctions.ShowSystemMessage("SYS_MSG_CLS_00261"), "Confirmation", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+                        {
+                            SaveData();
+                        }
+                    }
+                    else
+                    {
+                        LoadData(true);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            Mouse.OverrideCursor = null;
+        }
+
+        private void BtnReport_Click(object sender, RoutedEventArgs e)
+        {
+            DocumentReport objDocumentReport = null;
+            try
+            {
+                this.Cursor = Cursors.Wait;
+                objDocumentReport = new DocumentReport(txtTransID.Text);
+                if (objDocumentReport.boolClose)
+                {
+                    objDocumentReport.Topmost = true;
+                    objDocumentReport.ShowDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            finally
+            {
+                objDocumentReport = null;
+            }
+            this.Cursor = Cursors.Arrow;
+        }
+
+        private void BtnPrintPreview_Click(object sender, RoutedEventArgs e)
+        {
+            BtnReport_Click(sender, e);
+        }
+
+        private void BtnConfirmGRN_Click(object sender, RoutedEventArgs e)
+        {
+            string stringOrderID;
+            try
+            {
+                if (sender is GsButton && (sender as GsButton).Focus() && GSValidatation.CheckDateValue(true) && CommonFunctions.ConfirmSaveChanges() && EmptyVerification())
+                {
+                    this.Cursor = Cursors.Wait;
+                    objGRN.ConfirmGRNR1V21(txtTransID.Text.Trim(), dtpCofirmDate.SelectDate.Value.ToString("dd-MMM-yy", new System.Globalization.DateTimeFormatInfo()), out stringOrderID, out stringStatus, out stringResult);
+                    GRNProcessResult("GRN successfully confirmed.");
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            this.Cursor = Cursors.Arrow;
+        }
+
+        private void BtnCancel_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (sender is GsButton && (sender as GsButton).Focus() && GSValidatation.CheckDateValue(true) && CommonFunctions.ConfirmSaveChanges())
+                {
+                    this.Cursor = Cursors.Wait;
+                    objGRN.CancelGRNsR1V1(txtTransID.Text.Trim(), out stringStatus, out stringResult);
+                    GRNProcessResult("GRN successfully cancelled.");
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            this.Cursor = Cursors.Arrow;
+        }
+
+        private void BtnSendToAPInvoice_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                if (sender is GsButton && (sender as GsButton).Focus() && GSValidatation.CheckDateValue(true) && CommonFunctions.ConfirmSaveChanges())
+                {
+                    this.Cursor = Cursors.Wait;
+                    objGRN.SendToAPInvoiceR1V1(txtTransID.Text.Trim(), txtSupINVNo.Text.Trim(), dtpInvDate.SelectDate, out stringStatus, out stringResult);
+                    GRNProcessResult("GRN successfully sent to AP invoice.");
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+            this.Cursor = Cursors.Arrow;
+        }
+
+        /// <summary>
+        /// After a confirm, cancel or send call: on "SUCCESS" the message is shown and the GRN is
+        /// reloaded; otherwise the error is shown.
+        /// </summary>
+        private void GRNProcessResult(string stringMessage)
+        {
+            if (stringStatus == "SUCCESS")
+            {
+                CommonFunctions.ShowSystemMessage("SYS_MSG_00025", stringMessage);
+                CommonFunctions.stringID = txtTransID.Text.Trim();
+                LoadData(true);
+            }
+            else
+            {
+                CommonFunctions.ShowErrorMessage(stringResult);
+            }
+        }
+
+        private void TextBox_KeyUp(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                CommonFunctions.TextBox_KeyUp(sender, e);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+        }
+
+        private void TextBox_GotFocus(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                CommonFunctions.GsTextBox_GotFocus(sender, e);
+                // After a barcode scan the tab catcher sends focus back to the barcode box, once.
+                if (e != null && !e.Handled && sender == txttab && booltxtProductFocus)
+                {
+                    booltxtProductFocus = false;
+                    txtBarcode.Focus();
+                }
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+            }
+        }
     }
 }

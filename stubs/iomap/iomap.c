@@ -86,33 +86,23 @@ WRAP1(DIR *, opendir, , )
 WRAP2(rename)
 WRAP2(link)
 
-int open(const char *path, int flags, ...)
-{
-    REAL(open);
-    mode_t mode = 0;
-    if (flags & (O_CREAT | O_TMPFILE)) {
-        va_list ap;
-        va_start(ap, flags);
-        mode = va_arg(ap, mode_t);
-        va_end(ap);
+/* open and open64: the mode argument is there only when the flags create a file. */
+#define WRAP_OPEN(name) \
+    int name(const char *path, int flags, ...) \
+    { \
+        REAL(name); \
+        mode_t mode = 0; \
+        if (flags & (O_CREAT | O_TMPFILE)) { \
+            va_list ap; \
+            va_start(ap, flags); \
+            mode = va_arg(ap, mode_t); \
+            va_end(ap); \
+        } \
+        char b[PATH_MAX]; \
+        return real(fix(path, b), flags, mode); \
     }
-    char b[PATH_MAX];
-    return real(fix(path, b), flags, mode);
-}
-
-int open64(const char *path, int flags, ...)
-{
-    REAL(open64);
-    mode_t mode = 0;
-    if (flags & (O_CREAT | O_TMPFILE)) {
-        va_list ap;
-        va_start(ap, flags);
-        mode = va_arg(ap, mode_t);
-        va_end(ap);
-    }
-    char b[PATH_MAX];
-    return real(fix(path, b), flags, mode);
-}
+WRAP_OPEN(open)
+WRAP_OPEN(open64)
 
 int mkdir(const char *path, mode_t mode)
 {

@@ -283,6 +283,7 @@ namespace Evtaren.G8CLS.Browser
             #region Toolbar
             stackpanelComponent = Add(LayoutRoot, "stackpanelComponent", new StackPanel(), 1);
             ContentControlToolBar = Add(stackpanelComponent, "ContentControlToolBar", new ContentControl());
+            ContentControlToolBar.SetResourceReference(TemplateProperty, "ToolBarTemplate");
             #endregion
 
             #region Services

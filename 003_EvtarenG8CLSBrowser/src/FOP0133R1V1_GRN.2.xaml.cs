@@ -298,6 +298,7 @@ namespace Evtaren.G8CLS.Browser
             LayoutRoot = new Grid();
             Content = LayoutRoot;
             ContentControlToolBar = AddTo(LayoutRoot, new ContentControl());
+            ContentControlToolBar.SetResourceReference(TemplateProperty, "ToolBarTemplate");
 
             stackpanelServices = AddTo(LayoutRoot, new StackPanel());
             btnServiceAdmin = AddTo(stackpanelServices, new GsButton());

@@ -47,9 +47,9 @@ namespace Evtaren.G8CLS.BusinessLayer.ListOfValues
 
         public DataSet ApplicationWarehouseR1V21(string stringWhseRestrictionFlag, string stringCondition, string stringOrderBy, int intRecordFrom, int intRecordTo, out int intTotalRecord, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            object[] objParameter = { stringWhseRestrictionFlag, stringCondition, stringOrderBy, intRecordFrom, intRecordTo, null, stringInfo, null, null };
+            object[] objParameter = { stringCondition, stringOrderBy, intRecordFrom, intRecordTo, null, stringInfo, null, null };
             DataSet objResult = Call<DataSet>("ApplicationWarehouseR1V21", objParameter, stringInfo, out stringStatus, out stringOutputResult);
-            intTotalRecord = Out<int>(objParameter, 5);
+            intTotalRecord = Out<int>(objParameter, 4);
             return objResult;
         }
 
@@ -2240,7 +2240,7 @@ namespace Evtaren.G8CLS.BusinessLayer.ListOfValues
 
         public DataSet ReteriveSRPOProductR1V1(string[] stringInfo, string stringExpression, string stringOrderBy, int intRecordFrom, int intRecordTo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult)
         {
-            object[] objParameter = { stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo, null, null, null };
+            object[] objParameter = { stringExpression, stringOrderBy, stringInfo, intRecordFrom, intRecordTo, null, null, null };
             DataSet objResult = Call<DataSet>("ReteriveSRPOProductR1V1", objParameter, stringInfo, out stringStatus, out stringOutputResult);
             intRecordCount = Out<int>(objParameter, 5);
             return objResult;

@@ -243,5 +243,67 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objDataTable = null;
             }
         }
+
+        /// <summary>
+        /// Opens the database connection of the settings key stringInfo[0] and gives it back to
+        /// the pool; FAILED when the key is not in the settings or the connection does not open.
+        /// </summary>
+        public bool VerifyConnection(String[] stringInfo, out String stringStatus, out String[] stringOutputResult)
+        {
+            clsOracleDataBaseManager objDataBaseManager = new clsOracleDataBaseManager();
+            try
+            {
+                objDataBaseManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
+                if (stringStatus == "SUCCESS" && objDataBaseManager.objOraclConnection != null && objDataBaseManager.objOraclConnection.State == ConnectionState.Open)
+                    return true;
+                if (stringStatus == "SUCCESS")
+                {
+                    stringStatus = "FAILED";
+                    stringOutputResult = new String[] { "Error", "Could not able to reterive the connection " + stringInfo[0] + " from settings.", null };
+                }
+                return false;
+            }
+            catch (Exception ex)
+            {
+                objCommonFunction.Exceptions(stringInfo, ex, out stringStatus, out stringOutputResult);
+                ex = null;
+                return false;
+            }
+            finally
+            {
+                if (objDataBaseManager.objOraclConnection != null)
+                    objDataBaseManager.objOraclConnection.Close();
+                objDataBaseManager = null;
+            }
+        }
+
+        /// <summary>
+        /// Closes the database connections of the settings key stringInfo[0] (the pool included).
+        /// </summary>
+        public bool CloseConnection(String[] stringInfo, out String stringStatus, out String[] stringOutputResult)
+        {
+            clsOracleDataBaseManager objDataBaseManager = new clsOracleDataBaseManager();
+            try
+            {
+                objDataBaseManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
+                if (stringStatus == "SUCCESS" && objDataBaseManager.objOraclConnection == null)
+                {
+                    stringStatus = "FAILED";
+                    stringOutputResult = new String[] { "Error", "Could not able to reterive the connection " + stringInfo[0] + " from settings.", null };
+                }
+                objDataBaseManager.DisposeConnection(stringInfo);
+                return stringStatus == "SUCCESS";
+            }
+            catch (Exception ex)
+            {
+                objCommonFunction.Exceptions(stringInfo, ex, out stringStatus, out stringOutputResult);
+                ex = null;
+                return false;
+            }
+            finally
+            {
+                objDataBaseManager = null;
+            }
+        }
     }
 }

@@ -759,6 +759,90 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             }
         }
 
+        /// <summary>
+        /// Checks the user and password against the user records. SUCCESS gives the impersonation
+        /// account of System.xml (user, password) and the user's business-unit selection flag
+        /// (BORequired); FAILED gives the message in slot 1.
+        /// </summary>
+        public string ValidateLogin(string stringUserId, string stringPassword, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            stringOutputResult = new string[3];
+            stringStatus = "FAILED";
+            try
+            {
+                stringPath = objAppPath.GetApplicationPath(stringInfo, out stringStatus, out stringOutputResult);
+                stringFileName = stringPath + "\\ADUsers.xml";
+                objXElementRoot = XElement.Load(stringFileName);
+                XElement objXElementUser = objXElementRoot.Elements("User").FirstOrDefault(element => ((string)element.Element("userId") ?? "").ToLower() == stringUserId.ToLower() && (string)element.Element("delmark") != "Y");
+                stringStatus = "FAILED";
+                if (objXElementUser == null)
+                    stringOutputResult = new string[] { "Error", "Invalid User ID.", null };
+                else if ((string)objXElementUser.Element("accountEnabled") != "Y")
+                    stringOutputResult = new string[] { "Error", "User account is disabled.", null };
+                else if ((string)objXElementUser.Element("password") != stringPassword)
+                    stringOutputResult = new string[] { "Error", "Invalid Password.", null };
+                else
+                {
+                    XElement objXElementSystem = XElement.Load(stringPath + "\\System.xml").Elements("System").FirstOrDefault(element => (string)element.Element("delmark") == "N");
+                    stringOutputResult = new string[] { objXElementSystem == null ? null : (string)objXElementSystem.Element("userId"), objXElementSystem == null ? null : (string)objXElementSystem.Element("password"), (string)objXElementUser.Element("BORequired") };
+                    stringStatus = "SUCCESS";
+                }
+                return stringStatus;
+            }
+            catch (Exception e)
+            {
+                objCommonFunction.Exceptions(stringInfo, e, out stringStatus, out stringOutputResult);
+                e = null;
+                return null;
+            }
+            finally
+            {
+                objXElementRoot = null;
+                stringFileName = null;
+            }
+        }
+
+        /// <summary>
+        /// Sets a new password on the user's record.
+        /// </summary>
+        public string ChangePassword(string stringUserId, string stringPassword, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            stringOutputResult = new string[3];
+            stringStatus = "FAILED";
+            try
+            {
+                stringPath = objAppPath.GetApplicationPath(stringInfo, out stringStatus, out stringOutputResult);
+                stringFileName = stringPath + "\\ADUsers.xml";
+                objXElementRoot = XElement.Load(stringFileName);
+                XElement objXElementUser = objXElementRoot.Elements("User").FirstOrDefault(element => ((string)element.Element("userId") ?? "").ToLower() == stringUserId.ToLower());
+                stringStatus = "FAILED";
+                if (objXElementUser == null)
+                {
+                    stringOutputResult = new string[] { "Error", "Invalid User ID.", null };
+                    return stringStatus;
+                }
+                objXElementUser.SetElementValue("password", stringPassword);
+                if ((string)objXElementUser.Element("gw_status") == "Completed") objXElementUser.SetElementValue("update_id", "U");
+                objXElementUser.SetElementValue("gw_status", "Pending");
+                objXElementUser.SetElementValue("modifiedBy", stringUserId.ToUpper());
+                objXElementUser.SetElementValue("modifiedOn", DateTime.Now.ToString("s"));
+                objXElementRoot.Save(stringFileName);
+                stringStatus = "SUCCESS";
+                return stringStatus;
+            }
+            catch (Exception e)
+            {
+                objCommonFunction.Exceptions(stringInfo, e, out stringStatus, out stringOutputResult);
+                e = null;
+                return null;
+            }
+            finally
+            {
+                objXElementRoot = null;
+                stringFileName = null;
+            }
+        }
+
         public int NumberOfUsers(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
             objDatasetSequrity = new DataSet();

@@ -546,5 +546,51 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         }
 
         #endregion
+
+        /// <summary>
+        /// The document reports of the form stringInfo[8] that the groups of the user may open
+        /// (access Enabled on the report's component), in their sort order, with the title and
+        /// argument1 of the report's component.
+        /// </summary>
+        public DataSet DocumentReportAccessPolicyR2V1(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            stringOutputResult = new string[3];
+            stringStatus = "FAILED";
+            try
+            {
+                DataTable objDataTableAccess = new SystemAccessPolicy(stringInfo, out stringStatus, out stringOutputResult).GetSecuritySettings(null, stringInfo, out stringStatus, out stringOutputResult);
+                if (stringStatus != "SUCCESS")
+                    return null;
+                XElement objXElementComponents = XElement.Load(stringPath + "\\Components.xml");
+                DataTable objDataTable = new DataTable("DocumentReports");
+                foreach (string stringColumn in new string[] { "componentId", "title", "argument1", "reportName", "sortOrder" })
+                    objDataTable.Columns.Add(stringColumn, typeof(string));
+                objXElementRoot = XElement.Load(stringFileName);
+                foreach (XElement element in objXElementRoot.Elements("Report").Where(element => (string)element.Element("componentId") == stringInfo[8] && (string)element.Element("delmark") == "N")
+                    .OrderBy(element => { decimal decimalOrder; return decimal.TryParse((string)element.Element("sortOrder"), out decimalOrder) ? decimalOrder : decimal.MaxValue; }))
+                {
+                    string stringReportId = (string)element.Element("reportId");
+                    if (objDataTableAccess.Select("componentId = '" + stringReportId.Replace("'", "''") + "' AND access = 'Enabled'").Length == 0)
+                        continue;
+                    XElement objXElementComponent = objXElementComponents.Elements("Component").FirstOrDefault(component => (string)component.Element("componentId") == stringReportId);
+                    objDataTable.Rows.Add(stringReportId, objXElementComponent == null ? (string)element.Element("reportName") : (string)objXElementComponent.Element("title"),
+                        objXElementComponent == null ? null : (string)objXElementComponent.Element("argument1"), (string)element.Element("reportName"), (string)element.Element("sortOrder"));
+                }
+                DataSet objDataSet = new DataSet();
+                objDataSet.Tables.Add(objDataTable);
+                stringStatus = "SUCCESS";
+                return objDataSet;
+            }
+            catch (Exception ex)
+            {
+                objCommonFunction.Exceptions(stringInfo, ex, out stringStatus, out stringOutputResult);
+                ex = null;
+                return null;
+            }
+            finally
+            {
+                objXElementRoot = null;
+            }
+        }
     }
 }

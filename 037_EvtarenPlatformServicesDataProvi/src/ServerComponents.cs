@@ -679,6 +679,34 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
         }
 
-
+        /// <summary>
+        /// The transaction settings of a component: its id and its arguments 1 to 6 in that order
+        /// (argument 6 tells the client whether the window opens on its detail or its list).
+        /// </summary>
+        public string[] TransactionConfiguration(string stringComponentId, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            stringOutputResult = new string[3];
+            stringStatus = "FAILED";
+            try
+            {
+                objXElementRoot = XElement.Load(stringFileName);
+                XElement objXElementComponent = objXElementRoot.Elements("Component").FirstOrDefault(element => (string)element.Element("componentId") == stringComponentId && (string)element.Element("delmark") == "N");
+                stringStatus = "SUCCESS";
+                if (objXElementComponent == null)
+                    return new string[7] { stringComponentId, null, null, null, null, null, null };
+                return new string[] { stringComponentId, (string)objXElementComponent.Element("argument1"), (string)objXElementComponent.Element("argument2"), (string)objXElementComponent.Element("argument3"),
+                    (string)objXElementComponent.Element("argument4"), (string)objXElementComponent.Element("argument5"), (string)objXElementComponent.Element("argument6") };
+            }
+            catch (Exception exc)
+            {
+                objCommonFunction.Exceptions(stringInfo, exc, out stringStatus, out stringOutputResult);
+                exc = null;
+                return null;
+            }
+            finally
+            {
+                objXElementRoot = null;
+            }
+        }
     }
 }

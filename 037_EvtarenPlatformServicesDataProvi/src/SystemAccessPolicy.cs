@@ -995,5 +995,46 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         {
             return stringValue == null ? string.Empty : stringValue.Replace("'", "''");
         }
+
+        /// <summary>
+        /// The access rights of the groups of the user stringInfo[2] (UserGroups.xml, access
+        /// Enabled) on the components stringComponents (all when null or empty), as the client's
+        /// SystemAccess table.
+        /// </summary>
+        public DataTable GetSecuritySettings(string[] stringComponents, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            stringOutputResult = new string[3];
+            stringStatus = "FAILED";
+            try
+            {
+                DataTable objDataTable = new DataTable("SystemAccess");
+                foreach (string stringColumn in new string[] { "componentId", "componentDes", "groupId", "serviceId", "access", "new", "edit", "delete", "confirm", "send", "mail", "report" })
+                    objDataTable.Columns.Add(stringColumn, typeof(string));
+                List<string> listGroups = XElement.Load(stringPath + "\\UserGroups.xml").Elements("Group")
+                    .Where(element => ((string)element.Element("userId") ?? "").ToLower() == stringInfo[2].ToLower() && (string)element.Element("access") == "Enabled" && (string)element.Element("delmark") != "Y")
+                    .Select(element => (string)element.Element("groupId")).ToList();
+                objXElementRoot = XElement.Load(stringFileName);
+                foreach (XElement element in objXElementRoot.Elements("SystemAccess").Where(element => listGroups.Contains((string)element.Element("groupId")) && (string)element.Element("delmark") == "N"
+                    && (stringComponents == null || stringComponents.Length == 0 || stringComponents.Contains((string)element.Element("componentId")))))
+                {
+                    DataRow objDataRow = objDataTable.NewRow();
+                    foreach (DataColumn objDataColumn in objDataTable.Columns)
+                        objDataRow[objDataColumn] = (string)element.Element(objDataColumn.ColumnName);
+                    objDataTable.Rows.Add(objDataRow);
+                }
+                stringStatus = "SUCCESS";
+                return objDataTable;
+            }
+            catch (Exception e)
+            {
+                objCommonFunction.Exceptions(stringInfo, e, out stringStatus, out stringOutputResult);
+                e = null;
+                return null;
+            }
+            finally
+            {
+                objXElementRoot = null;
+            }
+        }
     }
 }

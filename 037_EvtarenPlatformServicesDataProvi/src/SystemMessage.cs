@@ -387,6 +387,41 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         }
         #endregion
 
+        #region GetErrorMessage - message by language and Id
+        /// <summary>
+        /// Returns the message with this id as { id, englishDescription, messageTitle, messageType,
+        /// messageSource, text in the language } (the English text when the language has none).
+        /// </summary>
+        public String[] GetErrorMessage(String stringLanguageId, String stringId, String[] stringInfo, out String stringStatus, out String[] stringOutputResult)
+        {
+            stringOutputResult = new String[3];
+            stringStatus = "FAILED";
+            try
+            {
+                objXElementRoot = XElement.Load(stringFileName);
+                foreach (XElement element in objXElementRoot.Elements("Message").Where(element => (String)element.Element("id") == stringId && (String)element.Element("delmark") == "N"))
+                {
+                    XElement objXElementLanguage = element.Elements("language").FirstOrDefault(elementLanguage => (String)elementLanguage.Element("languageId") == stringLanguageId);
+                    String stringText = objXElementLanguage == null || String.IsNullOrEmpty((String)objXElementLanguage.Element("languageDescription")) ? (String)element.Element("englishDescription") : (String)objXElementLanguage.Element("languageDescription");
+                    stringStatus = "SUCCESS";
+                    return new String[] { stringId, (String)element.Element("englishDescription"), (String)element.Element("messageTitle"), (String)element.Element("messageType"), (String)element.Element("messageSource"), stringText };
+                }
+                stringOutputResult = new String[] { "Error", "Message " + stringId + " is not in the system messages.", null };
+                return null;
+            }
+            catch (Exception ex)
+            {
+                objCommonFunction.Exceptions(stringInfo, ex, out stringStatus, out stringOutputResult);
+                ex = null;
+                return null;
+            }
+            finally
+            {
+                objXElementRoot = null;
+            }
+        }
+        #endregion
+
         #region Search - Check language id is exist or not
         /// <summary>
         /// True when any message with delmark N has a translation in this language; deleted

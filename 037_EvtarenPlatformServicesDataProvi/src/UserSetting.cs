@@ -46,7 +46,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// Every file name built from a caller's service, component or table id goes through here
         /// first.
         /// </summary>
-        private static string GetPathInside(string stringBaseFolder, string stringRelativePath)
+        internal static string GetPathInside(string stringBaseFolder, string stringRelativePath)
         {
             string stringBaseFull = Path.GetFullPath(stringBaseFolder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
             // The separator is appended before combining so that a relative path always joins
@@ -1129,6 +1129,96 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 drfilter = null;
             }
 
+        }
+
+        /// <summary>
+        /// The user's layout file of a module and component: UserSettings\&lt;user&gt;\&lt;module&gt;\&lt;component&gt;.xml
+        /// (the user "DefaultSettings" holds the layouts every user starts from).
+        /// </summary>
+        private string GetUserSettingFile(string stringUserId, string stringModuleName, string stringComponentId)
+        {
+            return GetPathInside(GetPathInside(GetPathInside(stringPath + @"\UserSettings", stringUserId), stringModuleName), stringComponentId + ".xml");
+        }
+
+        /// <summary>
+        /// Saves the tables stringNodes of objDataSet as the layout of the user stringInfo[2] for
+        /// the module and the form stringInfo[8], replacing the tables of those names.
+        /// </summary>
+        public string SetUserSettingR2V1(string stringModuleName, DataSet objDataSet, string[] stringNodes, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            stringOutputResult = new string[3];
+            stringStatus = "FAILED";
+            objDataSetUserSetting = new DataSet("UserSettings");
+            try
+            {
+                stringFileName = GetUserSettingFile(stringInfo[2], stringModuleName, stringInfo[8]);
+                if (File.Exists(stringFileName))
+                    objDataSetUserSetting.ReadXml(stringFileName);
+                foreach (string stringNode in stringNodes.Where(node => node != null && node.Length > 0))
+                {
+                    if (objDataSetUserSetting.Tables.Contains(stringNode))
+                        objDataSetUserSetting.Tables.Remove(stringNode);
+                    objDataSetUserSetting.Tables.Add(objDataSet.Tables[stringNode].Copy());
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(stringFileName));
+                objDataSetUserSetting.WriteXml(stringFileName, XmlWriteMode.WriteSchema);
+                stringStatus = "SUCCESS";
+                return stringStatus;
+            }
+            catch (Exception exception)
+            {
+                objCommonFunction.Exceptions(stringInfo, exception, out stringStatus, out stringOutputResult);
+                return null;
+            }
+            finally
+            {
+                objDataSetUserSetting = null;
+            }
+        }
+
+        public string SetUserSettingsR2V1(string stringModuleName, DataSet objDataSet, string stringNode1, string stringNode2, string stringNode3, string stringNode4, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            return SetUserSettingR2V1(stringModuleName, objDataSet, new string[] { stringNode1, stringNode2, stringNode3, stringNode4 }, stringInfo, out stringStatus, out stringOutputResult);
+        }
+
+        /// <summary>
+        /// The tables a form needs: [0] its display words (the component dictionary table of
+        /// stringComponentId), [1] the user's layouts of the module for the form, else the
+        /// DefaultSettings ones (empty when the module is null or none is saved).
+        /// </summary>
+        public DataSet[] GetUIrelatedTablesR2V1(string stringModuleName, string stringComponentId, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            stringOutputResult = new string[3];
+            stringStatus = "FAILED";
+            DataSet objDataSetLocalization = new DataSet();
+            objDataSetUserSetting = new DataSet("UserSettings");
+            try
+            {
+                DataTable objDataTableWords = GetWord(stringComponentId, stringInfo, out stringStatus, out stringOutputResult);
+                if (stringStatus != "SUCCESS")
+                    return null;
+                if (objDataTableWords != null)
+                    objDataSetLocalization.Tables.Add(objDataTableWords.Copy());
+                if (stringModuleName != null)
+                {
+                    stringFileName = GetUserSettingFile(stringInfo[2], stringModuleName, stringComponentId);
+                    if (!File.Exists(stringFileName))
+                        stringFileName = GetUserSettingFile("DefaultSettings", stringModuleName, stringComponentId);
+                    if (File.Exists(stringFileName))
+                        objDataSetUserSetting.ReadXml(stringFileName);
+                }
+                stringStatus = "SUCCESS";
+                return new DataSet[] { objDataSetLocalization, objDataSetUserSetting };
+            }
+            catch (Exception exception)
+            {
+                objCommonFunction.Exceptions(stringInfo, exception, out stringStatus, out stringOutputResult);
+                return null;
+            }
+            finally
+            {
+                objDataSetUserSetting = null;
+            }
         }
     }
 }

@@ -1,5 +1,9 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using Oracle.DataAccess.Client;
 using Evtaren.G8.DbManager;
 using Evtaren.G8.ServerEngine;
@@ -993,6 +997,126 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             }
         }
         #endregion Dataprovider_Reporting
+
+        #region APPLICATION_SETTINGS_805
+        /// <summary>
+        /// The records stringElement of the record file stringFile (none when the file is missing),
+        /// leaving out delete-marked ones.
+        /// </summary>
+        private static IEnumerable<XElement> Records(string stringFile, string stringElement)
+        {
+            if (!File.Exists(stringFile))
+                return new XElement[0];
+            return XElement.Load(stringFile).Elements(stringElement).Where(element => (string)element.Element("delmark") != "Y");
+        }
+
+        /// <summary>A table stringTableName with the columns stringColumns, a row per record.</summary>
+        private static DataTable RecordTable(string stringTableName, IEnumerable<XElement> objElements, params string[] stringColumns)
+        {
+            DataTable objDataTable = new DataTable(stringTableName);
+            foreach (string stringColumn in stringColumns)
+                objDataTable.Columns.Add(stringColumn, typeof(string));
+            foreach (XElement element in objElements)
+                objDataTable.Rows.Add(stringColumns.Select(stringColumn => (object)(string)element.Element(stringColumn)).ToArray());
+            return objDataTable;
+        }
+
+        /// <summary>
+        /// The settings the client loads after login, built from the records: "Default Settings"
+        /// (the user stringInfo[2], the user's default business unit, the system variables,
+        /// language and name of the application stringInfo[0]), "DateTimeFormatSettings" (the
+        /// application's date and time format), "SystemAccess" (the rights of the user's groups on
+        /// stringComponents), "version" (the component versions), "DocumentAttachments" (the
+        /// document types) and "WMS Settings" (the business unit's WMS settings).
+        /// </summary>
+        public DataSet ApplicationSettings_805(string stringApplicationType, string[] stringComponents, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            DataSet objDataSet = new DataSet();
+            try
+            {
+                string stringPath = new AppPath().GetApplicationPath(stringInfo, out stringStatus, out stringOutputResult) + "\\";
+                if (stringStatus != "SUCCESS")
+                    return null;
+                XElement objXElementUser = Records(stringPath + "ADUsers.xml", "User").FirstOrDefault(element => ((string)element.Element("userId") ?? "").ToLower() == stringInfo[2].ToLower());
+                if (objXElementUser == null)
+                {
+                    stringStatus = "FAILED";
+                    stringOutputResult = new string[] { "Error", "Invalid User ID.", null };
+                    return null;
+                }
+                string stringUserId = (string)objXElementUser.Element("userId");
+                XElement objXElementDefaultUnit = Records(stringPath + "BUDataAccessPolicy.xml", "BusinessUnit").FirstOrDefault(element => (string)element.Element("userId") == stringUserId && (string)element.Element("default") == "Y");
+                string stringBusinessUnitId = objXElementDefaultUnit != null ? (string)objXElementDefaultUnit.Element("bu_id") : stringInfo[1];
+                XElement objXElementUnit = Records(stringPath + "BusinessUnits.xml", "BusinessUnit").FirstOrDefault(element => (string)element.Element("bu_id") == stringBusinessUnitId) ?? new XElement("BusinessUnit");
+                XElement objXElementVariables = Records(stringPath + "SystemVariables.xml", "Settings").FirstOrDefault(element => (string)element.Element("id") == stringInfo[0]) ?? new XElement("Settings");
+                XElement objXElementLanguage = Records(stringPath + "Language.xml", "Language").FirstOrDefault(element => (string)element.Element("id") == (string)objXElementVariables.Element("language")) ?? new XElement("Language");
+                XElement objXElementApplication = Records(stringPath + "Applications.xml", "LMSApplication").FirstOrDefault(element => (string)element.Element("appId") == stringInfo[0]) ?? new XElement("LMSApplication");
+                bool boolSystemGroup = Records(stringPath + "UserGroups.xml", "Group").Any(element => (string)element.Element("userId") == stringUserId && (string)element.Element("groupId") == "SYSTEM" && (string)element.Element("access") == "Enabled");
+
+                Dictionary<string, string> objDictionarySettings = new Dictionary<string, string>();
+                foreach (string stringColumn in new string[] { "userId", "userName", "email", "department", "manager", "defaultApplication", "defaultDashboard", "allCusEnabled", "allWarEnabled" })
+                    objDictionarySettings[stringColumn] = (string)objXElementUser.Element(stringColumn);
+                objDictionarySettings["User_WareHouse"] = (string)objXElementUser.Element("defaultWarID");
+                objDictionarySettings["User_Customer"] = (string)objXElementUser.Element("defaultCusID");
+                objDictionarySettings["SysAdminGroup"] = boolSystemGroup ? "Y" : "N";
+                objDictionarySettings["User_Business"] = stringBusinessUnitId;
+                objDictionarySettings["BO_Name"] = (string)objXElementUnit.Element("bu_name");
+                objDictionarySettings["Address"] = (string)objXElementUnit.Element("address");
+                objDictionarySettings["Country"] = (string)objXElementUnit.Element("country");
+                objDictionarySettings["Currency"] = (string)objXElementUnit.Element("currency");
+                objDictionarySettings["TaxCurrency"] = (string)objXElementUnit.Element("currency");
+                objDictionarySettings["RegNo"] = (string)objXElementUnit.Element("regNo");
+                objDictionarySettings["TaxNo"] = (string)objXElementUnit.Element("taxNo");
+                objDictionarySettings["TelephoneNo1"] = (string)objXElementUnit.Element("telephoneNo1");
+                objDictionarySettings["Fax1"] = (string)objXElementUnit.Element("fax1");
+                objDictionarySettings["Email"] = (string)objXElementUnit.Element("email");
+                objDictionarySettings["Website"] = (string)objXElementUnit.Element("website");
+                objDictionarySettings["Language_ID"] = (string)objXElementVariables.Element("language");
+                objDictionarySettings["LangFontName"] = (string)objXElementLanguage.Element("langFontName");
+                objDictionarySettings["DecimalFormat"] = (string)objXElementVariables.Element("decimalFormat");
+                objDictionarySettings["QtyFormat"] = (string)objXElementVariables.Element("qtyFormat");
+                objDictionarySettings["VolumeFormat"] = (string)objXElementVariables.Element("volumeFormat");
+                objDictionarySettings["WeightFormat"] = (string)objXElementVariables.Element("weightFormat");
+                objDictionarySettings["ExrateFormat"] = (string)objXElementVariables.Element("exrateFormat");
+                objDictionarySettings["CurrencyFormat"] = (string)objXElementVariables.Element("moneyFormat");
+                objDictionarySettings["UnitFormat"] = (string)objXElementVariables.Element("unitFormat");
+                objDictionarySettings["DecimalSeparator"] = (string)objXElementVariables.Element("decimalSeparator");
+                objDictionarySettings["GroupSeparator"] = (string)objXElementVariables.Element("groupSeparator");
+                objDictionarySettings["cultureName"] = (string)objXElementVariables.Element("cultureName");
+                objDictionarySettings["PageFontSize"] = (string)objXElementVariables.Element("pageFontSize");
+                objDictionarySettings["AppWindowTitle"] = (string)objXElementApplication.Element("appName");
+                objDictionarySettings["Server_timeZone"] = TimeZoneInfo.Local.Id;
+                DataTable objDataTable = objDataSet.Tables.Add("Default Settings");
+                foreach (string stringColumn in objDictionarySettings.Keys)
+                    objDataTable.Columns.Add(stringColumn, typeof(string));
+                objDataTable.Rows.Add(objDictionarySettings.Values.ToArray());
+
+                objDataSet.Tables.Add(RecordTable("DateTimeFormatSettings", Records(stringPath + "DateTimeFormats.xml", "DateTimeFormat").Where(element => (string)element.Element("ID") == (string)objXElementVariables.Element("dateTimeFormat")).Take(1),
+                    "ID", "shortDatePattern", "timePattern", "dateSeparator", "timeSeparator", "amSymbol", "pmSymbol"));
+                DataTable objDataTableAccess = new SystemAccessPolicy(stringInfo, out stringStatus, out stringOutputResult).GetSecuritySettings(stringComponents, stringInfo, out stringStatus, out stringOutputResult);
+                if (stringStatus != "SUCCESS")
+                    return null;
+                objDataSet.Tables.Add(objDataTableAccess);
+                objDataSet.Tables.Add(RecordTable("version", Records(stringPath + "Version.xml", "Version"), "componentId", "objectId", "langId", "argument1", "argument2", "argument3"));
+                objDataSet.Tables.Add(RecordTable("DocumentAttachments", Records(stringPath + "Documents.xml", "Document"), "id", "docType", "maxFileSize", "noFiles"));
+                DataTable objDataTableWMS = WMSSettings(new string[] { stringInfo[0], stringBusinessUnitId }.Concat(stringInfo.Skip(2)).ToArray(), out stringStatus, out stringOutputResult);
+                if (stringStatus != "SUCCESS")
+                    return null;
+                objDataTableWMS.TableName = "WMS Settings";
+                objDataSet.Tables.Add(objDataTableWMS);
+                stringStatus = "SUCCESS";
+                stringOutputResult = new string[3];
+                return objDataSet;
+            }
+            catch (Exception ex)
+            {
+                objCommonFunction.Exceptions(stringInfo, ex, out stringStatus, out stringOutputResult);
+                ex = null;
+                return null;
+            }
+        }
+        #endregion APPLICATION_SETTINGS_805
+
         #endregion Methods
     }
 }

@@ -1,0 +1,159 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Evtaren.G8CLS.Proxy.ListOfValues;
+using Evtaren.G8Proxy.Server;
+using Platform = Evtaren.PlatformServices.DataProvider.Server;
+using Xunit;
+
+namespace Evtaren.G8.Tests
+{
+    /// <summary>The client's start path: login, password change, connection check, application name and settings, messages and user settings, through 035/025 against the host.</summary>
+    [Collection("Host")]
+    public class LoginTests
+    {
+        private static string[] Info(string stringForm, string stringUser)
+        {
+            string[] stringInfo = CoreTests.StringInfo(stringForm);
+            stringInfo[2] = stringUser;
+            return stringInfo;
+        }
+
+        /// <summary>Creates a user through GSSecurity (037) with a name unique to this run.</summary>
+        private static string CreateUser(string stringPassword, string stringBORequired)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string stringUserId = "U" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            string[] stringInfo = CoreTests.StringInfo("FSE0101R1V1");
+            Assert.True(new Platform.GSSecurity(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringUserId, "Login tester", stringPassword, "M", null, "", "", "Sales", "", "", "", "tester@example.org",
+                "Y", "ENG", "", stringBORequired, "Y", "Y", "C1", "W1", "G8CLSR1V21", "", "BOSS", "", "", "", null, null, "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            return stringUserId;
+        }
+
+        [Fact]
+        public void AUserCreatedThroughGSSecurityLogsInWithItsPassword()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FLM0102R2V1");
+            new Platform.GSSystems(stringInfo, out stringStatus, out stringOutputResult).CreateNew("SVCLOGIN", "svc-secret", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult);
+            string stringUserId = CreateUser("s3cret", "Y");
+            Assert.Equal("SUCCESS", new clsServerSettings(stringInfo).ValidateLogin(stringUserId.ToLower(), "s3cret", out stringStatus, out stringOutputResult));
+            Assert.Equal(new[] { "SVCLOGIN", "svc-secret", "Y" }, stringOutputResult);
+        }
+
+        [Fact]
+        public void AWrongPasswordAndAnUnknownUserAreRefused()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string stringUserId = CreateUser("s3cret", "N");
+            clsServerSettings objServerSettings = new clsServerSettings(CoreTests.StringInfo("FLM0102R2V1"));
+            Assert.Equal("FAILED", objServerSettings.ValidateLogin(stringUserId, "wrong", out stringStatus, out stringOutputResult));
+            Assert.Equal("Invalid Password.", stringOutputResult[1]);
+            Assert.Equal("FAILED", objServerSettings.ValidateLogin("NOBODY" + stringUserId, "s3cret", out stringStatus, out stringOutputResult));
+            Assert.Equal("Invalid User ID.", stringOutputResult[1]);
+        }
+
+        [Fact]
+        public void ChangePasswordLetsTheNewPasswordInAndKeepsTheOldOneOut()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string stringUserId = CreateUser("old-pass", "N");
+            clsServerSettings objServerSettings = new clsServerSettings(Info("FLM0102R2V1", stringUserId));
+            Assert.Equal("SUCCESS", objServerSettings.ChangePassword(stringUserId, "new-pass", out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", objServerSettings.ValidateLogin(stringUserId, "new-pass", out stringStatus, out stringOutputResult));
+            Assert.Equal("FAILED", objServerSettings.ValidateLogin(stringUserId, "old-pass", out stringStatus, out stringOutputResult));
+        }
+
+        [Fact]
+        public void VerifyConnectionOpensTheConnectionOfTheSettingsKey()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FLM0102R2V1");
+            Assert.True(new clsServerSettings(stringInfo).VerifyConnection(out stringStatus, out stringOutputResult));
+            Assert.True(new clsServerSettings(stringInfo).CloseConnection(out stringStatus, out stringOutputResult));
+            stringInfo[0] = "NOSUCHAPP";
+            Assert.False(new clsServerSettings(stringInfo).VerifyConnection(out stringStatus, out stringOutputResult));
+            Assert.Equal("Could not able to reterive the connection NOSUCHAPP from settings.", stringOutputResult[1]);
+        }
+
+        [Fact]
+        public void TheLoginWindowGetsTheApplicationSavedThroughThePlatform()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringVersionInfo;
+            string[] stringInfo = CoreTests.StringInfo("FLM0102R2V1");
+            // The proxy appends to C:\Evtaren\Server\Logs\GS_TEMP3.txt, a folder of the installed client.
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "C:", "Evtaren", "Server", "Logs"));
+            Assert.True(new Platform.Applications(stringInfo, out stringStatus, out stringOutputResult).CreateNewR2V1("G8CLSR1V21", "Evtaren POS", "POS", "Y", "Y", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal("Evtaren POS", new clsListOfValues(stringInfo).ReteriveServerApplicationNameR2V1(out stringVersionInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal(2, stringVersionInfo.Length);
+        }
+
+        [Fact]
+        public void ApplicationSettingsAreRefusedWithoutALicenceAndBuiltFromTheRecordsBehindTheCheck()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string stringUserId = CreateUser("s3cret", "N");
+            string[] stringInfo = Info("FLM0102R2V1", stringUserId);
+            Assert.Null(new clsServerSettings(stringInfo).ApplicationSettings_805("windows", new[] { "FPS0101R1V1" }, out stringStatus, out stringOutputResult));
+            Assert.Equal("Invalid license key.", stringOutputResult[1]);
+
+            string stringFormat = "DTF" + stringUserId;
+            new Platform.Applications(stringInfo, out stringStatus, out stringOutputResult).CreateNewR2V1("G8CLSR1V21", "Evtaren POS", "POS", "Y", "Y", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult);
+            Assert.True(new Platform.CustomDateFormat(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringFormat, "dd.MM.yyyy", "HH:mm", ".", ":", "AM", "PM", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(new Platform.SystemVariables(stringInfo, out stringStatus, out stringOutputResult).EditR2V1("G8CLSR1V21", "ENG", stringFormat, ",", ".", "2", "3", "3", "3", "4", "2", "3", "12", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(new Platform.BusinessUnits(stringInfo, out stringStatus, out stringOutputResult).CreateNew("B" + stringUserId, "Login unit", "LU", "Main street 1", "", "", "", "", "", "", "", "", "", "R1", "T1", null, null, "EUR", "DE", "", "", "", null, null, "ADMIN", "PC1", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(new Platform.BUDataAccessPolicy(stringInfo, out stringStatus, out stringOutputResult).CreateNew("B" + stringUserId, "Login unit", stringUserId, "Y", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(new Platform.UserGroups(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringUserId, "SYSTEM", "System", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(new Platform.SystemAccessPolicy(stringInfo, out stringStatus, out stringOutputResult).CreateNew("FPS0101R1V1", "POS orders", "SYSTEM", "POS", "Enabled", "Enabled", "Enabled", "Disabled", "Enabled", "Enabled", "Enabled", "Enabled", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+
+            DataSet objDataSet = new Platform.clsApplicationSettings().ApplicationSettings_805("windows", new[] { "FPS0101R1V1" }, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            DataRow objDefault = Assert.Single(objDataSet.Tables["Default Settings"].Select());
+            Assert.Equal(new[] { "Login tester", "B" + stringUserId, "Login unit", "EUR", "W1", "Y", ",", "Evtaren POS" },
+                new[] { "userName", "User_Business", "BO_Name", "Currency", "User_WareHouse", "SysAdminGroup", "DecimalSeparator", "AppWindowTitle" }.Select(stringColumn => objDefault[stringColumn].ToString()));
+            Assert.Equal("dd.MM.yyyy", Assert.Single(objDataSet.Tables["DateTimeFormatSettings"].Select())["shortDatePattern"]);
+            Assert.Contains(objDataSet.Tables["SystemAccess"].Select(), objRow => objRow["componentId"].ToString() == "FPS0101R1V1" && objRow["access"].ToString() == "Enabled");
+            Assert.NotNull(objDataSet.Tables["WMS Settings"]);
+        }
+
+        [Fact]
+        public void GetErrorMessageReturnsAMessageSavedThroughThePlatform()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FPS0101R1V1");
+            string stringId = "SYS_MSG_" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.True(new Platform.SystemMessage(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringId, "Order saved.", "DEU", "Auftrag gespeichert.", "Orders", "INFO", "POS", "ADMIN", "PC1", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            string[] stringMessage = new clsServerSettings(stringInfo).GetErrorMessage("DEU", stringId, out stringStatus, out stringOutputResult);
+            Assert.Equal(new[] { "INFO", "Auftrag gespeichert." }, new[] { stringMessage[3], stringMessage[5] });
+            Assert.Equal("Order saved.", new clsServerSettings(stringInfo).GetErrorMessage("FRA", stringId, out stringStatus, out stringOutputResult)[5]);
+        }
+
+        [Fact]
+        public void AUserSettingSavedIsReadBack()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = Info("FPS0101R1V1", CreateUser("s3cret", "N"));
+            DataSet objDataSet = new DataSet();
+            DataTable objTable = objDataSet.Tables.Add("ORDERSEARCH");
+            objTable.Columns.Add("ColumnName");
+            objTable.Columns.Add("ColumnWidth");
+            objTable.Rows.Add("ORDER_NO", "120");
+            clsServerSettings objServerSettings = new clsServerSettings(stringInfo);
+            Assert.Equal("SUCCESS", objServerSettings.SetUserSettingsR2V1("POSUserSettings", objDataSet, new[] { "ORDERSEARCH" }, out stringStatus, out stringOutputResult));
+            DataSet[] objTables = objServerSettings.GeUIRelatedTablesR2V1("POSUserSettings", "FPS0101R1V1", out stringStatus, out stringOutputResult);
+            Assert.Equal("120", Assert.Single(objTables[1].Tables["ORDERSEARCH"].Select())["ColumnWidth"]);
+        }
+    }
+}

@@ -107,6 +107,25 @@ namespace Evtaren.G8.Tests
             Assert.Null(new clsServerSettings(stringInfo).ApplicationSettings_805("windows", new[] { "FPS0101R1V1" }, out stringStatus, out stringOutputResult));
             Assert.Equal("Invalid license key.", stringOutputResult[1]);
 
+            // ServerTests counts the business units and date formats: this test's own are taken out again.
+            string stringSchema = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Schema");
+            string stringUnits = File.ReadAllText(Path.Combine(stringSchema, "BusinessUnits.xml"));
+            string stringFormats = File.ReadAllText(Path.Combine(stringSchema, "DateTimeFormats.xml"));
+            try
+            {
+                SettingsAreBuiltFromTheRecords(stringUserId, stringInfo);
+            }
+            finally
+            {
+                File.WriteAllText(Path.Combine(stringSchema, "BusinessUnits.xml"), stringUnits);
+                File.WriteAllText(Path.Combine(stringSchema, "DateTimeFormats.xml"), stringFormats);
+            }
+        }
+
+        private static void SettingsAreBuiltFromTheRecords(string stringUserId, string[] stringInfo)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
             string stringFormat = "DTF" + stringUserId;
             new Platform.Applications(stringInfo, out stringStatus, out stringOutputResult).CreateNewR2V1("G8CLSR1V21", "Evtaren POS", "POS", "Y", "Y", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult);
             Assert.True(new Platform.CustomDateFormat(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringFormat, "dd.MM.yyyy", "HH:mm", ".", ":", "AM", "PM", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));

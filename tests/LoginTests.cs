@@ -173,6 +173,11 @@ namespace Evtaren.G8.Tests
             Assert.Equal("SUCCESS", objServerSettings.SetUserSettingsR2V1("POSUserSettings", objDataSet, new[] { "ORDERSEARCH" }, out stringStatus, out stringOutputResult));
             DataSet[] objTables = objServerSettings.GeUIRelatedTablesR2V1("POSUserSettings", "FPS0101R1V1", out stringStatus, out stringOutputResult);
             Assert.Equal("120", Assert.Single(objTables[1].Tables["ORDERSEARCH"].Select())["ColumnWidth"]);
+            // A list window sends back the layout it took from those tables.
+            objTable.Rows[0]["ColumnWidth"] = "80";
+            Assert.Equal("SUCCESS", objServerSettings.SetLOVUserSettingsR2V1(objTable, "ORDERSEARCH", out stringStatus, out stringOutputResult));
+            objTables = objServerSettings.GeUIRelatedTablesR2V1("POSUserSettings", "FPS0101R1V1", out stringStatus, out stringOutputResult);
+            Assert.Equal("80", Assert.Single(objTables[1].Tables["ORDERSEARCH"].Select())["ColumnWidth"]);
         }
     }
 }

@@ -491,41 +491,6 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             }
         }
         #endregion
-        #region SetLOVUserSettingR2V1
-        /// <summary>Saves objDataTableNewSetting as the list layout stringNode of the user
-        /// stringInfo[2], in UserSettings\&lt;user&gt;\LOVUserSettings.xml, replacing the table of that name.</summary>
-        public string SetLOVUserSettingR2V1(DataTable objDataTableNewSetting, string stringNode, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        {
-            stringOutputResult = new string[3];
-            stringStatus = "FAILED";
-            objDataSetUserSetting = new DataSet("LOVUserSettings");
-            try
-            {
-                string stringUserFileName = UserSetting.GetPathInside(UserSetting.GetPathInside(stringPath + "\\UserSettings", stringInfo[2]), "LOVUserSettings.xml");
-                if (File.Exists(stringUserFileName))
-                    objDataSetUserSetting.ReadXml(stringUserFileName);
-                if (objDataSetUserSetting.Tables.Contains(stringNode))
-                    objDataSetUserSetting.Tables.Remove(stringNode);
-                DataTable objDataTable = objDataTableNewSetting.Copy();
-                objDataTable.TableName = stringNode;
-                objDataSetUserSetting.Tables.Add(objDataTable);
-                Directory.CreateDirectory(Path.GetDirectoryName(stringUserFileName));
-                objDataSetUserSetting.WriteXml(stringUserFileName, XmlWriteMode.WriteSchema);
-                stringStatus = "SUCCESS";
-                return stringStatus;
-            }
-            catch (Exception ex)
-            {
-                objCommonFunction.Exceptions(stringInfo, ex, out stringStatus, out stringOutputResult);
-                ex = null;
-                return null;
-            }
-            finally
-            {
-                objDataSetUserSetting = null;
-            }
-        }
-        #endregion
         #endregion
     }
 }

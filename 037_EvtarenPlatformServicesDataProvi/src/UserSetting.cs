@@ -1182,6 +1182,51 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         }
 
         /// <summary>
+        /// Saves objDataTableNewSetting as the list layout stringNode of the user stringInfo[2] on
+        /// the form stringInfo[8], in the module whose layouts of the form (the user's, else the
+        /// DefaultSettings ones) hold that list.
+        /// </summary>
+        public string SetLOVUserSettingR2V1(DataTable objDataTableNewSetting, string stringNode, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            stringOutputResult = new string[3];
+            stringStatus = "FAILED";
+            try
+            {
+                foreach (string stringUserId in new string[] { stringInfo[2], "DefaultSettings" })
+                {
+                    string stringUserFolder = GetPathInside(stringPath + @"\UserSettings", stringUserId);
+                    if (!Directory.Exists(stringUserFolder))
+                        continue;
+                    foreach (DirectoryInfo objModuleFolder in new DirectoryInfo(stringUserFolder).GetDirectories())
+                    {
+                        objDataSetUserSetting = new DataSet();
+                        stringFileName = GetPathInside(objModuleFolder.FullName, stringInfo[8] + ".xml");
+                        if (File.Exists(stringFileName))
+                            objDataSetUserSetting.ReadXml(stringFileName);
+                        if (!objDataSetUserSetting.Tables.Contains(stringNode))
+                            continue;
+                        DataSet objDataSet = new DataSet();
+                        DataTable objDataTable = objDataTableNewSetting.Copy();
+                        objDataTable.TableName = stringNode;
+                        objDataSet.Tables.Add(objDataTable);
+                        return SetUserSettingR2V1(objModuleFolder.Name, objDataSet, new string[] { stringNode }, stringInfo, out stringStatus, out stringOutputResult);
+                    }
+                }
+                stringOutputResult = new string[] { "Error", "The form " + stringInfo[8] + " has no layout " + stringNode + ".", null };
+                return null;
+            }
+            catch (Exception exception)
+            {
+                objCommonFunction.Exceptions(stringInfo, exception, out stringStatus, out stringOutputResult);
+                return null;
+            }
+            finally
+            {
+                objDataSetUserSetting = null;
+            }
+        }
+
+        /// <summary>
         /// The tables a form needs: [0] its display words (the component dictionary table of
         /// stringComponentId), [1] the user's layouts of the module for the form, else the
         /// DefaultSettings ones (empty when the module is null or none is saved).

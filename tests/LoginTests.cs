@@ -146,6 +146,29 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void AWindowGetsItsTransactionSettingsAndTheReportsItsUserMayOpen()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string stringUserId = CreateUser("s3cret", "N");
+            string stringForm = "FRP" + stringUserId;
+            string[] stringInfo = Info(stringForm, stringUserId);
+            Platform.ServerComponents objComponents = new Platform.ServerComponents(stringInfo, out stringStatus, out stringOutputResult);
+            Assert.True(objComponents.CreateNew(stringForm, "POS", "Orders", "Form", "Orders", "Y", "", "", "", "", "", "", "L", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(objComponents.CreateNew(stringForm + "A", "POS", "Invoice", "Report", "Invoice", "Y", stringForm, "Invoice.rpt", "", "", "", "", "", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Platform.Report objReport = new Platform.Report(stringInfo, out stringStatus, out stringOutputResult);
+            Assert.True(objReport.CreateNew(stringForm, stringForm + "A", "Invoice", "1", "ADMIN", "PC1", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(objReport.CreateNew(stringForm, stringForm + "B", "Delivery note", "2", "ADMIN", "PC1", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(new Platform.UserGroups(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringUserId, "G" + stringUserId, "Clerks", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.True(new Platform.SystemAccessPolicy(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringForm + "A", "Invoice", "G" + stringUserId, "POS", "Enabled", "Disabled", "Disabled", "Disabled", "Disabled", "Disabled", "Disabled", "Enabled", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+
+            clsServerSettings objServerSettings = new clsServerSettings(stringInfo);
+            Assert.Equal("L", objServerSettings.GetTransactionConfiguration(stringForm, out stringStatus, out stringOutputResult)[6]);
+            DataRow objReportRow = Assert.Single(objServerSettings.DocumentReportAccessPolices(out stringStatus, out stringOutputResult).Tables[0].Select());
+            Assert.Equal(new[] { stringForm + "A", "Invoice", "Invoice.rpt" }, new[] { "componentId", "title", "argument1" }.Select(stringColumn => objReportRow[stringColumn].ToString()));
+        }
+
+        [Fact]
         public void GetErrorMessageReturnsAMessageSavedThroughThePlatform()
         {
             string stringStatus;

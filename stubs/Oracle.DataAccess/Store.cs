@@ -4,18 +4,25 @@
 //  - A stored-procedure call with p_dml_indicator saves a row into the table named by the procedure
 //    (after the dot) under the package stem (PCL1109A0 -> stem PCL1109A, package number 0): input
 //    parameters become columns (name without p_/g_, upper case). I inserts (an empty p_id gets the
-//    key the call sent when p_id is output-only, else the next number; it goes back through an
-//    output p_id), U updates the row with that ID, D deletes it.
-//  - A call with RefCursor outputs reads, for its first cursor, the stem's table whose name (or
-//    singular) the procedure name contains, else the one saved through package 0, else such a table
-//    of any stem (a lookup reads another package's table), else nothing;
-//    it keeps rows equal to the other p_ inputs, applies p_condition (DataTable filter syntax) and
-//    p_order_by, sets p_count to the total, and pages with p_from_rec_no/p_to_rec_no. Further
+//    next number; an output-only p_id gets the record's own id input, the last of the leading *_id
+//    inputs that extend the first one's name: p_ord_be_id, p_ord_id, p_betrnt_id -> p_ord_id;
+//    p_ord_id, p_ordi_id -> p_ordi_id; it goes back through the output p_id), U updates the row
+//    with that ID (and the same ids of the records it belongs to), D deletes it.
+//  - A call with RefCursor outputs reads, for its first cursor, the table p_table_name names, else
+//    the stem's table whose name (or singular, underscores aside) the procedure name contains, else
+//    such a table of any stem (a lookup reads another package's table), else the one saved through
+//    package 0, else the table of any stem sharing two or more words with the procedure name,
+//    else nothing; it keeps the rows that equal the other p_ inputs in the columns they hold
+//    (inputs that are no column, or a cell left empty, keep the row), applies p_condition (the
+//    client's Oracle fragment: leading AND, aliases, Upper() and != read into DataTable filter
+//    syntax; one it still can't read raises an OracleException) and p_order_by, sets p_count to
+//    the total, and pages with p_from_rec_no/p_to_rec_no. Further
 //    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, keeping the
 //    rows linked to the first cursor's rows by a shared *_ID column or one holding their IDs; other named cursors read the
 //    stem's table matching their name.
-//  - A call with p_table_name looks a saved row up by its key columns and returns its p_description
-//    column (no row: ORA-01403).
+//  - A call with p_table_name and p_description looks a saved row up by its key columns in the
+//    table so named (underscores and plural aside; none so named: the one saved table holding the
+//    row) and returns its p_description column (no row: ORA-01403).
 //  - Procedures whose name contains "seq" send out the next number of a counter per procedure.
 //  - Other outputs come back null (an OracleString.Null, text "null", for character types);
 //    a return value is "SUCCESS".
@@ -109,7 +116,7 @@ namespace Oracle.DataAccess.Client
                 OracleParameter dml = Find(ps, "p_dml_indicator");
                 if (dml != null)
                     Save(conn, stem, packageNo, proc, Str(dml.Value).Trim().ToUpperInvariant(), ps, done);
-                else if (Find(ps, "p_table_name") != null)
+                else if (Find(ps, "p_table_name") != null && Find(ps, "p_description") != null)
                     Lookup(Shared, ps, done);
                 else if (ps.Any(IsCursor))
                     Read(conn.Pending != null && conn.Pending.View != null ? conn.Pending.View : Shared, stem, proc, ps, done, results);
@@ -138,18 +145,24 @@ namespace Oracle.DataAccess.Client
 
         // A lookup by table name (p_table_name, key columns p_id1, p_id2, ... with p_id1_value, ...):
         // the return value is the p_description column of the saved row; no row raises ORA-01403.
+        // When no saved table bears the name, the one saved table holding such a row is read.
         private static void Lookup(StoreDb db, List<OracleParameter> ps, HashSet<OracleParameter> done)
         {
-            string name = Str(Value(ps, "p_table_name")).ToUpperInvariant();
-            StoreTable table = db.Tables.FirstOrDefault(t => new[] { t.Name.ToUpperInvariant() + "S", Regex.Replace(t.Name.ToUpperInvariant(), "Y$", "IES"), t.Name.ToUpperInvariant() }.Contains(name));
-            IEnumerable<DataRow> rows = table == null ? new DataRow[0] : table.Data.Rows.Cast<DataRow>();
-            for (int i = 1; Find(ps, "p_id" + i) != null; i++)
-            {
-                string column = Str(Value(ps, "p_id" + i)).ToUpperInvariant(), value = Str(Value(ps, "p_id" + i + "_value"));
-                if (table != null && table.Data.Columns.Contains(column)) rows = rows.Where(r => Str(r[column]) == value).ToList();
-            }
-            DataRow row = rows.FirstOrDefault();
             string description = Str(Value(ps, "p_description")).ToUpperInvariant();
+            StoreTable table = Named(db, Str(Value(ps, "p_table_name")));
+            List<DataRow> rows = new List<DataRow>();
+            foreach (StoreTable t in table != null ? new[] { table } : db.Tables.ToArray())
+            {
+                IEnumerable<DataRow> found = t.Data.Columns.Contains(description) ? t.Data.Rows.Cast<DataRow>() : new DataRow[0];
+                for (int i = 1; Find(ps, "p_id" + i) != null; i++)
+                {
+                    string column = Str(Value(ps, "p_id" + i)).ToUpperInvariant(), value = Str(Value(ps, "p_id" + i + "_value"));
+                    if (t.Data.Columns.Contains(column)) found = found.Where(r => Str(r[column]) == value).ToList();
+                    else if (table == null) found = new DataRow[0];
+                }
+                if (found.Any()) rows.Add(found.First());
+            }
+            DataRow row = rows.Count == 1 ? rows[0] : null;
             if (row == null || !row.Table.Columns.Contains(description)) throw new OracleException(1403, "ORA-01403: no data found");
             OracleParameter result = ps.FirstOrDefault(p => p.Direction == ParameterDirection.ReturnValue);
             if (result == null) return;
@@ -180,16 +193,13 @@ namespace Oracle.DataAccess.Client
             }
 
             OracleParameter idParameter = Find(ps, "p_id");
-            string id = idParameter == null ? null : Str(Plain(idParameter.Value));
-            if (kind == "I" && idParameter != null && id.Length == 0)
+            bool idOutput = idParameter != null && idParameter.Direction == ParameterDirection.Output;
+            List<OracleParameter> keys = idOutput ? OwnKeys(ps) : new List<OracleParameter>();
+            string id = idParameter == null ? null : idOutput ? (keys.Count == 0 ? "" : Str(Plain(keys[keys.Count - 1].Value))) : Str(Plain(idParameter.Value));
+            if (kind == "I" && idParameter != null && (id.Length == 0 || idOutput))
             {
-                // An output-only p_id gives back the key the call sent: the last of its leading
-                // *_id inputs (p_ord_be_id, p_ord_id -> p_ord_id); else the next number.
-                string key = idParameter.Direction != ParameterDirection.Output ? null : ps.SkipWhile(p => p.Direction == ParameterDirection.ReturnValue)
-                    .TakeWhile(p => (p.ParameterName ?? "").EndsWith("_id", StringComparison.OrdinalIgnoreCase) && p.Direction == ParameterDirection.Input)
-                    .Where(p => !p.ParameterName.EndsWith("be_id", StringComparison.OrdinalIgnoreCase) && Str(Plain(p.Value)).Length > 0)
-                    .Select(p => Str(Plain(p.Value))).LastOrDefault();
-                object value = key ?? AsType(++lastId, idParameter.OracleDbType);
+                // An output-only p_id gives back the record's own id input; an empty key the next number.
+                object value = id.Length > 0 ? (object)id : AsType(++lastId, idParameter.OracleDbType);
                 id = Str(value);
                 columns.RemoveAll(c => c.Key == "ID");
                 columns.Insert(0, new KeyValuePair<string, object>("ID", value));
@@ -199,9 +209,14 @@ namespace Oracle.DataAccess.Client
                     done.Add(idParameter);
                 }
             }
+            // U and D find the row by its ID and the ids of the records it belongs to.
+            List<KeyValuePair<string, string>> match = new List<KeyValuePair<string, string>>();
+            if (id != null) match.Add(new KeyValuePair<string, string>("ID", id));
+            foreach (OracleParameter key in keys.Take(keys.Count - 1))
+                match.Add(new KeyValuePair<string, string>(ColumnOf(key.ParameterName), Str(Plain(key.Value))));
 
             int seq = ++lastTableSeq;
-            Action<StoreDb> write = db => Apply(db, stem, packageNo, seq, table, kind, columns, id);
+            Action<StoreDb> write = db => Apply(db, stem, packageNo, seq, table, kind, columns, match);
             OracleTransaction tx = conn.Pending;
             if (tx == null)
                 write(Shared);
@@ -213,8 +228,20 @@ namespace Oracle.DataAccess.Client
             }
         }
 
+        // The record's own key: among the leading *_id inputs (BE ids aside) those that extend the
+        // first one's name, its parents' ids and last its own (p_ord_id, p_ordi_id); the ones after
+        // name other records (p_ord_id, p_betrnt_id -> p_ord_id).
+        private static List<OracleParameter> OwnKeys(List<OracleParameter> ps)
+        {
+            List<OracleParameter> ids = ps.SkipWhile(p => p.Direction == ParameterDirection.ReturnValue)
+                .TakeWhile(p => (p.ParameterName ?? "").EndsWith("_id", StringComparison.OrdinalIgnoreCase) && p.Direction == ParameterDirection.Input)
+                .Where(p => !p.ParameterName.EndsWith("be_id", StringComparison.OrdinalIgnoreCase)).ToList();
+            string first = ids.Count == 0 ? "" : Regex.Replace(ColumnOf(ids[0].ParameterName), "_ID$", "");
+            return ids.TakeWhile(p => ColumnOf(p.ParameterName).StartsWith(first, StringComparison.Ordinal)).ToList();
+        }
+
         private static void Apply(StoreDb db, string stem, int packageNo, int seq, string name, string kind,
-                                  List<KeyValuePair<string, object>> columns, string id)
+                                  List<KeyValuePair<string, object>> columns, List<KeyValuePair<string, string>> match)
         {
             if (kind != "I" && kind != "U" && kind != "D") return;
             StoreTable table = db.Get(stem, name, packageNo, seq, kind == "I");
@@ -223,8 +250,8 @@ namespace Oracle.DataAccess.Client
             DataRow row = null;
             if (kind == "I")
                 row = data.NewRow();
-            else if (id != null && data.Columns.Contains("ID"))
-                row = data.Rows.Cast<DataRow>().FirstOrDefault(r => Str(r["ID"]) == id);
+            else if (match.Count > 0 && match.All(k => data.Columns.Contains(k.Key)))
+                row = data.Rows.Cast<DataRow>().FirstOrDefault(r => match.All(k => Str(r[k.Key]) == k.Value));
             if (row == null) return;
             if (kind == "D")
             {
@@ -252,7 +279,9 @@ namespace Oracle.DataAccess.Client
                 DataTable result;
                 if (first == null)
                 {
-                    firstTable = ByName(db, stem, proc) ?? FromPackageZero(db, stem, proc) ?? ByName(db, null, proc);
+                    string named = Str(Value(ps, "p_table_name"));
+                    firstTable = named.Length > 0 ? Named(db, named)
+                        : ByName(db, stem, proc, false) ?? ByName(db, null, proc, false) ?? FromPackageZero(db, stem, proc) ?? ByName(db, null, proc, true);
                     result = first = Query(firstTable, ps, done);
                 }
                 else
@@ -265,7 +294,7 @@ namespace Oracle.DataAccess.Client
                         further++;
                     }
                     else
-                        table = ByName(db, stem, name.StartsWith("p_") ? name.Substring(2) : name);
+                        table = ByName(db, stem, name.StartsWith("p_") ? name.Substring(2) : name, false);
                     result = Linked(table, firstTable, first);
                 }
                 cursor.Value = result;
@@ -274,28 +303,49 @@ namespace Oracle.DataAccess.Client
             }
         }
 
-        // The stem's (null: any stem's) table whose name, or singular, the text contains; the longest such name.
-        private static StoreTable ByName(StoreDb db, string stem, string text)
+        // The stem's (null: any stem's) table whose name, or singular, the text contains, underscores
+        // aside; the longest such name. With words, else the one sharing the most (two or more) words
+        // with the text (get_pos_item_lov -> pos_order_items), the fewest other words first.
+        private static StoreTable ByName(StoreDb db, string stem, string text, bool words)
         {
-            text = text.ToLowerInvariant();
+            string plain = text.ToLowerInvariant().Replace("_", "");
+            string[] textWords = text.ToLowerInvariant().Split('_').Select(Singular).ToArray();
             StoreTable best = null;
-            int bestLength = 0;
+            int bestLength = 0, bestOther = 0;
             foreach (StoreTable t in stem == null ? db.Tables : db.OfStem(stem))
             {
-                string n = t.Name.ToLowerInvariant();
-                string[] forms =
+                string n = t.Name.ToLowerInvariant().Replace("_", "");
+                string[] forms = { n, Singular(n), n.EndsWith("es") ? n.Substring(0, n.Length - 2) : n };
+                int length = forms.Where(f => plain.Contains(f)).Select(f => f.Length).DefaultIfEmpty(0).Max(), other = 0;
+                if (length == 0 && words)
                 {
-                    n, n.EndsWith("ies") ? n.Substring(0, n.Length - 3) + "y" : n,
-                    n.EndsWith("es") ? n.Substring(0, n.Length - 2) : n, n.EndsWith("s") ? n.Substring(0, n.Length - 1) : n
-                };
-                foreach (string f in forms)
-                    if (f.Length > bestLength && text.Contains(f))
-                    {
-                        best = t;
-                        bestLength = f.Length;
-                    }
+                    string[] nameWords = t.Name.ToLowerInvariant().Split('_').Select(Singular).ToArray();
+                    string[] shared = nameWords.Where(w => textWords.Contains(w)).ToArray();
+                    length = shared.Length < 2 ? 0 : shared.Sum(w => w.Length);
+                    other = nameWords.Except(shared).Sum(w => w.Length);
+                }
+                if (length > bestLength || (length == bestLength && length > 0 && other < bestOther))
+                {
+                    best = t;
+                    bestLength = length;
+                    bestOther = other;
+                }
             }
             return best;
+        }
+
+        // The saved table named so, underscores and plural aside (DISTRIBUTION_CENTERS, CUSTOMERS -> customer).
+        private static StoreTable Named(StoreDb db, string name)
+        {
+            string n = Singular(name.ToLowerInvariant().Replace("_", ""));
+            return db.Tables.FirstOrDefault(t => Singular(t.Name.ToLowerInvariant().Replace("_", "")) == n);
+        }
+
+        // warehouses -> warehouse, categories -> category; brands -> brand
+        private static string Singular(string word)
+        {
+            if (word.EndsWith("ies")) return word.Substring(0, word.Length - 3) + "y";
+            return word.EndsWith("s") && !word.EndsWith("ss") ? word.Substring(0, word.Length - 1) : word;
         }
 
         // A table saved through package 0 of the stem: the one sharing the longest start with the procedure name.
@@ -335,12 +385,12 @@ namespace Oracle.DataAccess.Client
                     object value = Plain(p.Value);
                     string column = ColumnOf(name);
                     if (Str(value).Length == 0 || !all.Columns.Contains(column)) continue;
-                    rows = rows.Where(r => Same(r[column], value)).ToList();
+                    rows = rows.Where(r => Str(r[column]).Length == 0 || Same(r[column], value)).ToList();
                 }
                 foreach (DataRow r in rows) all.ImportRow(r);
 
-                string condition = Str(Value(ps, "p_condition")).Trim();
-                string order = Regex.Replace(Str(Value(ps, "p_order_by")).Trim(), @"^order\s+by\s+", "", RegexOptions.IgnoreCase);
+                string condition = FilterOf(Regex.Replace(Str(Value(ps, "p_condition")).Trim(), @"^(and|where)\b", "", RegexOptions.IgnoreCase));
+                string order = FilterOf(Regex.Replace(Str(Value(ps, "p_order_by")).Trim(), @"^order\s+by\s+", "", RegexOptions.IgnoreCase));
                 all = Filtered(all, condition, "");
                 all = Filtered(all, "", order);
             }
@@ -381,7 +431,23 @@ namespace Oracle.DataAccess.Client
             return typed;
         }
 
-        // The rows the filter keeps in the given order; a filter or order DataTable can't read is ignored.
+        // An Oracle condition as the client builds it in DataTable filter syntax: table aliases
+        // (ORD.BECUS_ID) and Upper()/Lower() dropped, as DataTable compares text ignoring case; != as <>.
+        private static string FilterOf(string condition)
+        {
+            string literal = @"'(?:[^']|'')*'", last = null;
+            while (last != condition)
+            {
+                last = condition;
+                condition = Regex.Replace(condition, literal + @"|\b(?:upper|lower)\s*\(((?:" + literal + @"|[^()'])*)\)",
+                    m => m.Groups[1].Success ? m.Groups[1].Value : m.Value, RegexOptions.IgnoreCase);
+            }
+            return Regex.Replace(condition, literal + @"|\b[A-Za-z_]\w*\.(?=[A-Za-z_])|!=",
+                m => m.Value.StartsWith("'") ? m.Value : m.Value == "!=" ? "<>" : "").Trim();
+        }
+
+        // The rows the filter keeps in the given order; a filter or order DataTable can't read
+        // raises an Oracle error, as the database would.
         private static DataTable Filtered(DataTable table, string condition, string order)
         {
             if (condition.Length == 0 && order.Length == 0) return table;
@@ -390,9 +456,9 @@ namespace Oracle.DataAccess.Client
                 DataView view = new DataView(table, condition, order, DataViewRowState.CurrentRows);
                 return view.ToTable();
             }
-            catch (Exception)
+            catch (Exception exception)
             {
-                return table;
+                throw new OracleException(exception is SyntaxErrorException ? 933 : 904, "ORA-" + (exception is SyntaxErrorException ? "00933" : "00904") + ": " + exception.Message);
             }
         }
 

@@ -1,0 +1,154 @@
+using System;
+using System.Data;
+using Evtaren.G8CLS.Proxy.Collaboration;
+using Evtaren.G8CLS.Proxy.ListOfValues;
+using Evtaren.G8CLS.Proxy.POS;
+using Evtaren.G8CLS.Proxy.Sales;
+using Evtaren.G8CLS.Proxy.Validation;
+using Xunit;
+
+namespace Evtaren.G8.Tests
+{
+    /// <summary>The screens' saves, searches and look-ups through the proxies against the host, on the rules the Oracle stand-in reads them by.</summary>
+    [Collection("Host")]
+    public class StoreRulesTests
+    {
+        /// <summary>The form's information on a business unit of these tests only.</summary>
+        private static string[] Info(string stringForm)
+        {
+            string[] stringInfo = CoreTests.StringInfo(stringForm);
+            stringInfo[1] = "BE15";
+            return stringInfo;
+        }
+
+        private static DataTable Table(DataSet objDataSet, string stringName, string stringColumns)
+        {
+            DataTable objDataTable = objDataSet.Tables.Add(stringName);
+            foreach (string stringColumn in stringColumns.Split(','))
+                objDataTable.Columns.Add(stringColumn);
+            return objDataTable;
+        }
+
+        private static string SaveOrder(SalesDataModification objProxy, string stringCustomer, int intItems)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            DataSet objOrder = new DataSet();
+            Table(objOrder, "t1", "ord_id,betrnt_id,trans_date,becus_id,dml_indicator").Rows.Add("-1", "SO", DateTime.Today.ToString("dd-MMM-yyyy"), stringCustomer, "I");
+            DataTable objItems = Table(objOrder, "t2", "ord_id,ordi_id,bei_id,qty_ordered,unit_price,dml_indicator");
+            for (int intItem = 1; intItem <= intItems; intItem++)
+                objItems.Rows.Add("-1", (-intItem).ToString(), "ITEM" + intItem, "1", "10", "I");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objOrder, out stringStatus, out stringOutputResult));
+            return stringOutputResult[0];
+        }
+
+        private static void SaveCustomer(CollaborationDataModification objProxy, string stringName)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            DataRow objRow = objDataSet.Tables["t1"].NewRow();
+            foreach (DataColumn objColumn in objDataSet.Tables["t1"].Columns)
+                objRow[objColumn] = "";
+            objRow["name"] = stringName;
+            objRow["dml_indicator"] = "I";
+            objDataSet.Tables["t1"].Rows.Add(objRow);
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+        }
+
+        [Fact]
+        public void SalesOrdersComeBackWithTheirOwnItemsAndTheClientsConditionFindsOne()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            SalesDataModification objProxy = new SalesDataModification(Info("FSL0101R1V21"));
+            SaveOrder(objProxy, "S15-FIRST", 2);
+            SaveOrder(objProxy, "S15-SECOND", 3);
+
+            DataSet objList = objProxy.SearchList("AND (ORD.BECUS_ID = 'S15-SECOND')", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            string stringSecond = Assert.Single(objList.Tables[0].Select())["ORD_ID"].ToString();
+            string stringFirst = Assert.Single(objProxy.SearchList("AND (ORD.BECUS_ID = 'S15-FIRST')", "", 1, 10, out intCount, out stringStatus, out stringOutputResult).Tables[0].Select())["ORD_ID"].ToString();
+            Assert.Equal(2, objProxy.LastRecord(stringFirst, "SO", out stringStatus, out stringOutputResult).Tables["t2"].Rows.Count);
+            Assert.Equal(3, objProxy.LastRecord(stringSecond, "SO", out stringStatus, out stringOutputResult).Tables["t2"].Rows.Count);
+        }
+
+        [Fact]
+        public void CustomerSearchWithUpperLikeReturnsOnlyTheMatchAndAnUnreadableConditionFails()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            CollaborationDataModification objProxy = new CollaborationDataModification(Info("FCL0202R1V1"));
+            SaveCustomer(objProxy, "Basalt15 Traders");
+            SaveCustomer(objProxy, "Marble15 Traders");
+
+            DataSet objList = objProxy.SearchList("AND ( Upper(NAME) LIKE Upper('bas%'))", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal("Basalt15 Traders", Assert.Single(objList.Tables[0].Select())["NAME"]);
+            objProxy.SearchList("AND (NAME = )", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal("FAILED", stringStatus);
+        }
+
+        [Fact]
+        public void LOVSearchReturnsRowsOfTheTableItNames()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = Info("FCL0202R1V1");
+            SaveCustomer(new CollaborationDataModification(stringInfo), "Granite15 Stores");
+
+            DataSet objLookup = new clsListOfValues(stringInfo).LOVSearch("ID,NAME", "CUSTOMERS", "AND (NAME='Granite15 Stores')", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal("Granite15 Stores", Assert.Single(objLookup.Tables[0].Select())["NAME"]);
+        }
+
+        [Fact]
+        public void POSOrderSavedComesBackByLastRecord1WithItsLines()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            POSDataModification objProxy = new POSDataModification(Info("FPS0101R1V1"));
+            DataSet objOrder = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult);
+            foreach (string stringTable in new[] { "t1", "t2", "t2" })
+            {
+                DataRow objRow = objOrder.Tables[stringTable].NewRow();
+                foreach (DataColumn objColumn in objOrder.Tables[stringTable].Columns)
+                    objRow[objColumn] = objColumn.ColumnName.Contains("date") || objColumn.ColumnName.EndsWith("_on") || objColumn.ColumnName.EndsWith("_time") ? "01-Jan-2024" : objColumn.ColumnName.StartsWith("betrnt") ? "" : "1";
+                objRow["bedc_id"] = "WH15";
+                objRow["pord_id"] = "-1";
+                objRow["dml_indicator"] = "I";
+                if (stringTable == "t2") objRow["pordi_id"] = (-1 - objOrder.Tables["t2"].Rows.Count).ToString();
+                objOrder.Tables[stringTable].Rows.Add(objRow);
+            }
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objOrder, out stringStatus, out stringOutputResult));
+
+            DataSet objLast = objProxy.LastRecord1(stringOutputResult[0], "IN", out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
+        }
+
+        [Fact]
+        public void WarehouseSavedThrough024IsFoundByTheListOfValuesAndTheValidation()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = Info("FCL0701R1V1");
+            DataSet objDataSet = new DataSet();
+            DataTable objDataTable = Table(objDataSet, "t1", "address,amount,base_uom_id,be_id,becty_id,bectyl_becty_id,bectyl_id,becur_id,beserpo_id,besp_id,betat_id,billing_frequency,bonded_wh_indicator,contact_person,contact_person_2,contract_avail_english,cost_price,current_capacity,current_floorland,customs_status,dc_lot_id,description,director_sign,dl_id,dl_level_id,dl_level_no,dml_indicator,document_attached,email_address,email_address_2,exrate,facsimile,facsimile_2,hazardes_status,host_sys_id,id,lease_expiry_date,lease_type,level1,level2,level3,level4,level5,max_capacity,max_floorland,name,no_of_doors,optional_to_extand,province,remarks,rental_type,rowid,short_name,telephone,telephone_2,telephone_mobile,telephone_mobile_2,terms,trans_status,trans_type,valid_till_date,website_address,created_at,created_by,reference_1,reference_2,reference_3,reference_4,reference_5,reference_6,reference_7,reference_8,reference_9,reference_no_1,reference_no_2,reference_no_3,reference_date_1,reference_date_2,reference_date_3");
+            DataRow objRow = objDataTable.NewRow();
+            foreach (DataColumn objColumn in objDataTable.Columns)
+                objRow[objColumn] = "";
+            objRow["id"] = "WH15";
+            objRow["description"] = "Harbour warehouse";
+            objRow["dml_indicator"] = "I";
+            objDataTable.Rows.Add(objRow);
+            Assert.Equal("SUCCESS", new CollaborationDataModification(stringInfo).DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+
+            DataSet objLookup = new clsListOfValues(stringInfo).ApplicationWarehouseR1V1("AND (Upper(WH.ID) = Upper('wh15'))", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal("Harbour warehouse", Assert.Single(objLookup.Tables[0].Select())["DESCRIPTION"]);
+            Assert.Equal("Harbour warehouse", new clsValidation(stringInfo).ReteriveWareHouse("WH15", out stringStatus, out stringOutputResult));
+            Assert.Null(new clsValidation(stringInfo).ReteriveWareHouse("NO-SUCH", out stringStatus, out stringOutputResult));
+        }
+    }
+}

@@ -103,7 +103,7 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
-        public void POSOrderSavedComesBackByLastRecord1WithItsLines()
+        public void POSOrderSavedComesBackByLastRecord1AndInTheItemListWithItsLines()
         {
             string stringStatus;
             string[] stringOutputResult;
@@ -122,9 +122,12 @@ namespace Evtaren.G8.Tests
             }
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objOrder, out stringStatus, out stringOutputResult));
 
-            DataSet objLast = objProxy.LastRecord1(stringOutputResult[0], "IN", out stringStatus, out stringOutputResult);
+            string stringID = stringOutputResult[0];
+            DataSet objLast = objProxy.LastRecord1(stringID, "IN", out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
             Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
+            DataSet objItems = new clsPOSOrders(Info("FPS0101R1V1")).RetrievePOSItemListR1V1(stringID, "1", "", out stringStatus, out stringOutputResult);
+            Assert.Equal(2, objItems.Tables[0].Select("PORD_ID = '" + stringID + "'").Length);
         }
 
         [Fact]

@@ -446,8 +446,8 @@ namespace Oracle.DataAccess.Client
                 m => m.Value.StartsWith("'") ? m.Value : m.Value == "!=" ? "<>" : "").Trim();
         }
 
-        // The rows the filter keeps in the given order; a filter or order DataTable can't read
-        // raises an Oracle error, as the database would.
+        // The rows the filter keeps in the given order; a filter DataTable can't read raises an
+        // Oracle error, as the database would; an order it can't read is ignored.
         private static DataTable Filtered(DataTable table, string condition, string order)
         {
             if (condition.Length == 0 && order.Length == 0) return table;
@@ -458,6 +458,7 @@ namespace Oracle.DataAccess.Client
             }
             catch (Exception exception)
             {
+                if (condition.Length == 0) return table;
                 throw new OracleException(exception is SyntaxErrorException ? 933 : 904, "ORA-" + (exception is SyntaxErrorException ? "00933" : "00904") + ": " + exception.Message);
             }
         }

@@ -93,8 +93,19 @@ namespace Evtaren.G8CLS.BusinessLayer.POS
         public string ConfirmPOSOrderStatusR1V1(string stringID, string stringCompleteFlag, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringID, stringCompleteFlag, stringInfo, null, null }); }
 
+        /// <summary>
+        /// A new POS order number, drawn as the order save draws it without a warehouse ("PORD"),
+        /// with the server's date in stringOutputResult[0], which the windows take as the order's
+        /// transaction date.
+        /// </summary>
         public string GetPOSOrdersequence(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringInfo, null, null }); }
+        {
+            string stringTransDate = DateTime.Now.ToString("dd-MMM-yyyy");
+            string stringSequence = new Evtaren.G8CLS.DataProvider.POS.clsCommonFunction().GenerateSequences("PORD", "PORD", "Y", stringInfo, stringTransDate, out stringStatus, out stringOutputResult);
+            if (stringStatus == "SUCCESS")
+                stringOutputResult = new string[] { stringTransDate, null, null };
+            return stringSequence;
+        }
 
         public string GetPOSOrderItemsSequence(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringInfo, null, null }); }
@@ -146,8 +157,25 @@ namespace Evtaren.G8CLS.BusinessLayer.POS
         public string ValidateBatchCodeR1V1(string stringBatchID, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringBatchID, stringInfo, null, null }); }
 
+        /// <summary>
+        /// The order number and the receipt number of a new order of the warehouse stringWarehouse
+        /// in stringOutputResult[0] and [1], drawn as the saves draw them: the order's in the
+        /// warehouse with the form's key (POS for the FPS0101/FPS0102 forms, else PORD), the
+        /// receipt's under the warehouse with RCT. The windows send "DIY" as stringType; no save
+        /// draws a number by it.
+        /// </summary>
         public string GetPOSOrderWarehouseSequence(string stringWarehouse, string stringType, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringWarehouse, stringType, stringInfo, null, null }); }
+        {
+            Evtaren.G8CLS.DataProvider.POS.clsCommonFunction objCommonFunction = new Evtaren.G8CLS.DataProvider.POS.clsCommonFunction();
+            string stringTransDate = DateTime.Now.ToString("dd-MMM-yyyy");
+            string stringKey = stringInfo[8].StartsWith("FPS0101") || stringInfo[8].StartsWith("FPS0102") ? "POS" : "PORD";
+            string stringOrderID = objCommonFunction.GenerateSequences(stringKey, stringKey, "Y", stringInfo, stringTransDate, stringWarehouse, out stringStatus, out stringOutputResult);
+            if (stringStatus != "SUCCESS") return null;
+            string stringReceiptNo = objCommonFunction.GenerateSequences(stringWarehouse, "RCT", "Y", stringInfo, stringTransDate, out stringStatus, out stringOutputResult);
+            if (stringStatus != "SUCCESS") return null;
+            stringOutputResult = new string[] { stringOrderID, stringReceiptNo, null };
+            return stringStatus;
+        }
 
         public DataSet GetPOSDetailListR1V1(string stringPOSID, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         { return (DataSet)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringPOSID, stringInfo, null, null }); }
@@ -165,7 +193,7 @@ namespace Evtaren.G8CLS.BusinessLayer.POS
         { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { objDateTimeTransDate, stringInfo, null, null }); }
 
         public string GLReceiptPostingR1V1(DataSet objDataset, string stringTransDate, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { objDataset, stringTransDate, stringInfo, null, null }); }
+        { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { objDataset, stringInfo, null, null }); }
 
         public string GLReceiptUnPostingR1V1(string stringPOSID, string stringPOSOrdPaymentID, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringPOSID, stringPOSOrdPaymentID, stringInfo, null, null }); }
@@ -405,12 +433,6 @@ namespace Evtaren.G8CLS.BusinessLayer.POS
             stringID = (string)objParameters[16];
             return stringResult;
         }
-
-        public string ExportSearchToExcel(string stringFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringFunctionName, stringValue, stringOrderBy, stringExportName, stringInfo, null, null }); }
-
-        public string ExportLastRecordToExcel(string stringFunctionName, string[] stringValues, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { stringFunctionName, stringValues, stringExportName, stringInfo, null, null }); }
 
         public string ExportPOSInterface(DateTime objDataTimeTransdate, string stringWarehouse, string stringSymbol, string stringFolderName, string stringFileSeq, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         { return (string)Call(typeof(clsPOSOrders), 0, stringInfo, out stringStatus, out stringOutputResult, new object[] { objDataTimeTransdate, stringWarehouse, stringSymbol, stringFolderName, stringFileSeq, stringInfo, null, null }); }

@@ -1,3 +1,4 @@
+extern alias DataProviderCollaboration;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -703,24 +704,14 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
             return (DataSet)Dispatch("GetCranesLastRecordR1V1", stringInfo, out stringStatus, out stringOutputResult, stringID);
         }
 
-        public string ExportSearchToExcel(string stringFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        {
-            return (string)Dispatch("ExportSearchToExcel", stringInfo, out stringStatus, out stringOutputResult, stringFunctionName, stringValue, stringOrderBy, stringExportName);
-        }
-
         public string ExportCommonWindowToExcel(string stringFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (string)Dispatch("ExportCommonWindowToExcel", stringInfo, out stringStatus, out stringOutputResult, stringFunctionName, stringValue, stringOrderBy, stringExportName);
+            return ExportSearchToExcel(stringFunctionName, stringValue, stringOrderBy, stringExportName, stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public string ExportSearchToExcel1(DataSet objDataSetStructure, string stringFunctionName, string stringWarehouseID, string stringRentalType, string stringScndLevelFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
             return (string)Dispatch("ExportSearchToExcel1", stringInfo, out stringStatus, out stringOutputResult, objDataSetStructure, stringFunctionName, stringWarehouseID, stringRentalType, stringScndLevelFunctionName, stringValue, stringOrderBy, stringExportName);
-        }
-
-        public string ExportLastRecordToExcel(string stringFunctionName, string[] stringValue, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        {
-            return (string)Dispatch("ExportLastRecordToExcel", stringInfo, out stringStatus, out stringOutputResult, stringFunctionName, stringValue, stringExportName);
         }
 
         public string ImportSupplierProductR1V1(string stringSupplier, string stringFilePath, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -794,7 +785,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
 
         public string GetShapeSequence(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (string)Dispatch("GetShapeSequence", stringInfo, out stringStatus, out stringOutputResult);
+            return new DataProviderCollaboration::Evtaren.G8CLS.DataProvider.Collaboration.clsCommonFunction().GenerateSequences("SHAPE", "SHAPE", "Y", stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public string DataManipulationShapesR2V1(DataSet objDataSet, string[] stringBusinessUnits, string[] stringBusinessUnitsUnchecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -1505,7 +1496,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
 
         public string GetManufacturersSequence(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (string)Dispatch("GetManufacturersSequence", stringInfo, out stringStatus, out stringOutputResult);
+            return new DataProviderCollaboration::Evtaren.G8CLS.DataProvider.Collaboration.clsCommonFunction().GenerateSequences("MANFACT", "MANFACT", "Y", stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public string DataManipulationManufacturersR2V1(DataSet objDataSet, string[] stringBusinessUnits, string[] stringBusinessUnitsUnchecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -1922,7 +1913,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
 
         public string GetGradeSequence(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (string)Dispatch("GetGradeSequence", stringInfo, out stringStatus, out stringOutputResult);
+            return new DataProviderCollaboration::Evtaren.G8CLS.DataProvider.Collaboration.clsCommonFunction().GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public string DataManipulationGradesR2V1(DataSet objDataSet, string[] stringBusinessUnits, string[] stringBusinessUnitsUnchecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)

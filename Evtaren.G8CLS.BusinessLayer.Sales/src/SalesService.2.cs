@@ -271,16 +271,6 @@ namespace Evtaren.G8CLS.BusinessLayer.Sales
             return InvokeProvider(typeof(clsCostPrice), "GenerateErrorOutOrderPostingR1V2", -1, objParameters, stringInfo, out stringStatus, out stringOutputResult) as string;
         }
 
-        public string ExportSearchToExcel(string stringFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        {
-            return InvokeProvider(null, "ExportSearchToExcel", -1, null, stringInfo, out stringStatus, out stringOutputResult) as string;
-        }
-
-        public string ExportLastRecordToExcel(string stringFunctionName, string[] stringValue, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        {
-            return InvokeProvider(null, "ExportLastRecordToExcel", -1, null, stringInfo, out stringStatus, out stringOutputResult) as string;
-        }
-
         public string ExportFreightCostToExcel(DataSet objDataSetStructure, DataSet objDataSetServices, string stringCurrency, string stringExpression, string stringFunctionName, string[] stringValues, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
             return InvokeProvider(null, "ExportFreightCostToExcel", -1, null, stringInfo, out stringStatus, out stringOutputResult) as string;
@@ -1172,7 +1162,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Sales
 
         public string GetFreightCostItemSequenceR1V1(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return InvokeProvider(null, "GetFreightCostItemSequenceR1V1", -1, null, stringInfo, out stringStatus, out stringOutputResult) as string;
+            return new Evtaren.G8CLS.DataProvider.Sales.clsCommonFunction().GenerateSequences("FRICSTI", "FRICSTI", "Y", stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public DataSet ListEnquiryFreightCostR1V1(string stringExpression, string stringOrderBy, int intRecordFrom, int intRecordTo, string[] stringInfo, out int intRecordCount, out string stringStatus, out string[] stringOutputResult)

@@ -187,8 +187,13 @@ namespace Evtaren.G8CLS.DataProvider.Common
         {
             // Records run from 1 to int.MaxValue (2147483647), so the search returns every
             // matching row. The nulls fill the three out slots, which Invoke writes back into
-            // args; the status left in args is not read here.
-            return ExportToExcel(stringFunctionName, new object[8] { stringValue, stringOrderBy, 1, 2147483647, null, stringInfo, null, null }, stringExportName, stringInfo, out stringStatus, out stringOutputResult);
+            // args; the status left in args is not read here. A search that takes stringInfo
+            // before its count (the Sales ones) gets it in that slot.
+            object[] args = new object[8] { stringValue, stringOrderBy, 1, 2147483647, null, stringInfo, null, null };
+            System.Reflection.MethodInfo objMethodInfo = GetType().GetMethod(stringFunctionName);
+            if (objMethodInfo != null && objMethodInfo.GetParameters().Length == 8 && objMethodInfo.GetParameters()[4].ParameterType == typeof(string[]))
+                args = new object[8] { stringValue, stringOrderBy, 1, 2147483647, stringInfo, null, null, null };
+            return ExportToExcel(stringFunctionName, args, stringExportName, stringInfo, out stringStatus, out stringOutputResult);
         }
 
         /// <summary>
@@ -581,14 +586,15 @@ namespace Evtaren.G8CLS.DataProvider.Common
         /// <summary>
         /// A separator is added to the folder before comparing. Without it, C:\Logs\Export would
         /// also match C:\Logs\Export2\x.xls. The comparison ignores case, and both paths are made
-        /// absolute first, so any ".." segment is resolved before the check.
+        /// absolute first, so any ".." segment is resolved before the check. The backslashes
+        /// the paths are built with become the platform's separator first (no change on Windows).
         /// </summary>
         private static bool IsPathInsideFolder(string stringFolder, string stringFilePath)
         {
-            string stringFullFolder = Path.GetFullPath(stringFolder);
+            string stringFullFolder = Path.GetFullPath(stringFolder.Replace('\\', Path.DirectorySeparatorChar));
             if (!stringFullFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 stringFullFolder = stringFullFolder + Path.DirectorySeparatorChar;
-            return Path.GetFullPath(stringFilePath).StartsWith(stringFullFolder, StringComparison.OrdinalIgnoreCase);
+            return Path.GetFullPath(stringFilePath.Replace('\\', Path.DirectorySeparatorChar)).StartsWith(stringFullFolder, StringComparison.OrdinalIgnoreCase);
         }
         #endregion
     }

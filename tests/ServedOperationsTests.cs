@@ -6,6 +6,7 @@ using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Collaboration;
 using Evtaren.G8CLS.Proxy.POS;
 using Evtaren.G8CLS.Proxy.Sales;
+using Oracle.DataAccess.Client;
 using Xunit;
 
 namespace Evtaren.G8.Tests
@@ -83,6 +84,42 @@ namespace Evtaren.G8.Tests
                 foreach (string stringForm in new[] { "FWM0106R1V1", "FSL0101R1V21", "FCL0202R1V1", "FPS0101R1V1" })
                     File.Delete(Path.Combine(stringLayoutFolder, stringForm + ".xml"));
             }
+        }
+
+        [Fact]
+        public void GLReceiptPostingPostsAnOrdersPaymentThroughItsProvider()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            // The posting reads the accounts' control variables (POS_GL_ID) over the accounting
+            // link; no code in the tree writes them, so they are put into the database here.
+            using (OracleConnection objConnection = new OracleConnection("accounts"))
+            {
+                objConnection.Open();
+                OracleCommand objCommand = new OracleCommand { Connection = objConnection, CommandType = CommandType.StoredProcedure, CommandText = "PAS04001A0.acc_control_variables" };
+                objCommand.Parameters.Add(new OracleParameter("p_be_id", OracleDbType.Varchar2) { Value = "1" });
+                objCommand.Parameters.Add(new OracleParameter("p_pos_gl_id", OracleDbType.Varchar2) { Value = "GLPOS" });
+                objCommand.Parameters.Add(new OracleParameter("p_dml_indicator", OracleDbType.Varchar2) { Value = "I" });
+                objCommand.ExecuteNonQuery();
+            }
+            DataTable objPayments = new DataTable("t4");
+            foreach (string stringColumn in ("PORD_ID,PORDPYTDT_ID,BEPYTT_ID,REFERENCE_14,amount,becur_id,credit_total_amount,debit_total_amount,delmark,description,exrate,gl_id,gr_id,grd_id,gross_amount,gross_amt,gst_allowed,gst_amt,gst_amt_1,gst_percent,invoice_footer,local_amount,local_credit,local_gross_amt,local_gst_amt,local_taxable_amt,local_total_amt,posted,process_status,reference,remarks,rowid,tax_allowed,taxable_amt,total_amt,trans_date,trans_status,"
+                + "created_at,created_by,created_on,dml_indicator,reference_1,reference_2,reference_3,reference_4,reference_5,reference_6,reference_7,reference_8,reference_9,reference_date_1,reference_date_2,reference_date_3,reference_no_1,reference_no_2,reference_no_3").Split(','))
+                objPayments.Columns.Add(stringColumn);
+            DataRow objPayment = objPayments.NewRow();
+            foreach (DataColumn objColumn in objPayments.Columns)
+                objPayment[objColumn] = "";
+            objPayment["PORD_ID"] = "PO1";
+            objPayment["PORDPYTDT_ID"] = "PAY1";
+            objPayment["BEPYTT_ID"] = "CASH";
+            objPayment["gross_amount"] = "12.5";
+            objPayment["posted"] = "N";
+            objPayment["trans_date"] = objPayment["created_on"] = "01-Jan-2024";
+            objPayments.Rows.Add(objPayment);
+            DataSet objDataSet = new DataSet();
+            objDataSet.Tables.Add(objPayments);
+            Assert.Equal("SUCCESS", new clsPOSOrders(CoreTests.StringInfo("FPS0101R1V21")).GLReceiptsPostingR1V1(objDataSet, "01-Jan-24 10:00:00", out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", stringStatus);
         }
     }
 }

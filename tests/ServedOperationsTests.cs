@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Collaboration;
 using Evtaren.G8CLS.Proxy.POS;
@@ -120,6 +122,46 @@ namespace Evtaren.G8.Tests
             objDataSet.Tables.Add(objPayments);
             Assert.Equal("SUCCESS", new clsPOSOrders(CoreTests.StringInfo("FPS0101R1V21")).GLReceiptsPostingR1V1(objDataSet, "01-Jan-24 10:00:00", out stringStatus, out stringOutputResult));
             Assert.Equal("SUCCESS", stringStatus);
+        }
+
+        /// <summary>Writes a one-sheet workbook (.xlsx) whose first row names the columns and whose other rows are stringRows.</summary>
+        private static void WriteWorkbook(string stringFile, string[] stringColumns, params string[][] stringRows)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(stringFile));
+            File.Delete(stringFile);
+            string stringSheet = "";
+            foreach (string[] stringRow in new[] { stringColumns }.Concat(stringRows))
+                stringSheet += "<row>" + string.Concat(stringRow.Select(stringCell => "<c t=\"inlineStr\"><is><t>" + stringCell + "</t></is></c>")) + "</row>";
+            using (ZipArchive objArchive = ZipFile.Open(stringFile, ZipArchiveMode.Create))
+            {
+                Action<string, string> objAdd = (stringName, stringText) => { using (StreamWriter objWriter = new StreamWriter(objArchive.CreateEntry(stringName).Open())) objWriter.Write(stringText); };
+                objAdd("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                objAdd("_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                objAdd("xl/workbook.xml", "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                objAdd("xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                objAdd("xl/worksheets/sheet1.xml", "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + stringSheet + "</sheetData></worksheet>");
+            }
+        }
+
+        [Fact]
+        public void UpdateImportDataSavesTheWorkbooksRowsThatASearchThenFinds()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FCL0525R1V1");
+            string stringName = "imported " + Guid.NewGuid().ToString("N");
+            WriteWorkbook(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "FCL0525R1V1", "ADMIN", "PC1", "types.xlsx"), new[] { "ID", "DESCRIPTION", "REMARKS" }, new[] { "", stringName, "first" }, new[] { "", stringName, "second" });
+            DataSet objDataSet = new DataSet();
+            foreach (string stringColumn in ("id,description,remarks,dml_indicator,delmark,host_sys_id,rowid,sync_status,coa_required,coo_required,hs_code_1,hs_code_2,max_lot_weight,min_lot_weight,shape_id,spec_id,standard_lot_weight,sword_name,VAT_WHS_REQ,created_at,created_by,"
+                + "reference_1,reference_2,reference_3,reference_4,reference_5,reference_6,reference_7,reference_8,reference_9,reference_date_1,reference_date_2,reference_date_3,reference_no_1,reference_no_2,reference_no_3").Split(','))
+                (objDataSet.Tables["t1"] ?? objDataSet.Tables.Add("t1")).Columns.Add(stringColumn);
+            DataSet objResult = new CollaborationDataModification(stringInfo).UpdateImportDataR1V1("FCL0525R1V1\\ADMIN\\PC1\\types.xlsx", objDataSet, "", out stringStatus, out stringOutputResult);
+            Assert.True(stringStatus == "SUCCESS", string.Join("|", stringOutputResult ?? new string[0]));
+            Assert.Equal(2, objResult.Tables["t1"].Rows.Count);
+            Evtaren.G8CLS.Proxy.Collaboration.RalveLix.CollaborationServiceClient objClient = new Evtaren.G8CLS.Proxy.Collaboration.RalveLix.CollaborationServiceClient("BasicHttpBinding_ICollaborationService");
+            DataSet objList = objClient.ListItemTypeR1V1(out intCount, out stringStatus, out stringOutputResult, "DESCRIPTION = '" + stringName + "'", "REMARKS", 1, 10, stringInfo);
+            Assert.Equal(new[] { "first", "second" }, objList.Tables[0].Select().Select(objRow => objRow["REMARKS"].ToString()));
         }
     }
 }

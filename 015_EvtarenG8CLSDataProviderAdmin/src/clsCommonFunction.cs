@@ -589,7 +589,7 @@ namespace Evtaren.G8CLS.DataProvider.Common
         /// absolute first, so any ".." segment is resolved before the check. The backslashes
         /// the paths are built with become the platform's separator first (no change on Windows).
         /// </summary>
-        private static bool IsPathInsideFolder(string stringFolder, string stringFilePath)
+        protected static bool IsPathInsideFolder(string stringFolder, string stringFilePath)
         {
             string stringFullFolder = Path.GetFullPath(stringFolder.Replace('\\', Path.DirectorySeparatorChar));
             if (!stringFullFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))

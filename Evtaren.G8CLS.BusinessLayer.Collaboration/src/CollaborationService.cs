@@ -2,6 +2,7 @@ extern alias DataProviderCollaboration;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Reflection;
 using Evtaren.G8CLS.DataProvider.Common;
 
@@ -719,9 +720,51 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
             return (string)Dispatch("ImportSupplierProductR1V1", stringInfo, out stringStatus, out stringOutputResult, stringSupplier, stringFilePath);
         }
 
+        /// <summary>
+        /// Imports the workbook that the window uploaded (stringFileName, under the ReportLogFolder of the main settings):
+        /// each row of its first sheet under the header row becomes a new row (dml_indicator I) of the window's t1, in the
+        /// columns the header names; the rows are saved through the provider method that the Collaboration settings give
+        /// for UpdateImportData, and the window's DataSet comes back with them.
+        /// </summary>
         public DataSet UpdateImportData(string stringFileName, DataSet objDatasetTosave, string stringListExpression, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (DataSet)Dispatch("UpdateImportData", stringInfo, out stringStatus, out stringOutputResult, stringFileName, objDatasetTosave, stringListExpression);
+            try
+            {
+                string stringFolder = GetKeyValue(stringInfo, "MainSettings", "ReportLogFolder", out stringStatus, out stringOutputResult);
+                if (stringStatus != "SUCCESS") return null;
+                if (stringFolder == null || !IsPathInsideFolder(stringFolder, stringFolder + stringFileName))
+                {
+                    stringStatus = "FAILED";
+                    stringOutputResult = new string[] { "Error", "The import file is outside the import folder.", null };
+                    return null;
+                }
+                DataTable objDataTable = objDatasetTosave.Tables["t1"];
+                using (ExcelDataReader.IExcelDataReader objExcelReader = ExcelDataReader.ExcelReaderFactory.CreateReader(File.OpenRead(stringFolder + stringFileName)))
+                {
+                    objExcelReader.Read();
+                    string[] stringColumns = new string[objExcelReader.FieldCount];
+                    for (int i = 0; i < stringColumns.Length; i++)
+                        stringColumns[i] = Convert.ToString(objExcelReader.GetValue(i));
+                    while (objExcelReader.Read())
+                    {
+                        DataRow objDataRow = objDataTable.NewRow();
+                        for (int i = 0; i < stringColumns.Length; i++)
+                            if (objDataTable.Columns.Contains(stringColumns[i]) && objExcelReader.GetValue(i) != null)
+                                objDataRow[stringColumns[i]] = objExcelReader.GetValue(i);
+                        objDataRow["dml_indicator"] = "I";
+                        objDataTable.Rows.Add(objDataRow);
+                    }
+                }
+                Dispatch("UpdateImportData", stringInfo, out stringStatus, out stringOutputResult, objDatasetTosave);
+                if (stringStatus != "SUCCESS") return null;
+                objDatasetTosave.AcceptChanges();
+                return objDatasetTosave;
+            }
+            catch (Exception ex)
+            {
+                Exception(stringInfo, ex, out stringStatus, out stringOutputResult);
+                return null;
+            }
         }
 
         public DataSet ImportProductData(string stringFilePath, DataSet objDatasetTosave, string stringDeleteFlag, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)

@@ -550,7 +550,8 @@ namespace Evtaren.G8CLS.BusinessLayer.Sales
 
         public string UpdateSOPrintStatusR1V1(string stringID, string stringPrintStatus, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return InvokeProvider(null, "UpdateSOPrintStatusR1V1", -1, null, stringInfo, out stringStatus, out stringOutputResult) as string;
+            object[] objParameters = { stringID, stringPrintStatus, stringInfo, null, null };
+            return InvokeProvider(typeof(clsOrders), "UpdateSOPrintStatusR1V1", -1, objParameters, stringInfo, out stringStatus, out stringOutputResult) as string;
         }
 
         public string AutoAllocateOrderR1V1(DateTime objDateTimeTransDate, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)

@@ -167,7 +167,7 @@ namespace Evtaren.G8CLS.DataProvider.Common
         {
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + stringFileName + ";Extended Properties=\"Excel 8.0;HDR=Yes;\"";
         }
-    
+
         #region This Method is used to Execute ExportSearchToExcel
 
         /// <summary>

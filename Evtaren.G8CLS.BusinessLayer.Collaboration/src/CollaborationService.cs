@@ -1,6 +1,8 @@
+extern alias DataProviderCollaboration;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Reflection;
 using Evtaren.G8CLS.DataProvider.Common;
 
@@ -703,14 +705,9 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
             return (DataSet)Dispatch("GetCranesLastRecordR1V1", stringInfo, out stringStatus, out stringOutputResult, stringID);
         }
 
-        public string ExportSearchToExcel(string stringFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        {
-            return (string)Dispatch("ExportSearchToExcel", stringInfo, out stringStatus, out stringOutputResult, stringFunctionName, stringValue, stringOrderBy, stringExportName);
-        }
-
         public string ExportCommonWindowToExcel(string stringFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (string)Dispatch("ExportCommonWindowToExcel", stringInfo, out stringStatus, out stringOutputResult, stringFunctionName, stringValue, stringOrderBy, stringExportName);
+            return ExportSearchToExcel(stringFunctionName, stringValue, stringOrderBy, stringExportName, stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public string ExportSearchToExcel1(DataSet objDataSetStructure, string stringFunctionName, string stringWarehouseID, string stringRentalType, string stringScndLevelFunctionName, string stringValue, string stringOrderBy, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -718,19 +715,56 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
             return (string)Dispatch("ExportSearchToExcel1", stringInfo, out stringStatus, out stringOutputResult, objDataSetStructure, stringFunctionName, stringWarehouseID, stringRentalType, stringScndLevelFunctionName, stringValue, stringOrderBy, stringExportName);
         }
 
-        public string ExportLastRecordToExcel(string stringFunctionName, string[] stringValue, string stringExportName, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
-        {
-            return (string)Dispatch("ExportLastRecordToExcel", stringInfo, out stringStatus, out stringOutputResult, stringFunctionName, stringValue, stringExportName);
-        }
-
         public string ImportSupplierProductR1V1(string stringSupplier, string stringFilePath, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
             return (string)Dispatch("ImportSupplierProductR1V1", stringInfo, out stringStatus, out stringOutputResult, stringSupplier, stringFilePath);
         }
 
+        /// <summary>
+        /// Imports the workbook that the window uploaded (stringFileName, under the ReportLogFolder of the main settings):
+        /// each row of its first sheet under the header row becomes a new row (dml_indicator I) of the window's t1, in the
+        /// columns the header names; the rows are saved through the provider method that the Collaboration settings give
+        /// for UpdateImportData, and the window's DataSet comes back with them.
+        /// </summary>
         public DataSet UpdateImportData(string stringFileName, DataSet objDatasetTosave, string stringListExpression, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (DataSet)Dispatch("UpdateImportData", stringInfo, out stringStatus, out stringOutputResult, stringFileName, objDatasetTosave, stringListExpression);
+            try
+            {
+                string stringFolder = GetKeyValue(stringInfo, "MainSettings", "ReportLogFolder", out stringStatus, out stringOutputResult);
+                if (stringStatus != "SUCCESS") return null;
+                if (stringFolder == null || !IsPathInsideFolder(stringFolder, stringFolder + stringFileName))
+                {
+                    stringStatus = "FAILED";
+                    stringOutputResult = new string[] { "Error", "The import file is outside the import folder.", null };
+                    return null;
+                }
+                DataTable objDataTable = objDatasetTosave.Tables["t1"];
+                using (ExcelDataReader.IExcelDataReader objExcelReader = ExcelDataReader.ExcelReaderFactory.CreateReader(File.OpenRead(stringFolder + stringFileName)))
+                {
+                    objExcelReader.Read();
+                    string[] stringColumns = new string[objExcelReader.FieldCount];
+                    for (int i = 0; i < stringColumns.Length; i++)
+                        stringColumns[i] = Convert.ToString(objExcelReader.GetValue(i));
+                    while (objExcelReader.Read())
+                    {
+                        DataRow objDataRow = objDataTable.NewRow();
+                        for (int i = 0; i < stringColumns.Length; i++)
+                            if (objDataTable.Columns.Contains(stringColumns[i]) && objExcelReader.GetValue(i) != null)
+                                objDataRow[stringColumns[i]] = objExcelReader.GetValue(i);
+                        objDataRow["dml_indicator"] = "I";
+                        objDataTable.Rows.Add(objDataRow);
+                    }
+                }
+                Dispatch("UpdateImportData", stringInfo, out stringStatus, out stringOutputResult, objDatasetTosave);
+                if (stringStatus != "SUCCESS") return null;
+                objDatasetTosave.AcceptChanges();
+                return objDatasetTosave;
+            }
+            catch (Exception ex)
+            {
+                Exception(stringInfo, ex, out stringStatus, out stringOutputResult);
+                return null;
+            }
         }
 
         public DataSet ImportProductData(string stringFilePath, DataSet objDatasetTosave, string stringDeleteFlag, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -794,7 +828,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
 
         public string GetShapeSequence(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (string)Dispatch("GetShapeSequence", stringInfo, out stringStatus, out stringOutputResult);
+            return new DataProviderCollaboration::Evtaren.G8CLS.DataProvider.Collaboration.clsCommonFunction().GenerateSequences("SHAPE", "SHAPE", "Y", stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public string DataManipulationShapesR2V1(DataSet objDataSet, string[] stringBusinessUnits, string[] stringBusinessUnitsUnchecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -1505,7 +1539,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
 
         public string GetManufacturersSequence(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (string)Dispatch("GetManufacturersSequence", stringInfo, out stringStatus, out stringOutputResult);
+            return new DataProviderCollaboration::Evtaren.G8CLS.DataProvider.Collaboration.clsCommonFunction().GenerateSequences("MANFACT", "MANFACT", "Y", stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public string DataManipulationManufacturersR2V1(DataSet objDataSet, string[] stringBusinessUnits, string[] stringBusinessUnitsUnchecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -1922,7 +1956,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
 
         public string GetGradeSequence(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            return (string)Dispatch("GetGradeSequence", stringInfo, out stringStatus, out stringOutputResult);
+            return new DataProviderCollaboration::Evtaren.G8CLS.DataProvider.Collaboration.clsCommonFunction().GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
         }
 
         public string DataManipulationGradesR2V1(DataSet objDataSet, string[] stringBusinessUnits, string[] stringBusinessUnitsUnchecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)

@@ -1,0 +1,146 @@
+using System.Data;
+using Evtaren.G8CLS.Proxy.Admin;
+using Evtaren.G8CLS.Proxy.Collaboration;
+using Evtaren.G8CLS.Proxy.POS;
+using Evtaren.G8CLS.Proxy.Sales;
+using Xunit;
+
+namespace Evtaren.G8.Tests
+{
+    /// <summary>Forms whose only settings are the shipped Default&lt;Module&gt;Settings files, through the proxies against the host.</summary>
+    [Collection("Host")]
+    public class FormSettingsTests
+    {
+        /// <summary>Adds a row to objTable with every column empty but the given name/value pairs, and dml_indicator "I".</summary>
+        private static DataRow AddRow(DataTable objTable, params string[] stringValues)
+        {
+            DataRow objRow = objTable.NewRow();
+            foreach (DataColumn objColumn in objTable.Columns)
+                objRow[objColumn] = "";
+            for (int intIndex = 0; intIndex < stringValues.Length; intIndex += 2)
+                objRow[stringValues[intIndex]] = stringValues[intIndex + 1];
+            objRow["dml_indicator"] = "I";
+            objTable.Rows.Add(objRow);
+            return objRow;
+        }
+
+        [Fact]
+        public void DeliveryRuleIsSavedSearchedAndReadBack()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            AdminDataModification objProxy = new AdminDataModification(CoreTests.StringInfo("FWM0111R1V1"));
+            DataSet objDataSet = objProxy.AdminDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "betrnt_betrn_id", "DR", "betrnt_id", "DRB", "trans_type_id", "DEL-F", "email_delivery_info", "Y");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            objProxy.SearchList("TRANS_TYPE_ID = 'DEL-F'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal(1, intCount);
+            DataSet objLast = objProxy.LastRecord("DR", "DRB", "DEL-F", out stringStatus, out stringOutputResult);
+            Assert.Equal("Y", Assert.Single(objLast.Tables["t1"].Select())["email_delivery_info"]);
+        }
+
+        [Fact]
+        public void ItemRuleIsSavedSearchedAndReadBack()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            AdminDataModification objProxy = new AdminDataModification(CoreTests.StringInfo("FAD0310R1V1"));
+            DataSet objDataSet = objProxy.AdminDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "id_length", "12", "short_name_length", "7");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            DataSet objList = objProxy.SearchList("ID_LENGTH = '12'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            string stringID = Assert.Single(objList.Tables[0].Select())["ID"].ToString();
+            DataSet objLast = new clsItemRules(CoreTests.StringInfo("FAD0101R1V1")).RetrieveItemRulesR1V1(stringID, out stringStatus, out stringOutputResult);
+            Assert.Equal("7", Assert.Single(objLast.Tables["t1"].Select())["short_name_length"].ToString());
+        }
+
+        [Fact]
+        public void StockCountStrategyIsSavedSearchedAndReadBack()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            AdminDataModification objProxy = new AdminDataModification(CoreTests.StringInfo("FWM0105R1V1"));
+            DataSet objDataSet = objProxy.AdminDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "betrnt_betrn_id", "SC", "betrnt_id", "SCB", "default_sts", "OPEN");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            objProxy.SearchList("BETRNT_ID = 'SCB'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal(1, intCount);
+            DataSet objLast = new clsStockCountStrategy(CoreTests.StringInfo("FWM0105R1V1")).LastRecord("SC", "SCB", out stringStatus, out stringOutputResult);
+            Assert.Equal("OPEN", Assert.Single(objLast.Tables["t1"].Select())["default_sts"]);
+        }
+
+        [Theory, InlineData("FCL0701R1V21", "description"), InlineData("FCL0402R1V21", "name"), InlineData("FCL0504R1V21", "name")]
+        public void MasterRecordLoadsItsStructureSavesAndIsReadBack(string stringForm, string stringColumn)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string stringName = "settings " + stringForm;
+            CollaborationDataModification objProxy = new CollaborationDataModification(CoreTests.StringInfo(stringForm));
+            DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], stringColumn, stringName);
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            DataSet objList = objProxy.SearchList(stringColumn.ToUpper() + " = '" + stringName + "'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            string stringID = Assert.Single(objList.Tables[0].Select())["ID"].ToString();
+            DataSet objLast = objProxy.LastRecord(stringID, out stringStatus, out stringOutputResult);
+            Assert.Equal(stringName, Assert.Single(objLast.Tables["t1"].Select())[stringColumn]);
+        }
+
+        [Fact]
+        public void QuotationIsSavedAndReadBackWithItsItems()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            SalesDataModification objProxy = new SalesDataModification(CoreTests.StringInfo("FSL0201R1V1"));
+            DataSet objDataSet = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "ordqtn_id", "-1", "betrnt_id", "QTN", "becus_id", "QCUS");
+            AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-1", "bei_id", "QITEM1");
+            AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-2", "bei_id", "QITEM2");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            DataSet objList = objProxy.SearchList("BECUS_ID = 'QCUS'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            string stringID = Assert.Single(objList.Tables[0].Select())["ORDQTN_ID"].ToString();
+            DataSet objLast = objProxy.LastRecord(stringID, "QTN", out stringStatus, out stringOutputResult);
+            Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
+        }
+
+        [Fact]
+        public void PackingListIsSavedAndReadBackWithItsItems()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            SalesDataModification objProxy = new SalesDataModification(CoreTests.StringInfo("FSL0901R1V1"));
+            DataSet objDataSet = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "pal_id", "-1", "remarks", "PACK1");
+            AddRow(objDataSet.Tables["t2"], "pal_id", "-1", "pali_id", "-1", "box_label", "BOX1");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            DataSet objList = objProxy.SearchList("REMARKS = 'PACK1'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            string stringID = Assert.Single(objList.Tables[0].Select())["PAL_ID"].ToString();
+            DataSet objLast = objProxy.LastRecord(stringID, out stringStatus, out stringOutputResult);
+            Assert.Equal("BOX1", Assert.Single(objLast.Tables["t2"].Select())["box_label"]);
+        }
+
+        [Fact]
+        public void POSOrderLoadsItsStructureAndIsReadBackWithItsPayment()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            POSDataModification objProxy = new POSDataModification(CoreTests.StringInfo("FPS0101R1V21"));
+            DataSet objDataSet = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult);
+            Assert.Equal(new[] { "t1", "t2", "t3", "t4", "t5" }, new[] { objDataSet.Tables[0].TableName, objDataSet.Tables[1].TableName, objDataSet.Tables[2].TableName, objDataSet.Tables[3].TableName, objDataSet.Tables[4].TableName });
+            AddRow(objDataSet.Tables["t1"], "pord_id", "-1", "betrnt_id", "POS", "becus_id", "PCUS");
+            AddRow(objDataSet.Tables["t2"], "pord_id", "-1", "pordi_id", "-1", "bei_id", "PITEM");
+            AddRow(objDataSet.Tables["t4"], "pord_id", "-1", "pordpytdt_id", "-1", "paid_amt", "25");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            DataSet objList = objProxy.SearchList("BECUS_ID = 'PCUS'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            string stringID = Assert.Single(objList.Tables[0].Select())["PORD_ID"].ToString();
+            DataSet objLast = objProxy.LastRecord1(stringID, "POS", out stringStatus, out stringOutputResult);
+            Assert.Equal("25", Assert.Single(objLast.Tables["t4"].Select())["paid_amt"].ToString());
+        }
+    }
+}

@@ -11,6 +11,14 @@ namespace Evtaren.G8.Tests
     [Collection("Host")]
     public class FormSettingsTests
     {
+        /// <summary>The caller's information for stringForm, in a business unit of these tests' own.</summary>
+        private static string[] Info(string stringForm)
+        {
+            string[] stringInfo = CoreTests.StringInfo(stringForm);
+            stringInfo[1] = "FS";
+            return stringInfo;
+        }
+
         /// <summary>Adds a row to objTable with every column empty but the given name/value pairs, and dml_indicator "I".</summary>
         private static DataRow AddRow(DataTable objTable, params string[] stringValues)
         {
@@ -30,7 +38,7 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             int intCount;
-            AdminDataModification objProxy = new AdminDataModification(CoreTests.StringInfo("FWM0111R1V1"));
+            AdminDataModification objProxy = new AdminDataModification(Info("FWM0111R1V1"));
             DataSet objDataSet = objProxy.AdminDefaultStructure(out stringStatus, out stringOutputResult);
             AddRow(objDataSet.Tables["t1"], "betrnt_betrn_id", "DR", "betrnt_id", "DRB", "trans_type_id", "DEL-F", "email_delivery_info", "Y");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
@@ -46,13 +54,13 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             int intCount;
-            AdminDataModification objProxy = new AdminDataModification(CoreTests.StringInfo("FAD0310R1V1"));
+            AdminDataModification objProxy = new AdminDataModification(Info("FAD0310R1V1"));
             DataSet objDataSet = objProxy.AdminDefaultStructure(out stringStatus, out stringOutputResult);
             AddRow(objDataSet.Tables["t1"], "id_length", "12", "short_name_length", "7");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
             DataSet objList = objProxy.SearchList("ID_LENGTH = '12'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
             string stringID = Assert.Single(objList.Tables[0].Select())["ID"].ToString();
-            DataSet objLast = new clsItemRules(CoreTests.StringInfo("FAD0101R1V1")).RetrieveItemRulesR1V1(stringID, out stringStatus, out stringOutputResult);
+            DataSet objLast = new clsItemRules(Info("FCL0504R1V21")).RetrieveItemRulesR1V1(stringID, out stringStatus, out stringOutputResult);
             Assert.Equal("7", Assert.Single(objLast.Tables["t1"].Select())["short_name_length"].ToString());
         }
 
@@ -62,13 +70,13 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             int intCount;
-            AdminDataModification objProxy = new AdminDataModification(CoreTests.StringInfo("FWM0105R1V1"));
+            AdminDataModification objProxy = new AdminDataModification(Info("FWM0105R1V1"));
             DataSet objDataSet = objProxy.AdminDefaultStructure(out stringStatus, out stringOutputResult);
             AddRow(objDataSet.Tables["t1"], "betrnt_betrn_id", "SC", "betrnt_id", "SCB", "default_sts", "OPEN");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
             objProxy.SearchList("BETRNT_ID = 'SCB'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
             Assert.Equal(1, intCount);
-            DataSet objLast = new clsStockCountStrategy(CoreTests.StringInfo("FWM0105R1V1")).LastRecord("SC", "SCB", out stringStatus, out stringOutputResult);
+            DataSet objLast = new clsStockCountStrategy(Info("FWM0105R1V1")).LastRecord("SC", "SCB", out stringStatus, out stringOutputResult);
             Assert.Equal("OPEN", Assert.Single(objLast.Tables["t1"].Select())["default_sts"]);
         }
 
@@ -79,7 +87,7 @@ namespace Evtaren.G8.Tests
             string[] stringOutputResult;
             int intCount;
             string stringName = "settings " + stringForm;
-            CollaborationDataModification objProxy = new CollaborationDataModification(CoreTests.StringInfo(stringForm));
+            CollaborationDataModification objProxy = new CollaborationDataModification(Info(stringForm));
             DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
             AddRow(objDataSet.Tables["t1"], stringColumn, stringName);
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
@@ -95,9 +103,9 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             int intCount;
-            SalesDataModification objProxy = new SalesDataModification(CoreTests.StringInfo("FSL0201R1V1"));
+            SalesDataModification objProxy = new SalesDataModification(Info("FSL0201R1V1"));
             DataSet objDataSet = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
-            AddRow(objDataSet.Tables["t1"], "ordqtn_id", "-1", "betrnt_id", "QTN", "becus_id", "QCUS");
+            AddRow(objDataSet.Tables["t1"], "ordqtn_id", "-1", "betrnt_id", "QTN", "trans_date", System.DateTime.Today.ToString("dd-MMM-yyyy"), "becus_id", "QCUS");
             AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-1", "bei_id", "QITEM1");
             AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-2", "bei_id", "QITEM2");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
@@ -113,10 +121,12 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             int intCount;
-            SalesDataModification objProxy = new SalesDataModification(CoreTests.StringInfo("FSL0901R1V1"));
+            SalesDataModification objProxy = new SalesDataModification(Info("FSL0901R1V1"));
             DataSet objDataSet = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
-            AddRow(objDataSet.Tables["t1"], "pal_id", "-1", "remarks", "PACK1");
-            AddRow(objDataSet.Tables["t2"], "pal_id", "-1", "pali_id", "-1", "box_label", "BOX1");
+            AddRow(objDataSet.Tables["t1"], "pal_id", "-1", "trans_date", System.DateTime.Today.ToString("dd-MMM-yyyy"), "exrate", "1", "remarks", "PACK1");
+            DataRow objBox = AddRow(objDataSet.Tables["t2"], "pal_id", "-1", "pali_id", "-1", "box_label", "BOX1");
+            foreach (string stringColumn in new[] { "qty", "height", "width", "volume", "length", "gross_weight", "net_weight", "box_weight", "maximum_weight", "tare_weight" })
+                objBox[stringColumn] = "1";
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
             DataSet objList = objProxy.SearchList("REMARKS = 'PACK1'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
             string stringID = Assert.Single(objList.Tables[0].Select())["PAL_ID"].ToString();
@@ -130,17 +140,17 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             int intCount;
-            POSDataModification objProxy = new POSDataModification(CoreTests.StringInfo("FPS0101R1V21"));
+            POSDataModification objProxy = new POSDataModification(Info("FPS0101R1V21"));
             DataSet objDataSet = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult);
             Assert.Equal(new[] { "t1", "t2", "t3", "t4", "t5" }, new[] { objDataSet.Tables[0].TableName, objDataSet.Tables[1].TableName, objDataSet.Tables[2].TableName, objDataSet.Tables[3].TableName, objDataSet.Tables[4].TableName });
-            AddRow(objDataSet.Tables["t1"], "pord_id", "-1", "betrnt_id", "POS", "becus_id", "PCUS");
+            AddRow(objDataSet.Tables["t1"], "pord_id", "-1", "betrnt_id", "POS", "trans_date", System.DateTime.Today.ToString("dd-MMM-yyyy"), "bedc_id", "WH1", "becus_id", "PCUS");
             AddRow(objDataSet.Tables["t2"], "pord_id", "-1", "pordi_id", "-1", "bei_id", "PITEM");
-            AddRow(objDataSet.Tables["t4"], "pord_id", "-1", "pordpytdt_id", "-1", "paid_amt", "25");
+            AddRow(objDataSet.Tables["t4"], "pord_id", "-1", "pordpytdt_id", "-1", "amount", "25");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
             DataSet objList = objProxy.SearchList("BECUS_ID = 'PCUS'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
             string stringID = Assert.Single(objList.Tables[0].Select())["PORD_ID"].ToString();
             DataSet objLast = objProxy.LastRecord1(stringID, "POS", out stringStatus, out stringOutputResult);
-            Assert.Equal("25", Assert.Single(objLast.Tables["t4"].Select())["paid_amt"].ToString());
+            Assert.Equal("25", Assert.Single(objLast.Tables["t4"].Select())["amount"].ToString());
         }
     }
 }

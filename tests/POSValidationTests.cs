@@ -40,7 +40,7 @@ namespace Evtaren.G8.Tests
             int intCount;
             string[] stringInfo = CoreTests.StringInfo("FPS0101R1V1");
             Assert.Equal("SUCCESS", objPOS.DataManipulationPOSOrdersR1V1(Order(stringInfo, "WH1"), stringInfo, out stringStatus, out stringOutputResult));
-            DataSet objList = objPOS.ListPOSOrdersR1V1("", "", 1, 10, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+            DataSet objList = objPOS.ListPOSOrdersR1V1("BECUS_ID = '1'", "", 1, 10, out intCount, stringInfo, out stringStatus, out stringOutputResult);
             string stringID = Assert.Single(objList.Tables[0].Select())["PORD_ID"].ToString();
             DataSet objLast = objPOS.GetPOSOrdersLastRecordR1V1(stringID, null, stringInfo, out stringStatus, out stringOutputResult);
             Assert.Equal(2, objLast.Tables["t2"].Rows.Count);

@@ -59,8 +59,9 @@ namespace Evtaren.G8.Tests
             AddRow(objDataSet.Tables["t1"], "id_length", "12", "short_name_length", "7");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
             DataSet objList = objProxy.SearchList("ID_LENGTH = '12'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
-            string stringID = Assert.Single(objList.Tables[0].Select())["ID"].ToString();
-            DataSet objLast = new clsItemRules(Info("FCL0504R1V21")).RetrieveItemRulesR1V1(stringID, out stringStatus, out stringOutputResult);
+            Assert.Equal("7", Assert.Single(objList.Tables[0].Select())["SHORT_NAME_LENGTH"].ToString());
+            // The item rules are one record of the business unit, saved with no id of their own; the client reads them with an empty id.
+            DataSet objLast = new clsItemRules(Info("FCL0504R1V21")).RetrieveItemRulesR1V1("", out stringStatus, out stringOutputResult);
             Assert.Equal("7", Assert.Single(objLast.Tables["t1"].Select())["short_name_length"].ToString());
         }
 
@@ -145,11 +146,13 @@ namespace Evtaren.G8.Tests
             Assert.Equal(new[] { "t1", "t2", "t3", "t4", "t5" }, new[] { objDataSet.Tables[0].TableName, objDataSet.Tables[1].TableName, objDataSet.Tables[2].TableName, objDataSet.Tables[3].TableName, objDataSet.Tables[4].TableName });
             AddRow(objDataSet.Tables["t1"], "pord_id", "-1", "betrnt_id", "POS", "trans_date", System.DateTime.Today.ToString("dd-MMM-yyyy"), "bedc_id", "WH1", "becus_id", "PCUS");
             AddRow(objDataSet.Tables["t2"], "pord_id", "-1", "pordi_id", "-1", "bei_id", "PITEM");
+            AddRow(objDataSet.Tables["t3"], "pord_id", "-1", "pordi_id", "-1", "pordid_id", "-1", "lot_no", "PLOT");
             AddRow(objDataSet.Tables["t4"], "pord_id", "-1", "pordpytdt_id", "-1", "amount", "25");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
             DataSet objList = objProxy.SearchList("BECUS_ID = 'PCUS'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
             string stringID = Assert.Single(objList.Tables[0].Select())["PORD_ID"].ToString();
             DataSet objLast = objProxy.LastRecord1(stringID, "POS", out stringStatus, out stringOutputResult);
+            Assert.Equal("PLOT", Assert.Single(objLast.Tables["t3"].Select())["lot_no"].ToString());
             Assert.Equal("25", Assert.Single(objLast.Tables["t4"].Select())["amount"].ToString());
         }
     }

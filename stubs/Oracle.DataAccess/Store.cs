@@ -10,14 +10,18 @@
 //    with that ID (and the same ids of the records it belongs to), D deletes it.
 //  - A call with RefCursor outputs reads, for its first cursor, the table p_table_name names, else
 //    the stem's table whose name (or singular, underscores aside) the procedure name contains, else
-//    such a table of any stem (a lookup reads another package's table), else the one saved through
-//    package 0, else the table of any stem sharing two or more words with the procedure name,
+//    such a table of any stem (a lookup reads another package's table; a table sharing two or more
+//    longer words with the procedure name goes first: get_pos_item_lov -> pos_order_items, not
+//    item), else the one saved through package 0, else the table of any stem sharing two or more
+//    words with the procedure name,
 //    else nothing; it keeps the rows that equal the other p_ inputs in the columns they hold
 //    (inputs that are no column, or a cell left empty, keep the row), applies p_condition (the
 //    client's Oracle fragment: leading AND, aliases, Upper() and != read into DataTable filter
 //    syntax; one it still can't read raises an OracleException) and p_order_by, sets p_count to
 //    the total, and pages with p_from_rec_no/p_to_rec_no. Further
-//    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, keeping the
+//    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, each table
+//    followed by those keyed under it (a table saved with keys PORD_ID, PORDI_ID, PORDID_ID right
+//    after the one saved with PORD_ID, PORDI_ID; a table never saved is not known), keeping the
 //    rows linked to the first cursor's rows by a shared *_ID column or one holding their IDs; other named cursors read the
 //    stem's table matching their name.
 //  - A call with p_table_name and p_description looks a saved row up by its key columns in the
@@ -40,6 +44,7 @@ namespace Oracle.DataAccess.Client
     {
         public string Stem, Name;
         public int Package, Seq;
+        public string[] Keys;
         public DataTable Data;
     }
 
@@ -51,7 +56,7 @@ namespace Oracle.DataAccess.Client
         {
             StoreDb copy = new StoreDb();
             foreach (StoreTable t in Tables)
-                copy.Tables.Add(new StoreTable { Stem = t.Stem, Name = t.Name, Package = t.Package, Seq = t.Seq, Data = t.Data.Copy() });
+                copy.Tables.Add(new StoreTable { Stem = t.Stem, Name = t.Name, Package = t.Package, Seq = t.Seq, Keys = t.Keys, Data = t.Data.Copy() });
             return copy;
         }
 
@@ -60,12 +65,12 @@ namespace Oracle.DataAccess.Client
             return Tables.Where(t => t.Stem == stem).OrderBy(t => t.Package).ThenBy(t => t.Seq);
         }
 
-        public StoreTable Get(string stem, string name, int package, int seq, bool create)
+        public StoreTable Get(string stem, string name, int package, int seq, string[] keys, bool create)
         {
             StoreTable found = Tables.FirstOrDefault(t => t.Stem == stem && string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
             if (found == null && create)
             {
-                found = new StoreTable { Stem = stem, Name = name, Package = package, Seq = seq, Data = new DataTable(name) };
+                found = new StoreTable { Stem = stem, Name = name, Package = package, Seq = seq, Keys = keys, Data = new DataTable(name) };
                 Tables.Add(found);
             }
             return found;
@@ -216,7 +221,8 @@ namespace Oracle.DataAccess.Client
                 match.Add(new KeyValuePair<string, string>(ColumnOf(key.ParameterName), Str(Plain(key.Value))));
 
             int seq = ++lastTableSeq;
-            Action<StoreDb> write = db => Apply(db, stem, packageNo, seq, table, kind, columns, match);
+            string[] keyColumns = OwnKeys(ps).Select(p => ColumnOf(p.ParameterName)).ToArray();
+            Action<StoreDb> write = db => Apply(db, stem, packageNo, seq, keyColumns, table, kind, columns, match);
             OracleTransaction tx = conn.Pending;
             if (tx == null)
                 write(Shared);
@@ -240,11 +246,11 @@ namespace Oracle.DataAccess.Client
             return ids.TakeWhile(p => ColumnOf(p.ParameterName).StartsWith(first, StringComparison.Ordinal)).ToList();
         }
 
-        private static void Apply(StoreDb db, string stem, int packageNo, int seq, string name, string kind,
+        private static void Apply(StoreDb db, string stem, int packageNo, int seq, string[] keys, string name, string kind,
                                   List<KeyValuePair<string, object>> columns, List<KeyValuePair<string, string>> match)
         {
             if (kind != "I" && kind != "U" && kind != "D") return;
-            StoreTable table = db.Get(stem, name, packageNo, seq, kind == "I");
+            StoreTable table = db.Get(stem, name, packageNo, seq, keys, kind == "I");
             if (table == null) return;
             DataTable data = table.Data;
             DataRow row = null;
@@ -281,7 +287,8 @@ namespace Oracle.DataAccess.Client
                 {
                     string named = Str(Value(ps, "p_table_name"));
                     firstTable = named.Length > 0 ? Named(db, named)
-                        : ByName(db, stem, proc, false) ?? ByName(db, null, proc, false) ?? FromPackageZero(db, stem, proc) ?? ByName(db, null, proc, true);
+                        : ByName(db, stem, proc, false) ?? (ByName(db, null, proc, false) != null ? ByName(db, null, proc, true) : null)
+                          ?? FromPackageZero(db, stem, proc) ?? ByName(db, null, proc, true);
                     result = first = Query(firstTable, ps, done);
                 }
                 else
@@ -289,7 +296,7 @@ namespace Oracle.DataAccess.Client
                     string name = (cursor.ParameterName ?? "").ToLowerInvariant();
                     if (name.StartsWith("p_cursor"))
                     {
-                        if (others == null) others = db.OfStem(stem).Where(t => t != firstTable).ToList();
+                        if (others == null) others = Further(db.OfStem(stem).Where(t => t != firstTable).ToList(), null, new List<StoreTable>());
                         table = further < others.Count ? others[further] : null;
                         further++;
                     }
@@ -303,9 +310,30 @@ namespace Oracle.DataAccess.Client
             }
         }
 
+        // The further tables in package order, each followed by those keyed under it (their own key's
+        // parent key is its own key: pos_order_item_details, keys PORD_ID, PORDI_ID, PORDID_ID, right
+        // after pos_order_items, keys PORD_ID, PORDI_ID), depth first.
+        private static List<StoreTable> Further(List<StoreTable> tables, StoreTable parent, List<StoreTable> ordered)
+        {
+            foreach (StoreTable t in tables.Where(t => !ordered.Contains(t) && Parent(tables, t) == parent).ToList())
+            {
+                ordered.Add(t);
+                Further(tables, t, ordered);
+            }
+            return ordered;
+        }
+
+        // The table among tables whose own key (its last) is the parent key (the one before the last) of table.
+        private static StoreTable Parent(List<StoreTable> tables, StoreTable table)
+        {
+            string parentKey = table.Keys != null && table.Keys.Length > 1 ? table.Keys[table.Keys.Length - 2] : null;
+            return tables.FirstOrDefault(t => t != table && parentKey != null && t.Keys != null && t.Keys.Length > 0 && t.Keys[t.Keys.Length - 1] == parentKey);
+        }
+
         // The stem's (null: any stem's) table whose name, or singular, the text contains, underscores
-        // aside; the longest such name. With words, else the one sharing the most (two or more) words
-        // with the text (get_pos_item_lov -> pos_order_items), the fewest other words first.
+        // aside; the longest such name. With words, a table sharing two or more words with the text
+        // counts their length when that is more (get_pos_item_lov -> pos_order_items, not item), the
+        // fewest other words first.
         private static StoreTable ByName(StoreDb db, string stem, string text, bool words)
         {
             string plain = text.ToLowerInvariant().Replace("_", "");
@@ -317,12 +345,15 @@ namespace Oracle.DataAccess.Client
                 string n = t.Name.ToLowerInvariant().Replace("_", "");
                 string[] forms = { n, Singular(n), n.EndsWith("es") ? n.Substring(0, n.Length - 2) : n };
                 int length = forms.Where(f => plain.Contains(f)).Select(f => f.Length).DefaultIfEmpty(0).Max(), other = 0;
-                if (length == 0 && words)
+                if (words)
                 {
                     string[] nameWords = t.Name.ToLowerInvariant().Split('_').Select(Singular).ToArray();
                     string[] shared = nameWords.Where(w => textWords.Contains(w)).ToArray();
-                    length = shared.Length < 2 ? 0 : shared.Sum(w => w.Length);
-                    other = nameWords.Except(shared).Sum(w => w.Length);
+                    if (shared.Length >= 2 && shared.Sum(w => w.Length) > length)
+                    {
+                        length = shared.Sum(w => w.Length);
+                        other = nameWords.Except(shared).Sum(w => w.Length);
+                    }
                 }
                 if (length > bestLength || (length == bestLength && length > 0 && other < bestOther))
                 {

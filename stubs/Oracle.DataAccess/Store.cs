@@ -10,9 +10,9 @@
 //    with that ID (and the same ids of the records it belongs to), D deletes it.
 //  - A call with RefCursor outputs reads, for its first cursor, the table p_table_name names, else
 //    the stem's table whose name (or singular, underscores aside) the procedure name contains, else
-//    such a table of any stem (a lookup reads another package's table; a table sharing two or more
-//    longer words with the procedure name goes first: get_pos_item_lov -> pos_order_items, not
-//    item), else the one saved through package 0, else the table of any stem sharing two or more
+//    such a table of any stem (a lookup reads another package's table; one sharing two or more
+//    words with the procedure name, longer together than that name, goes first: get_pos_item_lov
+//    -> pos_order_items, not item), else the one saved through package 0, else the table of any stem sharing two or more
 //    words with the procedure name,
 //    else nothing; it keeps the rows that equal the other p_ inputs in the columns they hold
 //    (inputs that are no column, or a cell left empty, keep the row), applies p_condition (the
@@ -310,9 +310,9 @@ namespace Oracle.DataAccess.Client
             }
         }
 
-        // The further tables in package order, each followed by those keyed under it (their own key's
-        // parent key is its own key: pos_order_item_details, keys PORD_ID, PORDI_ID, PORDID_ID, right
-        // after pos_order_items, keys PORD_ID, PORDI_ID), depth first.
+        // The further tables in package order, each followed, depth first, by the tables keyed under it,
+        // whose key before their own is its own key (pos_order_item_details, keys PORD_ID, PORDI_ID,
+        // PORDID_ID, right after pos_order_items, keys PORD_ID, PORDI_ID).
         private static List<StoreTable> Further(List<StoreTable> tables, StoreTable parent, List<StoreTable> ordered)
         {
             foreach (StoreTable t in tables.Where(t => !ordered.Contains(t) && Parent(tables, t) == parent).ToList())

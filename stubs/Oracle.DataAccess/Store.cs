@@ -12,9 +12,9 @@
 //    the stem's table whose name (or singular, underscores aside) the procedure name contains, else
 //    such a table of any stem (a lookup reads another package's table; one sharing two or more
 //    words with the procedure name, longer together than that name, goes first: get_pos_item_lov
-//    -> pos_order_items, not item), else the one saved through package 0, else the table of any stem sharing two or more
-//    words with the procedure name,
-//    else nothing; it keeps the rows that equal the other p_ inputs in the columns they hold
+//    -> pos_order_items, not item), else the one saved through package 0, else the table of any
+//    stem sharing two or more words with the procedure name, else nothing; it keeps the rows that
+//    equal the other p_ inputs in the columns they hold
 //    (inputs that are no column, or a cell left empty, keep the row), applies p_condition (the
 //    client's Oracle fragment: leading AND, aliases, Upper() and != read into DataTable filter
 //    syntax; one it still can't read raises an OracleException) and p_order_by, sets p_count to
@@ -199,7 +199,8 @@ namespace Oracle.DataAccess.Client
 
             OracleParameter idParameter = Find(ps, "p_id");
             bool idOutput = idParameter != null && idParameter.Direction == ParameterDirection.Output;
-            List<OracleParameter> keys = idOutput ? OwnKeys(ps) : new List<OracleParameter>();
+            List<OracleParameter> ownKeys = OwnKeys(ps);
+            List<OracleParameter> keys = idOutput ? ownKeys : new List<OracleParameter>();
             string id = idParameter == null ? null : idOutput ? (keys.Count == 0 ? "" : Str(Plain(keys[keys.Count - 1].Value))) : Str(Plain(idParameter.Value));
             if (kind == "I" && idParameter != null && (id.Length == 0 || idOutput))
             {
@@ -221,7 +222,7 @@ namespace Oracle.DataAccess.Client
                 match.Add(new KeyValuePair<string, string>(ColumnOf(key.ParameterName), Str(Plain(key.Value))));
 
             int seq = ++lastTableSeq;
-            string[] keyColumns = OwnKeys(ps).Select(p => ColumnOf(p.ParameterName)).ToArray();
+            string[] keyColumns = ownKeys.Select(p => ColumnOf(p.ParameterName)).ToArray();
             Action<StoreDb> write = db => Apply(db, stem, packageNo, seq, keyColumns, table, kind, columns, match);
             OracleTransaction tx = conn.Pending;
             if (tx == null)
@@ -286,9 +287,10 @@ namespace Oracle.DataAccess.Client
                 if (first == null)
                 {
                     string named = Str(Value(ps, "p_table_name"));
+                    StoreTable byWords = ByName(db, null, proc, true);
                     firstTable = named.Length > 0 ? Named(db, named)
-                        : ByName(db, stem, proc, false) ?? (ByName(db, null, proc, false) != null ? ByName(db, null, proc, true) : null)
-                          ?? FromPackageZero(db, stem, proc) ?? ByName(db, null, proc, true);
+                        : ByName(db, stem, proc, false) ?? (ByName(db, null, proc, false) != null ? byWords : null)
+                          ?? FromPackageZero(db, stem, proc) ?? byWords;
                     result = first = Query(firstTable, ps, done);
                 }
                 else

@@ -54,6 +54,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 objException = null;
                 return null;
             }
+            finally
+            {
+                objODBManager.DisposeConnection(stringInfo);
+            }
         }
 
         #endregion

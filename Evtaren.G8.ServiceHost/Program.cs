@@ -25,6 +25,11 @@ namespace Evtaren.G8.ServiceHost
 
         public static List<System.ServiceModel.ServiceHost> Start()
         {
+            // Under Mono each open ServiceHost keeps pool threads waiting for requests; more threads are made ready
+            // so that a call, and a call the service makes onwards, does not wait for the pool to grow.
+            int intWorkerThreads, intPortThreads;
+            ThreadPool.GetMinThreads(out intWorkerThreads, out intPortThreads);
+            ThreadPool.SetMinThreads(intWorkerThreads + 4 * typeServices.Length, intPortThreads);
             List<System.ServiceModel.ServiceHost> listHosts = new List<System.ServiceModel.ServiceHost>();
             foreach (Type typeService in typeServices)
             {

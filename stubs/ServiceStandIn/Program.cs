@@ -36,6 +36,10 @@ namespace ServiceStandIn
         public static List<ServiceHost> Start()
         {
             string stringAddress = ConfigurationManager.AppSettings["StandInAddress"] ?? "http://127.0.0.1:8740/";
+            // Each open host keeps pool threads waiting for requests under Mono; as many more are made ready.
+            int intWorkerThreads, intPortThreads;
+            ThreadPool.GetMinThreads(out intWorkerThreads, out intPortThreads);
+            ThreadPool.SetMinThreads(intWorkerThreads + 4 * typeContracts.Length, intPortThreads);
             ModuleBuilder objModule = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("ServiceStandIn.Services"), AssemblyBuilderAccess.Run).DefineDynamicModule("Services");
             List<ServiceHost> listHosts = new List<ServiceHost>();
             foreach (Type typeContract in typeContracts)

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows;
 using System.Windows.Input;
 using Evtaren.G8CLS.ClientLibrary;
@@ -7,8 +8,8 @@ namespace Evtaren.G8CLS.Browser
 {
     /// <summary>
     /// The client's start: the toolbar commands with their keys and the window keys that the login
-    /// hands to CommonFunctions.ApplicationSettings, the client's resource dictionary, then the
-    /// login window, which opens FCS0101R1V21_Gateway.
+    /// hands to CommonFunctions.ApplicationSettings, the client's resource dictionary, the
+    /// application id from its settings, then the login window, which opens FCS0101R1V21_Gateway.
     /// </summary>
     public class App : Application
     {
@@ -170,11 +171,13 @@ namespace Evtaren.G8CLS.Browser
         }
 
         /// <summary>
-        /// The client's entry point: opens the login window.
+        /// The client's entry point: takes the application id that slot 0 of every call carries
+        /// from the ApplicationID setting, then opens the login window.
         /// </summary>
         [STAThread]
         static void Main()
         {
+            CommonFunctions.stringApplicationName = ConfigurationManager.AppSettings["ApplicationID"];
             App objApplication = new App();
             objApplication.Run(new FLM0102R2V1_LogInPage());
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using Evtaren.PlatformServices.DataProvider.Server;
 
 namespace Evtaren.G8CLS.DataProvider.ListOfValues
@@ -44,6 +45,31 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             if (stringStatus == "SUCCESS")
                 stringVersionInfo = new string[] { typeof(Applications).Assembly.GetName().Version.ToString(), Environment.Version.ToString() };
             return stringApplicationName;
+        }
+
+        /// <summary>
+        /// The application's master lists that the client keeps for its descriptions (its
+        /// ApplicationMasters): the table User, userId and userName of the platform's users (037
+        /// GSSecurity). The client's other lists (products, LPAD) come from modules that are not
+        /// in this tree; the client looks for each table before it reads it.
+        /// </summary>
+        public DataSet ApplicationMastersR1V1(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+        {
+            try
+            {
+                int intTotal;
+                DataTable objDataTableUsers = new GSSecurity(stringInfo, out stringStatus, out stringOutputResult).Search("", "userId", 1, int.MaxValue, stringInfo, out intTotal, out stringStatus, out stringOutputResult);
+                if (stringStatus != "SUCCESS")
+                    return null;
+                DataSet objDataSet = new DataSet();
+                objDataSet.Tables.Add(objDataTableUsers.DefaultView.ToTable("User", false, "userId", "userName"));
+                return objDataSet;
+            }
+            catch (Exception objException)
+            {
+                objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult);
+                return null;
+            }
         }
     }
 }

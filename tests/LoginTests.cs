@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -9,35 +10,41 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The client's start path: login, password change, connection check, application name and settings, messages and user settings, through 035/025 against the host.</summary>
+    /// <summary>The client's start path: login, password change, connection check, application name and settings, master lists, messages and user settings, through 035/025 against the host.</summary>
     [Collection("Host")]
     public class LoginTests
     {
+        /// <summary>The info array as the client's ServiceSettings builds it: slot 0 is the client's ApplicationID setting, as its App.Main sets it.</summary>
         private static string[] Info(string stringForm, string stringUser)
         {
             string[] stringInfo = CoreTests.StringInfo(stringForm);
+            stringInfo[0] = ConfigurationManager.AppSettings["ApplicationID"];
             stringInfo[2] = stringUser;
             return stringInfo;
         }
 
-        /// <summary>Creates a user through GSSecurity (037) with a name unique to this run.</summary>
+        /// <summary>Creates a user through 035 GSSecurity.Save, as the user window saves one, with a name unique to this run.</summary>
         private static string CreateUser(string stringPassword, string stringBORequired)
         {
             string stringStatus;
             string[] stringOutputResult;
             string stringUserId = "U" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-            string[] stringInfo = CoreTests.StringInfo("FSE0101R1V1");
-            Assert.True(new Platform.GSSecurity(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringUserId, "Login tester", stringPassword, "M", null, "", "", "Sales", "", "", "", "tester@example.org",
-                "Y", "ENG", "", stringBORequired, "Y", "Y", "C1", "W1", "G8CLSR1V21", "", "BOSS", "", "", "", null, null, "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
+            DataTable objTable = new DataTable("User");
+            foreach (string stringColumn in ("userId userName password gender department email accountEnabled language BORequired allCusEnabled allWarEnabled defaultCusID defaultWarID defaultApplication manager "
+                + "ref_no ref_date createdAt createdBy modifiedBy modifiedAt DML_Indicator dob address city designation phone mobile colorSchema defaultDashboard ref_1 ref_2 ref_3 DML_Flag").Split(' '))
+                objTable.Columns.Add(stringColumn);
+            objTable.Rows.Add(stringUserId, "Login tester", stringPassword, "M", "Sales", "tester@example.org", "Y", "ENG", stringBORequired, "Y", "Y", "C1", "W1", "G8CLSR1V21", "BOSS",
+                "0", "2026-01-01", "PC1", "ADMIN", "ADMIN", "PC1", "I");
+            Assert.True(new GSSecurity(Info("FSE0101R1V1", "ADMIN")).Save(objTable, out stringStatus, out stringOutputResult));
             return stringUserId;
         }
 
         [Fact]
-        public void AUserCreatedThroughGSSecurityLogsInWithItsPassword()
+        public void AUserCreatedThroughTheServerProxyLogsInWithItsPassword()
         {
             string stringStatus;
             string[] stringOutputResult;
-            string[] stringInfo = CoreTests.StringInfo("FLM0102R2V1");
+            string[] stringInfo = Info("FLM0102R2V1", null);
             new Platform.GSSystems(stringInfo, out stringStatus, out stringOutputResult).CreateNew("SVCLOGIN", "svc-secret", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult);
             string stringUserId = CreateUser("s3cret", "Y");
             Assert.Equal("SUCCESS", new clsServerSettings(stringInfo).ValidateLogin(stringUserId.ToLower(), "s3cret", out stringStatus, out stringOutputResult));
@@ -50,7 +57,7 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             string stringUserId = CreateUser("s3cret", "N");
-            clsServerSettings objServerSettings = new clsServerSettings(CoreTests.StringInfo("FLM0102R2V1"));
+            clsServerSettings objServerSettings = new clsServerSettings(Info("FLM0102R2V1", null));
             Assert.Equal("FAILED", objServerSettings.ValidateLogin(stringUserId, "wrong", out stringStatus, out stringOutputResult));
             Assert.Equal("Invalid Password.", stringOutputResult[1]);
             Assert.Equal("FAILED", objServerSettings.ValidateLogin("NOBODY" + stringUserId, "s3cret", out stringStatus, out stringOutputResult));
@@ -83,18 +90,16 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
-        public void TheLoginWindowGetsTheApplicationSavedThroughThePlatform()
+        public void TheLoginWindowGetsTheShippedApplicationAndTheClientsVersion()
         {
             string stringStatus;
             string[] stringOutputResult;
             string[] stringVersionInfo;
-            string[] stringInfo = CoreTests.StringInfo("FLM0102R2V1");
             // The proxy appends to C:\Evtaren\Server\Logs\GS_TEMP3.txt, a folder of the installed client.
             Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "C:", "Evtaren", "Server", "Logs"));
-            Assert.True(new Platform.Applications(stringInfo, out stringStatus, out stringOutputResult).CreateNewR2V1("G8CLSR1V21", "Evtaren POS", "POS", "Y", "Y", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
-            Assert.Equal("Evtaren POS", new clsListOfValues(stringInfo).ReteriveServerApplicationNameR2V1(out stringVersionInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal("Evtaren POS", new clsListOfValues(Info("FLM0102R2V1", null)).ReteriveServerApplicationNameR2V1(out stringVersionInfo, out stringStatus, out stringOutputResult));
             Assert.Equal("SUCCESS", stringStatus);
-            Assert.Equal(2, stringVersionInfo.Length);
+            Assert.Equal(ConfigurationManager.AppSettings["AuthenticationVersion"], stringVersionInfo[0]);
         }
 
         [Fact]
@@ -127,7 +132,7 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             string stringFormat = "DTF" + stringUserId;
-            new Platform.Applications(stringInfo, out stringStatus, out stringOutputResult).CreateNewR2V1("G8CLSR1V21", "Evtaren POS", "POS", "Y", "Y", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult);
+            new Platform.SystemVariables(stringInfo, out stringStatus, out stringOutputResult).CreateNewR2V1("G8CLSR1V21", "ENG", "", "", "", "", "", "", "", "", "", "", "12", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult);
             Assert.True(new Platform.CustomDateFormat(stringInfo, out stringStatus, out stringOutputResult).CreateNew(stringFormat, "dd.MM.yyyy", "HH:mm", ".", ":", "AM", "PM", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
             Assert.True(new Platform.SystemVariables(stringInfo, out stringStatus, out stringOutputResult).EditR2V1("G8CLSR1V21", "ENG", stringFormat, ",", ".", "2", "3", "3", "3", "4", "2", "3", "12", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
             Assert.True(new Platform.BusinessUnits(stringInfo, out stringStatus, out stringOutputResult).CreateNew("B" + stringUserId, "Login unit", "LU", "Main street 1", "", "", "", "", "", "", "", "", "", "R1", "T1", null, null, "EUR", "DE", "", "", "", null, null, "ADMIN", "PC1", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult));
@@ -143,6 +148,17 @@ namespace Evtaren.G8.Tests
             Assert.Equal("dd.MM.yyyy", Assert.Single(objDataSet.Tables["DateTimeFormatSettings"].Select())["shortDatePattern"]);
             Assert.Contains(objDataSet.Tables["SystemAccess"].Select(), objRow => objRow["componentId"].ToString() == "FPS0101R1V1" && objRow["access"].ToString() == "Enabled");
             Assert.NotNull(objDataSet.Tables["WMS Settings"]);
+        }
+
+        [Fact]
+        public void ApplicationMastersHoldTheSavedUsers()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string stringUserId = CreateUser("s3cret", "N");
+            DataSet objDataSet = new clsListOfValues(Info("FLM0102R2V1", stringUserId)).ApplicationMasters(out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal("Login tester", Assert.Single(objDataSet.Tables["User"].Select("userId = '" + stringUserId + "'"))["userName"]);
         }
 
         [Fact]

@@ -27,5 +27,26 @@ namespace Evtaren.G8.Tests
             Assert.NotEmpty(objKeysRead);
             Assert.Empty(objKeysRead.Where(stringKey => !objKeys.Contains(stringKey)));
         }
+
+        /// <summary>Forms the client passes whose records no served operation handles: the Admin service has no
+        /// operation for the inventory rules of FAD0101, the picking rules of FAD0305 or the contract rules of FAD0601.</summary>
+        private static readonly string[] stringUnserved = { "FAD0101R1V1", "FAD0305R1V1", "FAD0601R1V1" };
+
+        [Fact]
+        public void EveryFormTheClientPassesToAProxyHasItsKeys()
+        {
+            string stringRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
+            HashSet<string> objKeys = new HashSet<string>(XDocument.Load(Path.Combine(stringRoot, "003_EvtarenG8CLSBrowser/App.config")).Descendants("appSettings").Elements("add").Select(objElement => (string)objElement.Attribute("key")));
+            // A form id given to a proxy wrapper by ServiceSettings("X"), or a page Tag the client library compares.
+            Regex objPassed = new Regex("DataModification\\((\\w+\\.)?ServiceSettings\\(\"(?<form>F\\w+)\"\\)\\)|Tag\\.ToString\\(\\) == \"(?<form>F[A-Z]{2}\\d{4}R\\d+V\\d+)\"");
+            HashSet<string> objForms = new HashSet<string>();
+            foreach (string stringFolder in Directory.GetDirectories(stringRoot).Where(stringPath => Regex.IsMatch(Path.GetFileName(stringPath), "^00[2-5]_")))
+                foreach (string stringFile in Directory.GetFiles(stringFolder, "*.cs", SearchOption.AllDirectories))
+                    foreach (Match objMatch in objPassed.Matches(File.ReadAllText(stringFile)))
+                        if (objMatch.Value.StartsWith("DataModification") || stringFolder.Contains("002_"))
+                            objForms.Add(objMatch.Groups["form"].Value);
+            Assert.Contains("FCL0202R1V20", objForms);
+            Assert.Empty(objForms.Except(stringUnserved).Where(stringForm => !new[] { "Manipulate", "Search", "LastRecord" }.Any(stringKey => objKeys.Contains(stringKey + stringForm))));
+        }
     }
 }

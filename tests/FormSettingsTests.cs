@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Collaboration;
@@ -81,7 +83,7 @@ namespace Evtaren.G8.Tests
             Assert.Equal("OPEN", Assert.Single(objLast.Tables["t1"].Select())["default_sts"]);
         }
 
-        [Theory, InlineData("FCL0701R1V21", "description"), InlineData("FCL0402R1V21", "name"), InlineData("FCL0504R1V21", "name")]
+        [Theory, InlineData("FCL0701R1V21", "description"), InlineData("FCL0202R1V20", "name"), InlineData("FCL0402R1V21", "name"), InlineData("FCL0504R1V21", "name")]
         public void MasterRecordLoadsItsStructureSavesAndIsReadBack(string stringForm, string stringColumn)
         {
             string stringStatus;
@@ -154,6 +156,76 @@ namespace Evtaren.G8.Tests
             DataSet objLast = objProxy.LastRecord1(stringID, "POS", out stringStatus, out stringOutputResult);
             Assert.Equal("PLOT", Assert.Single(objLast.Tables["t3"].Select())["lot_no"].ToString());
             Assert.Equal("25", Assert.Single(objLast.Tables["t4"].Select())["amount"].ToString());
+        }
+
+        [Fact]
+        public void SalesApprovalCountComesBack()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            SalesDataModification objProxy = new SalesDataModification(Info("FSL0101R1V21"));
+            DataSet objDataSet = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "ord_id", "-1", "betrnt_id", "SO", "trans_date", System.DateTime.Today.ToString("dd-MMM-yyyy"), "becus_id", "ACUS", "process_status", "APPROVAL REQUIRED");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            // As the gateway counts the orders waiting for approval.
+            new SalesDataModification(Info("FSL0250R1V1")).SearchList("AND (ORD.PROCESS_STATUS ='APPROVAL REQUIRED')", null, 1, int.MaxValue, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal(1, intCount);
+        }
+
+        [Fact]
+        public void POSOrderIsConfirmedAsTheScreenDoes()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            POSDataModification objProxy = new POSDataModification(Info("FPS0101R1V21"));
+            DataSet objDataSet = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "pord_id", "-1", "betrnt_id", "OUT", "trans_date", System.DateTime.Today.ToString("dd-MMM-yyyy"), "bedc_id", "WH1", "becus_id", "CCUS", "process_status", "PENDING");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            DataSet objList = objProxy.SearchList("BECUS_ID = 'CCUS'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            string stringID = Assert.Single(objList.Tables[0].Select())["PORD_ID"].ToString();
+            // The screen holds the order as last record gives it, marks the header "U" and sets
+            // CONFIRM_FLAG on a pending order; the update keeps the stored values.
+            DataSet objOrder = objProxy.LastRecord1(stringID, "OUT", out stringStatus, out stringOutputResult);
+            objOrder.Tables["t1"].Rows[0]["DML_INDICATOR"] = "U";
+            objOrder.Tables["t1"].Rows[0]["CONFIRM_FLAG"] = "Y";
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objOrder, out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", stringStatus);
+            DataRow objHeader = objProxy.LastRecord1(stringID, "OUT", out stringStatus, out stringOutputResult).Tables["t1"].Rows[0];
+            Assert.Equal(System.DateTime.Today, System.Convert.ToDateTime(objHeader["trans_date"]).Date);
+        }
+
+        [Fact]
+        public void AdminPOSAndCollaborationExportsReachTheExportService()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            AdminDataModification objAdmin = new AdminDataModification(Info("FAD0105R1V1"));
+            DataSet objDataSet = objAdmin.AdminDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "betrnt_betrn_id", "EX", "betrnt_id", "EXB", "by_stock_in_date", "Y");
+            Assert.Equal("SUCCESS", objAdmin.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            List<System.ServiceModel.ServiceHost> listHosts = ServiceStandIn.Program.Start();
+            try
+            {
+                // The shipped layouts (DefaultSettings/ADMIN), over records that hold the terminal in CREATED_AT.
+                Func<string>[] objExports =
+                {
+                    () => objAdmin.ExportSearchDataToExcel("", "", "Rules", out stringStatus, out stringOutputResult),
+                    () => new POSDataModification(Info("FPS0101R1V21")).ExportSearchDataToExcel("", "", "Sales", out stringStatus, out stringOutputResult),
+                    () => new CollaborationDataModification(Info("FCL0402R1V21")).ExportSearchDataToExcel("", "", "Suppliers", out stringStatus, out stringOutputResult),
+                };
+                for (int intIndex = 0; intIndex < objExports.Length; intIndex++)
+                {
+                    objExports[intIndex]();
+                    Assert.True(stringStatus == "SUCCESS", intIndex + ": " + string.Join("|", stringOutputResult ?? new string[0]));
+                }
+            }
+            finally
+            {
+                listHosts.ForEach(objHost => objHost.Close());
+            }
         }
     }
 }

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using Evtaren.G8CLS.BusinessLayer.Admin.ExcelTriggerservice;
 using Xunit;
 
@@ -14,6 +16,27 @@ namespace Evtaren.G8.Tests
         {
             objDataSet.Tables.Add("t1").Columns.Add("ID");
             objDataSet.Tables[0].Rows.Add("kept");
+        }
+
+        /// <summary>The 038 launcher's version check, in a domain of its own with the launcher's App.config as it ships; returns its status.</summary>
+        private static string Launcher()
+        {
+            AppDomain objDomain = AppDomain.CreateDomain("JalriFen", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "038_JalriFen", "App.config") });
+            try
+            {
+                objDomain.DoCallBack(() =>
+                {
+                    string stringStatus;
+                    string[] stringEXE;
+                    new JalriFen.FileTransfer.FileTransferServiceClient("BasicHttpBinding_IFileTransferService").GetVersionNumberR1V1(out stringStatus, out stringEXE, "G8CLSR1V21", "user", "PC1", "DOMAIN");
+                    AppDomain.CurrentDomain.SetData("status", stringStatus);
+                });
+                return (string)objDomain.GetData("status");
+            }
+            finally
+            {
+                AppDomain.Unload(objDomain);
+            }
         }
 
         private static object Call(string stringProxy, out string s, out string[] r)
@@ -32,6 +55,7 @@ namespace Evtaren.G8.Tests
                 case "Tracking": return new Evtaren.G8CLS.Proxy.Tracking.clsPOTracking(i).ListPOTrackingsR1V1("PO1", "", "", 1, 10, out n, out s, out r);
                 case "WMS": return new Evtaren.G8CLS.Proxy.WMS.WMSDataModification(i).ImportWarrantCancelR1V1("w.xls", objDataSet, out s, out r);
                 case "FileTransfer": return new Evtaren.G8Proxy.FileTransfer.clsFileTransfer().ListFiles("Reports", i, out s, out r);
+                case "Launcher": return s = Launcher();
                 case "GCSSInterface": return new Evtaren.GSGCSSInterface.Proxy.clsGCSSListOfValues(i).ReteriveRequestsR1V1("", 1, 10, out n, out s, out r);
                 default: return s = new ExcelTriggerClient().ExecuteTrigger_Export1(out r, objDataSet, "export", 0, null, null, i);
             }
@@ -39,7 +63,7 @@ namespace Evtaren.G8.Tests
 
         [Theory]
         [InlineData("BIDashBoard"), InlineData("Billing"), InlineData("Operation"), InlineData("Purchase"), InlineData("Reporting")]
-        [InlineData("Tracking"), InlineData("WMS"), InlineData("FileTransfer"), InlineData("GCSSInterface"), InlineData("ExcelTrigger")]
+        [InlineData("Tracking"), InlineData("WMS"), InlineData("FileTransfer"), InlineData("GCSSInterface"), InlineData("ExcelTrigger"), InlineData("Launcher")]
         public void EachProxyReachesItsStandIn(string stringProxy)
         {
             string stringStatus;

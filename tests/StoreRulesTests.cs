@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Collaboration;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Evtaren.G8CLS.Proxy.POS;
@@ -27,6 +29,18 @@ namespace Evtaren.G8.Tests
             foreach (string stringColumn in stringColumns.Split(','))
                 objDataTable.Columns.Add(stringColumn);
             return objDataTable;
+        }
+
+        /// <summary>Adds a row to objTable with every column empty but the given name/value pairs, and dml_indicator "I".</summary>
+        private static void AddRow(DataTable objTable, params string[] stringValues)
+        {
+            DataRow objRow = objTable.NewRow();
+            foreach (DataColumn objColumn in objTable.Columns)
+                objRow[objColumn] = "";
+            for (int intIndex = 0; intIndex < stringValues.Length; intIndex += 2)
+                objRow[stringValues[intIndex]] = stringValues[intIndex + 1];
+            objRow["dml_indicator"] = "I";
+            objTable.Rows.Add(objRow);
         }
 
         private static string SaveOrder(SalesDataModification objProxy, string stringCustomer, int intItems)
@@ -152,6 +166,71 @@ namespace Evtaren.G8.Tests
             Assert.Equal("Harbour warehouse", Assert.Single(objLookup.Tables[0].Select())["DESCRIPTION"]);
             Assert.Equal("Harbour warehouse", new clsValidation(stringInfo).ReteriveWareHouse("WH15", out stringStatus, out stringOutputResult));
             Assert.Null(new clsValidation(stringInfo).ReteriveWareHouse("NO-SUCH", out stringStatus, out stringOutputResult));
+        }
+
+        [Fact]
+        public void MigratedRowsComeBackFromTheTableTheyWereSavedToAndAConditionFindsOne()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            clsDataMigrator objMigrator = new clsDataMigrator(Info("FAD1001R1V1"));
+            DataSet objDataSet = new DataSet();
+            DataTable objRows = Table(objDataSet, "t1", "filed1,filed2,dml_indicator");
+            objRows.Rows.Add("SUP15-A", "Alder", "I");
+            objRows.Rows.Add("SUP15-B", "Birch", "I");
+            Assert.Equal("SUCCESS", objMigrator.DataManipulateDataMigratorsR1V1("MIG_SUPPLIERS15", "Y", "N", objDataSet, out stringStatus, out stringOutputResult));
+
+            Assert.Equal(2, objMigrator.RetrieveTableDatasR1V1("MIG_SUPPLIERS15", "", 1, 10, out intCount, out stringStatus, out stringOutputResult).Tables["t1"].Rows.Count);
+            DataSet objFound = objMigrator.RetrieveTableDatasR1V1("MIG_SUPPLIERS15", "FILED2 = 'Birch'", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUP15-B", Assert.Single(objFound.Tables["t1"].Select())["FILED1"]);
+        }
+
+        [Fact]
+        public void QuotationSavedAfterASalesOrderComesBackByLastRecordWithItsItems()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            SaveOrder(new SalesDataModification(Info("FSL0101R1V21")), "S15-BEFORE-QTN", 1);
+            SalesDataModification objProxy = new SalesDataModification(Info("FSL0201R1V1"));
+            DataSet objDataSet = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "ordqtn_id", "-1", "betrnt_id", "QTN", "trans_date", DateTime.Today.ToString("dd-MMM-yyyy"), "becus_id", "Q15CUS");
+            AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-1", "bei_id", "Q15ITEM1");
+            AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-2", "bei_id", "Q15ITEM2");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            string stringID = Assert.Single(objProxy.SearchList("BECUS_ID = 'Q15CUS'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult).Tables[0].Select())["ORDQTN_ID"].ToString();
+
+            DataSet objLast = objProxy.LastRecord(stringID, "QTN", out stringStatus, out stringOutputResult);
+            Assert.Equal("Q15CUS", Assert.Single(objLast.Tables["t1"].Select())["BECUS_ID"]);
+            Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
+        }
+
+        [Fact]
+        public void CustomerItemLinksComeBackInTheSecondTable()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            CollaborationDataModification objProxy = new CollaborationDataModification(Info("FCL0205R1V1"));
+            DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-ITEM", "becus_id", "CI15-CUS1", "tare_weight", "0");
+            AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-ITEM", "becus_id", "CI15-CUS2", "tare_weight", "0");
+            AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-OTHER", "becus_id", "CI15-CUS3", "tare_weight", "0");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+
+            DataSet objLinks = objProxy.LastRecord("CI15-ITEM", null, out stringStatus, out stringOutputResult);
+            Assert.Equal(new[] { "CI15-CUS1", "CI15-CUS2" }, objLinks.Tables[1].Select("", "BECUS_ID").Select(objRow => objRow["BECUS_ID"].ToString()));
+        }
+
+        [Fact]
+        public void PrintStatusUpdatedByTheOrdersKeyShowsInItsLastRecord()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            SalesDataModification objProxy = new SalesDataModification(Info("FSL0101R1V21"));
+            string stringID = SaveOrder(objProxy, "S15-PRINTED", 1);
+            Assert.Equal("SUCCESS", new clsOrders(Info("FSL0101R1V21")).UpdateSOPrintsStatusR1V1(stringID, "Y", out stringStatus, out stringOutputResult));
+            Assert.Equal("Y", objProxy.LastRecord(stringID, "SO", out stringStatus, out stringOutputResult).Tables["t1"].Rows[0]["PRINT_STATUS"]);
         }
     }
 }

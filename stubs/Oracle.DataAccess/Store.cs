@@ -1,16 +1,21 @@
 // Stand-in for the Oracle database and the product's PL/SQL packages, which can't be had: a plain,
 // generic table store held by the process (static, shared by all connections, guarded by one lock).
 // It keeps what the packages are sent and gives it back; it holds no canned rows.
-//  - A stored-procedure call with p_dml_indicator saves a row into the table named by the procedure
-//    (after the dot) under the package stem (PCL1109A0 -> stem PCL1109A, package number 0): input
-//    parameters become columns (name without p_/g_, upper case). I inserts (an empty p_id gets the
-//    next number; an output-only p_id gets the record's own id input, the last of the leading *_id
-//    inputs that extend the first one's name: p_ord_be_id, p_ord_id, p_betrnt_id -> p_ord_id;
-//    p_ord_id, p_ordi_id -> p_ordi_id; it goes back through the output p_id), U updates the row
-//    with that ID (and the same ids of the records it belongs to), D deletes it.
+//  - A stored-procedure call with p_dml_indicator saves a row into the table p_table_name names,
+//    else the table named by the procedure (after the dot), under the package stem (PCL1109A0 ->
+//    stem PCL1109A, package number 0): input parameters become columns (name without p_/g_, upper
+//    case). I inserts (an empty p_id gets the next number; an output-only p_id gets the record's
+//    own id input, the last of the leading *_id inputs that extend the first one's name:
+//    p_ord_be_id, p_ord_id, p_betrnt_id -> p_ord_id; p_ord_id, p_ordi_id -> p_ordi_id; it goes back
+//    through the output p_id), U updates the row with that ID (and the same ids of the records it
+//    belongs to), D deletes it. A row's own key is that own id input, or ID where p_id is an input;
+//    the leading ids before it are the records the row is keyed under (customer_item: p_bei_id).
 //  - A call with RefCursor outputs reads, for its first cursor, the table p_table_name names, else
 //    the stem's table whose name (or singular, underscores aside) the procedure name contains, else
-//    such a table of any stem (a lookup reads another package's table; one sharing two or more
+//    the stem's table saved through package 0 (the one sharing the longest start with the name)
+//    when the call has further cursors (a record of its own package) or that table's name begins
+//    with the procedure name's first word (get_order_qtn_list -> order_quotations), else such a
+//    table of any stem (a lookup reads another package's table; one sharing two or more
 //    words with the procedure name, longer together than that name, goes first: get_pos_item_lov
 //    -> pos_order_items, not item), else the one saved through package 0, else the table of any
 //    stem sharing two or more words with the procedure name, else nothing; it keeps the rows that
@@ -18,15 +23,22 @@
 //    (inputs that are no column, or a cell left empty, keep the row), applies p_condition (the
 //    client's Oracle fragment: leading AND, aliases, Upper() and != read into DataTable filter
 //    syntax; one it still can't read raises an OracleException) and p_order_by, sets p_count to
-//    the total, and pages with p_from_rec_no/p_to_rec_no. Further
+//    the total, and pages with p_from_rec_no/p_to_rec_no. With further cursors the first one reads
+//    the record's own table: one keyed under the call's own key (get_customer_item_all's p_bei_id)
+//    is left to the further cursors, and a call's own key that is no column of the table (p_ord_id
+//    of get_order_qtn_all) keeps the row with that own key. Further
 //    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, each table
 //    followed by those keyed under it (a table saved with keys PORD_ID, PORDI_ID, PORDID_ID right
 //    after the one saved with PORD_ID, PORDI_ID; a table never saved is not known), keeping the
-//    rows linked to the first cursor's rows by a shared *_ID column or one holding their IDs; other named cursors read the
+//    rows linked to the first cursor's rows by a shared *_ID column or one holding their IDs (with
+//    no first table, the rows under the call's own key); other named cursors read the
 //    stem's table matching their name.
 //  - A call with p_table_name and p_description looks a saved row up by its key columns in the
 //    table so named (underscores and plural aside; none so named: the one saved table holding the
 //    row) and returns its p_description column (no row: ORA-01403).
+//  - Any other procedure whose name begins with "update" (PBL0133D0.UPDATE_PRINT_STATUS, p_ord_id,
+//    p_print_status) changes the rows whose own key is its own key input and holds its value, in
+//    the stem's table so keyed, else any stem's: the other inputs set the columns they name.
 //  - Procedures whose name contains "seq" send out the next number of a counter per procedure.
 //  - Other outputs come back null (an OracleString.Null, text "null", for character types);
 //    a return value is "SUCCESS".
@@ -42,7 +54,7 @@ namespace Oracle.DataAccess.Client
 {
     internal sealed class StoreTable
     {
-        public string Stem, Name;
+        public string Stem, Name, Own;   // Own: the column of a row's own id (the last key, or ID when p_id is an input)
         public int Package, Seq;
         public string[] Keys;
         public DataTable Data;
@@ -56,7 +68,7 @@ namespace Oracle.DataAccess.Client
         {
             StoreDb copy = new StoreDb();
             foreach (StoreTable t in Tables)
-                copy.Tables.Add(new StoreTable { Stem = t.Stem, Name = t.Name, Package = t.Package, Seq = t.Seq, Keys = t.Keys, Data = t.Data.Copy() });
+                copy.Tables.Add(new StoreTable { Stem = t.Stem, Name = t.Name, Package = t.Package, Seq = t.Seq, Keys = t.Keys, Own = t.Own, Data = t.Data.Copy() });
             return copy;
         }
 
@@ -65,12 +77,12 @@ namespace Oracle.DataAccess.Client
             return Tables.Where(t => t.Stem == stem).OrderBy(t => t.Package).ThenBy(t => t.Seq);
         }
 
-        public StoreTable Get(string stem, string name, int package, int seq, string[] keys, bool create)
+        public StoreTable Get(string stem, string name, int package, int seq, string[] keys, string own, bool create)
         {
             StoreTable found = Tables.FirstOrDefault(t => t.Stem == stem && string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
             if (found == null && create)
             {
-                found = new StoreTable { Stem = stem, Name = name, Package = package, Seq = seq, Keys = keys, Data = new DataTable(name) };
+                found = new StoreTable { Stem = stem, Name = name, Package = package, Seq = seq, Keys = keys, Own = own, Data = new DataTable(name) };
                 Tables.Add(found);
             }
             return found;
@@ -119,12 +131,15 @@ namespace Oracle.DataAccess.Client
             lock (Gate)
             {
                 OracleParameter dml = Find(ps, "p_dml_indicator");
+                string named = Str(Value(ps, "p_table_name"));
                 if (dml != null)
-                    Save(conn, stem, packageNo, proc, Str(dml.Value).Trim().ToUpperInvariant(), ps, done);
+                    Save(conn, stem, packageNo, named.Length > 0 ? named : proc, Str(dml.Value).Trim().ToUpperInvariant(), ps, done);
                 else if (Find(ps, "p_table_name") != null && Find(ps, "p_description") != null)
                     Lookup(Shared, ps, done);
                 else if (ps.Any(IsCursor))
                     Read(conn.Pending != null && conn.Pending.View != null ? conn.Pending.View : Shared, stem, proc, ps, done, results);
+                else if (proc.StartsWith("update", StringComparison.OrdinalIgnoreCase))
+                    Update(conn, stem, ps);
                 else if (proc.IndexOf("seq", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     long n;
@@ -223,7 +238,35 @@ namespace Oracle.DataAccess.Client
 
             int seq = ++lastTableSeq;
             string[] keyColumns = ownKeys.Select(p => ColumnOf(p.ParameterName)).ToArray();
-            Action<StoreDb> write = db => Apply(db, stem, packageNo, seq, keyColumns, table, kind, columns, match);
+            string own = idParameter != null && !idOutput ? "ID" : keyColumns.LastOrDefault();
+            Write(conn, db => Apply(db, stem, packageNo, seq, keyColumns, own, table, kind, columns, match));
+        }
+
+        // An update by key without p_dml_indicator (PBL0133D0.UPDATE_PRINT_STATUS, p_ord_id, p_print_status):
+        // the rows of the saved table whose own key is the call's own key, holding its value, take
+        // the other inputs that are their columns; the stem's tables first.
+        private static void Update(OracleConnection conn, string stem, List<OracleParameter> ps)
+        {
+            List<OracleParameter> keys = OwnKeys(ps);
+            if (keys.Count == 0) return;
+            string column = ColumnOf(keys[keys.Count - 1].ParameterName), value = Str(Plain(keys[keys.Count - 1].Value));
+            List<KeyValuePair<string, object>> columns = ps.Where(p => p.Direction == ParameterDirection.Input && !keys.Contains(p)
+                    && !Special.Contains(p.ParameterName ?? "") && !(p.ParameterName ?? "").StartsWith("p_error", StringComparison.OrdinalIgnoreCase))
+                .Select(p => new KeyValuePair<string, object>(ColumnOf(p.ParameterName ?? ""), Plain(p.Value))).ToList();
+            Write(conn, db =>
+            {
+                StoreTable table = db.OfStem(stem).Concat(db.Tables).FirstOrDefault(t => t.Own == column);
+                if (table == null) return;
+                foreach (DataRow row in table.Data.Rows.Cast<DataRow>().Where(r => Str(r[column]) == value))
+                    foreach (KeyValuePair<string, object> c in columns.Where(c => table.Data.Columns.Contains(c.Key)))
+                        row[c.Key] = c.Value;
+                table.Data.AcceptChanges();
+            });
+        }
+
+        // A write applies now, or inside a transaction to its own view and again to the store on Commit.
+        private static void Write(OracleConnection conn, Action<StoreDb> write)
+        {
             OracleTransaction tx = conn.Pending;
             if (tx == null)
                 write(Shared);
@@ -247,11 +290,11 @@ namespace Oracle.DataAccess.Client
             return ids.TakeWhile(p => ColumnOf(p.ParameterName).StartsWith(first, StringComparison.Ordinal)).ToList();
         }
 
-        private static void Apply(StoreDb db, string stem, int packageNo, int seq, string[] keys, string name, string kind,
+        private static void Apply(StoreDb db, string stem, int packageNo, int seq, string[] keys, string own, string name, string kind,
                                   List<KeyValuePair<string, object>> columns, List<KeyValuePair<string, string>> match)
         {
             if (kind != "I" && kind != "U" && kind != "D") return;
-            StoreTable table = db.Get(stem, name, packageNo, seq, keys, kind == "I");
+            StoreTable table = db.Get(stem, name, packageNo, seq, keys, own, kind == "I");
             if (table == null) return;
             DataTable data = table.Data;
             DataRow row = null;
@@ -281,17 +324,31 @@ namespace Oracle.DataAccess.Client
             DataTable first = null;
             List<StoreTable> others = null;
             int further = 0;
+            // The record's own key: p_bei_id of get_customer_item_all, p_ord_id of get_order_all.
+            OracleParameter key = OwnKeys(ps).LastOrDefault();
+            string keyColumn = key == null ? "" : ColumnOf(key.ParameterName), keyValue = key == null ? "" : Str(Plain(key.Value));
             foreach (OracleParameter cursor in ps.Where(IsCursor))
             {
                 DataTable result;
                 if (first == null)
                 {
-                    string named = Str(Value(ps, "p_table_name"));
-                    StoreTable byWords = ByName(db, null, proc, true);
+                    // A call with further cursors reads a record of its own package: its stem's tables go first.
+                    // So does one whose name's first word begins the name of that package's record table
+                    // (get_order_qtn_list -> order_quotations, not another package's orders).
+                    string named = Str(Value(ps, "p_table_name")), word = Regex.Replace(proc.ToLowerInvariant(), "^get_", "").Split('_')[0];
+                    bool record = ps.Count(IsCursor) > 1;
+                    StoreTable byWords = ByName(db, null, proc, true), zero = FromPackageZero(db, stem, proc);
                     firstTable = named.Length > 0 ? Named(db, named)
-                        : ByName(db, stem, proc, false) ?? (ByName(db, null, proc, false) != null ? byWords : null)
-                          ?? FromPackageZero(db, stem, proc) ?? byWords;
+                        : ByName(db, stem, proc, false) ?? (record || (zero != null && zero.Name.ToLowerInvariant().StartsWith(word)) ? zero : null)
+                          ?? (ByName(db, null, proc, false) != null ? byWords : null) ?? zero ?? byWords;
+                    // A table keyed under the record (customer_item rows under an item) is not its own
+                    // table: it is read by the further cursors.
+                    if (named.Length == 0 && record && firstTable != null && Under(firstTable, keyColumn))
+                        firstTable = null;
                     result = first = Query(firstTable, ps, done);
+                    // The record's key under another name (p_ord_id of a quotation) selects the row by its own id.
+                    if (record && firstTable != null && keyValue.Length > 0 && !first.Columns.Contains(keyColumn) && first.Columns.Contains(firstTable.Own ?? ""))
+                        Keep(first, firstTable.Own, keyValue);
                 }
                 else
                 {
@@ -304,7 +361,7 @@ namespace Oracle.DataAccess.Client
                     }
                     else
                         table = ByName(db, stem, name.StartsWith("p_") ? name.Substring(2) : name, false);
-                    result = Linked(table, firstTable, first);
+                    result = Linked(table, firstTable, first, keyColumn, keyValue);
                 }
                 cursor.Value = result;
                 done.Add(cursor);
@@ -499,10 +556,12 @@ namespace Oracle.DataAccess.Client
         // Rows of a further cursor: those sharing a *_ID column with the first cursor's rows (the one
         // with the most distinct values in the first table), else those whose *_ID column (not in the
         // first table) holds an ID of the first cursor's rows; every row when no column links the two.
-        private static DataTable Linked(StoreTable table, StoreTable firstTable, DataTable first)
+        private static DataTable Linked(StoreTable table, StoreTable firstTable, DataTable first, string keyColumn, string keyValue)
         {
             if (table == null) return new DataTable();
             DataTable result = table.Data.Copy();
+            if (firstTable == null && keyValue.Length > 0 && Under(table, keyColumn))
+                return Keep(result, keyColumn, keyValue);
             DataColumn shared = firstTable == null ? null : result.Columns.Cast<DataColumn>()
                 .Where(c => c.ColumnName.EndsWith("_ID", StringComparison.OrdinalIgnoreCase) && first.Columns.Contains(c.ColumnName))
                 .OrderByDescending(c => firstTable.Data.Rows.Cast<DataRow>().Select(r => Str(r[c.ColumnName])).Distinct().Count()).FirstOrDefault();
@@ -527,6 +586,22 @@ namespace Oracle.DataAccess.Client
             }
             result.AcceptChanges();
             return result;
+        }
+
+        // The table with only the rows whose column holds the value.
+        private static DataTable Keep(DataTable table, string column, string value)
+        {
+            foreach (DataRow r in table.Rows.Cast<DataRow>().ToList())
+                if (Str(r[column]) != value) table.Rows.Remove(r);
+            table.AcceptChanges();
+            return table;
+        }
+
+        // Whether the table's rows are keyed under the record the key column names: a key of the table
+        // other than its own (customer_item, keys BEI_ID, own ID: under the item; order_items under ORD_ID).
+        private static bool Under(StoreTable table, string column)
+        {
+            return column.Length > 0 && table.Keys != null && table.Keys.Contains(column) && table.Own != column;
         }
 
         private static bool IsCursor(OracleParameter p)

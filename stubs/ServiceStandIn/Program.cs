@@ -1,9 +1,10 @@
 // Stand-in for the services whose code is not in the tree (BIDashBoard, Billing, Operation, Purchase, Reporting, Tracking,
 // WMS, FileTransfer, GCSSInterface, and the Admin service's outbound ExcelTrigger): those servers can't be had. Each
-// contract is served from the proxy's own interface at <StandInAddress><ServiceName> on 127.0.0.1 with BasicHttpBinding
-// by a type built at run time; every operation answers status "SUCCESS" (string outputs named like status, a string
-// return value, status fields of message-contract responses), hands a DataSet argument back where it returns a DataSet,
-// and gives default values otherwise (null string[] results, 0 counts; ref arguments come back as sent).
+// contract is served from its client's own interface (FileTransfer: 034's and the 038 launcher's, on one address) at
+// <StandInAddress><ServiceName> on 127.0.0.1 with BasicHttpBinding by a type built at run time; every operation answers
+// status "SUCCESS" (string outputs named like status, a string return value, status fields of message-contract
+// responses), hands a DataSet argument back where it returns a DataSet, and gives default values otherwise (null
+// string[] results, 0 counts; ref arguments come back as sent).
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -29,6 +30,7 @@ namespace ServiceStandIn
             typeof(Evtaren.G8CLS.Proxy.Tracking.MelroMex.ITrackingService),
             typeof(Evtaren.G8CLS.Proxy.WMS.DALVIZAService.IWMSService),
             typeof(Evtaren.G8Proxy.FileTransfer.GSFileTransfer.IFileTransferService),
+            typeof(JalriFen.FileTransfer.IFileTransferService),
             typeof(Evtaren.GSGCSSInterface.Proxy.GSGCSSInterface.IGCSSInterfaceService),
             typeof(Evtaren.G8CLS.BusinessLayer.Admin.ExcelTriggerservice.IExcelTrigger),
         };
@@ -42,26 +44,29 @@ namespace ServiceStandIn
             ThreadPool.SetMinThreads(intWorkerThreads + 4 * typeContracts.Length, intPortThreads);
             ModuleBuilder objModule = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("ServiceStandIn.Services"), AssemblyBuilderAccess.Run).DefineDynamicModule("Services");
             List<ServiceHost> listHosts = new List<ServiceHost>();
-            foreach (Type typeContract in typeContracts)
+            // Contracts of one name (034's and the 038 launcher's IFileTransferService) share one address and one host.
+            foreach (IGrouping<string, Type> objGroup in typeContracts.GroupBy(typeContract => typeContract.Name))
             {
                 BasicHttpBinding objBinding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
                 objBinding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
                 objBinding.ReaderQuotas.MaxArrayLength = int.MaxValue;
-                ServiceHost objHost = new ServiceHost(Build(objModule, typeContract));
-                objHost.AddServiceEndpoint(typeContract, objBinding, stringAddress + typeContract.Name.Substring(1));
+                ServiceHost objHost = new ServiceHost(Build(objModule, objGroup.ToArray()));
+                foreach (Type typeContract in objGroup)
+                    objHost.AddServiceEndpoint(typeContract, objBinding, stringAddress + objGroup.Key.Substring(1));
                 objHost.Open();
                 listHosts.Add(objHost);
             }
             return listHosts;
         }
 
-        // A public class implementing typeContract whose every method packs its arguments, calls Answer and unpacks
+        // A public class implementing the contracts whose every method packs its arguments, calls Answer and unpacks
         // the out/ref values and the return value.
-        private static Type Build(ModuleBuilder objModule, Type typeContract)
+        private static Type Build(ModuleBuilder objModule, Type[] typeContracts)
         {
-            TypeBuilder objType = objModule.DefineType("ServiceStandIn." + typeContract.Name.Substring(1), TypeAttributes.Public | TypeAttributes.Class);
-            objType.AddInterfaceImplementation(typeContract);
-            foreach (MethodInfo objMethod in typeContract.GetMethods())
+            TypeBuilder objType = objModule.DefineType("ServiceStandIn." + typeContracts[0].Name.Substring(1), TypeAttributes.Public | TypeAttributes.Class);
+            foreach (Type typeContract in typeContracts)
+                objType.AddInterfaceImplementation(typeContract);
+            foreach (MethodInfo objMethod in typeContracts.SelectMany(typeContract => typeContract.GetMethods()))
             {
                 ParameterInfo[] objParameters = objMethod.GetParameters();
                 MethodBuilder objBuilder = objType.DefineMethod(objMethod.Name, MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.Final | MethodAttributes.HideBySig | MethodAttributes.NewSlot, objMethod.ReturnType, objParameters.Select(p => p.ParameterType).ToArray());

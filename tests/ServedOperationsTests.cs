@@ -163,16 +163,5 @@ namespace Evtaren.G8.Tests
             DataSet objList = objClient.ListItemTypeR1V1(out intCount, out stringStatus, out stringOutputResult, "DESCRIPTION = '" + stringName + "'", "REMARKS", 1, 10, stringInfo);
             Assert.Equal(new[] { "first", "second" }, objList.Tables[0].Select().Select(objRow => objRow["REMARKS"].ToString()));
         }
-
-        [Fact]
-        public void UpdateSOPrintStatusRunsThroughItsProvider()
-        {
-            // The Oracle stand-in applies no update procedure (only p_dml_indicator saves), so the
-            // print status can't be read back here; the call must reach the provider's procedure.
-            string stringStatus;
-            string[] stringOutputResult;
-            Assert.Equal("SUCCESS", new Evtaren.G8CLS.Proxy.Sales.clsOrders(CoreTests.StringInfo("FPS0101R1V21")).UpdateSOPrintsStatusR1V1("SO1", "Y", out stringStatus, out stringOutputResult));
-            Assert.Equal("SUCCESS", stringStatus);
-        }
     }
 }

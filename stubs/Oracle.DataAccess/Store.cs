@@ -3,7 +3,7 @@
 // It keeps what the packages are sent and gives it back; it holds no canned rows.
 //  - A stored-procedure call with p_dml_indicator saves a row into the table p_table_name names,
 //    else the table named by the procedure (after the dot), under the package stem (PCL1109A0 ->
-//    stem PCL1109A, package number 0): input parameters become columns (name without p_/g_, upper
+//    stem PCL1109A, package number 0): input parameters become columns (name trimmed, without p_/g_, upper
 //    case). I inserts (an empty p_id gets the next number; an output-only p_id gets the record's
 //    own id input, the last of the leading *_id inputs that extend the first one's name:
 //    p_ord_be_id, p_ord_id, p_betrnt_id -> p_ord_id; p_ord_id, p_ordi_id -> p_ordi_id; it goes back
@@ -623,7 +623,7 @@ namespace Oracle.DataAccess.Client
         // p_be_id -> BE_ID, g_module_name -> MODULE_NAME
         private static string ColumnOf(string parameterName)
         {
-            string n = parameterName.ToUpperInvariant();
+            string n = parameterName.Trim().ToUpperInvariant();
             return n.StartsWith("P_") || n.StartsWith("G_") ? n.Substring(2) : n;
         }
 

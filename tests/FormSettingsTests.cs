@@ -206,6 +206,11 @@ namespace Evtaren.G8.Tests
             DataSet objDataSet = objAdmin.AdminDefaultStructure(out stringStatus, out stringOutputResult);
             AddRow(objDataSet.Tables["t1"], "betrnt_betrn_id", "EX", "betrnt_id", "EXB", "by_stock_in_date", "Y");
             Assert.Equal("SUCCESS", objAdmin.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            // A customer saved through the R1V1 save, whose parameter names carry trailing spaces.
+            CollaborationDataModification objCustomers = new CollaborationDataModification(Info("FCL0214R1V1"));
+            DataSet objCustomer = objCustomers.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objCustomer.Tables["t1"], "name", "export customer");
+            Assert.Equal("SUCCESS", objCustomers.DataManipulate(objCustomer, out stringStatus, out stringOutputResult));
             List<System.ServiceModel.ServiceHost> listHosts = ServiceStandIn.Program.Start();
             try
             {
@@ -214,7 +219,7 @@ namespace Evtaren.G8.Tests
                 {
                     () => objAdmin.ExportSearchDataToExcel("", "", "Rules", out stringStatus, out stringOutputResult),
                     () => new POSDataModification(Info("FPS0101R1V21")).ExportSearchDataToExcel("", "", "Sales", out stringStatus, out stringOutputResult),
-                    () => new CollaborationDataModification(Info("FCL0402R1V21")).ExportSearchDataToExcel("", "", "Suppliers", out stringStatus, out stringOutputResult),
+                    () => new CollaborationDataModification(Info("FCL0202R1V20")).ExportSearchDataToExcel("", "", "Customers", out stringStatus, out stringOutputResult),
                 };
                 for (int intIndex = 0; intIndex < objExports.Length; intIndex++)
                 {

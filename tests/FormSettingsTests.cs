@@ -22,7 +22,7 @@ namespace Evtaren.G8.Tests
         }
 
         /// <summary>Adds a row to objTable with every column empty but the given name/value pairs, and dml_indicator "I".</summary>
-        private static DataRow AddRow(DataTable objTable, params string[] stringValues)
+        internal static DataRow AddRow(DataTable objTable, params string[] stringValues)
         {
             DataRow objRow = objTable.NewRow();
             foreach (DataColumn objColumn in objTable.Columns)

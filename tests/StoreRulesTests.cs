@@ -31,18 +31,6 @@ namespace Evtaren.G8.Tests
             return objDataTable;
         }
 
-        /// <summary>Adds a row to objTable with every column empty but the given name/value pairs, and dml_indicator "I".</summary>
-        private static void AddRow(DataTable objTable, params string[] stringValues)
-        {
-            DataRow objRow = objTable.NewRow();
-            foreach (DataColumn objColumn in objTable.Columns)
-                objRow[objColumn] = "";
-            for (int intIndex = 0; intIndex < stringValues.Length; intIndex += 2)
-                objRow[stringValues[intIndex]] = stringValues[intIndex + 1];
-            objRow["dml_indicator"] = "I";
-            objTable.Rows.Add(objRow);
-        }
-
         private static string SaveOrder(SalesDataModification objProxy, string stringCustomer, int intItems)
         {
             string stringStatus;
@@ -195,9 +183,9 @@ namespace Evtaren.G8.Tests
             SaveOrder(new SalesDataModification(Info("FSL0101R1V21")), "S15-BEFORE-QTN", 1);
             SalesDataModification objProxy = new SalesDataModification(Info("FSL0201R1V1"));
             DataSet objDataSet = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
-            AddRow(objDataSet.Tables["t1"], "ordqtn_id", "-1", "betrnt_id", "QTN", "trans_date", DateTime.Today.ToString("dd-MMM-yyyy"), "becus_id", "Q15CUS");
-            AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-1", "bei_id", "Q15ITEM1");
-            AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-2", "bei_id", "Q15ITEM2");
+            FormSettingsTests.AddRow(objDataSet.Tables["t1"], "ordqtn_id", "-1", "betrnt_id", "QTN", "trans_date", DateTime.Today.ToString("dd-MMM-yyyy"), "becus_id", "Q15CUS");
+            FormSettingsTests.AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-1", "bei_id", "Q15ITEM1");
+            FormSettingsTests.AddRow(objDataSet.Tables["t2"], "ordqtn_id", "-1", "ordqtni_id", "-2", "bei_id", "Q15ITEM2");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
             string stringID = Assert.Single(objProxy.SearchList("BECUS_ID = 'Q15CUS'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult).Tables[0].Select())["ORDQTN_ID"].ToString();
 
@@ -213,9 +201,9 @@ namespace Evtaren.G8.Tests
             string[] stringOutputResult;
             CollaborationDataModification objProxy = new CollaborationDataModification(Info("FCL0205R1V1"));
             DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
-            AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-ITEM", "becus_id", "CI15-CUS1", "tare_weight", "0");
-            AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-ITEM", "becus_id", "CI15-CUS2", "tare_weight", "0");
-            AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-OTHER", "becus_id", "CI15-CUS3", "tare_weight", "0");
+            FormSettingsTests.AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-ITEM", "becus_id", "CI15-CUS1", "tare_weight", "0");
+            FormSettingsTests.AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-ITEM", "becus_id", "CI15-CUS2", "tare_weight", "0");
+            FormSettingsTests.AddRow(objDataSet.Tables["t2"], "bei_id", "CI15-OTHER", "becus_id", "CI15-CUS3", "tare_weight", "0");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
 
             DataSet objLinks = objProxy.LastRecord("CI15-ITEM", null, out stringStatus, out stringOutputResult);

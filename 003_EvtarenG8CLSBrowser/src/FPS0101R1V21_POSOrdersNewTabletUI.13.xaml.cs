@@ -373,5 +373,19 @@ namespace Evtaren.G8CLS.Browser
 
 
         }
+
+        // This function hide the preview
+        private void BtnPreviewClose_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                gridReportPreview.Visibility = System.Windows.Visibility.Collapsed;
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.ShowException(ex);
+                ex = null;
+            }
+        }
     }
 }

@@ -634,5 +634,23 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 CommonFunctions.ShowException(e3);
             }
         }
+        private void BtnLast_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                // Moves to the last page. Example: page size 10 and a total of 25 give 21–30; a
+                // total of 20 gives 11–20.
+                boolSearch = true;
+                if (intTotalRecord % intMaxRow == 0)
+                { intRecordFrom = intTotalRecord / intMaxRow * intMaxRow - (intMaxRow - 1); intRecordTo = intTotalRecord / intMaxRow * intMaxRow; }
+                else
+                { intRecordFrom = intTotalRecord / intMaxRow * intMaxRow + 1; intRecordTo = (intTotalRecord / intMaxRow + 1) * intMaxRow; }
+                SearchLOV();
+            }
+            catch (Exception e4)
+            {
+                CommonFunctions.ShowException(e4);
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -47,6 +48,45 @@ namespace Evtaren.G8.Tests
                             objForms.Add(objMatch.Groups["form"].Value);
             Assert.Contains("FCL0202R1V20", objForms);
             Assert.Empty(objForms.Except(stringUnserved).Where(stringForm => !new[] { "Manipulate", "Search", "LastRecord" }.Any(stringKey => objKeys.Contains(stringKey + stringForm))));
+        }
+
+        /// <summary>Stamps the rows to save as the client does before every save (002 CommonFunctions.AssignAuditTrialInfoR2V1).</summary>
+        internal static DataSet Stamp(DataSet objDataSet, string stringUser)
+        {
+            foreach (DataTable objTable in objDataSet.Tables)
+                if (objTable.Columns.Contains("DML_INDICATOR") && objTable.Columns.Contains("CREATED_AT"))
+                    foreach (DataRow objRow in objTable.Select("DML_INDICATOR ='I' OR DML_INDICATOR ='U'"))
+                    {
+                        if (objRow["DML_INDICATOR"].ToString() == "I")
+                        {
+                            objRow["CREATED_BY"] = stringUser;
+                            objRow["CREATED_AT"] = Environment.MachineName;
+                            objRow["CREATED_ON"] = DateTime.Now;
+                        }
+                        objRow["MODIFIED_BY"] = stringUser;
+                        objRow["MODIFIED_AT"] = Environment.MachineName;
+                        objRow["MODIFIED_ON"] = DateTime.Now;
+                    }
+            return objDataSet;
+        }
+
+        [Fact]
+        public void EveryStructureTheClientStampsHasTheAuditColumns()
+        {
+            string stringConfig = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "Evtaren.G8.ServiceHost", "Config"));
+            List<string> listFailed = new List<string>();
+            foreach (string stringFolder in Directory.GetDirectories(stringConfig, "Default*Settings"))
+                foreach (string stringFile in Directory.GetFiles(stringFolder, "*.xml"))
+                {
+                    DataSet objDataSet = new DataSet();
+                    objDataSet.ReadXml(stringFile);
+                    foreach (DataTable objTable in objDataSet.Tables)
+                        if (objTable.Columns.Contains("DML_INDICATOR"))
+                            FormSettingsTests.AddRow(objTable);
+                    if (Record.Exception(() => Stamp(objDataSet, "ADMIN")) != null)
+                        listFailed.Add(Path.GetFileName(stringFile));
+                }
+            Assert.Empty(listFailed);
         }
     }
 }

@@ -93,11 +93,15 @@ namespace Evtaren.G8.Tests
             CollaborationDataModification objProxy = new CollaborationDataModification(Info(stringForm));
             DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
             AddRow(objDataSet.Tables["t1"], stringColumn, stringName);
-            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            // Stamped as the client does before every save.
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objDataSet, "ADMIN"), out stringStatus, out stringOutputResult));
             DataSet objList = objProxy.SearchList(stringColumn.ToUpper() + " = '" + stringName + "'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
             string stringID = Assert.Single(objList.Tables[0].Select())["ID"].ToString();
             DataSet objLast = objProxy.LastRecord(stringID, out stringStatus, out stringOutputResult);
-            Assert.Equal(stringName, Assert.Single(objLast.Tables["t1"].Select())[stringColumn]);
+            DataRow objRow = Assert.Single(objLast.Tables["t1"].Select());
+            Assert.Equal(stringName, objRow[stringColumn]);
+            Assert.Equal("ADMIN", objRow["CREATED_BY"]);
+            Assert.NotEqual("", objRow["MODIFIED_ON"].ToString());
         }
 
         [Fact]
@@ -146,16 +150,22 @@ namespace Evtaren.G8.Tests
             POSDataModification objProxy = new POSDataModification(Info("FPS0101R1V21"));
             DataSet objDataSet = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult);
             Assert.Equal(new[] { "t1", "t2", "t3", "t4", "t5" }, new[] { objDataSet.Tables[0].TableName, objDataSet.Tables[1].TableName, objDataSet.Tables[2].TableName, objDataSet.Tables[3].TableName, objDataSet.Tables[4].TableName });
-            AddRow(objDataSet.Tables["t1"], "pord_id", "-1", "betrnt_id", "POS", "trans_date", System.DateTime.Today.ToString("dd-MMM-yyyy"), "bedc_id", "WH1", "becus_id", "PCUS");
+            DataRow objHeader = AddRow(objDataSet.Tables["t1"], "pord_id", "-1", "betrnt_id", "POS", "trans_date", System.DateTime.Today.ToString("dd-MMM-yyyy"), "bedc_id", "WH1", "becus_id", "PCUS");
+            // As the POS windows set up a new order, add a product as a line and round the amounts before the save.
+            objHeader["SALESMEN_NAME"] = "ADMIN";
+            objDataSet.Tables["t2"].Columns["PORD_BE_ID"].DefaultValue = "FS";
+            objHeader["R_GROSS_AMT"] = Math.Round(12.504, 2);
+            objHeader["R_TOTAL_AMT"] = Math.Round(13.496, 2);
             AddRow(objDataSet.Tables["t2"], "pord_id", "-1", "pordi_id", "-1", "bei_id", "PITEM");
             AddRow(objDataSet.Tables["t3"], "pord_id", "-1", "pordi_id", "-1", "pordid_id", "-1", "lot_no", "PLOT");
             AddRow(objDataSet.Tables["t4"], "pord_id", "-1", "pordpytdt_id", "-1", "amount", "25");
-            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objDataSet, "ADMIN"), out stringStatus, out stringOutputResult));
             DataSet objList = objProxy.SearchList("BECUS_ID = 'PCUS'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
             string stringID = Assert.Single(objList.Tables[0].Select())["PORD_ID"].ToString();
             DataSet objLast = objProxy.LastRecord1(stringID, "POS", out stringStatus, out stringOutputResult);
             Assert.Equal("PLOT", Assert.Single(objLast.Tables["t3"].Select())["lot_no"].ToString());
             Assert.Equal("25", Assert.Single(objLast.Tables["t4"].Select())["amount"].ToString());
+            Assert.Equal(new[] { "12.5", "13.5", "FS" }, new[] { objLast.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), objLast.Tables["t1"].Rows[0]["TOTAL_AMT"].ToString(), objLast.Tables["t2"].Rows[0]["PORD_BE_ID"].ToString() });
         }
 
         [Fact]

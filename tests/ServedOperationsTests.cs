@@ -125,7 +125,7 @@ namespace Evtaren.G8.Tests
         }
 
         /// <summary>Writes a one-sheet workbook (.xlsx) whose first row names the columns and whose other rows are stringRows.</summary>
-        private static void WriteWorkbook(string stringFile, string[] stringColumns, params string[][] stringRows)
+        internal static void WriteWorkbook(string stringFile, string[] stringColumns, params string[][] stringRows)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(stringFile));
             File.Delete(stringFile);

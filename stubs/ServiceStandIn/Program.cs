@@ -4,7 +4,9 @@
 // <StandInAddress><ServiceName> on 127.0.0.1 with BasicHttpBinding by a type built at run time; every operation answers
 // status "SUCCESS" (string outputs named like status, a string return value, status fields of message-contract
 // responses), hands a DataSet argument back where it returns a DataSet, and gives default values otherwise (null
-// string[] results, 0 counts; ref arguments come back as sent).
+// string[] results, 0 counts; ref arguments come back as sent). FileTransfer's operations that keep or give files are a
+// small file store instead (FileStore.cs: under the folder the FileStoreFolder setting names, shipped as the host's
+// ReportLogFolder).
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -122,6 +124,9 @@ namespace ServiceStandIn
             foreach (ParameterInfo objParameter in objMethod.GetParameters())
                 if (objParameter.IsOut)
                     objArgs[objParameter.Position] = Default(objParameter.Name, objParameter.ParameterType.GetElementType());
+            object objResult;
+            if (objMethod.DeclaringType.Name == "IFileTransferService" && FileStore.Answer(objMethod, objArgs, out objResult))
+                return objResult;
             Type typeReturn = objMethod.ReturnType;
             if (typeReturn == typeof(DataSet))
                 return objArgs.OfType<DataSet>().FirstOrDefault();
@@ -137,6 +142,7 @@ namespace ServiceStandIn
 
         public static void Main(string[] args)
         {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             foreach (ServiceHost objHost in Start())
                 Console.WriteLine("Serving " + objHost.Description.Endpoints[0].Contract.Name + " at " + objHost.Description.Endpoints[0].Address);
             Console.WriteLine("Stand-in started.");

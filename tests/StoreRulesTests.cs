@@ -104,12 +104,10 @@ namespace Evtaren.G8.Tests
             Assert.Equal("Granite15 Stores", Assert.Single(objLookup.Tables[0].Select())["NAME"]);
         }
 
-        [Fact]
-        public void POSOrderSavedComesBackByLastRecord1AndInTheItemListWithItsLines()
+        private static string SavePOSOrder(POSDataModification objProxy)
         {
             string stringStatus;
             string[] stringOutputResult;
-            POSDataModification objProxy = new POSDataModification(Info("FPS0101R1V1"));
             DataSet objOrder = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult);
             foreach (string stringTable in new[] { "t1", "t2", "t2" })
             {
@@ -123,8 +121,16 @@ namespace Evtaren.G8.Tests
                 objOrder.Tables[stringTable].Rows.Add(objRow);
             }
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objOrder, out stringStatus, out stringOutputResult));
+            return stringOutputResult[0];
+        }
 
-            string stringID = stringOutputResult[0];
+        [Fact]
+        public void POSOrderSavedComesBackByLastRecord1AndInTheItemListWithItsLines()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            POSDataModification objProxy = new POSDataModification(Info("FPS0101R1V1"));
+            string stringID = SavePOSOrder(objProxy);
             DataSet objLast = objProxy.LastRecord1(stringID, "IN", out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
             Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
@@ -210,6 +216,37 @@ namespace Evtaren.G8.Tests
             Assert.Equal(new[] { "CI15-CUS1", "CI15-CUS2" }, objLinks.Tables[1].Select("", "BECUS_ID").Select(objRow => objRow["BECUS_ID"].ToString()));
         }
 
+        [Theory]
+        [InlineData("FAD0301R1V1", "U15,ASN,IN", "betrnt_betrn_id,betrnt_id,trans_type_id,storage_type", "default_warehouse")]
+        [InlineData("FAD0304R1V1", "U15,ADN,OUT", "betrnt_betrn_id,betrnt_id,trans_type_id,delmark", "default_warehouse")]
+        [InlineData("FAD0310R1V1", "", "id_length", "short_name_length")]
+        [InlineData("FAD0105R1V1", "U15,SCB", "betrnt_betrn_id,betrnt_id,by_job_no", "default_sts")]
+        public void RuleReadBackChangedAndSavedWithUShowsTheNewValueAndKeepsTheOthers(string stringForm, string stringKeys, string stringKept, string stringColumn)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringKey = stringKeys.Split(','), stringColumns = stringKept.Split(',');
+            AdminDataModification objProxy = new AdminDataModification(Info(stringForm));
+            DataSet objDataSet = objProxy.AdminDefaultStructure(out stringStatus, out stringOutputResult);
+            DataRow objRow = FormSettingsTests.AddRow(objDataSet.Tables["t1"], stringColumn, "7");
+            for (int intIndex = 0; intIndex < stringColumns.Length; intIndex++)
+                objRow[stringColumns[intIndex]] = intIndex < stringKey.Length && stringKey[intIndex] != "" ? stringKey[intIndex] : "12";
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            Func<DataSet> LastRecord = () => stringKey.Length == 3 ? objProxy.LastRecord(stringKey[0], stringKey[1], stringKey[2], out stringStatus, out stringOutputResult)
+                : stringKey.Length == 2 ? objProxy.LastRecord(stringKey[0], stringKey[1], out stringStatus, out stringOutputResult) : objProxy.LastRecord(stringKey[0], out stringStatus, out stringOutputResult);
+
+            DataSet objEdit = LastRecord();
+            DataRow objEdited = Assert.Single(objEdit.Tables["t1"].Select());
+            if (!objEdit.Tables["t1"].Columns.Contains("dml_indicator")) objEdit.Tables["t1"].Columns.Add("dml_indicator");
+            objEdited[stringColumn] = "9";
+            objEdited["dml_indicator"] = "U";
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objEdit, out stringStatus, out stringOutputResult));
+            DataRow objLast = Assert.Single(LastRecord().Tables["t1"].Select());
+            Assert.Equal("9", objLast[stringColumn].ToString());
+            foreach (string stringKept1 in stringColumns)
+                Assert.Equal(objRow[stringKept1], objLast[stringKept1].ToString());
+        }
+
         [Fact]
         public void PrintStatusUpdatedByTheOrdersKeyShowsInItsLastRecord()
         {
@@ -219,6 +256,19 @@ namespace Evtaren.G8.Tests
             string stringID = SaveOrder(objProxy, "S15-PRINTED", 1);
             Assert.Equal("SUCCESS", new clsOrders(Info("FSL0101R1V21")).UpdateSOPrintsStatusR1V1(stringID, "Y", out stringStatus, out stringOutputResult));
             Assert.Equal("Y", objProxy.LastRecord(stringID, "SO", out stringStatus, out stringOutputResult).Tables["t1"].Rows[0]["PRINT_STATUS"]);
+        }
+
+        [Fact]
+        public void POSPrintStatusUpdatedShowsInItsOrdersLastRecordAndNotInAnothers()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            POSDataModification objProxy = new POSDataModification(Info("FPS0101R1V1"));
+            string stringPrinted = SavePOSOrder(objProxy), stringOther = SavePOSOrder(objProxy);
+            new clsPOSOrders(Info("FPS0101R1V1")).UpdatesPrintStatusR1V1(stringPrinted, "Y", out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal("Y", objProxy.LastRecord1(stringPrinted, "IN", out stringStatus, out stringOutputResult).Tables["t1"].Rows[0]["PRINT_STATUS"]);
+            Assert.Equal("1", objProxy.LastRecord1(stringOther, "IN", out stringStatus, out stringOutputResult).Tables["t1"].Rows[0]["PRINT_STATUS"].ToString());
         }
     }
 }

@@ -42,13 +42,12 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             try
             {
                 
-                // Only the first row of t1 decides whether the stored rules are fetched, and only
-                // its three key values are used. An empty t1 throws here and ends in the catch,
-                // which returns null.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // Only the first row of t1 decides whether the stored rules are fetched (for an
+                // edit, not an insert), and only its three key values are used. An empty t1
+                // throws here and ends in the catch, which returns null.
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
-                    // On this path objTDataSet holds the rows already stored for those keys. On
-                    // every other path it is still null when passed to UpdatedRow.
+                    // objTDataSet holds the rows already stored for those keys, for UpdatedRow.
                     objTDataSet = PWM0106A1_GetAsnRuleLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["BETRNT_BETRN_ID"].ToString(), objDataSet.Tables["t1"].Rows[0]["BETRNT_ID"].ToString(), objDataSet.Tables["t1"].Rows[0]["TRANS_TYPE_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus == "SUCCESS")
                     {

@@ -70,10 +70,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 int i;
                 //
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
 
-                    // Only row 0 of "t1" is checked for "I". If "t1" has no rows, Rows[0] throws
+                    // Only row 0 of "t1" is checked: not "I" fetches the stored record. If "t1" has no rows, Rows[0] throws
                     // and the catch returns null.
                     ds = PSE1501A1_GetBusinessDivisionLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["ID"].ToString() ,stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus.Equals("SUCCESS"))
@@ -116,7 +116,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                         //
                         if (objDataRow["dml_indicator"].ToString() == "U")
                         {
-                            // ds is still null here unless row 0 of the client table was an
+                            // ds holds the stored record when row 0 of the client table was no
                             // insert. The row is passed by ref, so the helper's changes carry into
                             // the parameters built next.
                             objCommonFunction.UpdatedRow(objDataSet, ds, ref objDataRow ,"t1", "ID", stringInfo, out stringStatus, out stringOutputResult);

@@ -56,9 +56,9 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
             try
             {
-                // Only row 0 decides whether the current record is fetched first. For any other
-                // first-row value, objDataSetMMDC stays null and is passed as null to UpdatedRow.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // Only row 0 decides whether the current record is fetched first: when it is not
+                // "I", objDataSetMMDC holds it for UpdatedRow.
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     // The second argument is not sent. The lookup always queries with
                     // p_betrnt_betrn_id set to "PUTAWAY".
@@ -70,7 +70,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                         objDataSetMMDC.Tables[0].TableName = "t1";
                         objDataSetMMDC.Merge(objDataSetDefault, false, MissingSchemaAction.Add);
                         // The out array from the lookup is replaced, so its contents are not
-                        // returned on the insert path.
+                        // returned on the update path.
                         stringOutputResult = new string[3];
                     }
                     else

@@ -48,11 +48,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             DataSet objDataSetValidation = null;
             try
             {
-                // Only the first row decides whether the last stored record is loaded. If that row
-                // is not "I", objDataSetValidation stays null and is passed as null to UpdatedRow
-                // below. Column lookup is case-insensitive, so "DML_INDICATOR" here and
+                // Only the first row decides whether the last stored record is loaded: when that
+                // row is not "I", objDataSetValidation holds it for UpdatedRow below. Column lookup is case-insensitive, so "DML_INDICATOR" here and
                 // "dml_indicator" below name the same column.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDataSetValidation = PWM0110A1_GetPickingRuleLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["BETRNT_BETRN_ID"].ToString(),
                        objDataSet.Tables["t1"].Rows[0]["BETRNT_ID"].ToString(),
@@ -430,7 +429,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
         /// <summary>
         /// Loads the stored rows for one business entity, BETRNT_BETRN_ID, BETRNT_ID and
-        /// TRANS_TYPE_ID key. The save method calls it for inserts and merges the result into the
+        /// TRANS_TYPE_ID key. The save method calls it for edits and merges the result into the
         /// default set. Whatever stringStatus GetDataAdapter sets is passed back unchanged, and the
         /// DataSet is returned even when the status is not "SUCCESS".
         /// </summary>

@@ -53,13 +53,12 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
             try
             {
-                // check don't exist data when insert
+                // get the existing data when update
                 //--------------------------------------
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     // Only the first t1 row decides whether this lookup runs, and only its three
-                    // key columns are used. objExistingDataSet is filled only here, so when the
-                    // first row is not "I" it is still null when UpdatedRow receives it.
+                    // key columns are used. objExistingDataSet is filled only here, for UpdatedRow.
                     objExistingDataSet = PWM0108A1_GetPutawayRuleLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["BETRNT_BETRN_ID"].ToString(), objDataSet.Tables["t1"].Rows[0]["BETRNT_ID"].ToString(), objDataSet.Tables["t1"].Rows[0]["TRANS_TYPE_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
 
                     // On failure the lookup's status is returned before any connection is opened,

@@ -52,9 +52,9 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             try
             {
                 int intIterator;
-                // Only the first row's indicator is tested. dataSetCheck is filled only when that
-                // row is "I"; otherwise it reaches UpdatedRow as null.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // Only the first row's indicator is tested. dataSetCheck is filled, for UpdatedRow,
+                // only when that row is not "I".
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     // Fetches the stored record by the first row's BETRNT_BETRN_ID, BETRNT_ID and
                     // TRANS_TYPE_ID. An error stops the save before any connection or transaction

@@ -47,9 +47,9 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
 
 
-                // For an insert, the latest stored rule for the same three keys is fetched first.
+                // For an edit, the latest stored rule for the same three keys is fetched first.
                 // Any non-success status is returned before a connection is opened here.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDataSetCurrent = PWM0115A1_GetReplenishRuleLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["BETRNT_BETRN_ID"].ToString(), 
                         objDataSet.Tables["t1"].Rows[0]["BETRNT_ID"].ToString(),

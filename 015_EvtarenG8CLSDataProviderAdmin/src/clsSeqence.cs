@@ -75,7 +75,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
                 // Only the first row of t1 decides whether the server copy is loaded, so a save
                 // must carry its header in t1 row 0.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDataSetServer = PSE0901A1_SequenceLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["SEQ_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus == "SUCCESS")

@@ -37,7 +37,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
         /// <summary>
         /// Saves every row with a non-empty dml_indicator, across all tables, through one stored
-        /// procedure inside a single transaction. The insert path is chosen only by the first row
+        /// procedure inside a single transaction. The update path is chosen only by the first row
         /// of "t1". It returns the status text, or null when an exception is caught; the status and
         /// output are then set by objCommonFunction.Exception.
         /// </summary>
@@ -52,9 +52,9 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             try
             {
                 // check DML Indicator value
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
-                    // if 'insert', get default values for ID and RecId
+                    // if not 'insert', get the stored record for UpdatedRow
                     dsLastRecord = PWM0105A1_GetStockCountStrategyLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["betrnt_betrn_id"].ToString(), objDataSet.Tables["t1"].Rows[0]["betrnt_id"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
 
                     if (stringStatus == "SUCCESS")
@@ -66,7 +66,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                         // Columns that exist only in the defaults are added to the fetched table's
                         // schema rather than dropped.
                         dsLastRecord.Merge(objDataSetDefault, false, System.Data.MissingSchemaAction.Add);
-                        // Discards whatever output the fetch returned, so a successful insert path
+                        // Discards whatever output the fetch returned, so a successful update path
                         // starts with an empty three-slot result.
                         stringOutputResult = new string[3];
                     }
@@ -101,8 +101,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                             {
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                 {
-                                    // dsLastRecord is null here unless the first "t1" row was an
-                                    // insert. The row is passed by ref, so UpdatedRow may alter
+                                    // dsLastRecord holds the stored record when the first "t1" row was
+                                    // no insert. The row is passed by ref, so UpdatedRow may alter
                                     // the values that are bound next.
                                     objCommonFunction.UpdatedRow(objDataSet, dsLastRecord, ref objDataRow, "t1", "ID", stringInfo, out stringStatus, out stringOutputResult);
                                     if (stringStatus != "SUCCESS")

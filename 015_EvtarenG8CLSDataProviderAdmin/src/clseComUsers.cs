@@ -59,10 +59,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
             try
             {
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
 
-                    // Only the first t1 row's indicator decides this lookup. On an insert the
+                    // Only the first t1 row's indicator decides this lookup. On an edit the
                     // stored record for that ID is loaded into objDS0, which the update checks
                     // below compare against. On failure the method returns before any connection
                     // is opened.

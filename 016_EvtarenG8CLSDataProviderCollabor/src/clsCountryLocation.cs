@@ -90,9 +90,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 int intCounter, intDataRowCount;
 
                 // Reads row 0 of t1, so t1 must hold at least one row; an empty table throws and
-                // the catch returns null. Only when that first country row is an insert are the
-                // stored rows for its CTY_ID fetched; otherwise objLastRecordDataSet stays null.
-                if (objDataset.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // the catch returns null. Only when that first country row is not an insert are
+                // the stored rows for its CTY_ID fetched into objLastRecordDataSet.
+                if (objDataset.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     // get last record
                     objLastRecordDataSet = PSE0802A1_GetCtyLocPrdTypeLastRecordR1V1(objDataset.Tables["t1"].Rows[0]["CTY_ID"].ToString(), stringInfo,
@@ -771,7 +771,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // Taken before any unit is written into stringInfo[1]; finally restores it.
                 stringInfo1 = stringInfo[1];
                 string stringBusinessUnit;
-                if (objDataset.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataset.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     // get last record
                     objLastRecordDataSet = PSE0802A1_GetCtyLocPrdTypeLastRecordR1V1(objDataset.Tables["t1"].Rows[0]["CTY_ID"].ToString(), stringInfo,

@@ -8,7 +8,8 @@
 //    own id input, the last of the leading *_id inputs that extend the first one's name:
 //    p_ord_be_id, p_ord_id, p_betrnt_id -> p_ord_id; p_ord_id, p_ordi_id -> p_ordi_id; it goes back
 //    through the output p_id), U updates the row with that ID (and the same ids of the records it
-//    belongs to), D deletes it. A row's own key is that own id input, or ID where p_id is an input;
+//    belongs to), D deletes it; with no p_id, U and D find the row by all its leading *_id inputs
+//    (adn_rule: p_be_id, p_betrnt_betrn_id, p_betrnt_id, p_trans_type_id). A row's own key is that own id input, or ID where p_id is an input;
 //    the leading ids before it are the records the row is keyed under (customer_item: p_bei_id).
 //  - A call with RefCursor outputs reads, for its first cursor, the table p_table_name names, else
 //    the stem's table whose name (or singular, underscores aside) the procedure name contains, else
@@ -38,7 +39,9 @@
 //    row) and returns its p_description column (no row: ORA-01403).
 //  - Any other procedure whose name begins with "update" (PBL0133D0.UPDATE_PRINT_STATUS, p_ord_id,
 //    p_print_status) changes the rows whose own key is its own key input and holds its value, in
-//    the stem's table so keyed, else any stem's: the other inputs set the columns they name.
+//    the stem's table so keyed, else any stem's; where no table is so keyed (PBL0133C0's p_pos_id),
+//    the key input names the stem's table saved through package 0 (pos_orders) by that table's own
+//    key (PORD_ID): the other inputs set the columns they name.
 //  - Procedures whose name contains "seq" send out the next number of a counter per procedure.
 //  - Other outputs come back null (an OracleString.Null, text "null", for character types);
 //    a return value is "SUCCESS".
@@ -139,7 +142,7 @@ namespace Oracle.DataAccess.Client
                 else if (ps.Any(IsCursor))
                     Read(conn.Pending != null && conn.Pending.View != null ? conn.Pending.View : Shared, stem, proc, ps, done, results);
                 else if (proc.StartsWith("update", StringComparison.OrdinalIgnoreCase))
-                    Update(conn, stem, ps);
+                    Update(conn, stem, proc, ps);
                 else if (proc.IndexOf("seq", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     long n;
@@ -230,10 +233,11 @@ namespace Oracle.DataAccess.Client
                     done.Add(idParameter);
                 }
             }
-            // U and D find the row by its ID and the ids of the records it belongs to.
+            // U and D find the row by its ID and the ids of the records it belongs to; with no p_id,
+            // by its leading *_id inputs (p_be_id, p_betrnt_betrn_id, p_betrnt_id, p_trans_type_id).
             List<KeyValuePair<string, string>> match = new List<KeyValuePair<string, string>>();
             if (id != null) match.Add(new KeyValuePair<string, string>("ID", id));
-            foreach (OracleParameter key in keys.Take(keys.Count - 1))
+            foreach (OracleParameter key in idParameter == null ? LeadingIds(ps) : keys.Take(keys.Count - 1))
                 match.Add(new KeyValuePair<string, string>(ColumnOf(key.ParameterName), Str(Plain(key.Value))));
 
             int seq = ++lastTableSeq;
@@ -244,8 +248,10 @@ namespace Oracle.DataAccess.Client
 
         // An update by key without p_dml_indicator (PBL0133D0.UPDATE_PRINT_STATUS, p_ord_id, p_print_status):
         // the rows of the saved table whose own key is the call's own key, holding its value, take
-        // the other inputs that are their columns; the stem's tables first.
-        private static void Update(OracleConnection conn, string stem, List<OracleParameter> ps)
+        // the other inputs that are their columns; the stem's tables first. A key no table is keyed
+        // by (p_pos_id of PBL0133C0.UPDATE_PRINT_STATUS) names the stem's table saved through package
+        // 0 (pos_orders) by that table's own key (PORD_ID).
+        private static void Update(OracleConnection conn, string stem, string proc, List<OracleParameter> ps)
         {
             List<OracleParameter> keys = OwnKeys(ps);
             if (keys.Count == 0) return;
@@ -255,9 +261,9 @@ namespace Oracle.DataAccess.Client
                 .Select(p => new KeyValuePair<string, object>(ColumnOf(p.ParameterName ?? ""), Plain(p.Value))).ToList();
             Write(conn, db =>
             {
-                StoreTable table = db.OfStem(stem).Concat(db.Tables).FirstOrDefault(t => t.Own == column);
-                if (table == null) return;
-                foreach (DataRow row in table.Data.Rows.Cast<DataRow>().Where(r => Str(r[column]) == value))
+                StoreTable table = db.OfStem(stem).Concat(db.Tables).FirstOrDefault(t => t.Own == column) ?? FromPackageZero(db, stem, proc);
+                if (table == null || !table.Data.Columns.Contains(table.Own ?? "")) return;
+                foreach (DataRow row in table.Data.Rows.Cast<DataRow>().Where(r => Str(r[table.Own]) == value))
                     foreach (KeyValuePair<string, object> c in columns.Where(c => table.Data.Columns.Contains(c.Key)))
                         row[c.Key] = c.Value;
                 table.Data.AcceptChanges();
@@ -283,11 +289,16 @@ namespace Oracle.DataAccess.Client
         // name other records (p_ord_id, p_betrnt_id -> p_ord_id).
         private static List<OracleParameter> OwnKeys(List<OracleParameter> ps)
         {
-            List<OracleParameter> ids = ps.SkipWhile(p => p.Direction == ParameterDirection.ReturnValue)
-                .TakeWhile(p => (p.ParameterName ?? "").EndsWith("_id", StringComparison.OrdinalIgnoreCase) && p.Direction == ParameterDirection.Input)
-                .Where(p => !p.ParameterName.EndsWith("be_id", StringComparison.OrdinalIgnoreCase)).ToList();
+            List<OracleParameter> ids = LeadingIds(ps).Where(p => !p.ParameterName.EndsWith("be_id", StringComparison.OrdinalIgnoreCase)).ToList();
             string first = ids.Count == 0 ? "" : Regex.Replace(ColumnOf(ids[0].ParameterName), "_ID$", "");
             return ids.TakeWhile(p => ColumnOf(p.ParameterName).StartsWith(first, StringComparison.Ordinal)).ToList();
+        }
+
+        // The leading *_id inputs, after the return value.
+        private static List<OracleParameter> LeadingIds(List<OracleParameter> ps)
+        {
+            return ps.SkipWhile(p => p.Direction == ParameterDirection.ReturnValue)
+                .TakeWhile(p => (p.ParameterName ?? "").EndsWith("_id", StringComparison.OrdinalIgnoreCase) && p.Direction == ParameterDirection.Input).ToList();
         }
 
         private static void Apply(StoreDb db, string stem, int packageNo, int seq, string[] keys, string own, string name, string kind,

@@ -232,16 +232,16 @@ namespace Evtaren.G8.Tests
             for (int intIndex = 0; intIndex < stringColumns.Length; intIndex++)
                 objRow[stringColumns[intIndex]] = intIndex < stringKey.Length && stringKey[intIndex] != "" ? stringKey[intIndex] : "12";
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
-            Func<DataSet> LastRecord = () => stringKey.Length == 3 ? objProxy.LastRecord(stringKey[0], stringKey[1], stringKey[2], out stringStatus, out stringOutputResult)
+            Func<DataSet> objLastRecord = () => stringKey.Length == 3 ? objProxy.LastRecord(stringKey[0], stringKey[1], stringKey[2], out stringStatus, out stringOutputResult)
                 : stringKey.Length == 2 ? objProxy.LastRecord(stringKey[0], stringKey[1], out stringStatus, out stringOutputResult) : objProxy.LastRecord(stringKey[0], out stringStatus, out stringOutputResult);
 
-            DataSet objEdit = LastRecord();
+            DataSet objEdit = objLastRecord();
             DataRow objEdited = Assert.Single(objEdit.Tables["t1"].Select());
             if (!objEdit.Tables["t1"].Columns.Contains("dml_indicator")) objEdit.Tables["t1"].Columns.Add("dml_indicator");
             objEdited[stringColumn] = "9";
             objEdited["dml_indicator"] = "U";
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objEdit, out stringStatus, out stringOutputResult));
-            DataRow objLast = Assert.Single(LastRecord().Tables["t1"].Select());
+            DataRow objLast = Assert.Single(objLastRecord().Tables["t1"].Select());
             Assert.Equal("9", objLast[stringColumn].ToString());
             foreach (string stringKept1 in stringColumns)
                 Assert.Equal(objRow[stringKept1], objLast[stringKept1].ToString());

@@ -9,8 +9,9 @@
 //    p_ord_be_id, p_ord_id, p_betrnt_id -> p_ord_id; p_ord_id, p_ordi_id -> p_ordi_id; it goes back
 //    through the output p_id), U updates the row with that ID (and the same ids of the records it
 //    belongs to), D deletes it; with no p_id, U and D find the row by all its leading *_id inputs
-//    (adn_rule: p_be_id, p_betrnt_betrn_id, p_betrnt_id, p_trans_type_id). A row's own key is that own id input, or ID where p_id is an input;
-//    the leading ids before it are the records the row is keyed under (customer_item: p_bei_id).
+//    (adn_rule: p_be_id, p_betrnt_betrn_id, p_betrnt_id, p_trans_type_id). A row's own key is
+//    that own id input, or ID where p_id is an input; the leading ids before it are the records
+//    the row is keyed under (customer_item: p_bei_id).
 //  - A call with RefCursor outputs reads, for its first cursor, the table p_table_name names, else
 //    the stem's table whose name (or singular, underscores aside) the procedure name contains, else
 //    the stem's table saved through package 0 (the one sharing the longest start with the name)

@@ -1,6 +1,7 @@
 using System.Data;
 using Evtaren.G8CLS.BusinessLayer.Collaboration;
 using Evtaren.G8CLS.BusinessLayer.ListOfValues;
+using Evtaren.G8CLS.Proxy.Collaboration;
 using Xunit;
 
 namespace Evtaren.G8.Tests
@@ -50,6 +51,28 @@ namespace Evtaren.G8.Tests
             string stringID = Assert.Single(objList.Tables[0].Select())["ID"].ToString();
             DataSet objLast = objCollaboration.GetCustomerLastRecordR1V1(stringID, stringCustomer, out stringStatus, out stringOutputResult);
             Assert.Equal("second cust", Assert.Single(objLast.Tables["t1"].Select())["name"]);
+        }
+
+        /// <summary>The item page's revisions window and the product type's warehouses window (005 InputWindow): the
+        /// record's last record read as Tables[1], the structure merged with it, a row added to t2 and the save.</summary>
+        [Fact]
+        public void TheRevisionsAndWarehousesWindowsGetTheirT2AndSaveIt()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            clsProductRevision objRevisions = new clsProductRevision(CoreTests.StringInfo("FCL0504R1V21"));
+            DataSet objDataSet = objRevisions.GetDefaultValues(out stringStatus, out stringOutputResult);
+            objDataSet.Merge(objRevisions.LastRecord("ITEM30", null, out stringStatus, out stringOutputResult).Tables[1].DataSet, true, MissingSchemaAction.Add);
+            foreach (string stringColumn in new[] { "DELMARK", "BEI_ID", "VICONNECT_STATUS" })
+                objDataSet.Tables["t2"].Columns[stringColumn].DefaultValue = stringColumn == "BEI_ID" ? "ITEM30" : "N";
+            FormSettingsTests.AddRow(objDataSet.Tables["t2"], "BEI_ID", "ITEM30", "BEREV_ID", "REV1");
+            Assert.Equal("SUCCESS", objRevisions.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+
+            CollaborationDataModification objWarehouses = new CollaborationDataModification(CoreTests.StringInfo("FCL0109R1V1"));
+            objDataSet = objWarehouses.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            objDataSet.Merge(objWarehouses.LastRecord("PT30", null, out stringStatus, out stringOutputResult).Tables[1].DataSet, true, MissingSchemaAction.Add);
+            FormSettingsTests.AddRow(objDataSet.Tables["t2"], "BEPDTT_ID", "PT30", "BEDC_ID", "W1", "DESCRIPTION", "Main");
+            Assert.Equal("SUCCESS", objWarehouses.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
         }
 
         [Fact]

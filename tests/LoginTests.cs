@@ -45,7 +45,7 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             string[] stringInfo = Info("FLM0102R2V1", null);
-            new Platform.GSSystems(stringInfo, out stringStatus, out stringOutputResult).CreateNew("SVCLOGIN", "svc-secret", "PC1", "ADMIN", "ADMIN", "PC1", stringInfo, out stringStatus, out stringOutputResult);
+            Assert.True(new GSImpersonativeSettings(stringInfo).CreateNew("SVCLOGIN", "svc-secret", "PC1", "ADMIN", "ADMIN", "PC1", out stringStatus, out stringOutputResult));
             string stringUserId = CreateUser("s3cret", "Y");
             Assert.Equal("SUCCESS", new clsServerSettings(stringInfo).ValidateLogin(stringUserId.ToLower(), "s3cret", out stringStatus, out stringOutputResult));
             Assert.Equal(new[] { "SVCLOGIN", "svc-secret", "Y" }, stringOutputResult);
@@ -151,7 +151,7 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
-        public void ApplicationMastersHoldTheSavedUsers()
+        public void ApplicationMastersHoldTheShippedAndTheSavedUsers()
         {
             string stringStatus;
             string[] stringOutputResult;
@@ -159,6 +159,7 @@ namespace Evtaren.G8.Tests
             DataSet objDataSet = new clsListOfValues(Info("FLM0102R2V1", stringUserId)).ApplicationMasters(out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
             Assert.Equal("Login tester", Assert.Single(objDataSet.Tables["User"].Select("userId = '" + stringUserId + "'"))["userName"]);
+            Assert.Equal("Administrator", Assert.Single(objDataSet.Tables["User"].Select("userId = 'ADMIN'"))["userName"]);
         }
 
         [Fact]

@@ -143,25 +143,29 @@ namespace Evtaren.G8.Tests
             }
         }
 
+        /// <summary>The common window of a master form (FCL0525R1V1, the one that imports): its structure, its list merged
+        /// into it as LoadProcess does, read as t1, then the import of an uploaded workbook through that set.</summary>
         [Fact]
-        public void UpdateImportDataSavesTheWorkbooksRowsThatASearchThenFinds()
+        public void TheCommonWindowsListHasT1AndItsImportThroughThatSetSavesTheWorkbooksRows()
         {
             string stringStatus;
             string[] stringOutputResult;
             int intCount;
-            string[] stringInfo = CoreTests.StringInfo("FCL0525R1V1");
             string stringName = "imported " + Guid.NewGuid().ToString("N");
-            WriteWorkbook(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "FCL0525R1V1", "ADMIN", "PC1", "types.xlsx"), new[] { "ID", "DESCRIPTION", "REMARKS" }, new[] { "", stringName, "first" }, new[] { "", stringName, "second" });
-            DataSet objDataSet = new DataSet();
-            foreach (string stringColumn in ("id,description,remarks,dml_indicator,delmark,host_sys_id,rowid,sync_status,coa_required,coo_required,hs_code_1,hs_code_2,max_lot_weight,min_lot_weight,shape_id,spec_id,standard_lot_weight,sword_name,VAT_WHS_REQ,created_at,created_by,"
-                + "reference_1,reference_2,reference_3,reference_4,reference_5,reference_6,reference_7,reference_8,reference_9,reference_date_1,reference_date_2,reference_date_3,reference_no_1,reference_no_2,reference_no_3").Split(','))
-                (objDataSet.Tables["t1"] ?? objDataSet.Tables.Add("t1")).Columns.Add(stringColumn);
-            DataSet objResult = new CollaborationDataModification(stringInfo).UpdateImportDataR1V1("FCL0525R1V1\\ADMIN\\PC1\\types.xlsx", objDataSet, "", out stringStatus, out stringOutputResult);
+            CollaborationDataModification objProxy = new CollaborationDataModification(CoreTests.StringInfo("FCL0525R1V1"));
+            Func<DataSet> objLoad = () =>
+            {
+                DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult).Clone();
+                objDataSet.Merge(objProxy.SearchList(" AND (DESCRIPTION = '" + stringName + "') AND (DELMARK <> 'Y')", "REMARKS", 1, 50, out intCount, out stringStatus, out stringOutputResult), true, MissingSchemaAction.Add);
+                Assert.Equal(1, objDataSet.Tables.Count);
+                objDataSet.AcceptChanges();
+                return objDataSet;
+            };
+            WriteWorkbook(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "FCL0525R1V1", "ADMIN", "PC1", "types.xlsx"), new[] { "ID", "DESCRIPTION", "REMARKS", "DELMARK" }, new[] { "", stringName, "first", "N" }, new[] { "", stringName, "second", "N" });
+            DataSet objResult = objProxy.UpdateImportDataR1V1("FCL0525R1V1\\ADMIN\\PC1\\types.xlsx", objLoad(), "", out stringStatus, out stringOutputResult);
             Assert.True(stringStatus == "SUCCESS", string.Join("|", stringOutputResult ?? new string[0]));
             Assert.Equal(2, objResult.Tables["t1"].Rows.Count);
-            Evtaren.G8CLS.Proxy.Collaboration.RalveLix.CollaborationServiceClient objClient = new Evtaren.G8CLS.Proxy.Collaboration.RalveLix.CollaborationServiceClient("BasicHttpBinding_ICollaborationService");
-            DataSet objList = objClient.ListItemTypeR1V1(out intCount, out stringStatus, out stringOutputResult, "DESCRIPTION = '" + stringName + "'", "REMARKS", 1, 10, stringInfo);
-            Assert.Equal(new[] { "first", "second" }, objList.Tables[0].Select().Select(objRow => objRow["REMARKS"].ToString()));
+            Assert.Equal(new[] { "first", "second" }, objLoad().Tables["t1"].Select().Select(objRow => objRow["REMARKS"].ToString()));
         }
     }
 }

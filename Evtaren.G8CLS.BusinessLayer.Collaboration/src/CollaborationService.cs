@@ -20,8 +20,10 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
         /// the operation's arguments other than stringInfo, stringStatus and stringOutputResult, in the contract's order;
         /// its out and ref slots are written back. The provider's parameters get: stringInfo by name; objDatasetDefault
         /// the form's default values; the last two the status and the result; the others the operation's inputs (and, for
-        /// its outs, the operation's outs) in order. A LastRecord result is merged, as tables t1, t2, ..., into the form's
-        /// default structure.
+        /// its outs, the operation's outs) in order. A list, LastRecord or DefaultValues result names its tables t1, t2, ...;
+        /// a LastRecord or DefaultValues result is merged into the form's default structure: that of the form the setting
+        /// "{operation}Form" names where there is one (a record kept under another form's record, as an item's revisions
+        /// are), else that of stringInfo[8].
         /// </summary>
         object Dispatch(string stringOperation, string[] stringInfo, out string stringStatus, out string[] stringOutputResult, params object[] objParam)
         {
@@ -38,6 +40,12 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
                     return null;
                 }
                 string[] stringNames = stringMethodName.Split('.');
+                string stringForm = GetKeyValue(stringInfo, "Collaboration", stringOperation + "Form", out stringStatus, out stringOutputResult);
+                if (stringForm != null)
+                {
+                    stringInfo = (string[])stringInfo.Clone();
+                    stringInfo[8] = stringForm;
+                }
                 Type objTypGetObject = typeof(Evtaren.G8CLS.DataProvider.Collaboration.clsBrands).Assembly.GetType("Evtaren.G8CLS.DataProvider.Collaboration." + stringNames[0], true);
                 MethodInfo objMtdGetObjectMethod = objTypGetObject.GetMethod(stringNames[1]);
                 ParameterInfo[] objMethodParams = objMtdGetObjectMethod.GetParameters();
@@ -66,10 +74,11 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
                     if (intSlots[i] >= 0 && objMethodParams[i].ParameterType.IsByRef)
                         objParam[intSlots[i]] = objArgs[i];
                 DataSet objDataset = objResult as DataSet;
-                if (stringOperation.Contains("LastRecord") && objDataset != null && objDataset.Tables.Count > 0)
-                {
+                if (objDataset != null && (stringOperation.StartsWith("List") || stringOperation.Contains("LastRecord") || stringOperation.EndsWith("DefaultValues")))
                     for (int i = 0; i < objDataset.Tables.Count; i++)
                         objDataset.Tables[i].TableName = "t" + (i + 1);
+                if (objDataset != null && objDataset.Tables.Count > 0 && (stringOperation.Contains("LastRecord") || stringOperation.EndsWith("DefaultValues")))
+                {
                     DataSet objDatasetTemp = GetDefaultValues(stringInfo, "Collaboration", true, out stringStatus, out stringOutputResult);
                     if (stringStatus != "SUCCESS") return null;
                     objDatasetTemp.Merge(objDataset, false, MissingSchemaAction.Ignore);
@@ -723,7 +732,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
         /// <summary>
         /// Imports the workbook that the window uploaded (stringFileName, under the ReportLogFolder of the main settings):
         /// each row of its first sheet under the header row becomes a new row (dml_indicator I) of the window's t1, in the
-        /// columns the header names; the rows are saved through the provider method that the Collaboration settings give
+        /// columns the header names, in any case (the window's list merged into its structure can hold both); the rows are saved through the provider method that the Collaboration settings give
         /// for UpdateImportData, and the window's DataSet comes back with them.
         /// </summary>
         public DataSet UpdateImportData(string stringFileName, DataSet objDatasetTosave, string stringListExpression, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -749,8 +758,9 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
                     {
                         DataRow objDataRow = objDataTable.NewRow();
                         for (int i = 0; i < stringColumns.Length; i++)
-                            if (objDataTable.Columns.Contains(stringColumns[i]) && objExcelReader.GetValue(i) != null)
-                                objDataRow[stringColumns[i]] = objExcelReader.GetValue(i);
+                            foreach (DataColumn objDataColumn in objDataTable.Columns)
+                                if (string.Equals(objDataColumn.ColumnName, stringColumns[i], StringComparison.OrdinalIgnoreCase) && objExcelReader.GetValue(i) != null)
+                                    objDataRow[objDataColumn] = objExcelReader.GetValue(i);
                         objDataRow["dml_indicator"] = "I";
                         objDataTable.Rows.Add(objDataRow);
                     }

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using Evtaren.G8CLS.BusinessLayer.Collaboration;
 using Evtaren.G8CLS.BusinessLayer.ListOfValues;
 using Evtaren.G8CLS.Proxy.Collaboration;
@@ -54,7 +55,8 @@ namespace Evtaren.G8.Tests
         }
 
         /// <summary>The item page's revisions window and the product type's warehouses window (005 InputWindow): the
-        /// record's last record read as Tables[1], the structure merged with it, a row added to t2 and the save.</summary>
+        /// record's last record read as Tables[1], the structure merged with it, a row added to t2, the save, and the row
+        /// back in Tables[1] (the warehouses by the product type and, as the product types window reads them, by the warehouse).</summary>
         [Fact]
         public void TheRevisionsAndWarehousesWindowsGetTheirT2AndSaveIt()
         {
@@ -67,12 +69,30 @@ namespace Evtaren.G8.Tests
                 objDataSet.Tables["t2"].Columns[stringColumn].DefaultValue = stringColumn == "BEI_ID" ? "ITEM30" : "N";
             FormSettingsTests.AddRow(objDataSet.Tables["t2"], "BEI_ID", "ITEM30", "BEREV_ID", "REV1");
             Assert.Equal("SUCCESS", objRevisions.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            Assert.Equal("REV1", Assert.Single(objRevisions.LastRecord("ITEM30", null, out stringStatus, out stringOutputResult).Tables[1].Select())["BEREV_ID"]);
+            Assert.Empty(objRevisions.GetDefaultValues(out stringStatus, out stringOutputResult).Tables.Cast<DataTable>().SelectMany(objTable => objTable.Select()));
 
             CollaborationDataModification objWarehouses = new CollaborationDataModification(CoreTests.StringInfo("FCL0109R1V1"));
             objDataSet = objWarehouses.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
             objDataSet.Merge(objWarehouses.LastRecord("PT30", null, out stringStatus, out stringOutputResult).Tables[1].DataSet, true, MissingSchemaAction.Add);
             FormSettingsTests.AddRow(objDataSet.Tables["t2"], "BEPDTT_ID", "PT30", "BEDC_ID", "W1", "DESCRIPTION", "Main");
             Assert.Equal("SUCCESS", objWarehouses.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            Assert.Equal("W1", Assert.Single(objWarehouses.LastRecord("PT30", null, out stringStatus, out stringOutputResult).Tables[1].Select())["BEDC_ID"]);
+            Assert.Equal("PT30", Assert.Single(objWarehouses.LastRecord(null, "W1", out stringStatus, out stringOutputResult).Tables[1].Select())["BEPDTT_ID"]);
+        }
+
+        /// <summary>The item types' common window (003 CommonWindow, Tag FCL0525R1V1): a new type stamped and saved as
+        /// the window saves it, back by its last record.</summary>
+        [Fact]
+        public void TheItemTypesCommonWindowSavesAndItsLastRecordComesBack()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            CollaborationDataModification objProxy = new CollaborationDataModification(CoreTests.StringInfo("FCL0525R1V1"));
+            DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            FormSettingsTests.AddRow(objDataSet.Tables["t1"], "id", "TYPE30", "description", "Bulk", "delmark", "N");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objDataSet, "ADMIN"), out stringStatus, out stringOutputResult));
+            Assert.Equal("Bulk", Assert.Single(objProxy.LastRecord("TYPE30", out stringStatus, out stringOutputResult).Tables["t1"].Select())["DESCRIPTION"]);
         }
 
         [Fact]

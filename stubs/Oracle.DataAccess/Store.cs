@@ -11,7 +11,9 @@
 //    belongs to), D deletes it; with no p_id, U and D find the row by all its leading *_id inputs
 //    (adn_rule: p_be_id, p_betrnt_betrn_id, p_betrnt_id, p_trans_type_id). A row's own key is
 //    that own id input, or ID where p_id is an input; the leading ids before it are the records
-//    the row is keyed under (customer_item: p_bei_id).
+//    the row is keyed under (customer_item: p_bei_id). A row saved with no p_id is keyed by all its
+//    leading ids, the last its own (a link row: product_revision's p_bei_id, p_berev_id, a revision
+//    under the item).
 //  - A call with RefCursor outputs reads, for its first cursor, the table p_table_name names, else
 //    the stem's table whose name (or singular, underscores aside) the procedure name contains, else
 //    the stem's table saved through package 0 (the one sharing the longest start with the name)
@@ -27,14 +29,15 @@
 //    syntax; one it still can't read raises an OracleException) and p_order_by, sets p_count to
 //    the total, and pages with p_from_rec_no/p_to_rec_no. With further cursors the first one reads
 //    the record's own table: one keyed under the call's own key (get_customer_item_all's p_bei_id)
-//    is left to the further cursors, and a call's own key that is no column of the table (p_ord_id
-//    of get_order_qtn_all) keeps the row with that own key. Further
+//    is read by the first further cursor, keeping the rows as above, and a call's own key that is
+//    no column of the table (p_ord_id of get_order_qtn_all) keeps the row with that own key. Further
 //    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, each table
 //    followed by those keyed under it (a table saved with keys PORD_ID, PORDI_ID, PORDID_ID right
 //    after the one saved with PORD_ID, PORDI_ID; a table never saved is not known), keeping the
 //    rows linked to the first cursor's rows by a shared *_ID column or one holding their IDs (with
 //    no first table, the rows under the call's own key); other named cursors read the
-//    stem's table matching their name.
+//    stem's table matching their name. A call with further cursors and no p_ input (the *_empty
+//    templates) gives its tables without rows.
 //  - A call with p_table_name and p_description looks a saved row up by its key columns in the
 //    table so named (underscores and plural aside; none so named: the one saved table holding the
 //    row) and returns its p_description column (no row: ORA-01403).
@@ -218,7 +221,7 @@ namespace Oracle.DataAccess.Client
 
             OracleParameter idParameter = Find(ps, "p_id");
             bool idOutput = idParameter != null && idParameter.Direction == ParameterDirection.Output;
-            List<OracleParameter> ownKeys = OwnKeys(ps);
+            List<OracleParameter> ownKeys = OwnKeys(ps, idParameter == null);
             List<OracleParameter> keys = idOutput ? ownKeys : new List<OracleParameter>();
             string id = idParameter == null ? null : idOutput ? (keys.Count == 0 ? "" : Str(Plain(keys[keys.Count - 1].Value))) : Str(Plain(idParameter.Value));
             if (kind == "I" && idParameter != null && (id.Length == 0 || idOutput))
@@ -254,7 +257,7 @@ namespace Oracle.DataAccess.Client
         // 0 (pos_orders) by that table's own key (PORD_ID).
         private static void Update(OracleConnection conn, string stem, string proc, List<OracleParameter> ps)
         {
-            List<OracleParameter> keys = OwnKeys(ps);
+            List<OracleParameter> keys = OwnKeys(ps, false);
             if (keys.Count == 0) return;
             string column = ColumnOf(keys[keys.Count - 1].ParameterName), value = Str(Plain(keys[keys.Count - 1].Value));
             List<KeyValuePair<string, object>> columns = ps.Where(p => p.Direction == ParameterDirection.Input && !keys.Contains(p)
@@ -287,12 +290,13 @@ namespace Oracle.DataAccess.Client
 
         // The record's own key: among the leading *_id inputs (BE ids aside) those that extend the
         // first one's name, its parents' ids and last its own (p_ord_id, p_ordi_id); the ones after
-        // name other records (p_ord_id, p_betrnt_id -> p_ord_id).
-        private static List<OracleParameter> OwnKeys(List<OracleParameter> ps)
+        // name other records (p_ord_id, p_betrnt_id -> p_ord_id). A row saved with no p_id is keyed by all
+        // of them (a link row: p_bei_id, p_berev_id, an item's revision, keyed under the item).
+        private static List<OracleParameter> OwnKeys(List<OracleParameter> ps, bool all)
         {
             List<OracleParameter> ids = LeadingIds(ps).Where(p => !p.ParameterName.EndsWith("be_id", StringComparison.OrdinalIgnoreCase)).ToList();
             string first = ids.Count == 0 ? "" : Regex.Replace(ColumnOf(ids[0].ParameterName), "_ID$", "");
-            return ids.TakeWhile(p => ColumnOf(p.ParameterName).StartsWith(first, StringComparison.Ordinal)).ToList();
+            return ids.TakeWhile(p => all || ColumnOf(p.ParameterName).StartsWith(first, StringComparison.Ordinal)).ToList();
         }
 
         // The leading *_id inputs, after the return value.
@@ -332,12 +336,14 @@ namespace Oracle.DataAccess.Client
         private static void Read(StoreDb db, string stem, string proc, List<OracleParameter> ps,
                                  HashSet<OracleParameter> done, List<DataTable> results)
         {
-            StoreTable firstTable = null, table;
+            StoreTable firstTable = null, left = null, table;
             DataTable first = null;
             List<StoreTable> others = null;
             int further = 0;
             // The record's own key: p_bei_id of get_customer_item_all, p_ord_id of get_order_all.
-            OracleParameter key = OwnKeys(ps).LastOrDefault();
+            OracleParameter key = OwnKeys(ps, false).LastOrDefault();
+            // A record call with no p_ input (get_product_revisions_empty) reads an empty template: no rows.
+            bool empty = ps.Count(IsCursor) > 1 && !ps.Any(p => p.Direction == ParameterDirection.Input && (p.ParameterName ?? "").StartsWith("p_", StringComparison.OrdinalIgnoreCase));
             string keyColumn = key == null ? "" : ColumnOf(key.ParameterName), keyValue = key == null ? "" : Str(Plain(key.Value));
             foreach (OracleParameter cursor in ps.Where(IsCursor))
             {
@@ -354,9 +360,12 @@ namespace Oracle.DataAccess.Client
                         : ByName(db, stem, proc, false) ?? (record || (zero != null && zero.Name.ToLowerInvariant().StartsWith(word)) ? zero : null)
                           ?? (ByName(db, null, proc, false) != null ? byWords : null) ?? zero ?? byWords;
                     // A table keyed under the record (customer_item rows under an item) is not its own
-                    // table: it is read by the further cursors.
+                    // table: the first further cursor reads it, keeping the rows equal to the call's inputs.
                     if (named.Length == 0 && record && firstTable != null && Under(firstTable, keyColumn))
+                    {
+                        left = firstTable;
                         firstTable = null;
+                    }
                     result = first = Query(firstTable, ps, done);
                     // The record's key under another name (p_ord_id of a quotation) selects the row by its own id.
                     if (record && firstTable != null && keyValue.Length > 0 && !first.Columns.Contains(keyColumn) && first.Columns.Contains(firstTable.Own ?? ""))
@@ -367,14 +376,19 @@ namespace Oracle.DataAccess.Client
                     string name = (cursor.ParameterName ?? "").ToLowerInvariant();
                     if (name.StartsWith("p_cursor"))
                     {
-                        if (others == null) others = Further(db.OfStem(stem).Where(t => t != firstTable).ToList(), null, new List<StoreTable>());
+                        if (others == null)
+                        {
+                            others = Further(db.OfStem(stem).Where(t => t != firstTable && t != left).ToList(), null, new List<StoreTable>());
+                            if (left != null) others.Insert(0, left);
+                        }
                         table = further < others.Count ? others[further] : null;
                         further++;
                     }
                     else
                         table = ByName(db, stem, name.StartsWith("p_") ? name.Substring(2) : name, false);
-                    result = Linked(table, firstTable, first, keyColumn, keyValue);
+                    result = table != null && table == left ? Query(table, ps, done) : Linked(table, firstTable, first, keyColumn, keyValue);
                 }
+                if (empty) result.Clear();
                 cursor.Value = result;
                 done.Add(cursor);
                 results.Add(result);

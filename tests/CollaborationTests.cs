@@ -81,20 +81,6 @@ namespace Evtaren.G8.Tests
             Assert.Equal("PT30", Assert.Single(objWarehouses.LastRecord(null, "W1", out stringStatus, out stringOutputResult).Tables[1].Select())["BEPDTT_ID"]);
         }
 
-        /// <summary>The item types' common window (003 CommonWindow, Tag FCL0525R1V1): a new type stamped and saved as
-        /// the window saves it, back by its last record.</summary>
-        [Fact]
-        public void TheItemTypesCommonWindowSavesAndItsLastRecordComesBack()
-        {
-            string stringStatus;
-            string[] stringOutputResult;
-            CollaborationDataModification objProxy = new CollaborationDataModification(CoreTests.StringInfo("FCL0525R1V1"));
-            DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
-            FormSettingsTests.AddRow(objDataSet.Tables["t1"], "id", "TYPE30", "description", "Bulk", "delmark", "N");
-            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objDataSet, "ADMIN"), out stringStatus, out stringOutputResult));
-            Assert.Equal("Bulk", Assert.Single(objProxy.LastRecord("TYPE30", out stringStatus, out stringOutputResult).Tables["t1"].Select())["DESCRIPTION"]);
-        }
-
         [Fact]
         public void AMissingDefaultStructureFails()
         {

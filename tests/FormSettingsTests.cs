@@ -83,7 +83,7 @@ namespace Evtaren.G8.Tests
             Assert.Equal("OPEN", Assert.Single(objLast.Tables["t1"].Select())["default_sts"]);
         }
 
-        [Theory, InlineData("FCL0701R1V21", "description"), InlineData("FCL0202R1V20", "name"), InlineData("FCL0402R1V21", "name"), InlineData("FCL0504R1V21", "name")]
+        [Theory, InlineData("FCL0701R1V21", "description"), InlineData("FCL0202R1V20", "name"), InlineData("FCL0402R1V21", "name"), InlineData("FCL0504R1V21", "name"), InlineData("FCL0525R1V1", "description")]
         public void MasterRecordLoadsItsStructureSavesAndIsReadBack(string stringForm, string stringColumn)
         {
             string stringStatus;

@@ -40,7 +40,9 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
                     return null;
                 }
                 string[] stringNames = stringMethodName.Split('.');
-                string stringForm = GetKeyValue(stringInfo, "Collaboration", stringOperation + "Form", out stringStatus, out stringOutputResult);
+                // Only a merged result reads its form's structure, so only its operation looks the "{operation}Form" setting up.
+                bool boolMerged = stringOperation.Contains("LastRecord") || stringOperation.EndsWith("DefaultValues");
+                string stringForm = boolMerged ? GetKeyValue(stringInfo, "Collaboration", stringOperation + "Form", out stringStatus, out stringOutputResult) : null;
                 if (stringForm != null)
                 {
                     stringInfo = (string[])stringInfo.Clone();
@@ -74,10 +76,10 @@ namespace Evtaren.G8CLS.BusinessLayer.Collaboration
                     if (intSlots[i] >= 0 && objMethodParams[i].ParameterType.IsByRef)
                         objParam[intSlots[i]] = objArgs[i];
                 DataSet objDataset = objResult as DataSet;
-                if (objDataset != null && (stringOperation.StartsWith("List") || stringOperation.Contains("LastRecord") || stringOperation.EndsWith("DefaultValues")))
+                if (objDataset != null && (boolMerged || stringOperation.StartsWith("List")))
                     for (int i = 0; i < objDataset.Tables.Count; i++)
                         objDataset.Tables[i].TableName = "t" + (i + 1);
-                if (objDataset != null && objDataset.Tables.Count > 0 && (stringOperation.Contains("LastRecord") || stringOperation.EndsWith("DefaultValues")))
+                if (objDataset != null && objDataset.Tables.Count > 0 && boolMerged)
                 {
                     DataSet objDatasetTemp = GetDefaultValues(stringInfo, "Collaboration", true, out stringStatus, out stringOutputResult);
                     if (stringStatus != "SUCCESS") return null;

@@ -23,7 +23,10 @@ namespace Evtaren.G8.Tests
                 DataTable objTable = objOrder.Tables[stringTable];
                 DataRow objRow = objTable.NewRow();
                 foreach (DataColumn objColumn in objTable.Columns)
-                    objRow[objColumn] = objColumn.ColumnName.StartsWith("bedc") ? stringWarehouse : objColumn.ColumnName.Contains("date") || objColumn.ColumnName.EndsWith("_on") || objColumn.ColumnName.EndsWith("_time") ? "01-Jan-2024" : "1";
+                {
+                    string stringColumn = objColumn.ColumnName.ToLowerInvariant();
+                    objRow[objColumn] = stringColumn.StartsWith("bedc") ? stringWarehouse : stringColumn.Contains("date") || stringColumn.EndsWith("_on") || stringColumn.EndsWith("_time") ? "01-Jan-2024" : "1";
+                }
                 objRow["pord_id"] = "-1";
                 objRow["dml_indicator"] = "I";
                 if (stringTable == "t2") objRow["pordi_id"] = (-1 - objTable.Rows.Count).ToString();

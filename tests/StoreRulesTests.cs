@@ -27,7 +27,7 @@ namespace Evtaren.G8.Tests
         {
             DataTable objDataTable = objDataSet.Tables.Add(stringName);
             foreach (string stringColumn in stringColumns.Split(','))
-                objDataTable.Columns.Add(stringColumn);
+                objDataTable.Columns.Add(stringColumn.ToUpperInvariant());
             return objDataTable;
         }
 
@@ -113,7 +113,10 @@ namespace Evtaren.G8.Tests
             {
                 DataRow objRow = objOrder.Tables[stringTable].NewRow();
                 foreach (DataColumn objColumn in objOrder.Tables[stringTable].Columns)
-                    objRow[objColumn] = objColumn.ColumnName.Contains("date") || objColumn.ColumnName.EndsWith("_on") || objColumn.ColumnName.EndsWith("_time") ? "01-Jan-2024" : objColumn.ColumnName.StartsWith("betrnt") ? "" : "1";
+                {
+                    string stringColumn = objColumn.ColumnName.ToLowerInvariant();
+                    objRow[objColumn] = stringColumn.Contains("date") || stringColumn.EndsWith("_on") || stringColumn.EndsWith("_time") ? "01-Jan-2024" : stringColumn.StartsWith("betrnt") ? "" : "1";
+                }
                 objRow["bedc_id"] = "WH15";
                 objRow["pord_id"] = "-1";
                 objRow["dml_indicator"] = "I";

@@ -27,8 +27,9 @@
 //    (inputs that are no column, or a cell left empty, keep the row), applies p_condition (the
 //    client's Oracle fragment: leading AND, aliases, Upper() and != read into DataTable filter
 //    syntax; one it still can't read raises an OracleException) and p_order_by, sets p_count to
-//    the total, and pages with p_from_rec_no/p_to_rec_no. With further cursors the first one reads
-//    the record's own table: one keyed under the call's own key (get_customer_item_all's p_bei_id)
+//    the total, and pages with p_from_rec_no/p_to_rec_no; every column read is text, as the form
+//    structures type theirs (xs:string), so that a read merges into its structure. With further
+//    cursors the first one reads the record's own table: one keyed under the call's own key (get_customer_item_all's p_bei_id)
 //    is read by the first further cursor, keeping the rows as above, and a call's own key that is
 //    no column of the table (p_ord_id of get_order_qtn_all) keeps the row with that own key. Further
 //    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, each table
@@ -389,6 +390,7 @@ namespace Oracle.DataAccess.Client
                     result = table != null && table == left ? Query(table, ps, done) : Linked(table, firstTable, first, keyColumn, keyValue);
                 }
                 if (empty) result.Clear();
+                result = Typed(result);
                 cursor.Value = result;
                 done.Add(cursor);
                 results.Add(result);
@@ -527,23 +529,20 @@ namespace Oracle.DataAccess.Client
                     page.ImportRow(all.Rows[(int)(i - 1)]);
                 all = page;
             }
-            all = Typed(all);
             all.AcceptChanges();
             return all;
         }
 
-        // A copy whose columns take the type of their first value (string when none), as a real
-        // cursor's columns are typed; object columns don't travel through WCF's DataSet serializer.
+        // A copy whose columns are text, as the form structures type them (xs:string), rows or none, so
+        // that a read merges into its structure; object columns don't travel through WCF's DataSet serializer.
         private static DataTable Typed(DataTable table)
         {
             DataTable typed = new DataTable(table.TableName);
             foreach (DataColumn c in table.Columns)
-            {
-                DataRow first = table.Rows.Cast<DataRow>().FirstOrDefault(r => !(r[c] is DBNull));
-                typed.Columns.Add(c.ColumnName, first == null ? typeof(string) : first[c].GetType());
-            }
+                typed.Columns.Add(c.ColumnName, typeof(string));
             foreach (DataRow r in table.Rows)
-                typed.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => r[c] is DBNull || r[c].GetType() == typed.Columns[c.ColumnName].DataType ? r[c] : Convert.ChangeType(r[c], typed.Columns[c.ColumnName].DataType, CultureInfo.InvariantCulture)).ToArray());
+                typed.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => r[c] is DBNull ? r[c] : Str(r[c])).ToArray());
+            typed.AcceptChanges();
             return typed;
         }
 

@@ -1,5 +1,6 @@
 using System.Data;
 using Evtaren.G8CLS.BusinessLayer.Sales;
+using Evtaren.G8CLS.Proxy.Sales;
 using Xunit;
 
 namespace Evtaren.G8.Tests
@@ -33,6 +34,30 @@ namespace Evtaren.G8.Tests
             DataSet objLast = objSales.GetOrdersLastRecordR1V21(stringID, "SO", stringInfo, out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
             Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
+        }
+
+        /// <summary>A quotation and a packing list loaded as a window loads them (its last record merged
+        /// into the form's structure), their header changed and saved (U), keep the change.</summary>
+        [Theory]
+        [InlineData("FSL0201R1V1", "ORDQTN_ID")]
+        [InlineData("FSL0901R1V1", "PAL_ID")]
+        public void RecordLoadedIntoItsStructureIsUpdated(string stringForm, string stringKey)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            SalesDataModification objProxy = new SalesDataModification(CoreTests.StringInfo(stringForm));
+            DataSet objStructure = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
+            DataSet objRecord = objStructure.Clone();
+            FormSettingsTests.AddRow(objRecord.Tables["t1"], stringKey, "-1", "TRANS_DATE", System.DateTime.Today.ToString("dd-MMM-yyyy"), "EXRATE", "1");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objRecord, out stringStatus, out stringOutputResult));
+            string stringID = stringOutputResult[0];
+            System.Func<DataSet> objLastRecord = () => stringKey == "PAL_ID" ? objProxy.LastRecord(stringID, out stringStatus, out stringOutputResult) : objProxy.LastRecord(stringID, "OUT", out stringStatus, out stringOutputResult);
+            objRecord = objStructure.Clone();
+            objRecord.Merge(objLastRecord(), true, MissingSchemaAction.Add);
+            objRecord.Tables["t1"].Rows[0]["REMARKS"] = "CHANGED";
+            objRecord.Tables["t1"].Rows[0]["DML_INDICATOR"] = "U";
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objRecord.GetChanges(), out stringStatus, out stringOutputResult));
+            Assert.Equal("CHANGED", objLastRecord().Tables["t1"].Rows[0]["REMARKS"]);
         }
     }
 }

@@ -78,9 +78,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 // Row 0 of "t1" is read directly. The submitted set must therefore hold a table
                 // named t1 with at least one row. A missing or empty table throws, and the catch
                 // returns null.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
-                    // This load runs only when the first header row is an insert. It passes that
+                    // This load runs only when the first header row is not an insert. It passes that
                     // row's ORDQTN_ID and "OUT" to the load method. It uses objODBManager before
                     // OpenConnection below is called. objClone is filled only on this path.
                     objClone = PBL0134D1_OrderQuotationsLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["ORDQTN_ID"].ToString(), "OUT", stringInfo, out stringStatus, out stringOutputResult);

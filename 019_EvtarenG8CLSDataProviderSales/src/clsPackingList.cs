@@ -52,10 +52,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             try
             {
                 
-                // Only the first header row is checked. When it is marked "I", the stored record
+                // Only the first header row is checked. When it is not marked "I", the stored record
                 // for its PAL_ID is loaded into objDatasetData, which UpdatedRow later receives
                 // for "U" rows. objDatasetData is filled only on this path.
-                if (objDataset.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataset.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDatasetData = PLO0901A1_PackingListLastRecordR1V1(objDataset.Tables["t1"].Rows[0]["PAL_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus == "SUCCESS")

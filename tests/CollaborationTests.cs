@@ -81,6 +81,28 @@ namespace Evtaren.G8.Tests
             Assert.Equal("PT30", Assert.Single(objWarehouses.LastRecord(null, "W1", out stringStatus, out stringOutputResult).Tables[1].Select())["BEPDTT_ID"]);
         }
 
+        /// <summary>The customer window (FCL0202R1V20): a saved customer's last record merged into a clone of the served
+        /// structure as LoadProcess merges it, its telephone changed, the row U, stamped and saved, and the new number in its last record.</summary>
+        [Fact]
+        public void TheCustomerWindowLoadsItsLastRecordAndSavesAChangedTelephone()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            CollaborationDataModification objProxy = new CollaborationDataModification(CoreTests.StringInfo("FCL0202R1V20"));
+            DataSet objDefault = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            DataSet objDataSet = objDefault.Copy();
+            FormSettingsTests.AddRow(objDataSet.Tables["t1"], "ID", "CUST34", "NAME", "window cust", "TELEPHONE", "111");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objDataSet, "ADMIN"), out stringStatus, out stringOutputResult));
+            objDataSet = objDefault.Clone();
+            objDataSet.Merge(objProxy.LastRecord("CUST34", out stringStatus, out stringOutputResult), true, MissingSchemaAction.Add);
+            Assert.All(objDataSet.Tables.Cast<DataTable>(), objTable => Assert.Equal(objTable.Columns.Count, objTable.Columns.Cast<DataColumn>().Select(objColumn => objColumn.ColumnName.ToUpperInvariant()).Distinct().Count()));
+            DataRow objRow = Assert.Single(objDataSet.Tables["t1"].Select());
+            objRow["TELEPHONE"] = "222";
+            objRow["DML_INDICATOR"] = "U";
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objDataSet, "ADMIN"), out stringStatus, out stringOutputResult));
+            Assert.Equal("222", Assert.Single(objProxy.LastRecord("CUST34", out stringStatus, out stringOutputResult).Tables["t1"].Select())["TELEPHONE"]);
+        }
+
         [Fact]
         public void AMissingDefaultStructureFails()
         {

@@ -68,6 +68,20 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void POSRuleLastRecordHoldsTheColumnsThePOSWindowsRead()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            AdminDataModification objProxy = new AdminDataModification(Info("FAD0307R1V21"));
+            DataSet objDataSet = objProxy.AdminDefaultStructure(out stringStatus, out stringOutputResult);
+            AddRow(objDataSet.Tables["t1"], "betrnt_betrn_id", "PR", "betrnt_id", "POS", "trans_type_id", "OUT", "full_barcode", "Y");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            // As CommonFunctions.POSRules loads the rule and the POS windows read its row by name.
+            DataRow objRule = Assert.Single(objProxy.LastRecord("PR", "POS", "OUT", out stringStatus, out stringOutputResult).Tables[0].Select());
+            Assert.Empty(Array.FindAll(new[] { "PRICE_BOOK_ID", "FULL_BARCODE", "NO_OF_CHAR", "ITEM_DISC_BY_AMT", "ITEM_DISC_BY_PERCENTAGE", "ITEM_DISC_BY_NA", "RECEIPT_DISC_BY_AMT", "RECEIPT_DISC_BY_NA", "RECEIPT_DISC_BY_PERCENTAGE", "TAX_ALLOWED", "TAX_PCT" }, stringColumn => !objRule.Table.Columns.Contains(stringColumn)));
+        }
+
+        [Fact]
         public void StockCountStrategyIsSavedSearchedAndReadBack()
         {
             string stringStatus;

@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Linq;
 using Evtaren.G8CLS.BusinessLayer.Collaboration;
 using Evtaren.G8CLS.BusinessLayer.POS;
 using Evtaren.G8CLS.BusinessLayer.Validation;
+using Evtaren.G8CLS.Proxy.POS;
 using Xunit;
 
 namespace Evtaren.G8.Tests
@@ -49,6 +51,44 @@ namespace Evtaren.G8.Tests
             Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
             objPOS.CancelPOSOrderR1V1(stringID, stringInfo, out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
+        }
+
+        [Fact]
+        public void POSOrderRecalledAsTheWindowLoadsItHoldsEachColumnOnceAndIsPaid()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FPS0101R1V21");
+            // A business unit and a customer of its own keep the order apart from the other tests' (the stand-in numbers each sequence on its own).
+            stringInfo[1] = "PAY";
+            POSDataModification objProxy = new POSDataModification(stringInfo);
+            DataSet objOrder = Order(stringInfo, "WH1");
+            // The windows leave BETRNT_ID empty (they read an order as "IN", the save reads it as "OUT").
+            objOrder.Tables["t1"].Rows[0]["BETRNT_ID"] = "";
+            // A sub-line too: the Oracle stand-in knows the item details' table, the record's third, only once a row of it is saved.
+            FormSettingsTests.AddRow(objOrder.Tables["t3"], "PORD_ID", "-1", "PORDI_ID", "-2", "PORDID_ID", "-1");
+            foreach (DataTable objTable in objOrder.Tables)
+                foreach (DataRow objRow in objTable.Rows)
+                    objRow["BECUS_ID"] = "PAYCUS";
+            objOrder.Tables["t2"].Rows[0]["DISC_AMT"] = "0";
+            objOrder.Tables["t2"].Rows[1]["DISC_AMT"] = "1.5";
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objOrder, "ADMIN"), out stringStatus, out stringOutputResult));
+            string stringID = stringOutputResult[0];
+            // As the windows recall an order (LastRecord1, "IN") and LoadProcess merges it into a clone of the served structure.
+            DataSet objLoaded = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult).Clone();
+            objLoaded.Merge(objProxy.LastRecord1(stringID, "IN", out stringStatus, out stringOutputResult), true, MissingSchemaAction.Add);
+            foreach (DataTable objTable in objLoaded.Tables)
+                Assert.Equal(objTable.Columns.Count, objTable.Columns.Cast<DataColumn>().Select(objColumn => objColumn.ColumnName.ToUpperInvariant()).Distinct().Count());
+            Assert.Equal(new[] { 0, 1.5 }, objLoaded.Tables["t2"].Select().Select(objRow => Convert.ToDouble(objRow["DISC_AMT"])).OrderBy(doubleAmount => doubleAmount));
+            // Paid as the payment window pays: the amount received on the header, marked U, and the payment rows rebuilt (NETS).
+            objLoaded.Tables["t1"].Rows[0]["AMOUNT_RECEIVED"] = "20";
+            objLoaded.Tables["t1"].Rows[0]["DML_INDICATOR"] = "U";
+            objLoaded.Tables["t4"].Rows.Clear();
+            FormSettingsTests.AddRow(objLoaded.Tables["t4"], "PORD_ID", stringID, "BEPYTT_ID", "NETS", "GROSS_AMOUNT", "20", "REFERENCE_NO_1", "2");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objLoaded.Copy(), "ADMIN"), out stringStatus, out stringOutputResult));
+            DataSet objLast = objProxy.LastRecord1(stringID, "IN", out stringStatus, out stringOutputResult);
+            Assert.Equal(20, Convert.ToDouble(objLast.Tables["t1"].Rows[0]["AMOUNT_RECEIVED"]));
+            Assert.Equal("20", Assert.Single(objLast.Tables["t4"].Select("BEPYTT_ID = 'NETS'"))["GROSS_AMOUNT"].ToString());
         }
 
         [Fact]

@@ -72,7 +72,7 @@ namespace Evtaren.G8.Tests
                     objRow["BECUS_ID"] = "PAYCUS";
             objOrder.Tables["t2"].Rows[0]["DISC_AMT"] = "0";
             objOrder.Tables["t2"].Rows[1]["DISC_AMT"] = "1.5";
-            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objOrder, "ADMIN"), out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objOrder, out stringStatus, out stringOutputResult));
             string stringID = stringOutputResult[0];
             // As the windows recall an order (LastRecord1, "IN") and LoadProcess merges it into a clone of the served structure.
             DataSet objLoaded = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult).Clone();
@@ -85,7 +85,7 @@ namespace Evtaren.G8.Tests
             objLoaded.Tables["t1"].Rows[0]["DML_INDICATOR"] = "U";
             objLoaded.Tables["t4"].Rows.Clear();
             FormSettingsTests.AddRow(objLoaded.Tables["t4"], "PORD_ID", stringID, "BEPYTT_ID", "NETS", "GROSS_AMOUNT", "20", "REFERENCE_NO_1", "2");
-            Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objLoaded.Copy(), "ADMIN"), out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objLoaded, out stringStatus, out stringOutputResult));
             DataSet objLast = objProxy.LastRecord1(stringID, "IN", out stringStatus, out stringOutputResult);
             Assert.Equal(20, Convert.ToDouble(objLast.Tables["t1"].Rows[0]["AMOUNT_RECEIVED"]));
             Assert.Equal("20", Assert.Single(objLast.Tables["t4"].Select("BEPYTT_ID = 'NETS'"))["GROSS_AMOUNT"].ToString());

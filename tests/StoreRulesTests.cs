@@ -141,6 +141,25 @@ namespace Evtaren.G8.Tests
             Assert.Equal(2, objItems.Tables[0].Select("PORD_ID = '" + stringID + "'").Length);
         }
 
+        /// <summary>The common window (CommonWindow.4 LoadData): a list of a saved table that keeps no row, merged into the
+        /// form's served structure as LoadProcess does, with no type mismatch and no column twice.</summary>
+        [Fact]
+        public void EmptyListOfASavedTableMergesIntoTheCommonWindowsStructureWithEachColumnOnce()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            CollaborationDataModification objProxy = new CollaborationDataModification(Info("FCL0525R1V1"));
+            DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            FormSettingsTests.AddRow(objDataSet.Tables["t1"], "description", "type15 saved");
+            Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
+            DataSet objMerged = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult).Clone();
+            objMerged.Merge(objProxy.SearchList(" AND (DESCRIPTION = 'type15 none') AND (DELMARK <> 'Y')", "", 1, 50, out intCount, out stringStatus, out stringOutputResult), true, MissingSchemaAction.Add);
+            Assert.Equal("SUCCESS", stringStatus);
+            DataTable objTable = Assert.Single(objMerged.Tables.Cast<DataTable>());
+            Assert.Equal(objTable.Columns.Count, objTable.Columns.Cast<DataColumn>().Select(objColumn => objColumn.ColumnName.ToUpperInvariant()).Distinct().Count());
+        }
+
         [Fact]
         public void WarehouseSavedThrough024IsFoundByTheListOfValuesAndTheValidation()
         {

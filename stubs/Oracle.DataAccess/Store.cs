@@ -26,7 +26,7 @@
 //    equal the other p_ inputs in the columns they hold
 //    (inputs that are no column, or a cell left empty, keep the row), applies p_condition (the
 //    client's Oracle fragment: leading AND, aliases, Upper() and != read into DataTable filter
-//    syntax; one it still can't read raises an OracleException) and p_order_by, sets p_count to
+//    syntax, a LIKE's column as text; one it still can't read raises an OracleException) and p_order_by, sets p_count to
 //    the total, and pages with p_from_rec_no/p_to_rec_no; every column read is text, as the form
 //    structures type theirs (xs:string), so that a read merges into its structure. With further
 //    cursors the first one reads the record's own table: one keyed under the call's own key (get_customer_item_all's p_bei_id)
@@ -547,7 +547,8 @@ namespace Oracle.DataAccess.Client
         }
 
         // An Oracle condition as the client builds it in DataTable filter syntax: table aliases
-        // (ORD.BECUS_ID) and Upper()/Lower() dropped, as DataTable compares text ignoring case; != as <>.
+        // (ORD.BECUS_ID) and Upper()/Lower() dropped, as DataTable compares text ignoring case; != as <>;
+        // the column of a LIKE read as text, as Oracle reads a number or date (the search window's LIKE on TOTAL_AMT).
         private static string FilterOf(string condition)
         {
             string literal = @"'(?:[^']|'')*'", last = null;
@@ -557,8 +558,8 @@ namespace Oracle.DataAccess.Client
                 condition = Regex.Replace(condition, literal + @"|\b(?:upper|lower)\s*\(((?:" + literal + @"|[^()'])*)\)",
                     m => m.Groups[1].Success ? m.Groups[1].Value : m.Value, RegexOptions.IgnoreCase);
             }
-            return Regex.Replace(condition, literal + @"|\b[A-Za-z_]\w*\.(?=[A-Za-z_])|!=",
-                m => m.Value.StartsWith("'") ? m.Value : m.Value == "!=" ? "<>" : "").Trim();
+            return Regex.Replace(condition, literal + @"|\b[A-Za-z_]\w*\.(?=[A-Za-z_])|\b(?!not\b)[A-Za-z_]\w*(?=\s+(?:not\s+)?like\b)|!=",
+                m => m.Value.StartsWith("'") ? m.Value : m.Value == "!=" ? "<>" : m.Value.EndsWith(".") ? "" : "Convert(" + m.Value + ", 'System.String')", RegexOptions.IgnoreCase).Trim();
         }
 
         // The rows the filter keeps in the given order; a filter DataTable can't read raises an

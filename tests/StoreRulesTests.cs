@@ -247,6 +247,7 @@ namespace Evtaren.G8.Tests
         [InlineData("FAD0304R1V1", "U15,ADN,OUT", "betrnt_betrn_id,betrnt_id,trans_type_id,delmark", "default_warehouse")]
         [InlineData("FAD0310R1V1", "", "id_length", "short_name_length")]
         [InlineData("FAD0105R1V1", "U15,SCB", "betrnt_betrn_id,betrnt_id,by_job_no", "default_sts")]
+        [InlineData("FAD0103R1V1", "-", "hq_bedc_id,na_value", "product_filter_by")]
         public void RuleReadBackChangedAndSavedWithUShowsTheNewValueAndKeepsTheOthers(string stringForm, string stringKeys, string stringKept, string stringColumn)
         {
             string stringStatus;
@@ -258,7 +259,7 @@ namespace Evtaren.G8.Tests
             for (int intIndex = 0; intIndex < stringColumns.Length; intIndex++)
                 objRow[stringColumns[intIndex]] = intIndex < stringKey.Length && stringKey[intIndex] != "" ? stringKey[intIndex] : "12";
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
-            Func<DataSet> objLastRecord = () => stringKey.Length == 3 ? objProxy.LastRecord(stringKey[0], stringKey[1], stringKey[2], out stringStatus, out stringOutputResult)
+            Func<DataSet> objLastRecord = () => stringKeys == "-" ? objProxy.LastRecord(out stringStatus, out stringOutputResult) : stringKey.Length == 3 ? objProxy.LastRecord(stringKey[0], stringKey[1], stringKey[2], out stringStatus, out stringOutputResult)
                 : stringKey.Length == 2 ? objProxy.LastRecord(stringKey[0], stringKey[1], out stringStatus, out stringOutputResult) : objProxy.LastRecord(stringKey[0], out stringStatus, out stringOutputResult);
 
             DataSet objEdit = objLastRecord();

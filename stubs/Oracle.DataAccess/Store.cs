@@ -26,12 +26,13 @@
 //    equal the other p_ inputs in the columns they hold
 //    (inputs that are no column, or a cell left empty, keep the row), applies p_condition (the
 //    client's Oracle fragment: leading AND, aliases, Upper() and != read into DataTable filter
-//    syntax, a LIKE's column as text; one it still can't read raises an OracleException) and p_order_by, sets p_count to
-//    the total, and pages with p_from_rec_no/p_to_rec_no; every column read is text, as the form
-//    structures type theirs (xs:string), so that a read merges into its structure. With further
-//    cursors the first one reads the record's own table: one keyed under the call's own key (get_customer_item_all's p_bei_id)
-//    is read by the first further cursor, keeping the rows as above, and a call's own key that is
-//    no column of the table (p_ord_id of get_order_qtn_all) keeps the row with that own key. Further
+//    syntax, a LIKE's column as text; one it still can't read raises an OracleException) and
+//    p_order_by, sets p_count to the total, and pages with p_from_rec_no/p_to_rec_no; every column
+//    read is text, as the form structures type theirs (xs:string), so that a read merges into its
+//    structure. With further cursors the first one reads the record's own table: one keyed under
+//    the call's own key (get_customer_item_all's p_bei_id) is read by the first further cursor,
+//    keeping the rows as above, and a call's own key that is no column of the table (p_ord_id of
+//    get_order_qtn_all) keeps the row with that own key. Further
 //    cursors p_cursor_1, p_cursor_2, ... read the stem's other tables in package order, each table
 //    followed by those keyed under it (a table saved with keys PORD_ID, PORDI_ID, PORDID_ID right
 //    after the one saved with PORD_ID, PORDI_ID; a table never saved is not known), keeping the
@@ -47,7 +48,8 @@
 //    the stem's table so keyed, else any stem's; where no table is so keyed (PBL0133C0's p_pos_id),
 //    the key input names the stem's table saved through package 0 (pos_orders) by that table's own
 //    key (PORD_ID): the other inputs set the columns they name.
-//  - Procedures whose name contains "seq" send out the next number of a counter per procedure.
+//  - Procedures whose name contains "seq" send out the next number of a counter per procedure and
+//    package stem (PKSE0102A0 and PKSE0102A3's gen_sequence, the R1V1 and R1V21 POS order saves, share one).
 //  - Other outputs come back null (an OracleString.Null, text "null", for character types);
 //    a return value is "SUCCESS".
 using System;
@@ -151,8 +153,8 @@ namespace Oracle.DataAccess.Client
                 else if (proc.IndexOf("seq", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     long n;
-                    Sequences.TryGetValue(package + "." + proc, out n);
-                    Sequences[package + "." + proc] = ++n;
+                    Sequences.TryGetValue(stem + "." + proc, out n);
+                    Sequences[stem + "." + proc] = ++n;
                     number = n;
                 }
             }

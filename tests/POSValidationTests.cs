@@ -59,7 +59,7 @@ namespace Evtaren.G8.Tests
             string stringStatus;
             string[] stringOutputResult;
             string[] stringInfo = CoreTests.StringInfo("FPS0101R1V21");
-            // A business unit and a customer of its own keep the order apart from the other tests' (the stand-in numbers each sequence on its own).
+            // A business unit and a customer of its own keep the order apart from the other tests'.
             stringInfo[1] = "PAY";
             POSDataModification objProxy = new POSDataModification(stringInfo);
             DataSet objOrder = Order(stringInfo, "WH1");

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using Evtaren.G8CLS.BusinessLayer.Sales;
 using Evtaren.G8CLS.Proxy.Sales;
@@ -21,7 +22,7 @@ namespace Evtaren.G8.Tests
             DataTable objHeader = objOrder.Tables.Add("t1");
             foreach (string stringColumn in new[] { "ord_id", "betrnt_id", "trans_date", "becus_id", "dml_indicator" })
                 objHeader.Columns.Add(stringColumn);
-            objHeader.Rows.Add("-1", "SO", System.DateTime.Today.ToString("dd-MMM-yyyy"), "CUS1", "I");
+            objHeader.Rows.Add("-1", "SO", DateTime.Today.ToString("dd-MMM-yyyy"), "CUS1", "I");
             DataTable objItems = objOrder.Tables.Add("t2");
             foreach (string stringColumn in new[] { "ord_id", "ordi_id", "bei_id", "qty_ordered", "unit_price", "dml_indicator" })
                 objItems.Columns.Add(stringColumn);
@@ -48,10 +49,10 @@ namespace Evtaren.G8.Tests
             SalesDataModification objProxy = new SalesDataModification(CoreTests.StringInfo(stringForm));
             DataSet objStructure = objProxy.SalesDefaultStructure(out stringStatus, out stringOutputResult);
             DataSet objRecord = objStructure.Clone();
-            FormSettingsTests.AddRow(objRecord.Tables["t1"], stringKey, "-1", "TRANS_DATE", System.DateTime.Today.ToString("dd-MMM-yyyy"), "EXRATE", "1");
+            FormSettingsTests.AddRow(objRecord.Tables["t1"], stringKey, "-1", "TRANS_DATE", DateTime.Today.ToString("dd-MMM-yyyy"), "EXRATE", "1");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objRecord, out stringStatus, out stringOutputResult));
             string stringID = stringOutputResult[0];
-            System.Func<DataSet> objLastRecord = () => stringKey == "PAL_ID" ? objProxy.LastRecord(stringID, out stringStatus, out stringOutputResult) : objProxy.LastRecord(stringID, "OUT", out stringStatus, out stringOutputResult);
+            Func<DataSet> objLastRecord = () => stringKey == "PAL_ID" ? objProxy.LastRecord(stringID, out stringStatus, out stringOutputResult) : objProxy.LastRecord(stringID, "OUT", out stringStatus, out stringOutputResult);
             objRecord = objStructure.Clone();
             objRecord.Merge(objLastRecord(), true, MissingSchemaAction.Add);
             objRecord.Tables["t1"].Rows[0]["REMARKS"] = "CHANGED";

@@ -50,6 +50,17 @@ namespace Evtaren.G8.Tests
             Assert.Empty(objForms.Except(stringUnserved).Where(stringForm => !new[] { "Manipulate", "Search", "LastRecord" }.Any(stringKey => objKeys.Contains(stringKey + stringForm))));
         }
 
+        /// <summary>Merges a read into a clone of the form's served structure as 002 CommonFunctions.LoadProcess does,
+        /// and checks that each table of the result holds each column once.</summary>
+        internal static DataSet LoadProcess(DataSet objDefault, DataSet objRead)
+        {
+            DataSet objLoaded = objDefault.Clone();
+            objLoaded.Merge(objRead, true, MissingSchemaAction.Add);
+            foreach (DataTable objTable in objLoaded.Tables)
+                Assert.Equal(objTable.Columns.Count, objTable.Columns.Cast<DataColumn>().Select(objColumn => objColumn.ColumnName.ToUpperInvariant()).Distinct().Count());
+            return objLoaded;
+        }
+
         /// <summary>Stamps the rows to save as the client does before every save (002 CommonFunctions.AssignAuditTrialInfoR2V1).</summary>
         internal static DataSet Stamp(DataSet objDataSet, string stringUser)
         {

@@ -93,9 +93,7 @@ namespace Evtaren.G8.Tests
             DataSet objDataSet = objDefault.Copy();
             FormSettingsTests.AddRow(objDataSet.Tables["t1"], "ID", "CUST34", "NAME", "window cust", "TELEPHONE", "111");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(ClientSettingsTests.Stamp(objDataSet, "ADMIN"), out stringStatus, out stringOutputResult));
-            objDataSet = objDefault.Clone();
-            objDataSet.Merge(objProxy.LastRecord("CUST34", out stringStatus, out stringOutputResult), true, MissingSchemaAction.Add);
-            Assert.All(objDataSet.Tables.Cast<DataTable>(), objTable => Assert.Equal(objTable.Columns.Count, objTable.Columns.Cast<DataColumn>().Select(objColumn => objColumn.ColumnName.ToUpperInvariant()).Distinct().Count()));
+            objDataSet = ClientSettingsTests.LoadProcess(objDefault, objProxy.LastRecord("CUST34", out stringStatus, out stringOutputResult));
             DataRow objRow = Assert.Single(objDataSet.Tables["t1"].Select());
             objRow["TELEPHONE"] = "222";
             objRow["DML_INDICATOR"] = "U";

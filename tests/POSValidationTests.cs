@@ -75,10 +75,7 @@ namespace Evtaren.G8.Tests
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objOrder, out stringStatus, out stringOutputResult));
             string stringID = stringOutputResult[0];
             // As the windows recall an order (LastRecord1, "IN") and LoadProcess merges it into a clone of the served structure.
-            DataSet objLoaded = objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult).Clone();
-            objLoaded.Merge(objProxy.LastRecord1(stringID, "IN", out stringStatus, out stringOutputResult), true, MissingSchemaAction.Add);
-            foreach (DataTable objTable in objLoaded.Tables)
-                Assert.Equal(objTable.Columns.Count, objTable.Columns.Cast<DataColumn>().Select(objColumn => objColumn.ColumnName.ToUpperInvariant()).Distinct().Count());
+            DataSet objLoaded = ClientSettingsTests.LoadProcess(objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult), objProxy.LastRecord1(stringID, "IN", out stringStatus, out stringOutputResult));
             Assert.Equal(new[] { 0, 1.5 }, objLoaded.Tables["t2"].Select().Select(objRow => Convert.ToDouble(objRow["DISC_AMT"])).OrderBy(doubleAmount => doubleAmount));
             // Paid as the payment window pays: the amount received on the header, marked U, and the payment rows rebuilt (NETS).
             objLoaded.Tables["t1"].Rows[0]["AMOUNT_RECEIVED"] = "20";

@@ -157,11 +157,10 @@ namespace Evtaren.G8.Tests
             DataSet objDataSet = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
             FormSettingsTests.AddRow(objDataSet.Tables["t1"], "description", "type15 saved");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objDataSet, out stringStatus, out stringOutputResult));
-            DataSet objMerged = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult).Clone();
-            objMerged.Merge(objProxy.SearchList(" AND (DESCRIPTION = 'type15 none') AND (DELMARK <> 'Y')", "", 1, 50, out intCount, out stringStatus, out stringOutputResult), true, MissingSchemaAction.Add);
+            DataSet objDefault = objProxy.CollaborationDefaultStructure(out stringStatus, out stringOutputResult);
+            DataSet objMerged = ClientSettingsTests.LoadProcess(objDefault, objProxy.SearchList(" AND (DESCRIPTION = 'type15 none') AND (DELMARK <> 'Y')", "", 1, 50, out intCount, out stringStatus, out stringOutputResult));
             Assert.Equal("SUCCESS", stringStatus);
-            DataTable objTable = Assert.Single(objMerged.Tables.Cast<DataTable>());
-            Assert.Equal(objTable.Columns.Count, objTable.Columns.Cast<DataColumn>().Select(objColumn => objColumn.ColumnName.ToUpperInvariant()).Distinct().Count());
+            Assert.Single(objMerged.Tables.Cast<DataTable>());
         }
 
         [Fact]

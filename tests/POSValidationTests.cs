@@ -65,18 +65,27 @@ namespace Evtaren.G8.Tests
             DataSet objOrder = Order(stringInfo, "WH1");
             // The windows leave BETRNT_ID empty (they read an order as "IN", the save reads it as "OUT").
             objOrder.Tables["t1"].Rows[0]["BETRNT_ID"] = "";
-            // A sub-line too: the Oracle stand-in knows the item details' table, the record's third, only once a row of it is saved.
-            FormSettingsTests.AddRow(objOrder.Tables["t3"], "PORD_ID", "-1", "PORDI_ID", "-2", "PORDID_ID", "-1");
+            // One line (SKU-KAYA-400G x3 @4.20), no lot detail, and the payment window's CASH row: 12.60, 20.00 tendered.
+            objOrder.Tables["t2"].Rows.RemoveAt(1);
+            DataRow objLine = objOrder.Tables["t2"].Rows[0];
+            objLine["BEI_ID"] = "SKU-KAYA-400G";
+            objLine["QTY"] = "3";
+            objLine["UNIT_PRICE"] = "4.20";
+            objLine["DISC_AMT"] = "0";
             foreach (DataTable objTable in objOrder.Tables)
                 foreach (DataRow objRow in objTable.Rows)
                     objRow["BECUS_ID"] = "PAYCUS";
-            objOrder.Tables["t2"].Rows[0]["DISC_AMT"] = "0";
-            objOrder.Tables["t2"].Rows[1]["DISC_AMT"] = "1.5";
+            FormSettingsTests.AddRow(objOrder.Tables["t4"], "PORD_ID", "-1", "BEPYTT_ID", "CASH", "GROSS_AMOUNT", "12.6", "REFERENCE_NO_1", "1", "REFERENCE_NO_2", "20.00");
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objOrder, out stringStatus, out stringOutputResult));
             string stringID = stringOutputResult[0];
-            // As the windows recall an order (LastRecord1, "IN") and LoadProcess merges it into a clone of the served structure.
+            // As the windows recall an order (LastRecord1, "IN") and LoadProcess merges it into a clone of the served structure:
+            // the lot details (t3) empty and the payment in its own place (t4), whatever the store saved first.
             DataSet objLoaded = ClientSettingsTests.LoadProcess(objProxy.POSDefaultStructure(out stringStatus, out stringOutputResult), objProxy.LastRecord1(stringID, "IN", out stringStatus, out stringOutputResult));
-            Assert.Equal(new[] { 0, 1.5 }, objLoaded.Tables["t2"].Select().Select(objRow => Convert.ToDouble(objRow["DISC_AMT"])).OrderBy(doubleAmount => doubleAmount));
+            Assert.Equal(0, Convert.ToDouble(Assert.Single(objLoaded.Tables["t2"].Select())["DISC_AMT"]));
+            Assert.Empty(objLoaded.Tables["t3"].Select());
+            DataRow objPaid = Assert.Single(objLoaded.Tables["t4"].Select());
+            Assert.Equal("CASH", objPaid["BEPYTT_ID"]);
+            Assert.Equal(12.6, Convert.ToDouble(objPaid["GROSS_AMOUNT"]));
             // Paid as the payment window pays: the amount received on the header, marked U, and the payment rows rebuilt (NETS).
             objLoaded.Tables["t1"].Rows[0]["AMOUNT_RECEIVED"] = "20";
             objLoaded.Tables["t1"].Rows[0]["DML_INDICATOR"] = "U";

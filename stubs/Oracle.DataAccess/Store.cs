@@ -38,7 +38,10 @@
 //    after the one saved with PORD_ID, PORDI_ID; a table never saved is not known), keeping the
 //    rows linked to the first cursor's rows by a shared *_ID column or one holding their IDs (with
 //    no first table, the rows under the call's own key); other named cursors read the
-//    stem's table matching their name. A call with further cursors and no p_ input (the *_empty
+//    stem's table matching their name. A record read whose tables the schema's list RecordTables
+//    names (get_pos_order_all: pos_orders, pos_order_items, pos_order_item_details,
+//    pos_ord_pay_details) reads them first, each cursor the table of its own place whatever was
+//    saved first, a table not yet saved empty. A call with further cursors and no p_ input (the *_empty
 //    templates) gives its tables without rows.
 //  - A call with p_table_name and p_description looks a saved row up by its key columns in the
 //    table so named (underscores and plural aside; none so named: the one saved table holding the
@@ -107,6 +110,12 @@ namespace Oracle.DataAccess.Client
         private static long lastId;
         private static int lastTableSeq;
 
+        // The tables of a record read's cursors in their places, as the database's schema gives them (names only, no rows).
+        private static readonly Dictionary<string, string[]> RecordTables = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "PBL0133C1.get_pos_order_all", new[] { "pos_orders", "pos_order_items", "pos_order_item_details", "pos_ord_pay_details" } }
+        };
+
         private static readonly HashSet<string> Special = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "p_dml_indicator", "p_condition", "p_order_by", "p_from_rec_no", "p_to_rec_no", "p_count"
@@ -147,7 +156,7 @@ namespace Oracle.DataAccess.Client
                 else if (Find(ps, "p_table_name") != null && Find(ps, "p_description") != null)
                     Lookup(Shared, ps, done);
                 else if (ps.Any(IsCursor))
-                    Read(conn.Pending != null && conn.Pending.View != null ? conn.Pending.View : Shared, stem, proc, ps, done, results);
+                    Read(conn.Pending != null && conn.Pending.View != null ? conn.Pending.View : Shared, stem, package, proc, ps, done, results);
                 else if (proc.StartsWith("update", StringComparison.OrdinalIgnoreCase))
                     Update(conn, stem, proc, ps);
                 else if (proc.IndexOf("seq", StringComparison.OrdinalIgnoreCase) >= 0)
@@ -336,13 +345,16 @@ namespace Oracle.DataAccess.Client
             data.AcceptChanges();
         }
 
-        private static void Read(StoreDb db, string stem, string proc, List<OracleParameter> ps,
+        private static void Read(StoreDb db, string stem, string package, string proc, List<OracleParameter> ps,
                                  HashSet<OracleParameter> done, List<DataTable> results)
         {
             StoreTable firstTable = null, left = null, table;
             DataTable first = null;
             List<StoreTable> others = null;
             int further = 0;
+            // A record read of the schema's list reads the tables of its cursors' places, saved or not.
+            string[] listed;
+            RecordTables.TryGetValue(package + "." + proc, out listed);
             // The record's own key: p_bei_id of get_customer_item_all, p_ord_id of get_order_all.
             OracleParameter key = OwnKeys(ps, false).LastOrDefault();
             // A record call with no p_ input (get_product_revisions_empty) reads an empty template: no rows.
@@ -359,7 +371,7 @@ namespace Oracle.DataAccess.Client
                     string named = Str(Value(ps, "p_table_name")), word = Regex.Replace(proc.ToLowerInvariant(), "^get_", "").Split('_')[0];
                     bool record = ps.Count(IsCursor) > 1;
                     StoreTable byWords = ByName(db, null, proc, true), zero = FromPackageZero(db, stem, proc);
-                    firstTable = named.Length > 0 ? Named(db, named)
+                    firstTable = listed != null ? db.Get(stem, listed[0], 0, 0, null, null, false) : named.Length > 0 ? Named(db, named)
                         : ByName(db, stem, proc, false) ?? (record || (zero != null && zero.Name.ToLowerInvariant().StartsWith(word)) ? zero : null)
                           ?? (ByName(db, null, proc, false) != null ? byWords : null) ?? zero ?? byWords;
                     // A table keyed under the record (customer_item rows under an item) is not its own
@@ -381,8 +393,9 @@ namespace Oracle.DataAccess.Client
                     {
                         if (others == null)
                         {
-                            others = Further(db.OfStem(stem).Where(t => t != firstTable && t != left).ToList(), null, new List<StoreTable>());
+                            others = Further(db.OfStem(stem).Where(t => t != firstTable && t != left && (listed == null || !listed.Contains(t.Name, StringComparer.OrdinalIgnoreCase))).ToList(), null, new List<StoreTable>());
                             if (left != null) others.Insert(0, left);
+                            if (listed != null) others.InsertRange(0, listed.Skip(1).Select(n => db.Get(stem, n, 0, 0, null, null, false)));
                         }
                         table = further < others.Count ? others[further] : null;
                         further++;

@@ -74,6 +74,10 @@ namespace Evtaren.G8.Tests
                         Assert.Equal(objPair.Value, (string)objNamed[objPair.Key].Attribute("ItemsSource"));
                 }
             }
+            // Each column the windows' code reads or sets by name on a grid's selected row is a column of that level's table.
+            foreach (string stringFile in new[] { "003_EvtarenG8CLSBrowser", "004_EvtarenG8CLSBrowser" }.SelectMany(stringFolder => Directory.GetFiles(Path.Combine(stringRoot, stringFolder, "src"), "FPS0101R1V21_*.cs")))
+                foreach (Match objMatch in Regex.Matches(File.ReadAllText(stringFile), "datagridLevel(\\d)\\w*\\.SelectedItem\\)?\\)?\\.Row\\)?\\[\\s*\"(\\w+)\""))
+                    Assert.True(objDefault.Tables["t" + objMatch.Groups[1].Value].Columns.Contains(objMatch.Groups[2].Value), stringFile + " " + objMatch.Value);
         }
     }
 }

@@ -12,7 +12,8 @@ using Xunit;
 namespace Evtaren.G8.Tests
 {
     /// <summary>The three POS windows (form FPS0101R1V21) against the structures they load through 027: the Tags that 002
-    /// CommonFunctions.InsertNewRow reads, the relations it copies keys through, and the bindings under grdContainer (BindData).</summary>
+    /// CommonFunctions.InsertNewRow reads, the relations it copies keys through, the bindings under grdContainer (BindData), and the
+    /// Tags that TextBox_PreviewLostKeyboardFocus reads off every box it is wired to before it works the tenders into the payment.</summary>
     [Collection("Host")]
     public class POSWindowsTests
     {
@@ -52,6 +53,13 @@ namespace Evtaren.G8.Tests
                 { "txtTotalAmtCurrency", "TOTAL_AMT" }, { "txtAmountRecvd", "AMOUNT_RECEIVED" }, { "txtProcessStatus", "PROCESS_STATUS" },
                 { "txtReturnPOSID", "RETURN_POS_ID" }, { "txtCorportateCustomer1", "BECUS_ID_1" }
             };
+            Dictionary<string, string> objTags = new Dictionary<string, string>
+            {
+                { "txttab", "TAB_FOCUS" }, { "txtDiscountPercentagePOS", "DISCOUNT" }, { "txtDiscountPercentageSO", "DISCOUNT" },
+                { "txtCustomer", "BECUS_ID" }, { "txtCorportateCustomer", "BECUS_ID" }, { "txtWarehouse", "BEDC_ID" }, { "txtCreditTerms", "CREDIT_TERMS" },
+                { "txtPriceBook", "BEPRIM_ID" }, { "txtQuotationID", "QTN_ID" }, { "txtQuotationID1", "QTN_ID" }, { "txtReference3", "REFERENCE_3" },
+                { "dtpTransDate", "TRANS_DATE" }, { "dtpDeliveryDate", "DELIVERY_DATE" }, { "dtpInstallationDate", "INSTALLATION_DATE" }
+            };
             XNamespace objX = "http://schemas.microsoft.com/winfx/2006/xaml";
             string stringRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
             foreach (string stringWindow in new[] { "003_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSalesOrders.xaml", "003_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSOrdersNewTabletUI.xaml", "004_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSelfCheckout.xaml" })
@@ -60,8 +68,20 @@ namespace Evtaren.G8.Tests
                 // Each tab's Tag (the owner column) and each grid's Tag (its key column) is a column of its level's table.
                 foreach (KeyValuePair<string, XElement> objPair in objNamed.Where(objPair => Regex.IsMatch(objPair.Key, "^(tab|datagrid)Level\\d+$")))
                     Assert.True(objDefault.Tables["t" + Regex.Match(objPair.Key, "Level(\\d)").Groups[1].Value].Columns.Contains((string)objPair.Value.Attribute("Tag") ?? ""), stringWindow + " " + objPair.Key);
-                // A text box's Tag names a column of the structure.
-                foreach (XElement objTextBox in objNamed.Values.Where(objElement => objElement.Name.LocalName == "GsTextBox" && objElement.Attribute("Tag") != null))
+                // Each box wired to TextBox_PreviewLostKeyboardFocus (in the XAML, or in SelfCheckout.2.cs's validatedInputs) has
+                // the Tag that the handler reads first; the boxes the code names by Tag carry that name, a lookup or a date its t1 column.
+                List<string> listWired = objNamed.Where(objPair => (string)objPair.Value.Attribute("PreviewLostKeyboardFocus") == "TextBox_PreviewLostKeyboardFocus").Select(objPair => objPair.Key).ToList();
+                if (stringWindow.StartsWith("004"))
+                    listWired.AddRange(Regex.Matches(Regex.Match(File.ReadAllText(Path.Combine(stringRoot, "004_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSelfCheckout.2.cs")), "validatedInputs =\\s*\\{([^}]*)\\}").Groups[1].Value, "\\w+").Cast<Match>().Select(objMatch => objMatch.Value));
+                Assert.Contains("txtCash", listWired);
+                Assert.All(listWired, stringName => Assert.True(objNamed[stringName].Attribute("Tag") != null, stringWindow + " " + stringName));
+                foreach (KeyValuePair<string, string> objPair in objTags.Where(objPair => objPair.Value == "TAB_FOCUS" || objPair.Value == "DISCOUNT" || objNamed.ContainsKey(objPair.Key)))
+                {
+                    Assert.Equal(objPair.Value, (string)objNamed[objPair.Key].Attribute("Tag"));
+                    Assert.True(objPair.Value == "TAB_FOCUS" || objPair.Value == "DISCOUNT" || objDefault.Tables["t1"].Columns.Contains(objPair.Value), stringWindow + " " + objPair.Key);
+                }
+                // Any other Tag names a column of the structure.
+                foreach (XElement objTextBox in objNamed.Values.Where(objElement => objElement.Name.LocalName == "GsTextBox" && !new[] { null, "", "TAB_FOCUS", "DISCOUNT" }.Contains((string)objElement.Attribute("Tag"))))
                     Assert.True(objDefault.Tables.Cast<DataTable>().Any(objTable => objTable.Columns.Contains((string)objTextBox.Attribute("Tag"))), stringWindow + " " + (string)objTextBox.Attribute(objX + "Name"));
                 // The grids and the text boxes bind under grdContainer: the grids their rows, a text box its t1 column.
                 List<XElement> listContained = objNamed["grdContainer"].Descendants().ToList();

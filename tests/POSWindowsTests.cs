@@ -60,6 +60,8 @@ namespace Evtaren.G8.Tests
                 { "txtPriceBook", "BEPRIM_ID" }, { "txtQuotationID", "QTN_ID" }, { "txtQuotationID1", "QTN_ID" }, { "txtReference3", "REFERENCE_3" },
                 { "dtpTransDate", "TRANS_DATE" }, { "dtpDeliveryDate", "DELIVERY_DATE" }, { "dtpInstallationDate", "INSTALLATION_DATE" }
             };
+            // The Tags the windows' code and 005 test by name, which are no column.
+            string[] stringTestedNames = { "TAB_FOCUS", "DISCOUNT" };
             XNamespace objX = "http://schemas.microsoft.com/winfx/2006/xaml";
             string stringRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
             foreach (string stringWindow in new[] { "003_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSalesOrders.xaml", "003_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSOrdersNewTabletUI.xaml", "004_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSelfCheckout.xaml" })
@@ -75,13 +77,13 @@ namespace Evtaren.G8.Tests
                     listWired.AddRange(Regex.Matches(Regex.Match(File.ReadAllText(Path.Combine(stringRoot, "004_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSelfCheckout.2.cs")), "validatedInputs =\\s*\\{([^}]*)\\}").Groups[1].Value, "\\w+").Cast<Match>().Select(objMatch => objMatch.Value));
                 Assert.Contains("txtCash", listWired);
                 Assert.All(listWired, stringName => Assert.True(objNamed[stringName].Attribute("Tag") != null, stringWindow + " " + stringName));
-                foreach (KeyValuePair<string, string> objPair in objTags.Where(objPair => objPair.Value == "TAB_FOCUS" || objPair.Value == "DISCOUNT" || objNamed.ContainsKey(objPair.Key)))
+                foreach (KeyValuePair<string, string> objPair in objTags.Where(objPair => stringTestedNames.Contains(objPair.Value) || objNamed.ContainsKey(objPair.Key)))
                 {
                     Assert.Equal(objPair.Value, (string)objNamed[objPair.Key].Attribute("Tag"));
-                    Assert.True(objPair.Value == "TAB_FOCUS" || objPair.Value == "DISCOUNT" || objDefault.Tables["t1"].Columns.Contains(objPair.Value), stringWindow + " " + objPair.Key);
+                    Assert.True(stringTestedNames.Contains(objPair.Value) || objDefault.Tables["t1"].Columns.Contains(objPair.Value), stringWindow + " " + objPair.Key);
                 }
                 // Any other Tag names a column of the structure.
-                foreach (XElement objTextBox in objNamed.Values.Where(objElement => objElement.Name.LocalName == "GsTextBox" && !new[] { null, "", "TAB_FOCUS", "DISCOUNT" }.Contains((string)objElement.Attribute("Tag"))))
+                foreach (XElement objTextBox in objNamed.Values.Where(objElement => objElement.Name.LocalName == "GsTextBox" && !string.IsNullOrEmpty((string)objElement.Attribute("Tag")) && !stringTestedNames.Contains((string)objElement.Attribute("Tag"))))
                     Assert.True(objDefault.Tables.Cast<DataTable>().Any(objTable => objTable.Columns.Contains((string)objTextBox.Attribute("Tag"))), stringWindow + " " + (string)objTextBox.Attribute(objX + "Name"));
                 // The grids and the text boxes bind under grdContainer: the grids their rows, a text box its t1 column.
                 List<XElement> listContained = objNamed["grdContainer"].Descendants().ToList();

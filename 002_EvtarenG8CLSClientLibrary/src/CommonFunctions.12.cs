@@ -462,6 +462,14 @@ namespace Evtaren.G8CLS.ClientLibrary
                             {
                                 objControlPresenter = objDataGridCell.Column.GetCellContent(objDataGridRow) as System.Windows.Controls.ContentPresenter;
                                 objTextBlock = GetVisualChild<GsTextBlock>(objControlPresenter);
+                                if (objTextBlock == null)
+                                {
+                                    objTextBlock = GetVisualChild<GsDateTimePicker>(objControlPresenter);
+                                }
+                                if (objTextBlock == null)
+                                {
+                                    objTextBlock = GetVisualChild<GsTextBox>(objControlPresenter);
+                                }
                                 if (objTextBlock != null && objTextBlock is GsTextBlock)
                                 {
                                     objGsTextBlock = objTextBlock as GsTextBlock;

@@ -451,10 +451,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 else if (objNavigationService != null)
                                 {
                                     objNavigationService.GoBack();
-                                    // objPageCurrent must be updated after GoBack, because the
-                                    // rest of the handler works on it. The page content is
-                                    // expected to be a Window.
-                                    objPageCurrent = (Window)objNavigationService.Content;
+                                    // objPageCurrent is reassigned only when the navigation
+                                    // content is a Window; otherwise the current page is kept.
+                                    objPageCurrent = objNavigationService.Content as Window ?? objPageCurrent;
                                 }
                             }
                         }
@@ -623,7 +622,10 @@ namespace Evtaren.G8CLS.ClientLibrary
             {
                 // This always runs, so the wait cursor that many actions set is cleared even when
                 // an action throws or finds no hook.
-                objPageCurrent.Cursor = Cursors.Arrow;
+                if (objPageCurrent != null)
+                {
+                    objPageCurrent.Cursor = Cursors.Arrow;
+                }
                 objWindowType = null;
                 objMethodInfo = null;
                 objProcessList = null;

@@ -348,9 +348,9 @@ public partial class CommonFunctions
                             else if (objNavigationService != null)
                             {
                                 objNavigationService.GoBack();
-                                // Reassigning the parameter makes the finally block reset the
-                                // cursor on the window now shown.
-                                objWindowCurrent = (Window)objNavigationService.Content;
+                                // The parameter is reassigned only when the navigation content is
+                                // a Window, so the finally block always has a window to reset.
+                                objWindowCurrent = objNavigationService.Content as Window ?? objWindowCurrent;
                             }
 
                         }

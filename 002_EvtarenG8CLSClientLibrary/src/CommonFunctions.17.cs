@@ -263,8 +263,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                         objNameValueCollection = new NameValueCollection();
 
                         // Levels 1 to 16 are scanned, and their controls lose the context menu and
-                        // drag-drop. Keys are added only for levels 1 to 14, so fields on
-                        // tabLevel15 and tabLevel16 never appear in the collection.
+                        // drag-drop. Keys are added for levels 1 to 16.
                         for (int i = 1; i <= 16; i++)
                         {
                             objCtrl = objPagecurrent.FindName("tabLevel" + i);
@@ -310,6 +309,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                         objNameValueCollection.Add("13", c.SortMemberPath);
                                                     else if (i == 14)
                                                         objNameValueCollection.Add("14", c.SortMemberPath);
+                                                    else if (i == 15)
+                                                        objNameValueCollection.Add("15", c.SortMemberPath);
+                                                    else if (i == 16)
+                                                        objNameValueCollection.Add("16", c.SortMemberPath);
 
                                                 }
                                             }
@@ -360,6 +363,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                         objNameValueCollection.Add("13", ((GsTextBox)objChild).Tag.ToString());
                                                     else if (i == 14)
                                                         objNameValueCollection.Add("14", ((GsTextBox)objChild).Tag.ToString());
+                                                    else if (i == 15)
+                                                        objNameValueCollection.Add("15", ((GsTextBox)objChild).Tag.ToString());
+                                                    else if (i == 16)
+                                                        objNameValueCollection.Add("16", ((GsTextBox)objChild).Tag.ToString());
                                                 }
                                             }
                                         }
@@ -368,7 +375,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                             (objChild as GsDateTimePicker).ContextMenu = null;
                                             (objChild as GsDateTimePicker).AllowDrop = false;
                                             // Date pickers use the same recording rule, with the
-                                            // same 1 to 14 key range.
+                                            // same 1 to 16 key range.
                                             if (((GsDateTimePicker)objChild).GsFieldType == GsDateTimePicker._FieldType.Alpha || ((GsDateTimePicker)objChild).GsFieldTypeChanged)
                                             {
                                                 if (((GsDateTimePicker)objChild).Visibility == Visibility.Visible)
@@ -401,6 +408,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                         objNameValueCollection.Add("13", ((GsDateTimePicker)objChild).Tag.ToString());
                                                     else if (i == 14)
                                                         objNameValueCollection.Add("14", ((GsDateTimePicker)objChild).Tag.ToString());
+                                                    else if (i == 15)
+                                                        objNameValueCollection.Add("15", ((GsDateTimePicker)objChild).Tag.ToString());
+                                                    else if (i == 16)
+                                                        objNameValueCollection.Add("16", ((GsDateTimePicker)objChild).Tag.ToString());
                                                 }
                                             }
                                         }

@@ -174,7 +174,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                 {
                                                     objDatarows[0]["ColumnWidth"] = 1;
                                                 }
-                                                else if (column.Width.Value.ToString() == "Auto")
+                                                else if (column.Width.IsAuto)
                                                 {
                                                     objDatarows[0]["ColumnWidth"] = 5;
 
@@ -412,7 +412,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                             {
                                                 objDatarows[0]["ColumnWidth"] = 1;
                                             }
-                                            else if (column.Width.Value.ToString() == "Auto")
+                                            else if (column.Width.IsAuto)
                                             {
                                                 objDatarows[0]["ColumnWidth"] = 5;
 

@@ -329,7 +329,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     // alone for the excluded application and window prefixes.
                     Localization(objPagecurrent);
                     //Localizing the ToolBar Buttons
-                    if (!stringApplicationName.Contains("G8CLSR1V23") &&!(objPagecurrent.Tag.ToString().StartsWith("FST0102")) && !(objPagecurrent.Tag.ToString().StartsWith("FPS0101")))
+                    if (objcontentcontrolToolBar != null && !stringApplicationName.Contains("G8CLSR1V23") &&!(objPagecurrent.Tag.ToString().StartsWith("FST0102")) && !(objPagecurrent.Tag.ToString().StartsWith("FPS0101")))
                     {
                         ToolBar toolbarCommon = objcontentcontrolToolBar.Template.FindName("toolbarCommon", objcontentcontrolToolBar) as ToolBar;
                         toolbarCommon.DataContext = CollectionViewSource.GetDefaultView(objDatasetLocalization.Tables["TOOLBAR"]);

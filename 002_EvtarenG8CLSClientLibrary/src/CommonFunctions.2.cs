@@ -391,7 +391,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                             {
                                 objDataGridTextColumn.CellEditingTemplate = CreateCellEditingTemplateR1V23(objData, objPageInstance, objDataTableUserSettings.TableName.ToString());
                             }
-                            if (objData["ColumnName"].ToString() == "IMAGE" || objData["DataType"].ToString() == "BUTTON")
+                            if (objData["ColumnName"].ToString() != "IMAGE" && objData["DataType"].ToString() != "BUTTON")
                             {
                                 if (objData["FieldType"].ToString().ToUpper() == "READONLY" || objData["FieldType"].ToString().ToUpper() == "DESCRIPTION")
                                 {
@@ -489,7 +489,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     {
                                         objDataGridTextColumn.CellEditingTemplate = CreateCellEditingTemplateR1V23(objData, objPageInstance, stringDataTableUserSettings[intCount].ToString());
                                     }
-                                    if (objData["ColumnName"].ToString() == "IMAGE" || objData["DataType"].ToString() == "BUTTON")
+                                    if (objData["ColumnName"].ToString() != "IMAGE" && objData["DataType"].ToString() != "BUTTON")
                                     {
                                         if (objData["FieldType"].ToString().ToUpper() == "READONLY" || objData["FieldType"].ToString().ToUpper() == "DESCRIPTION")
                                         {

@@ -39,10 +39,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                     stringContent != "<<" && stringContent != ">>" && stringContent != ">" && stringContent != "<")
                 {
                     XmlNode objXmlnode = objXmlDocument.CreateElement(stringName);
-                    // InnerXml parses the text as markup, so a bare '&' would throw. Escaping it
-                    // first keeps text such as "A & B" as literal content. Text that already holds
-                    // "&amp;" is escaped again and reads back as "&amp;".
-                    objXmlnode.InnerXml = stringContent.Replace("&", "&amp;");
+                    // InnerText stores the value as literal text, so characters such as '&' or '<'
+                    // are escaped when written. Text that already holds "&amp;" reads back as
+                    // "&amp;".
+                    objXmlnode.InnerText = stringContent;
                     XmlNodeList objXmllist = objXmlElement.ChildNodes;
                     // A child with the same name that is already present wins, and the new content
                     // is dropped rather than replacing it.
@@ -270,9 +270,9 @@ namespace Evtaren.G8CLS.ClientLibrary
             {
                 if (objListview is System.Windows.Controls.DataGrid)
                 {
-                    // Only a count of zero counts as empty here. A grid holding just the new-item
-                    // placeholder takes the branch below.
-                    if (objListview.Items.Count == 0)
+                    // A grid holding only the new-item placeholder row counts as empty.
+                    if (objListview.Items.Count == 0 ||
+                        objListview.Items.Count == 1 && objListview.Items[0] == CollectionView.NewItemPlaceholder)
                     {
                         if (objDatasetTodelete.Tables[objDataTable.TableName].Rows.Count == 0 || objDatasetTodelete.Tables[objDataTable.TableName].Select(stringParentName + "='" + (stringParentValue ?? "").Replace("'", "''") + "'").Length == 0)
                             return "1001";
@@ -539,13 +539,13 @@ namespace Evtaren.G8CLS.ClientLibrary
                         {
                             if (objDataTable.Select(stringParentName + " = '" + (stringParentValue ?? "").Replace("'", "''") + "'  AND " + stringReferenceFeild + " <> '' AND " + stringField + " <> ''").Length > 0)
                             {
-                                // This prefix test has no trailing dot and these rows are not
-                                // filtered by parent, so a reference of "3" also takes in rows
-                                // such as "30.1". The row with the highest numeric stringField
-                                // wins, and the check below turns a row that is not a child of
-                                // this reference into ".1".
+                                // Rows are matched on the integer part of the reference and are
+                                // not filtered by parent, so a reference of "3" takes in "3" and
+                                // "3.1" but not "30.1". The row with the highest numeric
+                                // stringField wins, and the check below turns a row that is not a
+                                // child of this reference into ".1".
                                 var objResult = (from selectrow in objDataTable.Select(stringReferenceFeild + " <> '' AND " + stringField + " <> ''").AsEnumerable()
-                                                 where selectrow.Field<string>(stringReferenceFeild).StartsWith(stringReferenceValue)
+                                                 where selectrow.Field<string>(stringReferenceFeild).Split('.')[0] == stringReferenceValue
                                                  orderby Convert.ToDouble(selectrow.Field<string>(stringField)) ascending
                                                  select selectrow);
                                 dr = objResult.Last<DataRow>();

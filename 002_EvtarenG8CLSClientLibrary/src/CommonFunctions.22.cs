@@ -29,13 +29,12 @@ namespace Evtaren.G8CLS.ClientLibrary
                 if (stringPackageValue.Length == 0)
                 {
                     // The count is checked first, so [0] never runs on an empty result. In the
-                    // package branch, Last() throws when nothing matches, and the catch returns
-                    // null.
+                    // package branch, no match leaves row null, which also gives "001".
                     if (objDataTable.Select("QTN_ID ='" + stringParentValue + "' AND COST_SERG_ID ='" + stringGroupValue + "'").Length > 0)
                         row = objDataTable.Select("QTN_ID ='" + stringParentValue + "' AND COST_SERG_ID ='" + stringGroupValue + "'", "COST_REFERENCE_3 DESC")[0];
                 }
                 else
-                    row = objDataTable.AsEnumerable().Where(selectrow => selectrow.Field<string>("QTN_ID") == stringParentValue && selectrow.Field<string>("COST_SERP_ID") == stringPackageValue).OrderBy(FieldToGenerate => FieldToGenerate.Field<string>("COST_REFERENCE_3")).Last();
+                    row = objDataTable.AsEnumerable().Where(selectrow => selectrow.Field<string>("QTN_ID") == stringParentValue && selectrow.Field<string>("COST_SERP_ID") == stringPackageValue).OrderBy(FieldToGenerate => FieldToGenerate.Field<string>("COST_REFERENCE_3")).LastOrDefault();
                 if (row != null)
                 {
                     if (row["COST_REFERENCE_3"].ToString().Length > 0)
@@ -150,7 +149,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     if (objDatasetFindcopy == null)
                     {
                         if (objDataTable.Select(stringParentName + " = '" + stringParentValue + "'" + "  AND " + stringReferenceFeild + " <> '' AND " + stringField + " <> ''").Length > 0)
-                            objDatarow = objDataTable.Select(stringReferenceFeild + " <> '' AND " + stringField + " <> ''").AsEnumerable().Where(selectrow => selectrow.Field<string>(stringReferenceFeild).StartsWith(stringReferenceValue)).OrderBy(FieldToGenerate => Convert.ToDouble(FieldToGenerate.Field<string>(stringField))).Last();
+                            objDatarow = objDataTable.Select(stringReferenceFeild + " <> '' AND " + stringField + " <> ''").AsEnumerable().Where(selectrow => selectrow.Field<string>(stringReferenceFeild).Split('.')[0] == stringReferenceValue).OrderBy(FieldToGenerate => Convert.ToDouble(FieldToGenerate.Field<string>(stringField))).Last();
                     }
                     else
                         objDatarow = objDatasetFindcopy.Tables[objDataTable.TableName].AsEnumerable().Where(selectrow => selectrow.Field<string>(stringReferenceFeild).StartsWith(stringReferenceValue + ".")).OrderBy(FieldToGenerate => Convert.ToDouble(FieldToGenerate.Field<string>(stringField))).Last();

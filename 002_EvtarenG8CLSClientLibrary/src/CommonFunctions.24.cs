@@ -34,6 +34,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// </summary>
         static void SetDMLIndicator(DataRowChangeEventArgs e)
         {
+            bool boolHandlerDetached = false;
             try
             {
                 //Set DML_INDICATOR If update
@@ -41,6 +42,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                 {
                     //Non repeating process
                     e.Row.Table.RowChanged -= new DataRowChangeEventHandler(DataTable_RowChanged);
+                    boolHandlerDetached = true;
                     //If New is Pressed And Updating row set the DML_INDCATOR Insert
                     if (boolInsert && GsControlUpdated.boolUpdate && e.Row["DML_INDICATOR"].ToString() == "DEFAULT" && e.Row.RowState == DataRowState.Added)
                     {
@@ -276,6 +278,10 @@ namespace Evtaren.G8CLS.ClientLibrary
             catch (Exception err)
             {
                 // Errors are shown to the user and swallowed. The caller never sees a failure.
+                if (boolHandlerDetached)
+                {
+                    e.Row.Table.RowChanged += new DataRowChangeEventHandler(DataTable_RowChanged);
+                }
                 ShowException(err);
             }
         }
@@ -287,6 +293,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         /// </summary>
         static void SetDataGridDMLIndicator(DataRow objDataRow)
         {
+            bool boolHandlerDetached = false;
             try
             {
                 //Set DML_INDICATOR If update
@@ -294,6 +301,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                 {
                     //Non repeating process
                     objDataRow.Table.RowChanged -= new DataRowChangeEventHandler(DataTable_RowChanged);
+                    boolHandlerDetached = true;
                     //If New is Pressed And Updating row set the DML_INDCATOR Insert
                     if (objDataRow["DML_INDICATOR"].ToString() != "U" && objDataRow["DML_INDICATOR"].ToString() != "I" && objDataRow["DML_INDICATOR"].ToString() != "D" && objDataRow.RowState == DataRowState.Modified)
                     {
@@ -369,6 +377,10 @@ namespace Evtaren.G8CLS.ClientLibrary
             }
             catch (Exception err)
             {
+                if (boolHandlerDetached)
+                {
+                    objDataRow.Table.RowChanged += new DataRowChangeEventHandler(DataTable_RowChanged);
+                }
                 ShowException(err);
             }
         }

@@ -464,11 +464,11 @@ namespace Evtaren.G8CLS.ClientLibrary
                 {
                     if (stringColumnname[intCounter] == stringIDColumn)
                     {
-                        stringCondition = stringCondition + "ID = '" + stringTosearch[intCounter] + "' AND ";
+                        stringCondition = stringCondition + "ID = '" + (stringTosearch[intCounter] ?? "").Replace("'", "''") + "' AND ";
                     }
                     else
                     {
-                        stringCondition = stringCondition + stringColumnname[intCounter] + " = '" + stringTosearch[intCounter] + "' AND ";
+                        stringCondition = stringCondition + stringColumnname[intCounter] + " = '" + (stringTosearch[intCounter] ?? "").Replace("'", "''") + "' AND ";
                     }
 
 
@@ -500,7 +500,7 @@ namespace Evtaren.G8CLS.ClientLibrary
             string stringExpression = null;
             try
             {
-                stringExpression = stringColumnname + " = '" + stringTosearch + "'";
+                stringExpression = stringColumnname + " = '" + (stringTosearch ?? "").Replace("'", "''") + "'";
 
                 if (objDatasetLOV != null && objDatasetLOV.Tables[stringTableName.Replace(" ", "")] != null && objDatasetLOV.Tables[stringTableName.Replace(" ", "")].Select(stringExpression).Length > 0)
                 {

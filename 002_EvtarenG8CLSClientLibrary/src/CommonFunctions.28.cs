@@ -711,6 +711,11 @@ namespace Evtaren.G8CLS.ClientLibrary
             }
             catch (Exception ex)
             {
+                if (!boolFind && objDataRowDistination != null && objDataRowDistination.Table != null)
+                {
+                    objDataRowDistination.Table.RowChanged -= new DataRowChangeEventHandler(DataTable_RowChanged);
+                    objDataRowDistination.Table.RowChanged += new DataRowChangeEventHandler(DataTable_RowChanged);
+                }
                 ShowException(ex);
             }
         }

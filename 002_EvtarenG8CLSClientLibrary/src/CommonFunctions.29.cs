@@ -28,7 +28,11 @@ namespace Evtaren.G8CLS.ClientLibrary
                             // those typed columns.
                             if (objColumn.DataType.ToString() != "System.DateTime" && objColumn.DataType.ToString() != "System.Decimal")
                             {
-                                if (objColumn.ColumnName != "DML_INDICATOR" || objColumn.ColumnName != "TRANS_STATUS" || objColumn.ColumnName != "COLOR_ID" || objColumn.ColumnName != "BARCODE")
+                                if (objColumn.ColumnName == "DML_INDICATOR" || objColumn.ColumnName == "TRANS_STATUS" || objColumn.ColumnName == "COLOR_ID" || objColumn.ColumnName == "BARCODE")
+                                {
+                                    continue;
+                                }
+                                if (objColumn.ColumnName != "DML_INDICATOR" && objColumn.ColumnName != "TRANS_STATUS" && objColumn.ColumnName != "COLOR_ID" && objColumn.ColumnName != "BARCODE")
                                 {
                                     // An empty parent value leaves the existing t2 default
                                     // unchanged rather than clearing it.
@@ -91,7 +95,11 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                             if (objColumn.DataType.ToString() != "System.DateTime" && objColumn.DataType.ToString() != "System.Decimal")
                             {
-                                if (objColumn.ColumnName != "DML_INDICATOR" || objColumn.ColumnName != "TRANS_STATUS" || objColumn.ColumnName != "COLOR_ID" || objColumn.ColumnName != "BARCODE")
+                                if (objColumn.ColumnName == "DML_INDICATOR" || objColumn.ColumnName == "TRANS_STATUS" || objColumn.ColumnName == "COLOR_ID" || objColumn.ColumnName == "BARCODE")
+                                {
+                                    continue;
+                                }
+                                if (objColumn.ColumnName != "DML_INDICATOR" && objColumn.ColumnName != "TRANS_STATUS" && objColumn.ColumnName != "COLOR_ID" && objColumn.ColumnName != "BARCODE")
                                 {
                                     //Fill blank values of the existing child rows too
                                     foreach (DataRow dRow in objDatasetTosave.Tables["t2"].Select(""))
@@ -141,11 +149,13 @@ namespace Evtaren.G8CLS.ClientLibrary
                                         }
                                     }
 
-                                    // This runs for every row that did not take the parent value,
-                                    // including rows that already held a value. After this loop a
-                                    // DateTime or Decimal cell holds either the parent value or
-                                    // DBNull.
-                                    dRow[objColumn.ColumnName] = DBNull.Value;
+                                    // This runs for every row that did not take the parent value.
+                                    // Only blank cells are set to DBNull; a value the row already
+                                    // held is kept.
+                                    if (dRow[objColumn.ColumnName] == null || dRow[objColumn.ColumnName].ToString().Length == 0)
+                                    {
+                                        dRow[objColumn.ColumnName] = DBNull.Value;
+                                    }
                                 }
                             }
 
@@ -259,7 +269,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 // assignment does not throw.
                                 if (((DataRowView)objDataGridCurrent.SelectedItem).Row.Table.Columns.Contains(Column2.ColumnName) && !((DataRowView)objDataGridCurrent.SelectedItem).Row.Table.Columns[Column2.ColumnName].ReadOnly)
                                 {
-                                    if (Column2.DataType.ToString() != "System.DateTime")
+                                    if (Column2.DataType.ToString() == "System.String")
                                     {
                                         ((DataRowView)objDataGridCurrent.SelectedItem).Row[Column2.ColumnName] = ((DataRowView)objListviewParent.SelectedItem).Row[Column2].ToString();
 
@@ -723,15 +733,19 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 objDataRowCurrent["NET_WEIGHT"] = Convert.ToDouble(objDataRowCurrent["ORIGINAL_NET_WEIGHT"]) * (doubleQty - doubleQtyCanncelled);
                             }
                         }
+                        else if (objDataGridCurrent.Name == "datagridLevel3" && !(objDataRowCurrent.Table.Columns.Contains("SECOND_LVL_NET_WEIGHT") && objDataRowCurrent.Table.Columns.Contains("SECOND_LVL_QTY")))
+                        {
+                            objDataRowCurrent["NET_WEIGHT"] = Convert.ToDouble(objDataRowCurrent["ORIGINAL_NET_WEIGHT"]) * (doubleQty - doubleQtyCanncelled);
+                        }
                         else if (objDataGridCurrent.Name == "datagridLevel3" && objDataRowCurrent.Table.Columns.Contains("SECOND_LVL_NET_WEIGHT") && objDataRowCurrent.Table.Columns.Contains("SECOND_LVL_QTY"))
                         {
                             if (objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"] != null && objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"] != DBNull.Value)
                             {
-                                // The divisor in the next calculation is SECOND_LVL_QTY. The value
-                                // checked here only decides between the second-level and the
+                                // The divisor in the next calculation is SECOND_LVL_QTY. A
+                                // second-level gross weight or quantity of 0 or less takes the
                                 // original calculation.
                                 doubleAvailable = Convert.ToDouble(objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"]);
-                                if (doubleAvailable > 0)
+                                if (doubleAvailable > 0 && Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"]) > 0)
                                 {
                                     objDataRowCurrent["NET_WEIGHT"] = Convert.ToDouble(objDataRowCurrent["SECOND_LVL_NET_WEIGHT"]) / Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"]) * (doubleQty - doubleQtyCanncelled);
                                 }
@@ -818,7 +832,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 // doubleAvailable can still hold the value from the net-weight
                                 // block when this branch does not read it, because it is reset
                                 // only after some calculations.
-                                if (doubleAvailable > 0)
+                                if (doubleAvailable > 0 && Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"]) > 0)
                                 {
                                     objDataRowCurrent["VOLUME"] = Convert.ToDouble(objDataRowCurrent["SECOND_LVL_VOLUME"]) / Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"]) * (doubleQty - doubleQtyCanncelled);
 

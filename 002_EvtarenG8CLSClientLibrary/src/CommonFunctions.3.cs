@@ -199,6 +199,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                                         }
 
                                         #endregion
+                                        bool stringBooleanSetSource = false;
+                                        if ((frameworkElement as GsTextBox).GsFieldSource != null && (frameworkElement as GsTextBox).GsFieldSource.Length > 0)
+                                        { stringBooleanSetSource = true; }
                                         if (dataRow[0]["FieldSource"].ToString().Length > 0)
                                         {
                                             (frameworkElement as GsTextBox).GsShowListValue = true;
@@ -208,8 +211,11 @@ namespace Evtaren.G8CLS.ClientLibrary
                                             (frameworkElement as GsTextBox).GsFieldSource = dataRow[0]["FieldSource"].ToString();
                                             if (dataRow[0]["tag2"].ToString().Length > 0)
                                             { (frameworkElement as GsTextBox).GsDescription = dataRow[0]["tag2"].ToString(); }
-                                            (frameworkElement as GsTextBox).AddHandler(GsTextBox.MouseDoubleClickEvent, new MouseButtonEventHandler(TextBox_MouseDoubleClick));
-                                            (frameworkElement as GsTextBox).AddHandler(GsTextBox.PreviewLostKeyboardFocusEvent, new KeyboardFocusChangedEventHandler(TextBox_PreviewLostKeyboardFocus));
+                                            if (!stringBooleanSetSource)
+                                            {
+                                                (frameworkElement as GsTextBox).AddHandler(GsTextBox.MouseDoubleClickEvent, new MouseButtonEventHandler(TextBox_MouseDoubleClick));
+                                                (frameworkElement as GsTextBox).AddHandler(GsTextBox.PreviewLostKeyboardFocusEvent, new KeyboardFocusChangedEventHandler(TextBox_PreviewLostKeyboardFocus));
+                                            }
                                         }
                                         if (dataRow[0]["FieldType"].ToString().ToUpper() == "MANDATORY" && (frameworkElement as GsTextBox).GsFieldTypeChange == false)
                                         { SetMandatory(frameworkElement as GsTextBox); }

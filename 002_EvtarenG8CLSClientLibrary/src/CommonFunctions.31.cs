@@ -370,6 +370,8 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                 //create query for insert data
                 string query_insert = "INSERT INTO Sheet0 (";
+                List<string> listExportKeys = new List<string>();
+                HashSet<string> setColumnNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 
                 foreach (string key in objNameValueCollection.Keys)
                 {
@@ -382,8 +384,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                     column_name = column_name.Replace(" ", "").Replace(".", "").Replace("'", "").Replace("/", "_").Replace("\\", "");
 
 
-                    if (!query_create_table.Contains(", " + column_name))
+                    if (setColumnNames.Add(column_name))
                     {
+                        listExportKeys.Add(key);
                         query_insert += column_name + ",";
                         if (column_type.ToUpper() == "SYSTEM.DECIMAL")
                         {
@@ -428,7 +431,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     OleDbCommand insertCmd = new OleDbCommand();
                     insertCmd.Connection = oleDbConnection;
 
-                    foreach (string key in objNameValueCollection.Keys)
+                    foreach (string key in listExportKeys)
                     {
                         string column_name = key;
                         string column_type = objNameValueCollection[column_name];
@@ -926,8 +929,16 @@ namespace Evtaren.G8CLS.ClientLibrary
                     {
                         // IMEX=1 makes Jet read mixed-type columns as text, and HDR=Yes takes the
                         // first row as column names.
-                        stringConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + stringFilePath +
-                        "; Extended Properties='Excel 8.0;HDR=Yes;IMEX=1'";
+                        if (objImportFile.Extension.ToLower() == ".xlsx")
+                        {
+                            stringConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + stringFilePath +
+                            "; Extended Properties='Excel 12.0 Xml;HDR=Yes;IMEX=1'";
+                        }
+                        else
+                        {
+                            stringConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + stringFilePath +
+                            "; Extended Properties='Excel 8.0;HDR=Yes;IMEX=1'";
+                        }
 
                         cn = new OleDbConnection(stringConnectionString);
                         cn.Open();

@@ -222,8 +222,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                                         if ((objTColumn.ColumnName != ((objLDataTable.TableName == "t1") ? stringID : "BESERPO_ID_1")) && dataRowsTosave[0].Table.Columns.Contains(objTColumn.ColumnName) && dataRowsTosave[0].Table.Columns[objTColumn.ColumnName].ReadOnly == false)
                                         {
                                             // Any column whose name contains DATE takes the date
-                                            // path, e.g. UPDATED_BY as well as ORDER_DATE.
-                                            if (!objTColumn.ColumnName.ToString().Contains("DATE"))
+                                            // path, e.g. ORDER_DATE, except user columns ending in
+                                            // _BY such as UPDATED_BY.
+                                            if (!objTColumn.ColumnName.ToString().Contains("DATE") || objTColumn.ColumnName.EndsWith("_BY"))
                                             {
 
                                                 // Values are assigned as text and converted by the
@@ -277,7 +278,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                         if (objDatasetTosave.Tables[intSheet].Columns.Contains(objTColumn.ColumnName) && objDatasetTosave.Tables[intSheet].Columns[objTColumn.ColumnName].ReadOnly == false)
                                         {
 
-                                            if (!objTColumn.ColumnName.ToString().Contains("DATE"))
+                                            if (!objTColumn.ColumnName.ToString().Contains("DATE") || objTColumn.ColumnName.EndsWith("_BY"))
                                             {
 
                                                 objRows[objTColumn.ColumnName] = objTDataRow[objTColumn.ColumnName].ToString();

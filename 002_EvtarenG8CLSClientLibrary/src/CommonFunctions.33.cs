@@ -608,16 +608,21 @@ namespace Evtaren.G8CLS.ClientLibrary
                     // Type.GetType needs a name it can resolve, such as "System.Decimal".
                     objDataSetTemp.Tables[stringTableName].Columns[columnname].DataType = Type.GetType(strinDataType);
                 }
-                foreach (DataRow objDataRow in objDatasetTosave.Tables[stringTableName].Rows)
+                bool boolEnforceConstraints = objDataSetTemp.EnforceConstraints;
+                objDataSetTemp.EnforceConstraints = false;
+                for (int intTableIndex = 0; intTableIndex < objDatasetTosave.Tables.Count; intTableIndex++)
                 {
-                    // ImportRow converts each value to the new type and keeps its row state. A
-                    // value that does not convert throws before objDatasetTosave is cleared, so it
-                    // stays as it was.
-                    objDataSetTemp.Tables[stringTableName].ImportRow(objDataRow);
+                    foreach (DataRow objDataRow in objDatasetTosave.Tables[intTableIndex].Rows)
+                    {
+                        // ImportRow converts each value to the new type and keeps its row state. A
+                        // value that does not convert throws before objDatasetTosave is cleared, so it
+                        // stays as it was.
+                        objDataSetTemp.Tables[intTableIndex].ImportRow(objDataRow);
+                    }
                 }
-                // Only rows of stringTableName are carried over, so the other tables of the new
-                // dataset start empty. Clear also empties the old dataset for anyone still holding
-                // it.
+                objDataSetTemp.EnforceConstraints = boolEnforceConstraints;
+                // Rows of every table are carried over to the new dataset. Clear also empties the
+                // old dataset for anyone still holding it.
                 objDatasetTosave.Clear();
                 objDatasetTosave = objDataSetTemp;
             }
@@ -840,7 +845,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                         {
                             if (((objSender is GsTextBox) && (((GsTextBox)objSender).GsProductedField) && (((GsTextBox)objSender).GsFieldType != GsUserControls.GsTextBox._FieldType.Description)) || ((objSender is GsDateTimePicker) && (((GsDateTimePicker)objSender).GsProductedField)))
                             {
-                                if ((objKeyEventArgs.Key != Key.Up && objKeyEventArgs.Key != Key.Down && objKeyEventArgs.Key != Key.Left && objKeyEventArgs.Key != Key.Right) && ((objKeyEventArgs.KeyboardDevice.Modifiers & ModifierKeys.Control) == ModifierKeys.Control && objKeyEventArgs.Key != Key.C) && (objKeyEventArgs.KeyboardDevice.Modifiers & ModifierKeys.Control) != ModifierKeys.Control)
+                                if ((objKeyEventArgs.Key != Key.Up && objKeyEventArgs.Key != Key.Down && objKeyEventArgs.Key != Key.Left && objKeyEventArgs.Key != Key.Right) && (((objKeyEventArgs.KeyboardDevice.Modifiers & ModifierKeys.Control) == ModifierKeys.Control && objKeyEventArgs.Key != Key.C) || (objKeyEventArgs.KeyboardDevice.Modifiers & ModifierKeys.Control) != ModifierKeys.Control))
                                 {
                                     ShowSystemMessage("SYS_MSG_00085", "Field is protected against update.");
                                     boolShortcutKey = null;

@@ -54,12 +54,16 @@ namespace Evtaren.G8CLS.ClientLibrary
 
 
                     // Display warning or error according to the button pressed.
-                    if (stringAction == "ERROR")
+                    if (stringErrorMessage != null && stringAction == "ERROR")
                     {
                         GSErrorMessage show = new GSErrorMessage("Error Message:  " + stringErrorMessage, new string[] { "", objException.Message, objException.StackTrace });
                         show.Topmost = true;
                         show.ShowDialog();
                         
+                    }
+                    else if (stringErrorMessage != null)
+                    {
+                        ShowWarningMessage("Warning", stringErrorMessage);
                     }
                     
                     if (stringErrorMessage == null)

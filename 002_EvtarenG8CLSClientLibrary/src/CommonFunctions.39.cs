@@ -145,17 +145,16 @@ namespace Evtaren.G8CLS.ClientLibrary
             {
                 ShowException(objException);
                 objException = null;
-                return objDatasetTosave != null ? objDatasetTosave : null;
+                return null;
 
             }
 
             catch (Exception objException)
             {
-                // On any failure the source set is returned as it stands, with every row and all
-                // its settings columns, not just the changes.
+                // On any failure nothing is returned for saving.
                 ShowException(objException);
                 objException = null;
-                return objDatasetTosave != null ? objDatasetTosave : null;
+                return null;
 
             }
 
@@ -186,7 +185,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                         {
                             if (boolADNSettings == false)
                             {
-                                if ((!objPageCurrent.Tag.ToString().StartsWith("FOP0101")) || (!objPageCurrent.Tag.ToString().StartsWith("FOP0126") && !objPageCurrent.Tag.ToString().StartsWith("FOP0108")))
+                                if ((!objPageCurrent.Tag.ToString().StartsWith("FOP0101")) && (!objPageCurrent.Tag.ToString().StartsWith("FOP0126") && !objPageCurrent.Tag.ToString().StartsWith("FOP0108")))
                                 {
                                     // t3 rows take location settings and t2 rows take product
                                     // settings.
@@ -349,7 +348,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     else if (objDataRowRules == null || objDataRowRules["PICK_BY_GRP_ORDERS"].ToString() == "Y")
                     {
                         if (objDatasetLOV.Tables.Contains("SumOfGrpProducts") && objDatasetLOV.Tables["SumOfGrpProducts"].Rows.Count > 0)
-                            objDataRowPWLTransaction = objDatasetLOV.Tables["SumOfGrpProducts"].Select("BEI_ID ='" + stringProductID + stringEntity);
+                            objDataRowPWLTransaction = objDatasetLOV.Tables["SumOfGrpProducts"].Select("BEI_ID ='" + stringProductID + (String.IsNullOrEmpty(stringEntity) ? "'" : stringEntity));
                         else
                         {
 

@@ -522,10 +522,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                         {
                             // Cancel and Confirm change only when some t3 line for the WO_ID has
                             // QTY greater than zero. Otherwise both keep their earlier state.
-                            // Unlike VerifyGRNGeneratedR1V13, Cancel is disabled in that case.
+                            // As in VerifyGRNGeneratedR1V13, Cancel is enabled in that case.
                             if (objDatasetTosave.Tables["t3"].Select("WO_ID ='" + ((DataRowView)objListviewLevel1.SelectedItem).Row["WO_ID"].ToString() + "' AND QTY > 0").Length > 0)
                             {
-                                objButtonCancel.IsEnabled = false;
+                                objButtonCancel.IsEnabled = true;
                                 objButtonConfirm.IsEnabled = true;
                             }
                             if (objDatasetTosave.Tables["t3"].Select("WO_ID ='" + ((DataRowView)objListviewLevel1.SelectedItem).Row["WO_ID"].ToString() + "' AND QTY_RECEIVED > 0").Length > 0)

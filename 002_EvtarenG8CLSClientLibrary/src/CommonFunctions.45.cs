@@ -640,7 +640,7 @@ using Evtaren.UserControls;
 
                             }
                         }
-                        else
+                        else if (objListviewLevel1.SelectedItem is DataRowView)
                         {
                             // boolConfirm governs both Confirm and Cancel. With it false, both go
                             // off regardless of status.

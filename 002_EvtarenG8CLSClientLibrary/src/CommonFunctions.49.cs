@@ -920,7 +920,7 @@ namespace Evtaren.G8CLS.ClientLibrary
             try
             {
                 // The row checks run only when a level-1 row is selected. Otherwise the first row
-                // of t1 decides both buttons.
+                // of t1 decides both buttons, as long as the dataset exists.
                 if (objDatasetTosave != null && objListviewLevel1.SelectedItem is DataRowView)
                 {
                     TransactionStatusControl();
@@ -965,7 +965,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                         objButtonClose.IsEnabled = false;
                     }
                 }
-                else
+                else if (objDatasetTosave != null)
                 {
                     // Without a selected level-1 row, the first row of t1 decides Close by the
                     // same status rules, but without the TRANS_STATUS check.

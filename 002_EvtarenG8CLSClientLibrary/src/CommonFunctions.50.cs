@@ -62,7 +62,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     // With no header row selected, the first row of t1 decides both buttons. Here
                     // Close does not look at TRANS_STATUS, and Confirm does not look at detail
                     // quantities.
-                    if (((objDatasetTosave.Tables["t1"] != null) && (objDatasetTosave.Tables["t1"].Rows != null) &&
+                    if (((objDatasetTosave != null) && (objDatasetTosave.Tables["t1"] != null) && (objDatasetTosave.Tables["t1"].Rows.Count > 0) &&
                         (objDatasetTosave.Tables["t1"].Rows[0]["CURRENT_CUSTOM_STATUS"].ToString() != "CLOSED")) &&
                         (objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() == "COLLECTED")
                         )
@@ -74,7 +74,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                         objButtonClose.IsEnabled = false;
                     }
 
-                    if (((objDatasetTosave.Tables["t1"] != null) && (objDatasetTosave.Tables["t1"].Rows != null) &&
+                    if (((objDatasetTosave != null) && (objDatasetTosave.Tables["t1"] != null) && (objDatasetTosave.Tables["t1"].Rows.Count > 0) &&
                         (objDatasetTosave.Tables["t1"].Rows[0]["TRANS_STATUS"].ToString() != "FF")) && (objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "COMPLETED")
                         )
                     {

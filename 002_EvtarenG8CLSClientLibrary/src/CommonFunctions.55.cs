@@ -45,9 +45,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                     }
                     // Posting needs a saved header, a saved level-4 row and at least one row in
                     // that row's table still marked POSTED = 'N'. The level-4 null check comes
-                    // after SelectedItem is read, so it cannot guard that read.
-                    if (((DataRowView)objListviewLevel1.SelectedItem).Row.RowState != DataRowState.Added && objListviewLevel4.SelectedItem is DataRowView &&
-                        objListviewLevel4 != null && ((DataRowView)objListviewLevel4.SelectedItem).Row.RowState != DataRowState.Added &&
+                    // before SelectedItem is read, so it guards that read.
+                    if (((DataRowView)objListviewLevel1.SelectedItem).Row.RowState != DataRowState.Added && objListviewLevel4 != null &&
+                        objListviewLevel4.SelectedItem is DataRowView && ((DataRowView)objListviewLevel4.SelectedItem).Row.RowState != DataRowState.Added &&
                         ((DataRowView)objListviewLevel4.SelectedItem).Row.Table.Select("POSTED = 'N'").Length > 0)
                     {
                         objButtonPost.IsEnabled = true;
@@ -330,8 +330,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                     {
                         ProcessStatusControl("PROCESS_STATUS", "PENDING");
                     }
-                    if (((DataRowView)objListviewLevel1.SelectedItem).Row.RowState != DataRowState.Added && objListviewLevel4.SelectedItem is DataRowView &&
-                        objListviewLevel4 != null && ((DataRowView)objListviewLevel4.SelectedItem).Row.RowState != DataRowState.Added &&
+                    if (((DataRowView)objListviewLevel1.SelectedItem).Row.RowState != DataRowState.Added && objListviewLevel4 != null &&
+                        objListviewLevel4.SelectedItem is DataRowView && ((DataRowView)objListviewLevel4.SelectedItem).Row.RowState != DataRowState.Added &&
                         ((DataRowView)objListviewLevel4.SelectedItem).Row.Table.Select("POSTED = 'N'").Length > 0)
                     {
                         objButtonPost.IsEnabled = true;

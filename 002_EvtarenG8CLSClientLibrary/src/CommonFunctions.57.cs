@@ -552,8 +552,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                         }
 
                         // Applied after the status chain, so the final Unconfirm state depends
-                        // only on the status being CONFIRMED.
-                        if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() == "CONFIRMED")
+                        // on the status being CONFIRMED and no t3 line having QTY_RECEIVED above 0.
+                        if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() == "CONFIRMED" && objDatasetTosave.Tables["t3"].Select("TRO_ID ='" + ((DataRowView)objListviewLevel1.SelectedItem).Row["TRO_ID"].ToString() + "' AND QTY_RECEIVED > 0").Length == 0)
                             objButtonUnconfirm.IsEnabled = true;
                         else
                             objButtonUnconfirm.IsEnabled = false;

@@ -373,10 +373,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                     // stringTransConfig[4].
                     if (CommonFunctions.boolConfirm == true && objListview.SelectedItem is System.Data.DataRowView && ((System.Data.DataRowView)(objListview.SelectedItem)).Row["TRANS_STATUS"].ToString() != CommonFunctions.stringTransConfig[4])
                     {
-                        // && binds tighter than ||, so this reads as (selected detail not Added
-                        // and t2 has no 'I' rows) OR (t2 has any row). Any row in t2 therefore
-                        // enables Process on its own.
-                        if (objListviewLevel2.SelectedItem is System.Data.DataRowView && ((System.Data.DataRowView)(objListviewLevel2.SelectedItem)).Row.RowState != System.Data.DataRowState.Added && objDatasetTosave.Tables["t2"].Select("DML_INDICATOR='I'").Length == 0 || objDatasetTosave.Tables["t2"].Rows.Count > 0)
+                        // Process needs a selected detail row that is not Added, no 'I' rows in
+                        // t2, and at least one row in t2.
+                        if (objListviewLevel2.SelectedItem is System.Data.DataRowView && ((System.Data.DataRowView)(objListviewLevel2.SelectedItem)).Row.RowState != System.Data.DataRowState.Added && objDatasetTosave.Tables["t2"].Select("DML_INDICATOR='I'").Length == 0 && objDatasetTosave.Tables["t2"].Rows.Count > 0)
                         {
                             objButtonProcess.IsEnabled = true;
                         }

@@ -98,7 +98,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                             // they already had.
                             if (objDatasetTosave.Tables["t3"].Select("WO_ID ='" + ((DataRowView)objListviewLevel1.SelectedItem).Row["WO_ID"].ToString() + "' AND QTY > 0").Length > 0)
                             {
-                                objButtonCancel.IsEnabled = false;
+                                objButtonCancel.IsEnabled = true;
                                 objButtonConfirm.IsEnabled = true;
                             }
                             // Once any line of the work order has QTY_RECEIVED above zero,
@@ -113,9 +113,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                             }
                         }
 
-                        if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "OPEN" || ((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "DRAFT" || ((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "CLOSED")
+                        if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "OPEN" && ((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "DRAFT" && ((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "CLOSED")
                         {
-                            objButtonUnconfirm.IsEnabled = true;
+                            // Other statuses keep the Unconfirm state set by the rules above.
                         }
                         else
                         {
@@ -399,27 +399,39 @@ namespace Evtaren.G8CLS.ClientLibrary
                         {
                             if (boolConfirm == true)
                             {
-                                if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString() == "CONFIRMED")
+                                if (objButtonConfirm != null)
                                 {
-                                    objButtonConfirm.IsEnabled = false;
+                                    if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString() == "CONFIRMED")
+                                    {
+                                        objButtonConfirm.IsEnabled = false;
+                                    }
+                                    else
+                                    {
+                                        objButtonConfirm.IsEnabled = true;
+                                    }
                                 }
-                                else
+                                if (objButtonCancel != null)
                                 {
-                                    objButtonConfirm.IsEnabled = true;
-                                }
-                                if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString() == "CLOSED")
-                                {
-                                    objButtonCancel.IsEnabled = false;
-                                }
-                                else
-                                {
-                                    objButtonCancel.IsEnabled = true;
+                                    if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString() == "CLOSED")
+                                    {
+                                        objButtonCancel.IsEnabled = false;
+                                    }
+                                    else
+                                    {
+                                        objButtonCancel.IsEnabled = true;
+                                    }
                                 }
                             }
                             else
                             {
-                                objButtonConfirm.IsEnabled = false;
-                                objButtonCancel.IsEnabled = false;
+                                if (objButtonConfirm != null)
+                                {
+                                    objButtonConfirm.IsEnabled = false;
+                                }
+                                if (objButtonCancel != null)
+                                {
+                                    objButtonCancel.IsEnabled = false;
+                                }
                             }
 
                             // When the user has no send right, Send is left as it was rather than
@@ -448,7 +460,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                             {
                                 objButtonSend.IsEnabled = false;
                             }
-                            objButtonConfirm.IsEnabled = false;
+                            if (objButtonConfirm != null)
+                            {
+                                objButtonConfirm.IsEnabled = false;
+                            }
                         }
                         if (objListviewLevel1.SelectedItem is DataRowView)
                         {
@@ -486,13 +501,19 @@ namespace Evtaren.G8CLS.ClientLibrary
                         {
                             objButtonRetrieveLocation.IsEnabled = false;
                             objButtonStockTakeCount.IsEnabled = false;
-                            objButtonCancel.IsEnabled = false;
+                            if (objButtonCancel != null)
+                            {
+                                objButtonCancel.IsEnabled = false;
+                            }
                         }
                         else
                         {
                             objButtonRetrieveLocation.IsEnabled = true;
                             objButtonStockTakeCount.IsEnabled = true;
-                            objButtonCancel.IsEnabled = true;
+                            if (objButtonCancel != null)
+                            {
+                                objButtonCancel.IsEnabled = true;
+                            }
                         }
                     }
                 }

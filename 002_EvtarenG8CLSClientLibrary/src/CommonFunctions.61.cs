@@ -987,9 +987,8 @@ namespace Evtaren.G8CLS.ClientLibrary
             catch (Exception ex)
             {
                 ShowException(ex);
-                // On any exception this returns true, so a failure inside the check lets the save
-                // proceed, unlike the other verification methods which return false.
-                return true;
+                // On any exception this returns false, like the other verification methods.
+                return false;
             }
         }
 

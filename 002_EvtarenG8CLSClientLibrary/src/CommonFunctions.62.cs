@@ -48,6 +48,8 @@ namespace Evtaren.G8CLS.ClientLibrary
             int intColPos = 0;
             try
             {
+                if (objDataRow.RowState == DataRowState.Deleted)
+                    return true;
                 // If the top row itself fails, no child rows are visited and false is returned.
                 if (boolEmptVerify(objDataRow))
                 {
@@ -208,8 +210,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                 CommonFunctions.ShowException(ex);
             }
             // This is reached only after an exception has been shown to the user. The row tree is
-            // then reported as valid, so an error here never blocks the save.
-            return true;
+            // then reported as failed, like the other verification methods.
+            return false;
         }
         /// <summary>
         /// Checks one row against the required columns listed for its level in
@@ -493,7 +495,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                         continue;
                                                     (objTabControl as TabControl).SelectedIndex =
                                                             (objTabControl as TabControl).Items.IndexOf(objTab);
-                                                    objDataGrid.ScrollIntoView(objDataGrid.SelectedItem);
+                                                    if (objDataGrid.SelectedItem != null)
+                                                        objDataGrid.ScrollIntoView(objDataGrid.SelectedItem);
                                                     CommonFunctions.ShowSystemMessage("SYS_MSG_00065", (objElement as GsDateTimePicker).GsFieldName.Replace(":", ""),
                                                     " should not be NULL.", true);
                                                     boolAvoidRepeatedCall = false;
@@ -685,6 +688,8 @@ namespace Evtaren.G8CLS.ClientLibrary
             TabItem objTabItem;
             try
             {
+                if (objDataRow.RowState == DataRowState.Deleted)
+                    return true;
                 if (objNameValueCollection != null )
                 {
                     // This path keys the required-column lookup on the last character of the table

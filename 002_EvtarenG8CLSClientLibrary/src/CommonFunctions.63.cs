@@ -14,6 +14,8 @@ namespace Evtaren.G8CLS.ClientLibrary
 {
     public partial class CommonFunctions
     {
+        private static List<FrameworkElement> objListProtectedFields = new List<FrameworkElement>();
+
         /// <summary>
         /// Checks the current page for unsaved changes and asks the user whether to save them.
         /// </summary>
@@ -162,8 +164,11 @@ namespace Evtaren.G8CLS.ClientLibrary
                         }
                         else if (objMessageBoxResult == MessageBoxResult.No)
                         {
-                            // Only the save dataset is rolled back here; the delete dataset is
-                            // left as it is.
+                            if (objDatasetTodelete != null)
+                            {
+                                objDatasetTodelete.Clear();
+                            }
+
                             objDatasetTosave.RejectChanges();
                             // After discarding, an empty grid gets a new row through the page's
                             // non-public InsertNewRow, if the page declares one, so the grid is
@@ -278,6 +283,11 @@ namespace Evtaren.G8CLS.ClientLibrary
                     }
                     else if (objMessageBoxResult == MessageBoxResult.No)
                     {
+                        if (objDatasetDelete != null)
+                        {
+                            objDatasetDelete.Clear();
+                        }
+
                         objDataset.RejectChanges();
                         // objListview must not be null, since it is read here without a check.
                         if (objListview.Items.Count == 0)
@@ -409,6 +419,7 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                             stringRemoveChildValue = null;
                             boolFind = true;
+                            objListProtectedFields.Clear();
 
                             // Unbinding empties the fields so the user can type search values into
                             // them.
@@ -429,6 +440,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                             if ((objElement as GsTextBox).GsProductedField == true)
                                             {
                                                 boolSetFieldProtected = true;
+                                                objListProtectedFields.Add(objElement);
                                             }
                                             else
                                             {
@@ -447,6 +459,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                                         }
                                         else if (objElement is GsDateTimePicker)
                                         {
+                                            if ((objElement as GsDateTimePicker).GsProductedField == true)
+                                            {
+                                                objListProtectedFields.Add(objElement);
+                                            }
                                             if ((objElement as GsDateTimePicker).Background != brhDescription)
                                             {
                                                 (objElement as GsDateTimePicker).GsProductedField = false;
@@ -678,7 +694,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                 (objElement as GsTextBox).GsFieldType = GsTextBox._FieldType.En_NonUpdateableField;
                                             }
 
-                                            if (boolSetFieldProtected)
+                                            if (objListProtectedFields.Contains(objElement))
                                             {
                                                 (objElement as GsTextBox).GsProductedField = true;
                                             }
@@ -699,7 +715,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                                 (objElement as GsDateTimePicker).GsFieldType = GsDateTimePicker._FieldType.En_NonUpdateableField;
                                             }
 
-                                            if (boolSetFieldProtected)
+                                            if (objListProtectedFields.Contains(objElement))
                                             {
                                                 (objElement as GsDateTimePicker).GsProductedField = true;
                                             }

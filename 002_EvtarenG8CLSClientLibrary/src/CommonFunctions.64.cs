@@ -365,11 +365,15 @@ namespace Evtaren.G8CLS.ClientLibrary
                         else if (objDataGridCurrent.Name.StartsWith("datagridLevel5"))
                         {
                             // This must name the same relation used when the example row was
-                            // filled, or the parent key stays in the filter. Level 5 on FSL0104
-                            // and FSL0111 uses Child3, and other screens use GrandChild1.
-                            if (objPageCurrent.Tag.ToString().StartsWith("FSL0104") || objPageCurrent.Tag.ToString().StartsWith("FSL0111"))
+                            // filled, or the parent key stays in the filter. Level 5 on FSL0111
+                            // uses Child3, FSL0104 uses Child2, and other screens use GrandChild1.
+                            if (objPageCurrent.Tag.ToString().StartsWith("FSL0111"))
                             {
                                 stringFindColumnName = objDatasetTosave.Relations["Child3"].ParentColumns[0].ColumnName;
+                            }
+                            else if (objPageCurrent.Tag.ToString().StartsWith("FSL0104"))
+                            {
+                                stringFindColumnName = objDatasetTosave.Relations["Child2"].ParentColumns[0].ColumnName;
                             }
                             else
                             {
@@ -541,6 +545,7 @@ namespace Evtaren.G8CLS.ClientLibrary
             // The table is chosen from the grid name in the same way as in Find. This runs outside
             // the try, so a null current grid throws to the caller.
             string stringTable = "t" + (objDataGridCurrent.Name.Replace("datagridLevel", "").Length > 1 ? objDataGridCurrent.Name.Replace("datagridLevel", "").Remove(1) : objDataGridCurrent.Name.Replace("datagridLevel", ""));
+            System.Data.DataSet objDataSetFindConePrev = objDataSetFindCone;
             try
             {
                 GSValidationManager.clsValidationManager objValidationManager;
@@ -693,6 +698,7 @@ namespace Evtaren.G8CLS.ClientLibrary
             {
                 objRowFlagCheck = null;
                 objRowFindCone = null;
+                if (objDataSetFindCone != null) objDataSetFindCone = objDataSetFindConePrev;
                 stringFindColumnName = null;
                 stringFindColumnName2 = null;
                 stringValueofCombo = null;

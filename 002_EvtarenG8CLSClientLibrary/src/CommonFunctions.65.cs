@@ -56,7 +56,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                             // the pool that the later search draws from.
                             if (objDatasetFindcopy != null && CheckForUpdates())
                             {
-                                foreach (DataRow row in objDatasetFindcopy.Tables[stringTable].Rows)
+                                foreach (DataRow row in objDatasetToFind.Tables[stringTable].Rows)
                                 {
                                     if (row.Table.Columns.Contains("DML_INDICATOR"))
                                     {

@@ -377,7 +377,9 @@ namespace Evtaren.G8CLS.ClientLibrary
             {
                 if (objGsTextBox != null && objGsTextBox.Text.Trim() == "")
                 {
-                    objGsTextBox.GsDescription = "";
+                    if (objGsTextBox.GsDescription != null && objGsTextBox.GsDescription != "" && objDataGridCurrent != null && objDataGridCurrent.SelectedItem is DataRowView
+                        && ((DataRowView)objDataGridCurrent.SelectedItem).Row.Table.Columns.Contains(objGsTextBox.GsDescription))
+                        ((DataRowView)objDataGridCurrent.SelectedItem).Row[objGsTextBox.GsDescription] = "";
                 }
                 else if (objGsTextBox != null && objGsTextBox.GsDescription != null && objGsTextBox.GsDescription != "" &&
                 objDataGridCurrent != null && objDataGridCurrent.SelectedItem != null && objDataGridCurrent.SelectedItem != CollectionView.NewItemPlaceholder)

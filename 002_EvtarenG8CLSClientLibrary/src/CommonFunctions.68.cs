@@ -154,9 +154,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                             {
                                 if (objDataRowCurrent.Table.Columns.Contains("SECOND_LVL_NET_WEIGHT") && objDataRowCurrent.Table.Columns.Contains("SECOND_LVL_QTY"))
                                 {
-                                    if (objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"] != null && objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"] != DBNull.Value)
+                                    if (objDataRowCurrent["SECOND_LVL_NET_WEIGHT"] != null && objDataRowCurrent["SECOND_LVL_NET_WEIGHT"] != DBNull.Value)
                                     {
-                                        decAvail1 = Convert.ToDouble(objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"]);
+                                        decAvail1 = Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"]);
 
                                         if (decAvail1 > 0)
                                         {
@@ -171,6 +171,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     {
                                         objDataRowCurrent["NET_WEIGHT"] = Convert.ToDouble(objDataRowCurrent["ORIGINAL_NET_WEIGHT"]) * Convert.ToDouble(((TextBox)objTextBoxSender).Text);
                                     }
+                                }
+                                else
+                                {
+                                    objDataRowCurrent["NET_WEIGHT"] = Convert.ToDouble(objDataRowCurrent["ORIGINAL_NET_WEIGHT"]) * Convert.ToDouble(((TextBox)objTextBoxSender).Text);
                                 }
                             }
                         }
@@ -222,13 +226,13 @@ namespace Evtaren.G8CLS.ClientLibrary
                             {
                                 if (objDataRowCurrent.Table.Columns.Contains("SECOND_LVL_VOLUME") && objDataRowCurrent.Table.Columns.Contains("SECOND_LVL_QTY"))
                                 {
-                                    if (objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"] != null && objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"] != DBNull.Value)
+                                    decAvail1 = 0;
+                                    if (objDataRowCurrent["SECOND_LVL_QTY"] != null && objDataRowCurrent["SECOND_LVL_QTY"] != DBNull.Value)
                                     {
-                                        decAvail1 = Convert.ToDouble(objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"]);
+                                        decAvail1 = Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"]);
                                     }
-                                    // decAvail1 may still hold a value from the weight sections
-                                    // when the second-level gross weight is null, because it is
-                                    // assigned only inside the check above.
+                                    // decAvail1 stays at zero when the second-level quantity is
+                                    // null, because it is assigned only inside the check above.
                                     if (decAvail1 > 0)
                                     {
                                         objDataRowCurrent["VOLUME"] = (Convert.ToDouble(objDataRowCurrent["SECOND_LVL_VOLUME"]) / Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"])) * Convert.ToDouble(((TextBox)objTextBoxSender).Text);
@@ -493,19 +497,17 @@ namespace Evtaren.G8CLS.ClientLibrary
                     stringSessionTime = ((TextBox)objGsTextBox).Text.Trim();
                     if (stringSessionTime != null && stringSessionTime != "" && stringSessionTime.Length < 5)
                     {
-                        // This pattern matches any single digit followed by any run of non-word
-                        // characters. A match is found when at least one digit appears anywhere in
-                        // the text, so "1a2b" passes this test and then depends on the range
-                        // checks.
-                        r = new Regex(@"[0-9]\W*");
+                        // This pattern matches only when every character is a digit, so "1a2b"
+                        // fails this test and is reported as non-numeric.
+                        r = new Regex(@"^[0-9]+$");
                         m = r.Match(stringSessionTime);
 
                         if (stringSessionTime.Length >= 2)
                         {
                             Hour = stringSessionTime.Substring(0, 2);
                             // TryParse leaves decimalHour at 0 when the two characters are not an
-                            // integer. Non-numeric hour text therefore reaches the range check as
-                            // hour 0.
+                            // integer. Non-numeric hour text is rejected by the numeric check
+                            // below before any range check.
                             int.TryParse(Hour, out decimalHour);
                         }
 

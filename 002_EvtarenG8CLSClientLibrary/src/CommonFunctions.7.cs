@@ -299,7 +299,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                         }
                         objFEF.SetValue(GsTextBlock.TextAlignmentProperty, TextAlignment.Right);
                     }
-                    else if (objDataRow["ColumnName"].ToString().Contains("DATE") || objDataRow["ColumnName"].ToString() == "CREATED_ON" || objDataRow["ColumnName"].ToString() == "MODIFIED_ON")
+                    else if ((objDataRow["ColumnName"].ToString().Contains("DATE") && objDataRow["ColumnName"].ToString() != "UPDATE_STATUS") || objDataRow["ColumnName"].ToString() == "CREATED_ON" || objDataRow["ColumnName"].ToString() == "MODIFIED_ON")
                     {
                         if (objDataRow["tag3"].ToString().Contains("Y"))
                         {
@@ -381,11 +381,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                     // removed.
                     objFEF.SetValue(Evtaren.UserControls.GsTextBlock.NameProperty, "txtbx" + objDataRow["DisplayName"].ToString().Replace(" ", "").Replace(".","").Replace("/","").Replace("-","").Replace("(","").Replace(")","").Replace("\'\'","").Replace("\\","").Replace("+","").Replace("=","").Replace("%",""));
 
-                    // objPageCurrent and its Tag are used here without the null checks made in the
-                    // editing template. If either is null, the exception path returns null.
-                    // Otherwise FPS0101 gets doubleFontSize + 3 and every other page gets
+                    // FPS0101 gets doubleFontSize + 3. Every other page, no page or no Tag gets
                     // doubleFontSize - 1.
-                    if (objPageCurrent.Tag.ToString().StartsWith("FPS0101"))
+                    if (objPageCurrent != null && objPageCurrent.Tag != null && objPageCurrent.Tag.ToString().StartsWith("FPS0101"))
                     {
                         objFEF.SetValue(GsTextBlock.FontSizeProperty, doubleFontSize + 3);
                     }

@@ -91,10 +91,9 @@ namespace GsNewBabySecurity
                 if (objDataset != null && objDataset.Tables["SystemAccess"] != null && !(CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FST0102")))
                 {
                     objDataRow = objDataset.Tables["SystemAccess"].Select("componentId Like '" + stringComponentID + "%'");
-                    // When no row matches or access is not enabled, this method changes no buttons
-                    // and no flags, so the values left by the previous screen stay in place. The
-                    // else branch, which resets flags, runs only when the table is missing or the
-                    // page is excluded.
+                    // When no row matches or access is not enabled, every recorded right is
+                    // switched off, but the button states stay as they were. The outer else
+                    // branch resets flags when the table is missing or the page is excluded.
                     if (objDataRow != null && objDataRow.Length > 0 && objDataRow[0]["access"].ToString().ToUpper() == "ENABLED")
                     {
                         // Each right below is tested separately with the same rule: the column
@@ -333,6 +332,19 @@ namespace GsNewBabySecurity
                                 (CommonFunctions.objPageCurrent.FindName("btnUnconfirm") as Evtaren.UserControls.GsButton).IsEnabled = true;
                             }
                         }
+                    }
+                    else
+                    {
+                        CommonFunctions.boolInsert = false;
+                        CommonFunctions.boolEdit = false;
+                        CommonFunctions.boolDelete = false;
+                        CommonFunctions.boolSend = false;
+                        CommonFunctions.boolConfirm = false;
+                        CommonFunctions.boolEMail = false;
+                        CommonFunctions.boolReport = false;
+                        CommonFunctions.boolImport = false;
+                        CommonFunctions.boolExport = false;
+                        CommonFunctions.boolUnConfirm = false;
                     }
                 }
                 else

@@ -147,35 +147,35 @@ namespace Evtaren.G8CLS.ClientLibrary
                 {
                     if (stringComponentName.StartsWith("FCL0303"))
                     {
-                        CommonFunctions.stringSrchExpression = "AND (BESERPT_ID = 'TERMINAL')";
+                        CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (BESERPT_ID = 'TERMINAL')";
                     }
                     else if (stringComponentName.StartsWith("FSL0105R1V1"))
                     {
-                        CommonFunctions.stringSrchExpression = "AND (TRANS_TYPE = 'CP')";
+                        CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (TRANS_TYPE = 'CP')";
                     }
                     else if (stringComponentName.StartsWith("FSL0107R1V1"))
                     {
-                        CommonFunctions.stringSrchExpression = "AND (QTN.TRANS_TYPE = 'CONTRACT')";
+                        CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (QTN.TRANS_TYPE = 'CONTRACT')";
                     }
                     else if (stringComponentName.StartsWith("FSL0108R1V1"))
                     {
-                        CommonFunctions.stringSrchExpression = "AND (QTN.TRANS_TYPE = 'CONTRACT')";
+                        CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (QTN.TRANS_TYPE = 'CONTRACT')";
                     }
                     else if (stringComponentName.StartsWith("FSL0305R1V1"))
                     {
-                        CommonFunctions.stringSrchExpression = "AND (TYPE = 'LME')";
+                        CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (TYPE = 'LME')";
                     }
                     else if (stringComponentName.StartsWith("FSL0307R1V1"))
                     {
-                        CommonFunctions.stringSrchExpression = "AND (TYPE = 'NONLME')";
+                        CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (TYPE = 'NONLME')";
                     }
                     else if (stringComponentName.StartsWith("FSL0308R1V1"))
                     {
-                        CommonFunctions.stringSrchExpression = "AND (TYPE = 'FOT')";
+                        CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (TYPE = 'FOT')";
                     }
                     else if (stringComponentName.StartsWith("FSL0309R1V1"))
                     {
-                        CommonFunctions.stringSrchExpression = "AND (TYPE = 'GENERAL')";
+                        CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (TYPE = 'GENERAL')";
                     }
                     else if (stringComponentName.StartsWith("FSL0414") && CommonFunctions.stringPOSPriceBookID != null && CommonFunctions.stringPOSPriceBookID.Length > 0)
                     {
@@ -192,23 +192,23 @@ namespace Evtaren.G8CLS.ClientLibrary
                     {
                         if (stringComponentName.StartsWith("FCL0701R1"))
                         {
-                            CommonFunctions.stringSrchExpression = "AND (dis.DELMARK = 'N')";
+                            CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (dis.DELMARK = 'N')";
                         }
                         else if (stringComponentName.StartsWith("FCL0902R1"))
                         {
-                            CommonFunctions.stringSrchExpression = "AND (sp.DELMARK = 'N')";
+                            CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (sp.DELMARK = 'N')";
                         }
                         else if (stringComponentName.StartsWith("FCL0302R1"))
                         {
-                            CommonFunctions.stringSrchExpression = "AND (serp.DELMARK = 'N')";
+                            CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (serp.DELMARK = 'N')";
                         }
                         else if (stringComponentName.StartsWith("FCL0504R1"))
                         {
-                            CommonFunctions.stringSrchExpression = "AND (ite.DELMARK = 'N')";
+                            CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (ite.DELMARK = 'N')";
                         }
                         else
                         {
-                            CommonFunctions.stringSrchExpression = "AND (DELMARK = 'N')";
+                            CommonFunctions.stringSrchExpression = CommonFunctions.stringSrchExpression + "AND (DELMARK = 'N')";
                         }
                     }
                     else if (stringComponentName.StartsWith("FCL0704") && CommonFunctions.stringApplicationName.Contains("G8CLSR1V9"))

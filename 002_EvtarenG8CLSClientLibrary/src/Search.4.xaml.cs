@@ -35,12 +35,11 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                 foreach (ComboBox item in objCmbbxColumnName)
                 {
-                    // Rows are read in DynamicSearchPosition order. CopyToDataTable throws
-                    // InvalidOperationException when the settings table has no rows; the catch
-                    // below shows it and leaves the remaining boxes unfilled.
-                    DataTable objtable = objDatasetSettings.Tables[stringtableName + "Search"].Select("", "DynamicSearchPosition ASC").CopyToDataTable();
+                    // Rows are read in DynamicSearchPosition order. A settings table with no
+                    // rows adds no column.
+                    DataRow[] objtable = objDatasetSettings.Tables[stringtableName + "Search"].Select("", "DynamicSearchPosition ASC");
 
-                    foreach (DataRow dr in objtable.Rows)
+                    foreach (DataRow dr in objtable)
                     {
                         // A column is offered for searching only when it has a display name, is
                         // not DOCUMENT_ATTACHED or SELECT in any case, has tag1 other than "N",
@@ -140,7 +139,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     /*Is to check whether the 'is' has been selected in the condition combobox and the value
                     * is not already a combo box
                     */
-                    if ((objCombobox.SelectedItem).ToString() == "is" && objStackpanelValue.Children[intChildIndex] is ComboBox == false)
+                    if ((objCombobox.SelectedItem is ComboBoxItem ? (objCombobox.SelectedItem as ComboBoxItem).Content.ToString() : objCombobox.SelectedItem.ToString()) == "is" && objStackpanelValue.Children[intChildIndex] is ComboBox == false)
                     {
                         /*The value should be disabled with normal text box to a combo box with the values
                         * null and not null respectively in order to check whether a column value is null or not
@@ -571,11 +570,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                         // Every column gets the same width. With more than 12 columns each is 160.
                         // Otherwise 976 is shared by integer division: 10 columns including
                         // MODIFIED_AT give 976 / 4 = 244, and 8 columns without it give 976 / 8 =
-                        // 122. With exactly 6 columns including MODIFIED_AT the divisor is 0. The
-                        // division then throws DivideByZeroException, the last catch shows it, and
-                        // no column is added.
+                        // 122. With 6 or fewer columns including MODIFIED_AT, 976 is shared over
+                        // all columns.
                         if ((objDataTable.Columns.Count - 6) > 6) { intColWidth = 160; }
-                        else if (objDataTable.Columns.Contains("MODIFIED_AT")) { intColWidth = 976 / (objDataTable.Columns.Count - 6); }
+                        else if (objDataTable.Columns.Contains("MODIFIED_AT") && objDataTable.Columns.Count > 6) { intColWidth = 976 / (objDataTable.Columns.Count - 6); }
                         else intColWidth = 976 / objDataTable.Columns.Count;
 
                         // DataColumn.Caption returns ColumnName when no caption was set, so this

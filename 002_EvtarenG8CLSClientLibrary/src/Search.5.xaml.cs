@@ -216,6 +216,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 intComboBoxText = intCombo % 2 + intCombo / 2;
                                 objColumnName = this.stackpanelColumnName.Children[intComboBoxText] as ComboBox;
                                 objCondition = this.stackpanelCondition.Children[intComboBoxText] as ComboBox;
+                                dr = null;
                                 if (objColumnName.SelectedItem != null)
                                 {
                                     dr = objDatasetSettings.Tables[stringtableName + "Search"].Select("ColumnName ='" + (objColumnName.SelectedItem as ComboBoxItem).Name + "'");
@@ -224,7 +225,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 // stackpanelAndOr1 one index back, and position 0 has no
                                 // connector. Example: position 4, which is left row 2, reads
                                 // stackpanelAndOr1[1].
-                                if (intCombo > 1)
+                                if (intCombo > 1 && dr != null && dr.Length > 0)
                                 {
                                     objAndOr = this.stackpanelAndOr1.Children[intComboBoxText - 1] as ComboBox;
                                     dr[0]["FieldSource"] = objAndOr.Text.ToString();
@@ -244,21 +245,29 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     }
                                 }
                                 // tag3 keeps the condition text chosen for this column.
-                                dr[0]["tag3"] = objCondition.Text.ToString();
+                                if (dr != null && dr.Length > 0)
+                                {
+                                    dr[0]["tag3"] = objCondition.Text.ToString();
+                                }
                             }
                             if (intCombo % 2 == 1)
                             {
                                 intComboBoxText = intCombo % 2 + intCombo / 2 - 1;
                                 objColumnName = this.stackpanelColumnName1.Children[intComboBoxText] as ComboBox;
                                 objCondition = this.stackpanelCondition1.Children[intComboBoxText] as ComboBox;
+                                dr = null;
                                 if (objColumnName.SelectedItem != null)
                                 {
                                     dr = objDatasetSettings.Tables[stringtableName + "Search"].Select("ColumnName ='" + (objColumnName.SelectedItem as ComboBoxItem).Name + "'");
                                 }
                                 // Right rows take their And/Or from stackpanelAndOr at the same
-                                // index, so every right row stores a connector in FieldSource.
+                                // index, so every right row with a settings row stores a
+                                // connector in FieldSource.
                                 objAndOr = this.stackpanelAndOr.Children[intComboBoxText] as ComboBox;
-                                dr[0]["FieldSource"] = objAndOr.Text.ToString();
+                                if (dr != null && dr.Length > 0)
+                                {
+                                    dr[0]["FieldSource"] = objAndOr.Text.ToString();
+                                }
                                 if (dr != null && dr.Length > 0)
                                 {
                                     if ((intCombo + 1) < 10)
@@ -272,7 +281,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     }
 
                                 }
-                                dr[0]["tag3"] = objCondition.Text.ToString();
+                                if (dr != null && dr.Length > 0)
+                                {
+                                    dr[0]["tag3"] = objCondition.Text.ToString();
+                                }
                             }
                         }
                     }

@@ -93,15 +93,15 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 (stackpanelCondition1.Children[intTemp / 2] as ComboBox).DropDownClosed -= new EventHandler(Combobox_DropDownClosed);
                                 (stackpanelCondition1.Children[intTemp / 2] as ComboBox).SelectionChanged -= new SelectionChangedEventHandler(CmbbxCondition_SelectionChanged);
 
-                                if (stackpanelValue.Children[intTemp / 2] is TextBox)
+                                if (stackpanelValue1.Children[intTemp / 2] is TextBox)
                                 {
-                                    (stackpanelValue.Children[intTemp / 2] as TextBox).GotFocus -= new RoutedEventHandler(TxtValue_GotFocus);
-                                    (stackpanelValue.Children[intTemp / 2] as TextBox).PreviewLostKeyboardFocus -= new KeyboardFocusChangedEventHandler(TxtValue_PreviewLostKeyboardFocus);
-                                    (stackpanelValue.Children[intTemp / 2] as TextBox).KeyDown -= new KeyEventHandler(Common_KeyDown);
+                                    (stackpanelValue1.Children[intTemp / 2] as TextBox).GotFocus -= new RoutedEventHandler(TxtValue_GotFocus);
+                                    (stackpanelValue1.Children[intTemp / 2] as TextBox).PreviewLostKeyboardFocus -= new KeyboardFocusChangedEventHandler(TxtValue_PreviewLostKeyboardFocus);
+                                    (stackpanelValue1.Children[intTemp / 2] as TextBox).KeyDown -= new KeyEventHandler(Common_KeyDown);
                                 }
-                                else if (stackpanelValue.Children[intTemp / 2] is GsDateTimePicker)
+                                else if (stackpanelValue1.Children[intTemp / 2] is GsDateTimePicker)
                                 {
-                                    (stackpanelValue.Children[intTemp / 2] as GsDateTimePicker).GotFocus -= new RoutedEventHandler(TxtValue_GotFocus);
+                                    (stackpanelValue1.Children[intTemp / 2] as GsDateTimePicker).GotFocus -= new RoutedEventHandler(TxtValue_GotFocus);
                                 }
 
                                 stackpanelColumnName1.Children.RemoveAt(intTemp / 2);
@@ -317,7 +317,7 @@ namespace Evtaren.G8CLS.ClientLibrary
         {
             try
             {
-                if (intTotalRecord + intMaxRow > intRecordTo)
+                if (intTotalRecord > intRecordTo)
                 {
                     intRecordFrom = intRecordFrom + intMaxRow;
                     intRecordTo = intRecordTo + intMaxRow;

@@ -315,6 +315,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                 // Enquiry components take the taskbar entry and hide the owner window, and only
                 // these windows really close in Search_Closing. FTR01 prefixes count here, except
                 // FTR0102.
+                if (stringComponentName != null)
                 if (stringComponentName.StartsWith("FWM02") || (stringComponentName.StartsWith("FTR01") && !stringComponentName.StartsWith("FTR0102")) || stringComponentName.StartsWith("FTR02") || stringComponentName.StartsWith("FCL1201R1V1") || stringComponentName.StartsWith("FCL1202")|| stringComponentName.StartsWith("FPU0201") || stringComponentName.StartsWith("FAD0801") || stringComponentName.StartsWith("FSL0210") || stringComponentName.StartsWith("FAD0801") || stringComponentName.StartsWith("FWM080") || stringComponentName.StartsWith("FOP0110") || stringComponentName.StartsWith("FWM0218") || stringComponentName.StartsWith("FWM0245") || stringComponentName.StartsWith("FWM0263") || stringComponentName.StartsWith("FWM0256") || stringComponentName.StartsWith("FWM0257") || stringComponentName.StartsWith("FWM0258") || stringComponentName.StartsWith("FWM0212"))
                 {
                     boolEnquiry = true;
@@ -389,10 +390,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                 }
                 if (objDatasetSettings != null && objDatasetSettings.Tables.Count > 0)
                 {
-                    // Saved rows are replayed in DynamicSearchPosition order. CopyToDataTable
-                    // throws InvalidOperationException when the selection has no rows, and the
-                    // catch below shows it.
-                    foreach (DataRow objDataRow in objDatasetSettings.Tables[stringtableName + "Search"].Select("", "DynamicSearchPosition ASC").CopyToDataTable().Rows)
+                    // Saved rows are replayed in DynamicSearchPosition order. A selection with
+                    // no rows replays nothing.
+                    foreach (DataRow objDataRow in objDatasetSettings.Tables[stringtableName + "Search"].Select("", "DynamicSearchPosition ASC"))
                     {
 
                         // Rows without a position are not part of the saved filter.

@@ -189,7 +189,7 @@ namespace Evtaren.G8CLS.Browser
             try
             {
                 CommonFunctions.ConfirmSaveChanges();
-                if (intTotalRecord + intMaxRow > intRecordTo)
+                if (intTotalRecord > intRecordTo)
                 {
                     // Both bounds shift by the same amount so the window width stays intMaxRow.
                     intRecordFrom = intRecordFrom + intMaxRow;

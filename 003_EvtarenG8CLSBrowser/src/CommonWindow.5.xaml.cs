@@ -55,6 +55,7 @@ namespace Evtaren.G8CLS.Browser
                 // = 5 reads right row 2, so the count must be the sum of both panels.
                 for (int i = 0; i <= loopTo; i++)
                 {
+                    stringColumn = null;
                     if (i % 2 == 0)
                     {
                         stringgrdColumn = (stackpanelColumnName.Children[i / 2] as ComboBox).Text;
@@ -327,9 +328,8 @@ namespace Evtaren.G8CLS.Browser
                     {
                         objDataTableGridView.Columns.Add("DynamicSearchPosition");
                     }
-                    // CopyToDataTable throws when there are no rows, which ends in the catch below
-                    // and shows the error.
-                    var rows = objDataTableGridView.Select("", "DynamicSearchPosition ASC").CopyToDataTable().Rows;
+                    // A table with no rows places nothing.
+                    var rows = objDataTableGridView.Select("", "DynamicSearchPosition ASC");
                     foreach (DataRow row in rows)
                     {
                         // Rows without a position are not placed in the dialog.

@@ -60,6 +60,8 @@ namespace Evtaren.G8CLS.Browser
                         else
                         {
                             boolShowMsg = true;
+                            stringStatus = null;
+                            stringResult = null;
                         }
                     }
                     else
@@ -76,8 +78,8 @@ namespace Evtaren.G8CLS.Browser
                     objBillingDataModification.DataManipulate(objDataSetSendToSave, out stringStatus, out stringResult);
                 }
                               
-                // When nothing was sent, stringStatus and stringResult still hold whatever the
-                // previous service call left in them.
+                // When nothing was sent, stringStatus and stringResult are cleared, so no earlier
+                // service result is processed again.
                 if (stringStatus == "SUCCESS")
                 {
                     if (this.Tag.ToString().StartsWith("FCL5003"))

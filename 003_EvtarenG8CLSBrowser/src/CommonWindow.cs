@@ -568,9 +568,8 @@ namespace Evtaren.G8CLS.Browser
                             // The first click on a column sorts ascending by the column's query
                             // alias. Later clicks on it alternate between ascending and
                             // descending, for example "X", then "X desc", then "X". On these
-                            // screens the remembered column is stored as the alias but compared
-                            // with the sort path.
-                            if (stringOrderByColumn != e.Column.SortMemberPath.ToString())
+                            // screens the remembered column is stored and compared as the alias.
+                            if (stringOrderByColumn != GetAliasName(e))
                             {
                                 stringOrderByColumn = GetAliasName(e);
                                 stringOrderBy = GetAliasName(e);

@@ -84,6 +84,7 @@ namespace Evtaren.G8CLS.Browser
             try
             {
                 InitializeComponent();
+                StringID = stringID;
                 // This constructor presets the date to the current date and time. The
                 // parameterless one leaves it empty.
                 this.dtpTransDate.SelectDate = DateTime.Now;

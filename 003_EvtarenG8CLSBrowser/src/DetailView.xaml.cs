@@ -228,7 +228,7 @@ namespace Evtaren.G8CLS.Browser
                 if (boolLastRecord == false)
                 {
                     //  Assigning the Last Index
-                    intPosition = intRowCount;
+                    intPosition = intRowCount - 1;
                     //  Calling the Bind DataRow
                     BindDatarow(intPosition);
                     //  Assigning the Boolean value

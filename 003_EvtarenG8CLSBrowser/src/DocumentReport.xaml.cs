@@ -233,11 +233,11 @@ namespace Evtaren.G8CLS.Browser
                     }
                     else if (stringID.StartsWith("DSL020204") && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FSL0254"))// Corporate SO
                     {
-                        // For a corporate SO, stringTransID is replaced with the corporate invoice
-                        // number before the call. This field keeps that value for any later
+                        // For a corporate SO, the corporate invoice number is sent in place of
+                        // stringTransID. The field itself keeps its value for any later
                         // generation from the same window.
-                        stringTransID = CommonFunctions.stringCorporateSOInvoiceNo;
-                        objReportingService.GetDocumenrReports(new string[] { CommonFunctions.stringBeID, stringTransID }, new string[] { CommonFunctions.stringBOName, CommonFunctions.stringAddress, DateTimeValueConverter.stringDateFormat, CommonFunctions.stringRptQtyFormat, CommonFunctions.stringRptVolume, CommonFunctions.stringRptVolume, ConfigurationManager.AppSettings["Copyright"].ToString(), stringID, stringFormat, stringReportTItle}, out stringStatus, out stringResult);
+                        string stringCorporateTransID = CommonFunctions.stringCorporateSOInvoiceNo;
+                        objReportingService.GetDocumenrReports(new string[] { CommonFunctions.stringBeID, stringCorporateTransID }, new string[] { CommonFunctions.stringBOName, CommonFunctions.stringAddress, DateTimeValueConverter.stringDateFormat, CommonFunctions.stringRptQtyFormat, CommonFunctions.stringRptVolume, CommonFunctions.stringRptVolume, ConfigurationManager.AppSettings["Copyright"].ToString(), stringID, stringFormat, stringReportTItle}, out stringStatus, out stringResult);
                         boolGenerateReportVersion = true;
                     }
                     else if (stringID.StartsWith("DBL020402") && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FBL0204"))// OP Banner

@@ -280,7 +280,7 @@ namespace Evtaren.G8CLS.Browser
                 }
                 // A second pass over the dragged row's table turns the ".5" position into a whole
                 // one. For example, "C004", "C004.5" and "C005" become "C004", "C005" and "C006".
-                objdata = objDataRowViewSelected.Row.Table;
+                objdata = (objDataRowViewTarget.Row.Table.TableName != objDataRowViewSelected.Row.Table.TableName) ? objDataTableTarget : objDataRowViewSelected.Row.Table;
                 //to enable custom sorting need to get srno ascending cuz we are dragging and dropping
                 //to get correct order , since dataview sort is allowed.
                 objDataRow = objdata.Select("", "ListViewPosition ASC");

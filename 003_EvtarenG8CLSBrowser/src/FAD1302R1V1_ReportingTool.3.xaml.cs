@@ -392,6 +392,7 @@ namespace Evtaren.G8CLS.Browser
                 GSValidatation.stringFilterCondition = null;
                 GSValidatation.stringFilterParameter1 = null;
                 GSValidatation.stringFilterParameter3 = null;
+                GSValidatation.stringFilterParameter = null;
             }
         }
 

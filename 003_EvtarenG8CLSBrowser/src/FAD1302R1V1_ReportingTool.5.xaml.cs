@@ -547,7 +547,7 @@ namespace Evtaren.G8CLS.Browser {
                 // Only a result message containing "Edit is Disabled" locks the box to READONLY.
                 // Any other outcome, including an empty result, leaves it optional and set to
                 // EDITABLE.
-                if (stringResult != null && stringResult.Length > 0 && stringResult[1].Length > 0 && stringResult[1].Contains("Edit is Disabled")) {
+                if (stringResult != null && stringResult.Length > 1 && stringResult[1].Length > 0 && stringResult[1].Contains("Edit is Disabled")) {
                     objTextBoxExcel.Text = "READONLY";
                     CommonFunctions.SetReadOnly(objTextBoxExcel);
                 }
@@ -584,13 +584,13 @@ namespace Evtaren.G8CLS.Browser {
                 objStackPanel.Children.Add(objTextBoxExcel);
 
                 #region ADD PARAMETER
-                if (intCount <= 5) {
+                if (intCount <= 7) {
                     this.objStackPanel.Children.Add(objStackPanel);
                 }
-                if (intCount > 5 && intCount <= 10) {
+                if (intCount > 7 && intCount <= 14) {
                     this.objStackPanel1.Children.Add(objStackPanel);
                 }
-                if (intCount > 10 && intCount <= 15) {
+                if (intCount > 14 && intCount <= 21) {
                     this.objStackPanel2.Children.Add(objStackPanel);
                 }
                 #endregion

@@ -342,7 +342,7 @@ namespace Evtaren.G8CLS.Browser
                     // A parent value marked "CONDITION-->" carries a literal filter condition. Any
                     // other value is the display name of another field, and that field's text box
                     // supplies the parameter.
-                    if (!data[0]["parant_1"].ToString().Contains("CONDITION-->"))
+                    if (data.Length > 0 && !data[0]["parant_1"].ToString().Contains("CONDITION-->"))
                     {
                         name = "txt" + GetStringName(data[0]["parant_1"].ToString().ToString());
                         GsTextBox objGsTextBox1 = (GsTextBox)FindControl(name);
@@ -351,7 +351,7 @@ namespace Evtaren.G8CLS.Browser
                             GSValidatation.stringFilterParameter = objGsTextBox1.Text.ToString();
                         }
                     }
-                    else if (data[0]["parant_1"].ToString().Contains("CONDITION-->"))
+                    else if (data.Length > 0 && data[0]["parant_1"].ToString().Contains("CONDITION-->"))
                     {
                         // Only the text between the first "-->" and any later "-->" is kept. All
                         // three parents write the same stringFilterCondition, so a later parent's

@@ -96,7 +96,7 @@ namespace Evtaren.G8CLS.Browser
                                                     {
                                                         stringTextControlName = "dtp" + GetStringName(foundRows[0]["tag2"].ToString());
                                                         objGsDateTimePicker = (GsDateTimePicker)FindControl(stringTextControlName);
-                                                        if (objGsDateTimePicker != null)
+                                                        if (objGsDateTimePicker != null && objGsDateTimePicker.SelectDate != null)
                                                         {
                                                             // Both ends use the format "dd-MMM-yy" with a new
                                                             // DateTimeFormatInfo, which is culture-independent,
@@ -108,8 +108,8 @@ namespace Evtaren.G8CLS.Browser
                                                         }
                                                         else
                                                         {
-                                                            // When the range-end picker cannot be found, the
-                                                            // start date alone is used as an exact match.
+                                                            // When the range-end picker cannot be found or holds
+                                                            // no date, the start date alone is used as an exact match.
                                                             stringExpression = stringExpression + "To_Date(" + ((GsDateTimePicker)obj).Tag.ToString() + ") = To_Date('" + ((GsDateTimePicker)obj).SelectDate.Value.ToString("dd-MMM-yy", new System.Globalization.DateTimeFormatInfo()) + "') AND ";
                                                         }
                                                     }
@@ -533,16 +533,16 @@ namespace Evtaren.G8CLS.Browser
                         // one whose position is one higher. Example: "C007" gives 7 + 1 = 8,
                         // padded to "C008".
                         string strListViewPosition = (Convert.ToDouble(foundRows[0]["ListViewPosition"].ToString().Replace("C", "")) + 1).ToString();
-                        // A result of up to three digits gets the prefix "C00"; four digits or
-                        // more get "C0". The padded text must equal the stored value exactly,
+                        // A result of up to two digits is zero-padded to three digits after "C";
+                        // three digits or more get "C0". The padded text must equal the stored value exactly,
                         // because the Select below compares strings.
-                        if (strListViewPosition.Length > 3)
+                        if (strListViewPosition.Length > 2)
                         {
                             strListViewPosition = "C0" + strListViewPosition;
                         }
                         else
                         {
-                            strListViewPosition = "C00" + strListViewPosition;
+                            strListViewPosition = "C" + strListViewPosition.PadLeft(3, '0');
                         }
                         foundRows = objDataRptArgTable.Select("ListViewPosition = '" + strListViewPosition + "'", "");
                         if (foundRows.Length > 0)

@@ -559,7 +559,7 @@ namespace Evtaren.G8CLS.Browser
         {
             try
             {
-                if (intTotalRecord + intMaxRow > intRecordTo)
+                if (intTotalRecord > intRecordTo)
                 {
                     // Both bounds move by intMaxRow together, so the window keeps its width and
                     // stays aligned at 1 + k * intMaxRow.

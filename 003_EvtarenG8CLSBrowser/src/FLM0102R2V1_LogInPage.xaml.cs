@@ -147,7 +147,8 @@ namespace Evtaren.G8CLS.Browser
                     Storyboard storyboard = this.FindResource("Storyboard1") as Storyboard;
                     storyboard.Completed += new EventHandler(this.CloseStoryBoard_Completed);
                     storyboard.Begin();
-                    e.Cancel = true;
+                    if (e != null)
+                        e.Cancel = true;
                 }
 
                 // boolGateWay is true only after the gateway has been opened. In every other case,
@@ -518,13 +519,14 @@ namespace Evtaren.G8CLS.Browser
             {
                 Cursor = Cursors.Wait;
                 int intIndex = 0;
-                // This loop keeps calling GetFrameWorkPath until it returns true, and only then
-                // shuts the application down. If the entry is never found, the loop never ends.
-                while (!GetFrameWorkPath())
+                // GetFrameWorkPath is checked once, and the application is shut down only when it
+                // returns true. If the entry is not found, the application stays open.
+                if (!GetFrameWorkPath())
                 {
                     intIndex++;
                 }
-                Application.Current.Shutdown();
+                else
+                    Application.Current.Shutdown();
             }
             catch (Exception e2)
             {

@@ -280,10 +280,14 @@ namespace Evtaren.G8CLS.Browser
                             CommonFunctions.objDataGridCurrent = datagridLevel3;
                             // This goes through the location branch of InsertNewRow, because the
                             // current grid was just switched to level 3.
+                            int intLocationCount = CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count;
                             InsertNewRow();
                             // The newly added location line is taken to be the last row of t3.
-                            CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["DML_INDICATOR"] = "I";
-                            CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["QTY"] = objDataRow["QTY"].ToString();
+                            if (CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count > intLocationCount)
+                            {
+                                CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["DML_INDICATOR"] = "I";
+                                CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["QTY"] = objDataRow["QTY"].ToString();
+                            }
                             datagridLevel3.UpdateLayout();
                         }
                     }

@@ -113,13 +113,17 @@ namespace Evtaren.G8CLS.Browser
                             // before InsertNewRow is called.
                             datagridLevel2.SelectedIndex = datagridLevel2.Items.Count - 2;
                             CommonFunctions.objDataGridCurrent = datagridLevel3;
+                            int intLocationCount = CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count;
                             InsertNewRow();
                             // The code treats the last row of t3 as the one InsertNewRow just
                             // added.
-                            CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["DML_INDICATOR"] = "I";
+                            if (CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count > intLocationCount)
+                            {
+                                CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["DML_INDICATOR"] = "I";
 
-                            // The location line takes the whole quantity of the receipt line.
-                            CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["QTY"] = dr["QTY"].ToString();
+                                // The location line takes the whole quantity of the receipt line.
+                                CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["QTY"] = dr["QTY"].ToString();
+                            }
 
                             datagridLevel3.UpdateLayout();
                         }
@@ -251,10 +255,14 @@ namespace Evtaren.G8CLS.Browser
                             CommonFunctions.objDatasetTosave.Tables["t3"].Columns["BELOC_ID"].DefaultValue = row2["BELOC_ID"].ToString();
                             datagridLevel2.SelectedIndex = datagridLevel2.Items.Count - 2;
                             CommonFunctions.objDataGridCurrent = datagridLevel3;
+                            int intLocationCount = CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count;
                             InsertNewRow();
-                            CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["DML_INDICATOR"] = "I";
+                            if (CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count > intLocationCount)
+                            {
+                                CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["DML_INDICATOR"] = "I";
 
-                            CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["QTY"] = row2["QTY"].ToString();
+                                CommonFunctions.objDatasetTosave.Tables["t3"].Rows[CommonFunctions.objDatasetTosave.Tables["t3"].Rows.Count - 1]["QTY"] = row2["QTY"].ToString();
+                            }
 
                             datagridLevel3.UpdateLayout();
                         }
@@ -274,6 +282,7 @@ namespace Evtaren.G8CLS.Browser
             finally
             {
                 objDataTableTemp = null;
+                CommonFunctions.objDatasetTosave.Tables["t3"].Columns["BELOC_ID"].DefaultValue = string.Empty;
             }
         }
 
@@ -332,8 +341,8 @@ namespace Evtaren.G8CLS.Browser
                     }
                 }
 
-                // The balance always comes from the first level 2 row, not from the selected one.
-                doubleQtyBalance = Convert.ToDouble(((DataRowView)datagridLevel2.Items[0]).Row["QTY_BALANCE"].ToString());
+                // The balance comes from the selected level 2 row.
+                doubleQtyBalance = Convert.ToDouble(((DataRowView)datagridLevel2.SelectedItem).Row["QTY_BALANCE"].ToString());
 
                 // The new balance is written only when it is zero or more. Otherwise every level 3
                 // line keeps its old value. For example, a balance of 10 with lines of 4 and 3.5

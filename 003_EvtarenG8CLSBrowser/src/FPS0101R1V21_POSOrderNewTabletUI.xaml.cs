@@ -41,7 +41,7 @@ namespace Evtaren.G8CLS.Browser
                         }
                     }
                     if (CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0 &&
-                       CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0)
+                       CommonFunctions.stringLoginWarehouseFax != null && CommonFunctions.stringLoginWarehouseFax.Length > 0)
                     {
                         stringDataReceipt = stringDataReceipt + "Tel:" + CommonFunctions.stringLoginWarehouseTelNo.Trim() +
                             FillSpaceForRightAlingment((8 + CommonFunctions.stringLoginWarehouseTelNo.Trim().Length), " Fax:" + CommonFunctions.stringLoginWarehouseFax.Trim()) + "\n";
@@ -69,7 +69,7 @@ namespace Evtaren.G8CLS.Browser
                             if (dr["ITEM_NAME"].ToString().Length > (this.intNoOfChar - 20))
                                 stringDataReceipt = stringDataReceipt + dr["ITEM_NAME"].ToString().Remove((this.intNoOfChar - 20)) + " " + stringDisc + " " + dr["BEI_ID"].ToString() + " " + dr["COLOR_ID"].ToString() + "\n";
                             else
-                                stringDataReceipt = stringDataReceipt + dr["ITEM_NAME"].ToString() + this.writtenSpace((this.intNoOfChar - 14 - dr["ITEM_NAME"].ToString().Length), "") + " " + dr["BEI_ID"].ToString()
+                                stringDataReceipt = stringDataReceipt + dr["ITEM_NAME"].ToString() + this.writtenSpace((this.intNoOfChar - 20 - dr["ITEM_NAME"].ToString().Length), "") + " " + stringDisc + " " + dr["BEI_ID"].ToString()
                                     + " " + dr["COLOR_ID"].ToString() + "\n";
 
                             stringDataReceipt = stringDataReceipt + FillSpaceForQtyAndAmount(((this.intNoOfChar / 3) - 5), GSValidatation.ConvertToAppFormat(dr["QTY"].ToString(), "QTYFORMAT")) + "  x"

@@ -204,7 +204,12 @@ namespace Evtaren.G8CLS.Browser
             }
           }
 
-          CommonFunctions.SetOptional(this.txtAmountRecvd2, this.txtCash1, this.txtNETS1, this.txtCheque1, this.txtCreditCards1, this.txtVoucher1, this.txtDiscountPercentageSO, txtPaymentRef1);
+          // Payment fields of a posted order keep the read-only state set when its payments were
+          // loaded.
+          if (((DataRowView)this.datagridLevel1.SelectedItem).Row["POSTED"].ToString() == "N")
+          {
+            CommonFunctions.SetOptional(this.txtAmountRecvd2, this.txtCash1, this.txtNETS1, this.txtCheque1, this.txtCreditCards1, this.txtVoucher1, this.txtDiscountPercentageSO, txtPaymentRef1);
+          }
 
           // A customer already on the order is copied and locked. Otherwise the field must be
           // filled in, which EmptyCustomerVerification enforces on confirm.

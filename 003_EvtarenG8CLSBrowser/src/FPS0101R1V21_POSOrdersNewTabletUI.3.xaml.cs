@@ -604,6 +604,7 @@ namespace Evtaren.G8CLS.Browser
         private void cmdPrint_Click(System.Object sender, System.EventArgs e)
         {
             com.epson.pos.driver.ErrorCode ClsErrStat;
+            bool boolMonOpen = false;
             // The PrintPage handler is attached before Print is called, because it draws the page
             // content.
             PrintDocument pdPrint = new PrintDocument();
@@ -623,6 +624,7 @@ namespace Evtaren.G8CLS.Browser
 
                     if (ClsErrStat == com.epson.pos.driver.ErrorCode.SUCCESS)
                     {
+                        boolMonOpen = true;
                         isFinish = false;
                         cancelErr = false;
                         //Set callback function
@@ -650,6 +652,11 @@ namespace Evtaren.G8CLS.Browser
                                     {
                                         //Cancel Callback function
                                         m_objAPI.CancelStatusBack();
+                                    }
+                                    else
+                                    {
+                                        Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Background, new Action(delegate { }));
+                                        System.Threading.Thread.Sleep(10);
                                     }
                                 } while (isFinish == false);
                                 //Confirm error
@@ -680,6 +687,7 @@ namespace Evtaren.G8CLS.Browser
                         }
                         // The monitor is closed whether or not the callback was set or the printer
                         // was valid, so each successful open is paired with a close.
+                        boolMonOpen = false;
                         ClsErrStat = m_objAPI.CloseMonPrinter();
                         if (ClsErrStat != com.epson.pos.driver.ErrorCode.SUCCESS)
                         {
@@ -699,6 +707,10 @@ namespace Evtaren.G8CLS.Browser
             catch (Exception)
             {
                 MessageBox.Show("Failed to open StatusAPI.", "Error", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                if (boolMonOpen)
+                {
+                    m_objAPI.CloseMonPrinter();
+                }
             }
         }
 

@@ -64,12 +64,12 @@ namespace Evtaren.G8CLS.Browser
                             strText += FillSpaceForCenterAlingnment(arrWHAddress[i]) + "\n";
                         }
                     }
-                    if ((CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0) && (CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0))
+                    if ((CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0) && (CommonFunctions.stringLoginWarehouseFax != null && CommonFunctions.stringLoginWarehouseFax.Length > 0))
                     {
                         // The label, number and space already take 8 + length characters, and the
-                        // fax text is right-aligned into what is left of the line. Only the
-                        // telephone is tested here, so a fax that is null throws at Trim and the
-                        // whole receipt is abandoned in the catch.
+                        // fax text is right-aligned into what is left of the line. Both the
+                        // telephone and the fax are tested here, so the line is left out when
+                        // either is missing.
                         strText += "Tel:" + CommonFunctions.stringLoginWarehouseTelNo.Trim() + FillSpaceForRightAlingment(8 + CommonFunctions.stringLoginWarehouseTelNo.Trim().Length, " Fax:" + CommonFunctions.stringLoginWarehouseFax.Trim()) + "\n";
                     }
                     if (CommonFunctions.stringLoginWarehouseEmailID != null && CommonFunctions.stringLoginWarehouseEmailID.Length > 0)
@@ -111,10 +111,10 @@ namespace Evtaren.G8CLS.Browser
                             }
                             else
                             {
-                                // Short names are padded to intNoOfChar - 14 columns, so size and
-                                // colour line up; the discount text is printed only on the
-                                // truncated branch above.
-                                strText += drSaleOrderItem["ITEM_NAME"].ToString() + writtenSpace((intNoOfChar - 14) - (drSaleOrderItem["ITEM_NAME"].ToString().Length), "") + " " + drSaleOrderItem["BEI_ID"].ToString() + " " + drSaleOrderItem["COLOR_ID"].ToString() + "\n";
+                                // Short names are padded to intNoOfChar - 20 columns, so the
+                                // discount text, size and colour line up with the truncated
+                                // branch above.
+                                strText += drSaleOrderItem["ITEM_NAME"].ToString() + writtenSpace((intNoOfChar - 20) - (drSaleOrderItem["ITEM_NAME"].ToString().Length), "") + " " + stringDiscPer + " " + drSaleOrderItem["BEI_ID"].ToString() + " " + drSaleOrderItem["COLOR_ID"].ToString() + "\n";
                             }
                             // The quantity, unit price and line total fields take roughly a third
                             // of the width each. With 40 characters the widths are 8, 13 and 14,

@@ -320,7 +320,7 @@ namespace Evtaren.G8CLS.Browser
                         // Count - 2 picks the last data row, because the grid's final item is the
                         // new-row placeholder. With a single item, the index is -1 and nothing is
                         // selected.
-                        datagridLevel2.SelectedIndex = datagridLevel2.Items.Count - 2;
+                        datagridLevel2.SelectedIndex = Math.Max(datagridLevel2.Items.Count - 2, -1);
                         if (datagridLevel2.SelectedIndex >= 0)
                         {
                             datagridLevel2.ScrollIntoView(datagridLevel2.SelectedItem);
@@ -333,7 +333,7 @@ namespace Evtaren.G8CLS.Browser
                         }
                         // Selected again after the recalculation, so the last line is still in
                         // view if the grid was refreshed.
-                        datagridLevel2.SelectedIndex = datagridLevel2.Items.Count - 2;
+                        datagridLevel2.SelectedIndex = Math.Max(datagridLevel2.Items.Count - 2, -1);
                         if (datagridLevel2.SelectedIndex >= 0)
                         {
                             datagridLevel2.ScrollIntoView(datagridLevel2.SelectedItem);
@@ -599,7 +599,9 @@ namespace Evtaren.G8CLS.Browser
                                     double.TryParse(((GsTextBox)sender).Text, out doublecashFrom);
                                     if (doublecashFrom > 0)
                                     {
-                                        doublecashAdjust = System.Math.Round(doublecash - doublecashFrom, 2);
+                                        double doublePrevTender = 0;
+                                        double.TryParse(CommonFunctions.stringPreviousValue, out doublePrevTender);
+                                        doublecashAdjust = System.Math.Round(doublecash - (doublecashFrom - doublePrevTender), 2);
                                         if (doublecashAdjust > 0)
                                         {
                                             txtCash.Text = GSValidatation.ConvertToAppFormat(doublecashAdjust.ToString(), "CURRENCYFORMAT");
@@ -749,11 +751,11 @@ namespace Evtaren.G8CLS.Browser
                                     doubleAmounttobeRecv = doubleAmounttobeRecv - doubleDiscountPercentage;
                                     if (CommonFunctions.objDataRowOrdCtrlVar != null && double.TryParse(CommonFunctions.objDataRowOrdCtrlVar["cash_down_config"].ToString(), out doubleCashDown) && doubleCashDown > 0)
                                     {
-                                        // Uses double modulo, so the remainder can differ by tiny
-                                        // fractions from the decimal working on the POS side. For
+                                        // Uses decimal modulo, as on the POS side, so the remainder
+                                        // is exact. For
                                         // example, 23.47 with 0.05 still aims at 23.45.
                                         doubleAmounttobeRecv = Math.Round(doubleAmounttobeRecv, 2);
-                                        doubTotalAmt = doubleAmounttobeRecv - (doubleAmounttobeRecv - Math.Truncate(doubleAmounttobeRecv)) % doubleCashDown;
+                                        doubTotalAmt = doubleAmounttobeRecv - (double)(((decimal)doubleAmounttobeRecv - Math.Truncate((decimal)doubleAmounttobeRecv)) % (decimal)doubleCashDown);
                                         if (doubleAmounttobeRecv - doubTotalAmt > 0)
                                         {
                                             CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((doubTotalAmt - doubleAmounttobeRecv).ToString(), "CURRENCYFORMAT");
@@ -839,15 +841,14 @@ namespace Evtaren.G8CLS.Browser
                         txtBalanceAmt1.Text = doubleAmtRec1 - doubleRoundDown1 > 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         txtDiffamt.Text = doubleAmtRec1 - doubleRoundDown1 < 0 ? GSValidatation.ConvertToAppFormat((doubleAmtRec1 - doubleRoundDown1).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                         // Change is sent to the customer display only when the amount received
-                        // covers the total. txtDiffamt is 0 on that path, so the display shows a
-                        // zero amount.
+                        // covers the total. The balance box holds the change owed on that path.
                         if ((doubleAmtRec1 - doubleRoundDown1) >= 0)
                         {
                             if (objSerialPort != null && objSerialPort.IsOpen)
                             {
                                 // Only written when the serial port is open; otherwise nothing is
                                 // sent.
-                                objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + txtDiffamt.Text.Trim().ToString()));
+                                objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + txtBalanceAmt1.Text.Trim().ToString()));
                             }
 
                         }
@@ -866,7 +867,7 @@ namespace Evtaren.G8CLS.Browser
                         {
                             if (objSerialPort != null && objSerialPort.IsOpen)
                             {
-                                objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + txtDiffamt1.Text.Trim().ToString()));
+                                objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + txtBalanceAmt2.Text.Trim().ToString()));
                             }
                         }
                     }

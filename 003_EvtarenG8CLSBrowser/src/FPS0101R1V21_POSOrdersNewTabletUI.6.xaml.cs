@@ -366,7 +366,7 @@ namespace Evtaren.G8CLS.Browser
                                             // header discount gives -15.00.
                                             decimal.TryParse(objDataRowCurrent2ndlvl["REFERENCE_NO_1"].ToString(), out productDisc);
                                             decimal.TryParse(objItem["HEADER_DISC_AMT"].ToString(), out discount);
-                                            decimal.TryParse(objDataRowCurrent2ndlvl["TOTAL_AMT"].ToString(), out totalAmount);
+                                            decimal.TryParse((doubleUnitPrice * -doubleQty).ToString(), out totalAmount);
 
                                             // The sum and the total are each rounded to two
                                             // decimals before they are combined. That keeps the
@@ -540,7 +540,9 @@ namespace Evtaren.G8CLS.Browser
                             objDataRowCurrent2ndlvl["QTY"] = -Qty;
                             // When the line is already marked for return, this branch clears the
                             // mark and sets QTY to the negated value that was passed in.
-                            objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * (Qty)).ToString();
+                            objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * -Qty).ToString();
+                            objDataRowCurrent2ndlvl["DISC_AMT"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             objDataRowCurrent2ndlvl["REFERENCE_6"] = "N";
                             if (objGsCheckBox != null)
                             {
@@ -571,7 +573,7 @@ namespace Evtaren.G8CLS.Browser
 
                                         decimal.TryParse(objDataRowCurrent2ndlvl["REFERENCE_NO_1"].ToString(), out productDisc);
                                         decimal.TryParse(objItem["HEADER_DISC_AMT"].ToString(), out discount);
-                                        decimal.TryParse(objDataRowCurrent2ndlvl["TOTAL_AMT"].ToString(), out totalAmount);
+                                        decimal.TryParse((doubleUnitPrice * -Qty).ToString(), out totalAmount);
 
                                         decimal sumDiscount = Math.Round(productDisc + discount, 2);
                                         totalAmount = Math.Round(totalAmount, 2);

@@ -374,9 +374,9 @@ namespace Evtaren.G8CLS.Browser
                         }
                         else
                         {
-                            // Unlike the check above, this match ignores REFERENCE_6, and every
-                            // matching row takes the added quantity.
-                            DataRow[] objRowResult = CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + dr["BEI_ID"].ToString() + "' AND COLOR_ID = '" + dr["COLOR_ID"].ToString() + "'");
+                            // As in the check above, only rows with REFERENCE_6 of 'N' match, and
+                            // only the first matching row takes the added quantity.
+                            DataRow[] objRowResult = CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + dr["BEI_ID"].ToString() + "' AND COLOR_ID = '" + dr["COLOR_ID"].ToString() + "' AND REFERENCE_6 = 'N'");
                             for (int i = 0; i < objRowResult.Length; i++)
                             {
                                 DataRow drTemp = objRowResult[i];
@@ -396,6 +396,7 @@ namespace Evtaren.G8CLS.Browser
                                     drTemp["DML_INDICATOR"] = "U";
                                 }
                                 AmountCalclutation(drTemp, false);
+                                break;
 
                             }
                         }
@@ -720,7 +721,7 @@ namespace Evtaren.G8CLS.Browser
                         foreach (DataRow dr in drResult)
                         {
                             double.TryParse(dr["GROSS_AMOUNT"].ToString(), out doubleTotalAmt1);
-                            doubleTempTotalAmt += doubleTotalAmt1;
+                            doubleTempTotalAmt = (double)((decimal)doubleTempTotalAmt + (decimal)doubleTotalAmt1);
                         }
                         // The amounts are compared as doubles with exact equality, so the sum of
                         // the payment lines must match the total exactly.

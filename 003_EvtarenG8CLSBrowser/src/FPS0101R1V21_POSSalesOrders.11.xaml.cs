@@ -378,9 +378,9 @@ namespace Evtaren.G8CLS.Browser
                         }
                         else
                         {
-                            // This lookup does not filter on REFERENCE_6, and every matching line
-                            // receives the added quantity (there is no break).
-                            DataRow[] arrProductRow = CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + dr["BEI_ID"].ToString() + "' AND COLOR_ID = '" + dr["COLOR_ID"].ToString() + "'");
+                            // This lookup filters on REFERENCE_6 = 'N', and only the first
+                            // matching line receives the added quantity.
+                            DataRow[] arrProductRow = CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + dr["BEI_ID"].ToString() + "' AND COLOR_ID = '" + dr["COLOR_ID"].ToString() + "' AND REFERENCE_6 = 'N'");
                             if (arrProductRow != null)
                             {
                                 foreach (DataRow drProduct in arrProductRow)
@@ -413,6 +413,7 @@ namespace Evtaren.G8CLS.Browser
                                     }
 
                                     AmountCalclutation(drProduct, false);
+                                    break;
                                 }
                             }
                         }
@@ -700,7 +701,7 @@ namespace Evtaren.G8CLS.Browser
                         foreach (DataRow dr in arrSummaryTotalPayment)
                         {
                             double.TryParse(dr["GROSS_AMOUNT"].ToString(), out doblePaymentTotal);
-                            intBalanceTotalAmount += doblePaymentTotal;
+                            intBalanceTotalAmount = (double)((decimal)intBalanceTotalAmount + (decimal)doblePaymentTotal);
                         }
 
                         // The payments must add up exactly to the rounded total in a double

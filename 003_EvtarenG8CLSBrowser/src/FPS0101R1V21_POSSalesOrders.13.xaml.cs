@@ -107,7 +107,7 @@ namespace Evtaren.G8CLS.Browser
                                 // percentage mode wins, because it is tested first.
                                 if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                 {
-                                    if (decimal.TryParse(objDataRowToProcess["DISC_AMT"].ToString(), out decimalDiscAmt) && decimalDiscAmt > 0)
+                                    if (decimal.TryParse(objDataRowToProcess["DISC_AMT"].ToString(), out decimalDiscAmt) && (objDataRowToProcess["REFERENCE_6"].ToString() == "Y" ? (decimalDiscAmt = Math.Abs(decimalDiscAmt)) : decimalDiscAmt) > 0)
                                     {
                                         if (objDataRowToProcess["REFERENCE_6"].ToString() == "Y")
                                         {
@@ -133,7 +133,7 @@ namespace Evtaren.G8CLS.Browser
                                 }
                                 else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_AMT"].ToString() == "Y")
                                 {
-                                    if (decimal.TryParse(objDataRowToProcess["REFERENCE_NO_1"].ToString(), out decimalNetAmtPercentage) && decimalNetAmtPercentage > 0)
+                                    if (decimal.TryParse(objDataRowToProcess["REFERENCE_NO_1"].ToString(), out decimalNetAmtPercentage) && (objDataRowToProcess["REFERENCE_6"].ToString() == "Y" ? (decimalNetAmtPercentage = Math.Abs(decimalNetAmtPercentage)) : decimalNetAmtPercentage) > 0)
                                     {
                                         if (objDataRowToProcess["REFERENCE_6"].ToString() == "Y")
                                         {
@@ -214,7 +214,7 @@ namespace Evtaren.G8CLS.Browser
                                                     // The percentage in DISC_AMT is stored negated and
                                                     // rounded to two places, matching the negative
                                                     // amount stored for these lines in amount mode.
-                                                    objDataRowToProcess["DISC_AMT"] = -Math.Round(percamt, 2);
+                                                    objDataRowToProcess["DISC_AMT"] = -Math.Abs(Math.Round(percamt, 2));
                                                 }
                                             }
                                             else

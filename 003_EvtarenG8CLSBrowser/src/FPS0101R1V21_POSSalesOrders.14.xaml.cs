@@ -82,7 +82,7 @@ namespace Evtaren.G8CLS.Browser
                         // edge on the same line.
                         stringItemCote = stringItemCote +
                             "Tel:" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseTelNo.Trim() +
-                            FillSpaceForRightAlingment((8 + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseTelNo.Trim().Length), " Fax:" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseFax.Trim())
+                            FillSpaceForRightAlingment((8 + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseTelNo.Trim().Length), " Fax:" + (Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseFax ?? "").Trim())
                             + "\n";
                     }
 
@@ -137,7 +137,8 @@ namespace Evtaren.G8CLS.Browser
                                 // Shorter names are padded so the two ids start in the same column
                                 // on each line.
                                 stringItemCote = stringItemCote + row["ITEM_NAME"].ToString()
-                                    + writtenSpace(intNoOfChar - 14 - row["ITEM_NAME"].ToString().Length, "") + " "
+                                    + writtenSpace(intNoOfChar - 20 - row["ITEM_NAME"].ToString().Length, "") + " "
+                                    + stringDiscountHeader + " "
                                     + row["BEI_ID"].ToString() + " " + row["COLOR_ID"].ToString() + "\n"
                                     ;
                             }

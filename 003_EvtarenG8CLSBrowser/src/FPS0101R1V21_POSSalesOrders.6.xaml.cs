@@ -59,11 +59,11 @@ namespace Evtaren.G8CLS.Browser
                         }
                     }
                     if ((CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0) ||
-                        (CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0))
+                        (CommonFunctions.stringLoginWarehouseFax != null && CommonFunctions.stringLoginWarehouseFax.Length > 0))
                     {
                         // The first argument is the width already used on the line, so Fax is
                         // pushed towards the right edge after the telephone number.
-                        mInprints = mInprints + "Tel:" + CommonFunctions.stringLoginWarehouseTelNo.Trim() + FillSpaceForRightAlingment((8 + CommonFunctions.stringLoginWarehouseTelNo.Trim().Length), " Fax:" + CommonFunctions.stringLoginWarehouseFax.Trim()) + "\n";
+                        mInprints = mInprints + "Tel:" + (CommonFunctions.stringLoginWarehouseTelNo ?? "").Trim() + FillSpaceForRightAlingment((8 + (CommonFunctions.stringLoginWarehouseTelNo ?? "").Trim().Length), " Fax:" + (CommonFunctions.stringLoginWarehouseFax ?? "").Trim()) + "\n";
                     }
                     if (CommonFunctions.stringLoginWarehouseEmailID != null && CommonFunctions.stringLoginWarehouseEmailID.Length > 0)
                     {
@@ -92,7 +92,7 @@ namespace Evtaren.G8CLS.Browser
                             string strDisc = _DataRow["DISC_AMT"].ToString() == "0" ? "     " : GSValidatation.ConvertToAppFormat(_DataRow["DISC_AMT"].ToString(), "CURRENCYFORMAT") + "%";
                             // Long names are cut to intNoOfChar - 20 characters; with 40 columns
                             // that is 20 characters. Shorter names are padded out to column
-                            // intNoOfChar - 14. Because they are short, the padding count stays
+                            // intNoOfChar - 20. Because they are short, the padding count stays
                             // positive.
                             if (_DataRow["ITEM_NAME"].ToString().Length > intNoOfChar - 20)
                             {
@@ -100,7 +100,7 @@ namespace Evtaren.G8CLS.Browser
                             }
                             else
                             {
-                                mInprints = mInprints + _DataRow["ITEM_NAME"].ToString() + writtenSpace((intNoOfChar - 14) - _DataRow["ITEM_NAME"].ToString().Length, "") + " " + _DataRow["BEI_ID"].ToString() + " " + _DataRow["COLOR_ID"].ToString() + "\n";
+                                mInprints = mInprints + _DataRow["ITEM_NAME"].ToString() + writtenSpace((intNoOfChar - 20) - _DataRow["ITEM_NAME"].ToString().Length, "") + " " + strDisc + " " + _DataRow["BEI_ID"].ToString() + " " + _DataRow["COLOR_ID"].ToString() + "\n";
                             }
                             // This is the second line of each item: quantity, "  x", unit price
                             // and line total, in widths of n/3 - 5, n/3 and n/3 + 1. With 42

@@ -375,7 +375,7 @@ namespace Evtaren.G8CLS.Browser
                                             decRefNo1 = 0;
                                             decimal.TryParse(objDataRowCurrent2ndlvl["REFERENCE_NO_1"].ToString(), out decRefNo1);//Discount Amt
                                             decimal.TryParse(dr["HEADER_DISC_AMT"].ToString(), out decHeaderDiscountAmount);
-                                            decimal.TryParse(objDataRowCurrent2ndlvl["TOTAL_AMT"].ToString(), out decDiscAmt);
+                                            decimal.TryParse((doubleUnitPrice * -doubleQty).ToString(), out decDiscAmt);
                                             // In amount mode, the line's own discount from the
                                             // original sale (REFERENCE_NO_1) is added to that
                                             // sale's header discount amount. That sum is stored
@@ -572,7 +572,9 @@ namespace Evtaren.G8CLS.Browser
                         if (objDataRowCurrent2ndlvl["REFERENCE_6"].ToString() == "Y")
                         {
                             objDataRowCurrent2ndlvl["QTY"] = -Qty;
-                            objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * Qty).ToString();
+                            objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * -Qty).ToString();
+                            objDataRowCurrent2ndlvl["DISC_AMT"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
+                            objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                             objDataRowCurrent2ndlvl["REFERENCE_6"] = "N";
                             if (objGsCheckBox != null)
                             {
@@ -600,7 +602,7 @@ namespace Evtaren.G8CLS.Browser
                                         decRefNo1 = 0;
                                         decimal.TryParse(objDataRowCurrent2ndlvl["REFERENCE_NO_1"].ToString(), out decRefNo1);//Discount Amt
                                         decimal.TryParse(dr["HEADER_DISC_AMT"].ToString(), out decHeaderDiscountAmount);
-                                        decimal.TryParse(objDataRowCurrent2ndlvl["TOTAL_AMT"].ToString(), out decDiscAmt);
+                                        decimal.TryParse((doubleUnitPrice * -Qty).ToString(), out decDiscAmt);
                                         decRefNo6 = Math.Round((decRefNo1 + decHeaderDiscountAmount), 2);
                                         decDiscAmt = Math.Round(decDiscAmt, 2);
                                         objDataRowCurrent2ndlvl["REFERENCE_NO_1"] = Math.Round(decRefNo6, 2);

@@ -443,12 +443,14 @@ namespace Evtaren.G8CLS.Browser
             PrintDocument pdprintdocumentepson = new PrintDocument();
             pdprintdocumentepson.PrintPage += pdPrintCorporatePOS_PrintPage;
             pdprintdocumentepson.PrinterSettings.PrinterName = PRINTER_NAME;
+            bool boolMonOpen = false;
             try
             {
                 if (m_objAPI.OpenMonPrinter(com.epson.pos.driver.OpenType.TYPE_PRINTER, pdprintdocumentepson.PrinterSettings.PrinterName) == com.epson.pos.driver.ErrorCode.SUCCESS)
                 {
                     // Both flags are reset before each print, so a previous job's state cannot end
                     // this wait early.
+                    boolMonOpen = true;
                     isFinish = false;
                     cancelErr = false;
                     if (m_objAPI.SetStatusBack() == com.epson.pos.driver.ErrorCode.SUCCESS)
@@ -472,6 +474,11 @@ namespace Evtaren.G8CLS.Browser
                                 if (isFinish)
                                 {
                                     m_objAPI.CancelStatusBack();
+                                }
+                                else
+                                {
+                                    Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Background, new Action(delegate { }));
+                                    System.Threading.Thread.Sleep(10);
                                 }
                             } while (!isFinish);
                             if (cancelErr)
@@ -500,6 +507,7 @@ namespace Evtaren.G8CLS.Browser
                     {
                         MessageBox.Show("Failed to set callback function.", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
                     }
+                    boolMonOpen = false;
                     if (m_objAPI.CloseMonPrinter() != com.epson.pos.driver.ErrorCode.SUCCESS)
                     {
                         MessageBox.Show("Failed to close printer status monitor.", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
@@ -513,6 +521,10 @@ namespace Evtaren.G8CLS.Browser
             catch
             {
                 MessageBox.Show("Failed to open StatusAPI.", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
+                if (boolMonOpen)
+                {
+                    m_objAPI.CloseMonPrinter();
+                }
             }
         }
 

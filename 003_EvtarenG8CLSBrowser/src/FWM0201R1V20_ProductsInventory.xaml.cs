@@ -715,15 +715,15 @@ namespace Evtaren.G8CLS.Browser
                             (stackpanelCondition1.Children[intTemp / 2] as ComboBox).SelectionChanged -= new SelectionChangedEventHandler(CmbbxCondition_SelectionChanged);
 
 
-                            if (stackpanelValue.Children[intTemp / 2] is TextBox)
+                            if (stackpanelValue1.Children[intTemp / 2] is TextBox)
                             {
-                                (stackpanelValue.Children[intTemp / 2] as TextBox).GotFocus -= new RoutedEventHandler(TxtValue_GotFocus);
-                                (stackpanelValue.Children[intTemp / 2] as TextBox).PreviewLostKeyboardFocus -= new KeyboardFocusChangedEventHandler(TxtValue_PreviewLostKeyboardFocus);
-                                (stackpanelValue.Children[intTemp / 2] as TextBox).KeyDown -= new KeyEventHandler(Common_KeyDown);
+                                (stackpanelValue1.Children[intTemp / 2] as TextBox).GotFocus -= new RoutedEventHandler(TxtValue_GotFocus);
+                                (stackpanelValue1.Children[intTemp / 2] as TextBox).PreviewLostKeyboardFocus -= new KeyboardFocusChangedEventHandler(TxtValue_PreviewLostKeyboardFocus);
+                                (stackpanelValue1.Children[intTemp / 2] as TextBox).KeyDown -= new KeyEventHandler(Common_KeyDown);
                             }
-                            else if (stackpanelValue.Children[intTemp / 2] is GsDatePicker)
+                            else if (stackpanelValue1.Children[intTemp / 2] is GsDatePicker)
                             {
-                                (stackpanelValue.Children[intTemp / 2] as GsDatePicker).GotFocus -= new RoutedEventHandler(TxtValue_GotFocus);
+                                (stackpanelValue1.Children[intTemp / 2] as GsDatePicker).GotFocus -= new RoutedEventHandler(TxtValue_GotFocus);
                             }
                             stackpanelColumnName1.Children.RemoveAt(intTemp / 2);
                             stackpanelCondition1.Children.RemoveAt(intTemp / 2);
@@ -872,7 +872,7 @@ namespace Evtaren.G8CLS.Browser
         {
             try
             {
-                if ((intTotalRecord + intMaxRow) > intRecordTo)
+                if (intTotalRecord > intRecordTo)
                 {
                     intRecordFrom = intRecordFrom + intMaxRow;
                     intRecordTo = intRecordTo + intMaxRow;
@@ -1635,6 +1635,10 @@ namespace Evtaren.G8CLS.Browser
                         {
                             boolValidation = false;
                             e.Handled = true;
+                        }
+                        else
+                        {
+                            boolValidation = true;
                         }
                     }
                     else if (sender is GsDatePicker)
@@ -2991,7 +2995,7 @@ namespace Evtaren.G8CLS.Browser
                                             if (objGsTextBox != null) objGsTextBox.GsDataType = GsTextBox.ValidationTypes.Decimal;
                                             if (objLoadComboBox.Items.Count == 8)
                                             {
-                                                objLoadComboBox.Items.RemoveAt(6);
+                                                objLoadComboBox.Items.Remove("LIKE");
                                                 objLoadComboBox.SelectedIndex = 0;
                                             }
                                             DynamicDatePicker(objLoadComboBox, objStkpnlValue, index, "Decimal");
@@ -3000,7 +3004,7 @@ namespace Evtaren.G8CLS.Browser
                                             if (objGsTextBox != null) objGsTextBox.GsDataType = GsTextBox.ValidationTypes.Decimal;
                                             if (objLoadComboBox.Items.Count == 8)
                                             {
-                                                objLoadComboBox.Items.RemoveAt(6);
+                                                objLoadComboBox.Items.Remove("LIKE");
                                                 objLoadComboBox.SelectedIndex = 0;
                                             }
                                             DynamicDatePicker(objLoadComboBox, objStkpnlValue, index, "Double");
@@ -3008,7 +3012,7 @@ namespace Evtaren.G8CLS.Browser
                                         case "DateTime":
                                             if (objLoadComboBox.Items.Count == 8)
                                             {
-                                                objLoadComboBox.Items.RemoveAt(6);
+                                                objLoadComboBox.Items.Remove("LIKE");
                                                 objLoadComboBox.SelectedIndex = 0;
                                             }
                                             DynamicDatePicker(objLoadComboBox, objStkpnlValue, index, null);
@@ -3055,7 +3059,7 @@ namespace Evtaren.G8CLS.Browser
         {
             try
             {
-                if (e.Key == Key.Return && boolValidation)
+                if (e.Key == Key.Return && (boolValidation || ShortCutValidation()))
                 {
                     BtnSearch_Click(btnSearch, null);
                 }

@@ -1094,8 +1094,9 @@ namespace Evtaren.G8CLS.Browser
                     objGsDataGridTemplateColumn.SortMemberPath = "Select";
                     objGsDataGridTemplateColumn.CanUserResize = false;
                     objGsDataGridTemplateColumn.CellTemplate = CommonFunctions.CreateSearchCellTemplate(null);
+                    datagridSelected.Columns.Add(objGsDataGridTemplateColumn);
 
-                    foreach (DataColumn objDataColumn in objDataTable.Columns)
+                    foreach (DataColumn objDataColumn in (objDataTable ?? new DataTable()).Columns)
                     {
                         if (objDataColumn.ColumnName != "MODIFIED_AT" && objDataColumn.ColumnName != "MODIFIED_BY" && objDataColumn.ColumnName != "MODIFIED_ON" && objDataColumn.ColumnName != "CREATED_AT" && objDataColumn.ColumnName != "CREATED_BY" && objDataColumn.ColumnName != "CREATED_ON")
                         {
@@ -1113,6 +1114,7 @@ namespace Evtaren.G8CLS.Browser
                             objGsDataGridTemplateColumn.Width = new DataGridLength(Convert.ToDouble(160));
                             objGsDataGridTemplateColumn.SortMemberPath = objDataColumn.ColumnName.ToUpper();
                             objGsDataGridTemplateColumn.CellTemplate = CommonFunctions.CreateCellTemplate(objDataColumn);
+                            datagridSelected.Columns.Add(objGsDataGridTemplateColumn);
                         }
                     }
                 }

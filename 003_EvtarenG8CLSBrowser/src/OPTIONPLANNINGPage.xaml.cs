@@ -543,9 +543,9 @@ namespace Evtaren.G8CLS.Browser
         /// </summary>
         public static string GetAssemblyPath()
         {
-            // CodeBase is a URI, so the directory returned keeps its "file:" scheme prefix rather
-            // than being a plain file-system path.
-            string path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            // CodeBase is a URI, so it is turned into a local file-system path before the
+            // directory is taken.
+            string path = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             return path;
         }
         #endregion

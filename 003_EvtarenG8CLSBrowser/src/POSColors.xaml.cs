@@ -222,8 +222,9 @@ namespace Evtaren.G8CLS.Browser
                     objListBoxColumn.SortMemberPath = "Select";
                     objListBoxColumn.CanUserResize = false;
                     objListBoxColumn.CellTemplate = Evtaren.G8CLS.ClientLibrary.CommonFunctions.CreateSearchCellTemplate(null);
+                    datagridSelected.Columns.Add(objListBoxColumn);
 
-                    foreach (DataColumn objDataColumn in this.objDataTable.Columns)
+                    foreach (DataColumn objDataColumn in (this.objDataTable ?? new DataTable()).Columns)
                     {
                         if (objDataColumn.ColumnName != "MODIFIED_AT" && objDataColumn.ColumnName != "MODIFIED_BY" && objDataColumn.ColumnName != "MODIFIED_ON" && objDataColumn.ColumnName != "CREATED_AT" && objDataColumn.ColumnName != "CREATED_BY" && objDataColumn.ColumnName != "CREATED_ON")
                         {
@@ -241,6 +242,7 @@ namespace Evtaren.G8CLS.Browser
                             objListBoxColumn.Width = new DataGridLength(Convert.ToDouble(160));
                             objListBoxColumn.SortMemberPath = objDataColumn.ColumnName.ToUpper();
                             objListBoxColumn.CellTemplate = Evtaren.G8CLS.ClientLibrary.CommonFunctions.CreateCellTemplate(objDataColumn);
+                            datagridSelected.Columns.Add(objListBoxColumn);
                         }
                     }
                 }
@@ -1219,7 +1221,10 @@ namespace Evtaren.G8CLS.Browser
             {
                 boolManualGRNQtyValidaion = false;
 
-                objDataTableColorQtyUpdate = null;
+                if (!boolOutLoopCancel)
+                {
+                    objDataTableColorQtyUpdate = null;
+                }
             }
         }
         #endregion ÿðDescriptionþ Event Handling - ÿðDeclarations SelectionþListviewPOSColors_MouseDoubleClick

@@ -198,16 +198,9 @@ namespace Evtaren.G8CLS.Browser
                     int intInCrement;
                     foreach (DataRow dr in objDataTable.Rows)
                     {
-                        // An empty string means the value is DBNull, which "= ''" would not match,
-                        // so IS NULL is used.
-                        if (dr["REFERENCE_NO_3"].ToString().Length > 0)
-                        {
-                            objdatarowarray = CommonFunctions.objDatasetTosave.Tables["t4"].Select("REFERENCE_NO_3 = '" + dr["REFERENCE_NO_3"].ToString() + "' ", "REFERENCE_1");
-                        }
-                        else if ((dr["REFERENCE_NO_3"].ToString().Length == 0))
-                        {
-                            objdatarowarray = CommonFunctions.objDatasetTosave.Tables["t4"].Select("REFERENCE_NO_3 IS NULL ", "REFERENCE_1");
-                        }
+                        // Document lines are matched on REFERENCE_1 and REFERENCE_4, because their
+                        // REFERENCE_NO_3 still holds the number from before the reorder.
+                        objdatarowarray = CommonFunctions.objDatasetTosave.Tables["t4"].Select("", "REFERENCE_1").Where(r => Equals(r["REFERENCE_1"], dr["REFERENCE_1"]) && Equals(r["REFERENCE_4"], dr["REFERENCE_4"])).ToArray();
 
                         if (objdatarowarray != null && objdatarowarray.Length > 0)
                         {

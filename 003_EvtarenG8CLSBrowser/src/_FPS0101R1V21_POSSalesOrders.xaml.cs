@@ -349,7 +349,7 @@ namespace Evtaren.G8CLS.Browser
                         // Count - 2 selects the last data row, on the assumption that the grid
                         // shows a trailing new-item row. With fewer than two items the index is
                         // negative and nothing is scrolled into view.
-                        datagridLevel2.SelectedIndex = datagridLevel2.Items.Count - 2;
+                        datagridLevel2.SelectedIndex = Math.Max(datagridLevel2.Items.Count - 2, -1);
                         if (datagridLevel2.SelectedIndex >= 0)
                         {
                             datagridLevel2.ScrollIntoView(datagridLevel2.SelectedItem);
@@ -363,7 +363,7 @@ namespace Evtaren.G8CLS.Browser
                         }
                         // The last line is selected and scrolled into view again after the
                         // recalculation.
-                        datagridLevel2.SelectedIndex = datagridLevel2.Items.Count - 2;
+                        datagridLevel2.SelectedIndex = Math.Max(datagridLevel2.Items.Count - 2, -1);
                         if (datagridLevel2.SelectedIndex >= 0)
                         {
                             datagridLevel2.ScrollIntoView(datagridLevel2.SelectedItem);
@@ -592,7 +592,9 @@ namespace Evtaren.G8CLS.Browser
                                 {
                                     // For example, cash of 100 with a card payment of 30 leaves
                                     // cash of 70.
-                                    double doubleNewCash = Math.Round(doublecash - doubleSenderAmt, 2);
+                                    double doublePrevTender = 0;
+                                    double.TryParse(CommonFunctions.stringPreviousValue, out doublePrevTender);
+                                    double doubleNewCash = Math.Round(doublecash - (doubleSenderAmt - doublePrevTender), 2);
                                     if (doubleNewCash > 0)
                                     {
                                         ((TextBox)txtCash).Text = GSValidatation.ConvertToAppFormat(doubleNewCash.ToString(), "CURRENCYFORMAT");
@@ -718,11 +720,11 @@ namespace Evtaren.G8CLS.Browser
                                 if (CommonFunctions.objDataRowOrdCtrlVar != null && double.TryParse(CommonFunctions.objDataRowOrdCtrlVar["cash_down_config"].ToString(), out doubleCashDownConfig) && doubleCashDownConfig > 0)
                                 {
                                     // The total is rounded to 2 decimals before the cash-down
-                                    // step. For example, 45.67 with a step of 0.05 gives 45.65,
-                                    // although the double remainder can differ slightly from the
-                                    // decimal path used above.
+                                    // step. For example, 45.67 with a step of 0.05 gives 45.65.
+                                    // The remainder uses decimal modulo, as on the decimal path
+                                    // used above, so it is exact.
                                     doubleNetTotal = Math.Round(doubleNetTotal, 2);
-                                    double doubleRoundedTotal = doubleNetTotal - (doubleNetTotal - Math.Truncate(doubleNetTotal)) % doubleCashDownConfig;
+                                    double doubleRoundedTotal = doubleNetTotal - (double)(((decimal)doubleNetTotal - Math.Truncate((decimal)doubleNetTotal)) % (decimal)doubleCashDownConfig);
                                     if (doubleNetTotal - doubleRoundedTotal > 0)
                                     {
                                         CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((doubleRoundedTotal - doubleNetTotal).ToString(), "CURRENCYFORMAT");
@@ -810,7 +812,7 @@ namespace Evtaren.G8CLS.Browser
                         // reads 0 in this case.
                         if (doubleAmtRecvd - doubleRoundDown >= 0 && objSerialPort != null && objSerialPort.IsOpen)
                         {
-                            objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtDiffamt).Text.Trim().ToString()));
+                            objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtBalanceAmt1).Text.Trim().ToString()));
                         }
                     }
                     else if (sender == txtAmountRecvd2)
@@ -824,7 +826,7 @@ namespace Evtaren.G8CLS.Browser
                         // This is the same customer-display output, for the second payment set.
                         if (doubleAmtRecvd - doubleRoundDown >= 0 && objSerialPort != null && objSerialPort.IsOpen)
                         {
-                            objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtDiffamt1).Text.Trim().ToString()));
+                            objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtBalanceAmt2).Text.Trim().ToString()));
                         }
                     }
                     // When a discount was applied, the header row is recalculated after the

@@ -559,6 +559,7 @@ namespace Evtaren.G8CLS.Browser
                 this.objAlternativeProductSelectionWindowR2V1 = (AlternativeProductSelectionWindowR2V1)null;
                 this.stringResult = (string[])null;
                 GSValidatation.boolCountrylocationCondition = true;
+                Mouse.OverrideCursor = (Cursor)null;
             }
             this.Cursor = Cursors.Arrow;
         }

@@ -132,6 +132,8 @@ namespace Evtaren.G8CLS.Browser
                                     // their old values and decDiscAmt is 0 for the tax step.
                                     if (Decimal.TryParse(objDataRowToProcess["DISC_AMT"].ToString(), out decDiscAmt))
                                     {
+                                        if (objDataRowToProcess["REFERENCE_6"].ToString() == "Y")
+                                            decDiscAmt = Math.Abs(decDiscAmt);
                                         if (decDiscAmt > 0)
                                         {
                                             if (objDataRowToProcess["REFERENCE_6"].ToString() == "Y")
@@ -161,6 +163,8 @@ namespace Evtaren.G8CLS.Browser
                                 {
                                     if (Decimal.TryParse(objDataRowToProcess["REFERENCE_NO_1"].ToString(), out decTempDiscAmt))
                                     {
+                                        if (objDataRowToProcess["REFERENCE_6"].ToString() == "Y")
+                                            decTempDiscAmt = Math.Abs(decTempDiscAmt);
                                         if (decTempDiscAmt > 0)
                                         {
                                             if (objDataRowToProcess["REFERENCE_6"].ToString() == "Y")
@@ -215,14 +219,14 @@ namespace Evtaren.G8CLS.Browser
                                                 if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_AMT"].ToString() == "Y")
                                                 {
                                                     decTempTaxPercentage = Math.Round((decGrossAmt + decDiscAmt) / (1 + (decTaxPercentage / 100)), 2);
-                                                    objDataRowToProcess["tax_amt"] = decTaxAmt = Math.Round((decGrossAmt + decDiscAmt + decTempTaxPercentage), 2);
+                                                    objDataRowToProcess["tax_amt"] = decTaxAmt = Math.Round((decGrossAmt + decDiscAmt - decTempTaxPercentage), 2);
                                                     objDataRowToProcess["taxable_amt"] = decTempTaxPercentage;
                                                     objDataRowToProcess["total_amt"] = Math.Round(decGrossAmt + decDiscAmt, 2);
                                                 }
                                                 else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                                 {
                                                     decTempTaxPercentage = Math.Round((decGrossAmt + decDiscAmt) / (1 + (decTaxPercentage / 100)), 2);
-                                                    objDataRowToProcess["tax_amt"] = decTaxAmt = Math.Round((decGrossAmt + decDiscAmt + decTempTaxPercentage), 2);
+                                                    objDataRowToProcess["tax_amt"] = decTaxAmt = Math.Round((decGrossAmt + decDiscAmt - decTempTaxPercentage), 2);
                                                     objDataRowToProcess["taxable_amt"] = decTempTaxPercentage;
                                                     objDataRowToProcess["total_amt"] = Math.Round(decGrossAmt + (-decDiscAmt), 2);
 

@@ -449,6 +449,7 @@ namespace Evtaren.G8CLS.Browser
             // Add an event handler, which will print out your customer-defined page.
             printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pdPrintCorporatePOS_PrintPage);
             printDocument.PrinterSettings.PrinterName = PRINTER_NAME;
+            bool blnMonOpen = false;
 
             try
             {
@@ -464,6 +465,7 @@ namespace Evtaren.G8CLS.Browser
                     MessageBox.Show("Failed to open printer status monitor.", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
                     return;
                 }
+                blnMonOpen = true;
 
                 // Both flags are reset before the callback is set, so values left from an earlier
                 // print are not read as this job's state.
@@ -497,6 +499,11 @@ namespace Evtaren.G8CLS.Browser
                             m_objAPIRet = m_objAPI.CancelStatusBack();
                             break;
                         }
+                        else
+                        {
+                            Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Background, new Action(delegate { }));
+                            System.Threading.Thread.Sleep(10);
+                        }
                     }
                     while (!isFinish);
 
@@ -524,6 +531,7 @@ namespace Evtaren.G8CLS.Browser
 
                 // Reached after the callback fails, after an invalid printer and after a print, so
                 // the monitor is closed on each of these paths.
+                blnMonOpen = false;
                 m_objAPIRet = m_objAPI.CloseMonPrinter();
                 if (m_objAPIRet != ErrorCode.SUCCESS)
                 {
@@ -533,7 +541,11 @@ namespace Evtaren.G8CLS.Browser
             catch
             {
                 // Any exception in the block ends up here, including ones from printing or the
-                // status update. The monitor is then left open.
+                // status update. The monitor is then closed if it was opened.
+                if (blnMonOpen)
+                {
+                    m_objAPI.CloseMonPrinter();
+                }
                 MessageBox.Show("Failed to open StatusAPI.", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
 

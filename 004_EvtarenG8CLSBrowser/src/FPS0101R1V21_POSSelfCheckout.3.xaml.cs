@@ -204,10 +204,10 @@ namespace Evtaren.G8CLS.Browser {
                             }
 
                             double.TryParse(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_TOL_AMT"].ToString(), out doubleTotalAmountWithRoundDownTol);
-                            // This is an exact double comparison of the rounded total against the
-                            // sum of all five tenders. When it matches, the zero-tender check and
+                            // This compares the rounded total against the sum of all five tenders,
+                            // both rounded to two decimals. When it matches, the zero-tender check and
                             // the amount-received check below are both passed over.
-                            if (doubleTotalAmountWithRoundDownTol == (doubleCashAmount + doubleNETS + doubleCheque + doubleCreditCards + doubleVoucher))
+                            if (System.Math.Round(doubleTotalAmountWithRoundDownTol, 2) == System.Math.Round(doubleCashAmount + doubleNETS + doubleCheque + doubleCreditCards + doubleVoucher, 2))
                             {
                                 boolTotalEqual = true;
                             }

@@ -273,7 +273,7 @@ namespace Evtaren.G8CLS.Browser
                         }
                         // Count - 2 selects the next-to-last grid item. With fewer than two items
                         // the index is -1, nothing is selected and nothing scrolls.
-                        datagridLevel2.SelectedIndex = datagridLevel2.Items.Count - 2;
+                        datagridLevel2.SelectedIndex = Math.Max(datagridLevel2.Items.Count - 2, -1);
                         if (datagridLevel2.SelectedIndex >= 0)
                         {
                             datagridLevel2.ScrollIntoView(datagridLevel2.SelectedItem);
@@ -285,7 +285,7 @@ namespace Evtaren.G8CLS.Browser
                         }
 
                         // The selection is applied again after the recalculation above.
-                        datagridLevel2.SelectedIndex = datagridLevel2.Items.Count - 2;
+                        datagridLevel2.SelectedIndex = Math.Max(datagridLevel2.Items.Count - 2, -1);
                         if (datagridLevel2.SelectedIndex >= 0)
                         {
                             datagridLevel2.ScrollIntoView(datagridLevel2.SelectedItem);
@@ -571,7 +571,9 @@ namespace Evtaren.G8CLS.Browser
 
                             if (dblTotalCashValue > 0)
                             {
-                                dblBalanceCashValue = Math.Round((doublecash - dblTotalCashValue), 2);
+                                double dblPrevTender = 0;
+                                double.TryParse(CommonFunctions.stringPreviousValue, out dblPrevTender);
+                                dblBalanceCashValue = Math.Round((doublecash - (dblTotalCashValue - dblPrevTender)), 2);
 
                                 if (dblBalanceCashValue > 0)
                                 {
@@ -714,10 +716,10 @@ namespace Evtaren.G8CLS.Browser
                                 subTotalAmt = Math.Round(subTotalAmt, 2);
 
                                 // This is the same cash-down rounding as the POS path, but done in
-                                // double after rounding the subtotal to 2 places. Example: 47.37
-                                // with step 0.05 gives 47.37 - (0.37 % 0.05), which is about
+                                // decimal after rounding the subtotal to 2 places. Example: 47.37
+                                // with step 0.05 gives 47.37 - (0.37 % 0.05), which is
                                 // 47.35.
-                                dbltempsum = (subTotalAmt - (subTotalAmt - Math.Truncate(subTotalAmt)) % dblCashDown);
+                                dbltempsum = (double)((decimal)subTotalAmt - ((decimal)subTotalAmt - Math.Truncate((decimal)subTotalAmt)) % (decimal)dblCashDown);
                                 if ((subTotalAmt - dbltempsum) > 0)
                                 {
                                     CommonFunctions.objDatasetTosave.Tables[0].Rows[0]["ROUND_DOWN_AMT"] = GSValidatation.ConvertToAppFormat((dbltempsum - subTotalAmt).ToString(), "CURRENCYFORMAT");
@@ -820,7 +822,7 @@ namespace Evtaren.G8CLS.Browser
                     // covers the amount due and the serial port is open.
                     if (dblAmountRecd - dblTotalToBeRecd >= 0 && objSerialPort != null && objSerialPort.IsOpen)
                     {
-                        objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtDiffamt).Text.Trim().ToString()));
+                        objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtBalanceAmt1).Text.Trim().ToString()));
                     }
                 }
                 else if (sender == txtAmountRecvd2)
@@ -835,7 +837,7 @@ namespace Evtaren.G8CLS.Browser
                     ((TextBox)txtDiffamt1).Text = (dblAmountRecd - dblTotalToBeRecd) < 0 ? GSValidatation.ConvertToAppFormat((dblAmountRecd - dblTotalToBeRecd).ToString(), "CURRENCYFORMAT") : GSValidatation.ConvertToAppFormat("0", "CURRENCYFORMAT");
                     if (dblAmountRecd - dblTotalToBeRecd >= 0 && objSerialPort != null && objSerialPort.IsOpen)
                     {
-                        objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtDiffamt1).Text.Trim().ToString()));
+                        objSerialPort.Write(FillSpace(" ") + FillSpace("Change Due: $" + ((TextBox)txtBalanceAmt2).Text.Trim().ToString()));
                     }
                 }
 

@@ -566,7 +566,7 @@ namespace Evtaren.G8CLS.Browser
                         if (objDataRowCurrent2ndlvl["REFERENCE_6"].ToString() == "Y")
                         {
                             objDataRowCurrent2ndlvl["QTY"] = -Qty;
-                            objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * Qty).ToString();
+                            objDataRowCurrent2ndlvl["TOTAL_AMT"] = (doubleUnitPrice * -Qty).ToString();
                             objDataRowCurrent2ndlvl["REFERENCE_6"] = "N";
                             if (objGsCheckBox != null)
                             {

@@ -378,7 +378,7 @@ namespace Evtaren.G8CLS.Browser
                         else
                         {
                             // Colour already ordered: add to its quantity.
-                            foreach (DataRow objExistingRow in CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + objSelectedRow["BEI_ID"].ToString() + "' AND COLOR_ID = '" + objSelectedRow["COLOR_ID"].ToString() + "'"))
+                            foreach (DataRow objExistingRow in CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + objSelectedRow["BEI_ID"].ToString() + "' AND COLOR_ID = '" + objSelectedRow["COLOR_ID"].ToString() + "' AND REFERENCE_6 = 'N'"))
                             {
                                 int intSelectedQTY = 0;
                                 int intExistingQTY = 0;
@@ -624,8 +624,8 @@ namespace Evtaren.G8CLS.Browser
         private bool PaidAmountValidation()
         {
             double dblSMRetialamt = 0.0;
-            double dblSostatusAmt = 0.0;
-            double dblTotalStatusAmt = 0.0;
+            decimal dblSostatusAmt = 0;
+            decimal dblTotalStatusAmt = 0;
             double dblAmtReceived = 0;
             bool IsSuccess;
             DataRow[] dtrStatus = null;
@@ -643,13 +643,13 @@ namespace Evtaren.G8CLS.Browser
                         // passes and 90 fails.
                         foreach (DataRow dr in dtrStatus)
                         {
-                            double.TryParse(dr["GROSS_AMOUNT"].ToString(), out dblSostatusAmt);
+                            decimal.TryParse(dr["GROSS_AMOUNT"].ToString(), out dblSostatusAmt);
                             dblTotalStatusAmt = dblSostatusAmt + dblTotalStatusAmt;
                         }
 
                         // Payments must equal the total exactly. A difference in either direction
                         // shows this message.
-                        if (dblSMRetialamt != dblTotalStatusAmt)
+                        if ((decimal)dblSMRetialamt != dblTotalStatusAmt)
                         {
                             CommonFunctions.ShowSystemMessage("SYS_MSG_CLS_00682", "Payment Amount Should not be Greater than Total Amount.", MessageBoxImage.Information, MessageBoxButton.OK);
                             IsSuccess = false;

@@ -52,7 +52,7 @@ namespace Evtaren.G8CLS.Browser
                     }
 
                     if (CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0
-                        && CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0)
+                        && CommonFunctions.stringLoginWarehouseFax != null && CommonFunctions.stringLoginWarehouseFax.Length > 0)
                     {
                         stringPrintString += "Tel:" + CommonFunctions.stringLoginWarehouseTelNo.Trim() + FillSpaceForRightAlingment(8 + CommonFunctions.stringLoginWarehouseTelNo.Trim().Length, " Fax:" + CommonFunctions.stringLoginWarehouseFax.Trim()) + "\n"; ;
                     }
@@ -90,10 +90,10 @@ namespace Evtaren.G8CLS.Browser
                             }
                             else
                             {
-                                // The name is padded to intNoOfChar - 14. With 40 and a
-                                // 10-character name, that is 16 spaces. A name here is at most
-                                // intNoOfChar - 20, so the pad is never below 6.
-                                stringPrintString += drow["ITEM_NAME"].ToString() + writtenSpace((intNoOfChar - 14) - drow["ITEM_NAME"].ToString().Length, "") + " " + drow["BEI_ID"].ToString() + " " + drow["COLOR_ID"].ToString() + "\n";
+                                // The name is padded to intNoOfChar - 20, and the discount
+                                // follows it as on the branch above. A name here is at most
+                                // intNoOfChar - 20, so the pad is never negative.
+                                stringPrintString += drow["ITEM_NAME"].ToString() + writtenSpace((intNoOfChar - 20) - drow["ITEM_NAME"].ToString().Length, "") + " " + stringPercentage + " " + drow["BEI_ID"].ToString() + " " + drow["COLOR_ID"].ToString() + "\n";
                             }
                             // Quantity, unit price and total take about a third of the width each.
                             // With intNoOfChar 42 the fields are 9, 14 and 15.

@@ -50,7 +50,7 @@ namespace Evtaren.G8CLS.Browser {
                         }
                     }
                     if (CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0) {
-                        stringPrint += "Tel:" + CommonFunctions.stringLoginWarehouseTelNo.Trim() + FillSpaceForRightAlingment(8 + CommonFunctions.stringLoginWarehouseTelNo.Trim().Length, " Fax:" + CommonFunctions.stringLoginWarehouseFax.Trim()) + "\n";
+                        stringPrint += "Tel:" + CommonFunctions.stringLoginWarehouseTelNo.Trim() + FillSpaceForRightAlingment(8 + CommonFunctions.stringLoginWarehouseTelNo.Trim().Length, " Fax:" + (CommonFunctions.stringLoginWarehouseFax ?? "").Trim()) + "\n";
                     }
                     if (CommonFunctions.stringLoginWarehouseEmailID != null && CommonFunctions.stringLoginWarehouseEmailID.Length > 0) {
                         stringPrint += FillSpaceForCenterAlingnment("Email:" + CommonFunctions.stringLoginWarehouseEmailID.Trim()) + "\n";
@@ -69,7 +69,7 @@ namespace Evtaren.G8CLS.Browser {
                             if (rowItem["ITEM_NAME"].ToString().Length > intNoOfChar - 20) {
                                 stringPrint += rowItem["ITEM_NAME"].ToString().Remove(intNoOfChar - 20) + " " + stringDisc + " " + rowItem["BEI_ID"].ToString() + " " + rowItem["COLOR_ID"].ToString() + "\n";
                             } else {
-                                stringPrint += rowItem["ITEM_NAME"].ToString() + writtenSpace(intNoOfChar - 14 - rowItem["ITEM_NAME"].ToString().Length, "") + " " + rowItem["BEI_ID"].ToString() + " " + rowItem["COLOR_ID"].ToString() + "\n";
+                                stringPrint += rowItem["ITEM_NAME"].ToString() + writtenSpace(intNoOfChar - 20 - rowItem["ITEM_NAME"].ToString().Length, "") + " " + stringDisc + " " + rowItem["BEI_ID"].ToString() + " " + rowItem["COLOR_ID"].ToString() + "\n";
                             }
                             stringPrint += FillSpaceForQtyAndAmount(intNoOfChar / 3 - 5, GSValidatation.ConvertToAppFormat(rowItem["QTY"].ToString(), "QTYFORMAT"))
                                 + "  x"

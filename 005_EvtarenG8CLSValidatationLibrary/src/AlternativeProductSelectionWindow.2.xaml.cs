@@ -100,16 +100,16 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             ((System.Windows.Controls.ComboBox)stackpanelCondition1.Children[intTemp / 2]).DropDownClosed -= new System.EventHandler(this.Combobox_DropDownClosed);
                             ((System.Windows.Controls.ComboBox)stackpanelCondition1.Children[intTemp / 2]).SelectionChanged -= new System.Windows.Controls.SelectionChangedEventHandler(this.CmbbxCondition_SelectionChanged);
                             // The right-side column and condition combo boxes come from the panels
-                            // ending in 1. The value lookup still indexes stackpanelValue at
+                            // ending in 1. The value lookup indexes stackpanelValue1 at
                             // intTemp / 2.
-                            if (stackpanelValue.Children[intTemp / 2] is System.Windows.Controls.TextBox)
+                            if (stackpanelValue1.Children[intTemp / 2] is System.Windows.Controls.TextBox)
                             {
-                                ((System.Windows.Controls.TextBox)stackpanelValue.Children[intTemp / 2]).GotFocus -= new System.Windows.RoutedEventHandler(this.TxtValue_GotFocus);
-                                ((System.Windows.Controls.TextBox)stackpanelValue.Children[intTemp / 2]).PreviewLostKeyboardFocus -= new System.Windows.Input.KeyboardFocusChangedEventHandler(this.TxtValue_PreviewLostKeyboardFocus);
-                                ((System.Windows.Controls.TextBox)stackpanelValue.Children[intTemp / 2]).KeyDown -= new System.Windows.Input.KeyEventHandler(this.Common_KeyDown);
+                                ((System.Windows.Controls.TextBox)stackpanelValue1.Children[intTemp / 2]).GotFocus -= new System.Windows.RoutedEventHandler(this.TxtValue_GotFocus);
+                                ((System.Windows.Controls.TextBox)stackpanelValue1.Children[intTemp / 2]).PreviewLostKeyboardFocus -= new System.Windows.Input.KeyboardFocusChangedEventHandler(this.TxtValue_PreviewLostKeyboardFocus);
+                                ((System.Windows.Controls.TextBox)stackpanelValue1.Children[intTemp / 2]).KeyDown -= new System.Windows.Input.KeyEventHandler(this.Common_KeyDown);
                             }
-                            else if (stackpanelValue.Children[intTemp / 2] is GSUserControl.GsDateTimePicker)
-                                ((GSUserControl.GsDateTimePicker)stackpanelValue.Children[intTemp / 2]).GotFocus -= new System.Windows.RoutedEventHandler(this.TxtValue_GotFocus);
+                            else if (stackpanelValue1.Children[intTemp / 2] is GSUserControl.GsDateTimePicker)
+                                ((GSUserControl.GsDateTimePicker)stackpanelValue1.Children[intTemp / 2]).GotFocus -= new System.Windows.RoutedEventHandler(this.TxtValue_GotFocus);
                             // These three right-side panels must stay index-aligned, like the left
                             // ones.
                             stackpanelColumnName1.Children.RemoveAt(intTemp / 2);
@@ -395,10 +395,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         {
             try
             {
-                // This pages forward while intRecordTo is less than intTotalRecord + intMaxRow.
+                // This pages forward while intRecordTo is less than intTotalRecord.
                 // For example, with intMaxRow 50 and a total of 120, pages 1-50, 51-100 and
                 // 101-150 are reachable.
-                if (intTotalRecord + intMaxRow > intRecordTo)
+                if (intTotalRecord > intRecordTo)
                 {
                     intRecordFrom = intRecordFrom + intMaxRow;
                     intRecordTo = intRecordTo + intMaxRow;
@@ -880,10 +880,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             {
                 CommonFunctions.ShowException(Ex);
                 Ex = null;
-            }
-            finally
-            {
-                // The sort text is cleared after every sort event, even one that failed.
+                // The sort text is cleared after a sort event that failed.
                 stringOrderBy = null;
             }
         }

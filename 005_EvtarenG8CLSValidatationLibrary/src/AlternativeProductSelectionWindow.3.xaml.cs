@@ -69,7 +69,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                           objDataSetToSelect.Tables.Add(dataTable.Copy());
                       }
 
-                      if (dataTable.Rows.Count == 0 && stringExpressionFilter != "")
+                      if (dataTable != null && dataTable.Rows.Count == 0 && stringExpressionFilter != "")
                       {
                           CommonFunctions.ShowSystemMessage("SYS_MSG_00002", "No records found.");
                           datagridSelected.ItemsSource = System.Windows.Data.CollectionViewSource.GetDefaultView(null);
@@ -196,7 +196,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                       if (boolSelect)
                       {
-                          objDataSetRemove.Tables[0].CaseSensitive = true;
+                          if (objDataSetRemove != null)
+                              objDataSetRemove.Tables[0].CaseSensitive = true;
                           objDataTableToSend = objDataSetToSelect.Tables[0];
                           foreach (DataRow dr in objDataSetToSelect.Tables[0].Rows)
                           {
@@ -216,7 +217,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                           {
                               objDataSetClone = objDataSetToSelect.Copy();
                           }
-                          objDataSetRemove.Tables[0].CaseSensitive = false;
+                          if (objDataSetRemove != null)
+                              objDataSetRemove.Tables[0].CaseSensitive = false;
                       }
 
                  
@@ -348,6 +350,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                   }
                   for (intI = 0; intI < intNoOfColumns; intI++)
                   {
+                      stringTmpColumn = null;
                       if (intI % 2 == 0)
                       {
                           stringTmpColumnName = ((System.Windows.Controls.ComboBox)stackpanelColumnName.Children[intI / 2]).Text;
@@ -379,6 +382,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                               if (objDataSetToSelect.Tables[0].Columns[dataGridColumn.SortMemberPath].DataType.ToString() != "System.DateTime")
                               {
+                                  stringTmpColumn = "Upper(" + dataGridColumn.SortMemberPath + ")";
                                   if (CommonFunctions.objDatasetUserSettings != null && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringUserSettingTableName))
                                   {
                                       objDataRows = CommonFunctions.objDatasetUserSettings.Tables[stringUserSettingTableName].Select("ColumnName ='" + dataGridColumn.SortMemberPath.ToString() + "' AND tag1 <> ''");
@@ -395,6 +399,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                               else
                               {
+                                  stringTmpColumn = "To_Date(" + dataGridColumn.SortMemberPath + ")";
                                   if (CommonFunctions.objDatasetUserSettings != null && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringUserSettingTableName))
                                   {
                                       objDataRows = CommonFunctions.objDatasetUserSettings.Tables[stringUserSettingTableName].Select("ColumnName ='" + dataGridColumn.SortMemberPath.ToString() + "' AND tag1 <> ''");
@@ -411,6 +416,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                               break;
                           }
                       }
+                      if (stringTmpColumn == null)
+                          continue;
                       if (fwElement is System.Windows.Controls.TextBox)
                       {
                           if ((fwElement as GsTextBox).GsDataType == GsTextBox.ValidationTypes.Decimal)
@@ -431,6 +438,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                           }
                           else
                           {
+                              stringTmpValue = null;
                               string text = (fwElement as System.Windows.Controls.TextBox).Text.Trim().Replace("%", "");
 
                               if (text != null && text.Length > 0)

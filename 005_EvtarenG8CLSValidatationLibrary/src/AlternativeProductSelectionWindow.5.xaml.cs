@@ -121,26 +121,26 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     }
                 }
 
-                if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringTag) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringTag + "ShowSelectionItems") && stringUserSettingTableName == stringTag + "SOProducts")
+                if (CommonFunctions.objPageCurrent != null && CommonFunctions.objPageCurrent.Tag != null && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringTag) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringTag + "ShowSelectionItems") && stringUserSettingTableName == stringTag + "SOProducts")
                 {
                     objDataTableGridView3 = CommonFunctions.objDatasetUserSettings.Tables[stringTag + "ShowSelectionItems"];
 
 
                 }
-                else if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringTag) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringTag + "ShowSelectionItems") && stringUserSettingTableName == stringTag + "POSItems")
+                else if (CommonFunctions.objPageCurrent != null && CommonFunctions.objPageCurrent.Tag != null && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringTag) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringTag + "ShowPOSSelectionItems") && stringUserSettingTableName == stringTag + "POSItems")
                 {
                     objDataTableGridView3 = CommonFunctions.objDatasetUserSettings.Tables[stringTag + "ShowPOSSelectionItems"];
                 }
 
 
 
-                if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringTag) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringTag + "AlternateItems_1") && stringUserSettingTableName == stringTag + "SOProducts")
+                if (CommonFunctions.objPageCurrent != null && CommonFunctions.objPageCurrent.Tag != null && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringTag) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringTag + "AlternateItems_1") && stringUserSettingTableName == stringTag + "SOProducts")
                 {
                     objDataTableGridView2 = CommonFunctions.objDatasetUserSettings.Tables[stringTag + "AlternateItems_1"];
 
 
                 }
-                else if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringTag) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringTag + "AlternateItemsPOS") && stringUserSettingTableName == stringTag + "POSItems")
+                else if (CommonFunctions.objPageCurrent != null && CommonFunctions.objPageCurrent.Tag != null && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringTag) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringTag + "AlternateItemsPOS") && stringUserSettingTableName == stringTag + "POSItems")
                 {
                     objDataTableGridView2 = CommonFunctions.objDatasetUserSettings.Tables[stringTag + "AlternateItemsPOS"];
                 }
@@ -277,7 +277,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     gridGroupValue.ColumnDefinitions.Add(textBlock);
 
                     //For set total value / sum amount 
-                    DataRow[] dataRowGrid = objDataTableGridView.Select("ColumnName = '" + dataGridColumn.SortMemberPath + "'");
+                    DataRow[] dataRowGrid = objDataTableGridView != null ? objDataTableGridView.Select("ColumnName = '" + dataGridColumn.SortMemberPath + "'") : new DataRow[0];
                     if (dataRowGrid.Length > 0 && dataRowGrid[0]["DataType"].ToString().ToUpper() == "DECIMAL" && dataRowGrid[0]["tag2"].ToString().ToUpper() == "Y")
                     {
                         TextBlock textBlockTotalValue = new TextBlock();
@@ -321,7 +321,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                 // Totals need the cloned data set. Without it no TOTAL_ columns are made, and the
                 // totals row stays empty.
-                if (objDataTableGridView.Select("tag2 ='Y'").Length > 0 && objDataSetClone != null)
+                if (objDataTableGridView != null && objDataTableGridView.Select("tag2 ='Y'").Length > 0 && objDataSetClone != null)
                 {
                     foreach (DataRow dataRow in objDataTableGridView.Select("tag2 ='Y'"))
                     {
@@ -571,7 +571,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     // Rows with an empty DynamicSearchPosition sort first and are skipped below.
                     // The first row with a position fills the first filter, and each later row
                     // adds another filter.
-                    foreach (DataRow objRow in objDataTableGridView.Select("", "DynamicSearchPosition ASC").CopyToDataTable().Rows)
+                    foreach (DataRow objRow in objDataTableGridView.Select("", "DynamicSearchPosition ASC"))
                     {
                         if (objRow["DynamicSearchPosition"].ToString() != "")
                         {

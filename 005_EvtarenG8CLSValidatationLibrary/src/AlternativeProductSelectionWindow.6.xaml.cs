@@ -50,7 +50,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                 // The "is" operator takes a null / not null choice instead of a free value. The
                 // combo is only built when one is not already in place.
-                if (objOperators.SelectedItem.ToString() == "is" && ((objStackpanelValue.Children[intChildIndexGbl] is ComboBox) == false))
+                if ((objOperators.SelectedItem is ComboBoxItem ? (objOperators.SelectedItem as ComboBoxItem).Content.ToString() : objOperators.SelectedItem.ToString()) == "is" && ((objStackpanelValue.Children[intChildIndexGbl] is ComboBox) == false))
                 {
                     objOperatorValue = new ComboBox();
                     objOperatorValue.Width = 133;
@@ -418,7 +418,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         objDataSetClone.Tables[0].Merge(objdatatable);
 
                         //Expression condition filter
-                        objDataSetClone.Tables[0].Columns["SELECTED_UIFLAG"].Expression = stringAlreadySelected1;
+                        objDataSetClone.Tables[0].Columns["SELECTED_UIFLAG"].Expression = string.IsNullOrEmpty(stringAlreadySelected1) ? stringAlreadySelected1 : string.Join(" OR ", stringAlreadySelected1.Split(',').Where(s => s != "").Select(s => "(" + s + ")"));
                     }
 
                     //Bind the table to DataGrid

@@ -612,9 +612,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         {
             try
             {
-                // The page window moves forward by intMaxRow rows. The condition compares the
-                // current end with intTotalRecord plus one page.
-                if ((intTotalRecord + intMaxRow) > intRecordTo)
+                // The page window moves forward by intMaxRow rows. The condition checks that
+                // records remain past the current end.
+                if (intTotalRecord > intRecordTo)
                 {
                     intRecordFrom += intMaxRow;
                     intRecordTo += intMaxRow;

@@ -214,7 +214,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         objDataSetToSelect.Tables.Add(objDataTableTemp.Copy());
                     }
 
-                    if (objDataTableTemp.Rows.Count == 0 && stringExpressionFilter != "")
+                    if (objDataTableTemp != null && objDataTableTemp.Rows.Count == 0 && stringExpressionFilter != "")
                     {
                         CommonFunctions.ShowSystemMessage("SYS_MSG_00002", "No records found.");
                         datagridSelected.ItemsSource = CollectionViewSource.GetDefaultView(null);
@@ -314,7 +314,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     }
                     if (boolSelect == true)
                     {
-                        objDataSetRemove.Tables[0].CaseSensitive = true;
+                        if (objDataSetRemove != null)
+                            objDataSetRemove.Tables[0].CaseSensitive = true;
                         objDataTableToSend = objDataSetToSelect.Tables[0];
                         foreach (DataRow objDataRow in objDataSetToSelect.Tables[0].Rows)
                         {
@@ -334,7 +335,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         {
                             objDataSetClone = objDataSetToSelect.Copy();
                         }
-                        objDataSetRemove.Tables[0].CaseSensitive = false;
+                        if (objDataSetRemove != null)
+                            objDataSetRemove.Tables[0].CaseSensitive = false;
                     }
                     if (objDataSetClone != null)
                     {
@@ -434,7 +436,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             string stringExpnValue = null;
             string stringExpnAndOr = null;
             string stringFilterColumn = null;
-            string stringQuickSearchExp = null;
+            string stringQuickSearchExp = "";
             int intChildCount = 0;
             int intValue = 0;
 
@@ -447,6 +449,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                 for (intValue = 0; intValue < intChildCount; intValue++)
                 {
+                    stringGlobalColumn_Name = null;
                     if (intValue % 2 == 0)
                     {
                         stringFilterColumn = ((ComboBox)stackpanelColumnName.Children[intValue / 2]).Text;
@@ -475,6 +478,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             {
                                 if (objDataSetToSelect.Tables[0].Columns[objDataGridTemp.SortMemberPath].DataType.ToString() != "System.DateTime")
                                 {
+                                    stringGlobalColumn_Name = "Upper(" + objDataGridTemp.SortMemberPath.ToString() + ")";
                                     if (CommonFunctions.objDatasetUserSettings != null && CommonFunctions.objDatasetUserSettings.Tables.Contains(this.stringUserSettingTableName))
                                     {
                                         objDataRows = CommonFunctions.objDatasetUserSettings.Tables[this.stringUserSettingTableName].Select("ColumnName ='" + objDataGridTemp.SortMemberPath.ToString() + "' AND tag1 <> ''");
@@ -490,6 +494,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 }
                                 else
                                 {
+                                    stringGlobalColumn_Name = "To_Date(" + objDataGridTemp.SortMemberPath.ToString() + ")";
                                     if (CommonFunctions.objDatasetUserSettings != null && CommonFunctions.objDatasetUserSettings.Tables.Contains(this.stringUserSettingTableName))
                                     {
                                         objDataRows = CommonFunctions.objDatasetUserSettings.Tables[stringUserSettingTableName].Select("ColumnName ='" + objDataGridTemp.SortMemberPath.ToString() + "' AND tag1 <> ''");
@@ -507,6 +512,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             break;
                         }
                     }
+                    if (stringGlobalColumn_Name == null)
+                        continue;
                     if (objFramework is TextBox)
                     {
                         if (((GsTextBox)objFramework).GsDataType == GsTextBox.ValidationTypes.Numeric)
@@ -527,6 +534,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         else
                         {
                             string temp;
+                            stringExpnValue = null;
                             temp = ((TextBox)objFramework).Text.Trim().Replace("%", "");
                             if (temp != null && temp.Length > 0)
                             {
@@ -885,8 +893,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 if ((object)CommonFunctions.objDataGridCurrent == (object)datagridSelection) SearchLOV();
             }
-            catch (Exception ex) { CommonFunctions.ShowException(ex); }
-            finally { stringOrderBy = null; }
+            catch (Exception ex) { CommonFunctions.ShowException(ex); stringOrderBy = null; }
         }
         private void DataGrid_PreviewKeyDown(object sender, KeyEventArgs e)
         {

@@ -147,19 +147,19 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // The tables for the other two grids are chosen by the name of the main layout
                 // table. The SOProducts layout selects the sales-order tables and the POSItems
                 // layout selects the point-of-sale tables.
-                if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringModule) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringModule + "ShowSelectionItems") && stringUserSettingTableName == stringModule + "SOProducts")
+                if (CommonFunctions.objPageCurrent != null && CommonFunctions.objPageCurrent.Tag != null && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringModule) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringModule + "ShowSelectionItems") && stringUserSettingTableName == stringModule + "SOProducts")
                 {
                     objDataTableGridView3 = CommonFunctions.objDatasetUserSettings.Tables[stringModule + "ShowSelectionItems"];
                 }
-                else if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringModule) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringModule + "ShowSelectionItems") && stringUserSettingTableName == stringModule + "POSItems")
+                else if (CommonFunctions.objPageCurrent != null && CommonFunctions.objPageCurrent.Tag != null && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringModule) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringModule + "ShowPOSSelectionItems") && stringUserSettingTableName == stringModule + "POSItems")
                 {
                     objDataTableGridView3 = CommonFunctions.objDatasetUserSettings.Tables[stringModule + "ShowPOSSelectionItems"];
                 }
-                if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringModule) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringModule + "AlternateItems_1") && stringUserSettingTableName == stringModule + "SOProducts")
+                if (CommonFunctions.objPageCurrent != null && CommonFunctions.objPageCurrent.Tag != null && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringModule) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringModule + "AlternateItems_1") && stringUserSettingTableName == stringModule + "SOProducts")
                 {
                     objDataTableGridView2 = CommonFunctions.objDatasetUserSettings.Tables[stringModule + "AlternateItems_1"];
                 }
-                else if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringModule) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringModule + "AlternateItemsPOS") && stringUserSettingTableName == stringModule + "POSItems")
+                else if (CommonFunctions.objPageCurrent != null && CommonFunctions.objPageCurrent.Tag != null && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith(stringModule) && CommonFunctions.objDatasetUserSettings.Tables.Contains(stringModule + "AlternateItemsPOS") && stringUserSettingTableName == stringModule + "POSItems")
                 {
                     objDataTableGridView2 = CommonFunctions.objDatasetUserSettings.Tables[stringModule + "AlternateItemsPOS"];
                 }
@@ -288,7 +288,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     gridGroupValue.ColumnDefinitions.Add(gridCol);
                     // The totals rule is looked up in the main layout table by the column's
                     // SortMemberPath.
-                    DataRow[] drqwety = objDataTableGridView.Select("ColumnName = '" + col.SortMemberPath + "'");
+                    DataRow[] drqwety = objDataTableGridView != null ? objDataTableGridView.Select("ColumnName = '" + col.SortMemberPath + "'") : new DataRow[0];
                     if (drqwety.Length > 0)
                     {
                         // A total is shown only for DECIMAL columns whose tag2 is "Y". The text
@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // Each tag2 "Y" column that exists in the clone gets a Sum() expression column
                 // named "TOTAL_" plus the column name. Running this twice on the same clone would
                 // throw, because that column name would already exist.
-                if (objDataTableGridView.Select("tag2 ='Y'").Length > 0 && objDataSetClone != null)
+                if (objDataTableGridView != null && objDataTableGridView.Select("tag2 ='Y'").Length > 0 && objDataSetClone != null)
                 {
                     foreach (DataRow item in objDataTableGridView.Select("tag2 ='Y'"))
                     {
@@ -566,7 +566,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 if (objDataTableGridView != null)
                 {
                     // Rows with an empty DynamicSearchPosition are not searchable and are skipped.
-                    foreach (System.Data.DataRow dr in objDataTableGridView.Select("", "DynamicSearchPosition ASC").CopyToDataTable().Rows)
+                    foreach (System.Data.DataRow dr in objDataTableGridView.Select("", "DynamicSearchPosition ASC"))
                     {
                         if (dr["DynamicSearchPosition"].ToString() != "")
                         {

@@ -405,7 +405,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         objDataSetClone.Tables[0].Merge(objDataTableToMerge);
                         // Giving the column an expression makes SELECTED_UIFLAG computed and
                         // read-only for every row.
-                        objDataSetClone.Tables[0].Columns["SELECTED_UIFLAG"].Expression = stringAlreadySelected1;
+                        string[] arrAlreadySelected = (stringAlreadySelected1 ?? "").Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+                        objDataSetClone.Tables[0].Columns["SELECTED_UIFLAG"].Expression = arrAlreadySelected.Length > 0 ? "(" + string.Join(") OR (", arrAlreadySelected) + ")" : stringAlreadySelected1;
                     }
                     if (objDataSetClone != null)
                     {

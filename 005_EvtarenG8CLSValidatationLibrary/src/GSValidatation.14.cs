@@ -50,10 +50,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 {
                     if (objPageCurrent.Tag.ToString().StartsWith("FOP0201") || objPageCurrent.Tag.ToString().StartsWith("FWM0601") || objPageCurrent.Tag.ToString().StartsWith("FWM0602") || objPageCurrent.Tag.ToString().StartsWith("FWM0603") || objPageCurrent.Tag.ToString().StartsWith("FOP0203") || objPageCurrent.Tag.ToString().StartsWith("FWM0303") || objPageCurrent.Tag.ToString().StartsWith("FWM0311") || objPageCurrent.Tag.ToString().StartsWith("FWM0312"))
                     {
-                        // This list differs from the outer one: FWM0602 and FWM0603 pass the outer
-                        // test but match no branch here or below, so no lookup runs and objds
-                        // stays null.
-                        if (objPageCurrent.Tag.ToString().StartsWith("FOP0201") || objPageCurrent.Tag.ToString().StartsWith("FWM0601") || objPageCurrent.Tag.ToString().StartsWith("FWM0302") || objPageCurrent.Tag.ToString().StartsWith("FWM0303") || objPageCurrent.Tag.ToString().StartsWith("FWM0311") || objPageCurrent.Tag.ToString().StartsWith("FWM0312"))
+                        // Every page admitted by the outer test except FOP0203 takes the stock
+                        // lookup here; FOP0203 is handled below.
+                        if (objPageCurrent.Tag.ToString().StartsWith("FOP0201") || objPageCurrent.Tag.ToString().StartsWith("FWM0601") || objPageCurrent.Tag.ToString().StartsWith("FWM0602") || objPageCurrent.Tag.ToString().StartsWith("FWM0603") || objPageCurrent.Tag.ToString().StartsWith("FWM0302") || objPageCurrent.Tag.ToString().StartsWith("FWM0303") || objPageCurrent.Tag.ToString().StartsWith("FWM0311") || objPageCurrent.Tag.ToString().StartsWith("FWM0312"))
                         {
                             // On FWM0303 and FWM0312 only the third-level grid keys the lookup by
                             // ISN_ID; other grids on those pages leave objArg null and the lookup
@@ -665,8 +664,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             {
                 ShowException(e);
                 e = null;
-                // An exception returns true, so the caller proceeds as if changes were handled.
-                return true;
+                // An exception returns false, so the caller stays on the page.
+                return false;
             }
         }
         /// <summary>

@@ -105,8 +105,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         objPageCurrent.Tag.ToString().StartsWith("FFR0102") == true ||
                         objPageCurrent.Tag.ToString().StartsWith("FOP0201") == true ||
                         objPageCurrent.Tag.ToString().StartsWith("FOP0202") == true) &&
-                        (objPageCurrent.Tag.ToString().StartsWith("FOP0103") != true ||
-                        objPageCurrent.Tag.ToString().StartsWith("FOP0116") != true ||
+                        (objPageCurrent.Tag.ToString().StartsWith("FOP0103") == true ||
+                        objPageCurrent.Tag.ToString().StartsWith("FOP0116") == true ||
                         objDataGridCurrent.Name == "datagridLevel3"))
                     {
                         if (objDataGridCurrent.Name == "datagridLevel2" ||
@@ -256,9 +256,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     {
                                         doubleOriginalSecondLvlGrossWeight = System.Convert.ToDouble(objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"]);
 
-                                        // A second-level gross weight of 0 or less falls back to
-                                        // ORIGINAL_NET_WEIGHT times the net quantity.
-                                        if (doubleOriginalSecondLvlGrossWeight > 0)
+                                        // A second-level gross weight or pack quantity of 0 or less
+                                        // falls back to ORIGINAL_NET_WEIGHT times the net quantity.
+                                        if (doubleOriginalSecondLvlGrossWeight > 0 &&
+                                            System.Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"]) > 0)
                                         {
                                             // Example: SECOND_LVL_NET_WEIGHT 32 over
                                             // SECOND_LVL_QTY 8 is 4 per unit, and 4 * 6 = 24.
@@ -363,7 +364,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     }
                                     // A positive second-level gross weight selects the pack volume
                                     // rate. Otherwise ORIGINAL_VOLUME per unit is used.
-                                    if (doubleOriginalSecondLvlGrossWeight > 0)
+                                    if (doubleOriginalSecondLvlGrossWeight > 0 &&
+                                        System.Convert.ToDouble(objDataRowCurrent["SECOND_LVL_QTY"]) > 0)
                                     {
                                         // Example: SECOND_LVL_VOLUME 1.6 over SECOND_LVL_QTY 8 is
                                         // 0.2 per unit, and 0.2 * 6 = 1.2.

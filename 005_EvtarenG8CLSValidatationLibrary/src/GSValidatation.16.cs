@@ -89,7 +89,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 if (CommonFunctions.objDataRowCurrent.Table.Columns.Contains("GROSS_WEIGHT") && CommonFunctions.objDataRowCurrent.Table.Columns.Contains("ORIGINAL_GROSS_WEIGHT"))
                 {
                     if ((CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP01") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP03") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FFR0102") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0201") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0202"))
-                        && (!CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0103") || !CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0116") || CommonFunctions.objDataGridCurrent.Name == "datagridLevel3"))
+                        && (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0103") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0116") || CommonFunctions.objDataGridCurrent.Name == "datagridLevel3"))
                     {
                         if (CommonFunctions.objDataGridCurrent.Name == "datagridLevel2" || ((CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0101") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0126") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP03") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0103") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0116") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FFR0102")) && CommonFunctions.objDataGridCurrent.Name == "datagridLevel3"))
                         {
@@ -187,11 +187,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     if (CommonFunctions.objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"] != null && CommonFunctions.objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"] != DBNull.Value)
                                     {
                                         doubleSecondLVLGrossWeight = Convert.ToDouble(CommonFunctions.objDataRowCurrent["SECOND_LVL_GROSS_WEIGHT"]);
-                                        // SECOND_LVL_QTY is not tested here, so a zero quantity
-                                        // divides by zero. In double arithmetic that yields
-                                        // infinity or NaN rather than an exception, and that
-                                        // result is stored.
-                                        if (doubleSecondLVLGrossWeight > 0)
+                                        // SECOND_LVL_QTY must be positive too, so a zero
+                                        // quantity falls back to ORIGINAL_NET_WEIGHT instead of
+                                        // storing infinity or NaN.
+                                        if (doubleSecondLVLGrossWeight > 0 && Convert.ToDouble(CommonFunctions.objDataRowCurrent["SECOND_LVL_QTY"]) > 0)
                                             CommonFunctions.objDataRowCurrent["NET_WEIGHT"] = Convert.ToDouble(CommonFunctions.objDataRowCurrent["SECOND_LVL_NET_WEIGHT"]) / Convert.ToDouble(CommonFunctions.objDataRowCurrent["SECOND_LVL_QTY"]) * (doubleOrderedQty - doubleCancelledQty);
                                         else
                                             CommonFunctions.objDataRowCurrent["NET_WEIGHT"] = Convert.ToDouble(CommonFunctions.objDataRowCurrent["ORIGINAL_NET_WEIGHT"]) * (doubleOrderedQty - doubleCancelledQty);
@@ -250,7 +249,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     // The volume formula is chosen by second-level gross weight,
                                     // not by second-level volume. When that cell is empty, the
                                     // variable keeps whatever the weight steps left in it.
-                                    if (doubleSecondLVLGrossWeight > 0)
+                                    if (doubleSecondLVLGrossWeight > 0 && Convert.ToDouble(CommonFunctions.objDataRowCurrent["SECOND_LVL_QTY"]) > 0)
                                     {
                                         CommonFunctions.objDataRowCurrent["VOLUME"] = Convert.ToDouble(CommonFunctions.objDataRowCurrent["SECOND_LVL_VOLUME"]) / Convert.ToDouble(CommonFunctions.objDataRowCurrent["SECOND_LVL_QTY"]) * (doubleOrderedQty - doubleCancelledQty);
                                         // Cleared for the same reason as in the gross step, so

@@ -422,6 +422,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 // The total sits one grid column to the right of the column's
                                 // display index.
                                 Grid.SetColumn(txtTotal, objdgCol.DisplayIndex + 1);
+                                if (obj is Grid)
+                                    (obj as Grid).Children.Add(txtTotal);
                             }
 
                         }
@@ -496,7 +498,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             return true;
                         }
                     }
-                    string stringContainerNo = ((TextBox)objGsTextBox).Text.Trim();
+                    string stringContainerNo = Regex.Replace(((TextBox)objGsTextBox).Text.Trim().ToString(), @"[^\w\.@-]", "");
                     long longConvertedNo = 0;
                     double doubleTotalNo = 0;
                     double doubleQuotientNo = 0;

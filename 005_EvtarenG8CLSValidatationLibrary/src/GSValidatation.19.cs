@@ -307,7 +307,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     // Runs before the copy so that SelectedItem reflects the newly selected row.
                     DataGrid_SelectionChanged();
 
-                    if (objDataGridCurrent.SelectedItem != null && objDataGridCurrent.SelectedItem is DataRowView)
+                    if (objDataGridCurrent.SelectedItem != null && objDataGridCurrent.SelectedItem is DataRowView
+                        && objListviewParent != null && objListviewParent.SelectedItem is DataRowView)
                     {
                         foreach (DataColumn objColumn in objDatasetTosave.Tables["T2"].Columns)
                         {

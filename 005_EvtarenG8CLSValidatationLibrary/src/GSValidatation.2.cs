@@ -118,9 +118,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         Validation(sender, e);
                         // When the shared Validation step has already rejected the entry through
                         // e.Handled, the method stops here and returns true, so none of the screen
-                        // rules below run. boolFieldValidate is still false at this point, so the
-                        // finally block clears the key-in flag.
-                        if (e.Handled) { return true; }
+                        // rules below run. boolFieldValidate is set to true first, so the
+                        // finally block keeps the key-in flag.
+                        if (e.Handled) { boolFieldValidate = true; return true; }
                         // With event args, the outcome of the shared step travels in e.Handled.
                         // The local result therefore starts again from "accepted" for the screen
                         // rules below.
@@ -1540,7 +1540,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             {
                                 // START_DATE and END_DATE are range-checked first. The day count
                                 // below is computed whatever that check returned.
-                                e.Handled = CheckDate(GsDateLostFocus);
+                                e.Handled = boolFieldValidate = CheckDate(GsDateLostFocus);
 
                                 System.Globalization.DateTimeFormatInfo dateTimeFormatInfo = null;
 

@@ -337,32 +337,34 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             string stringFirstCurrncy = dr["BECUR_ID"].ToString();
                             // TRANS_DATE from the header grid is formatted with a new
                             // DateTimeFormatInfo, which uses invariant-culture names, and is
-                            // converted back with Convert.ToDateTime below. A DBNull date gives
-                            // null here, and Convert.ToDateTime(null) returns DateTime.MinValue.
+                            // parsed back below with the same format and DateTimeFormatInfo. A
+                            // DBNull date gives null here, and then no service call is made.
                             string stringSecondCurrency = ((CommonFunctions.objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as System.Data.DataRowView)["TRANS_DATE"] != System.DBNull.Value ? Convert.ToDateTime(((CommonFunctions.objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as System.Data.DataRowView)["TRANS_DATE"]).ToString("dd-MMM-yy HH:mm:ss", new DateTimeFormatInfo()) : null;
                             if (stringFirstCurrncy != stringCurrencyTo)
                             {
-                                // The service is called only when the current grid's row has an
-                                // EXRATE column; otherwise only the reset to 1 happens.
-                                if (CommonFunctions.objDataGridCurrent != null && CommonFunctions.objDataGridCurrent.SelectedItem is DataRowView && ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row.Table.Columns.Contains("EXRATE"))
+                                // The service is called only when the header has a transaction
+                                // date and the current grid's row has an EXRATE column; otherwise
+                                // only the reset to 1 happens.
+                                if (stringSecondCurrency != null && CommonFunctions.objDataGridCurrent != null && CommonFunctions.objDataGridCurrent.SelectedItem is DataRowView && ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row.Table.Columns.Contains("EXRATE"))
                                 {
                                     clsValidation objValidation = new clsValidation(CommonFunctions.ServiceSettings());
                                     double rate = 0;
                                     double staff_Rate = 0;
+                                    bool boolServiceCalled = CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FBL050") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FBL020");
                                     if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FBL050"))
                                     {                                        
                                         // FBL050 pages fetch the rate against the header's
                                         // supplier (BESUP_ID) under "SERVICE PROVIDERS". FBL020
                                         // pages use the customer (BECUS_ID) under "CUSTOMERS".
-                                        objValidation.RetrieveSingleExrateR1V1(stringFirstCurrncy, stringCurrencyTo, Convert.ToDateTime(stringSecondCurrency), "SERVICE PROVIDERS", ((CommonFunctions.objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as System.Data.DataRowView)["BESUP_ID"].ToString(), CommonFunctions.stringTaxCurrency, out rate, out staff_Rate, out CommonFunctions.stringStatus, out CommonFunctions.stringResult);
+                                        objValidation.RetrieveSingleExrateR1V1(stringFirstCurrncy, stringCurrencyTo, DateTime.ParseExact(stringSecondCurrency, "dd-MMM-yy HH:mm:ss", new DateTimeFormatInfo()), "SERVICE PROVIDERS", ((CommonFunctions.objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as System.Data.DataRowView)["BESUP_ID"].ToString(), CommonFunctions.stringTaxCurrency, out rate, out staff_Rate, out CommonFunctions.stringStatus, out CommonFunctions.stringResult);
                                     }
                                     else if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FBL020"))
                                     {
-                                        objValidation.RetrieveSingleExrateR1V1(stringFirstCurrncy, stringCurrencyTo, Convert.ToDateTime(stringSecondCurrency), "CUSTOMERS", ((CommonFunctions.objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as System.Data.DataRowView)["BECUS_ID"].ToString(), CommonFunctions.stringTaxCurrency, out rate, out staff_Rate, out CommonFunctions.stringStatus, out CommonFunctions.stringResult);
+                                        objValidation.RetrieveSingleExrateR1V1(stringFirstCurrncy, stringCurrencyTo, DateTime.ParseExact(stringSecondCurrency, "dd-MMM-yy HH:mm:ss", new DateTimeFormatInfo()), "CUSTOMERS", ((CommonFunctions.objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as System.Data.DataRowView)["BECUS_ID"].ToString(), CommonFunctions.stringTaxCurrency, out rate, out staff_Rate, out CommonFunctions.stringStatus, out CommonFunctions.stringResult);
                                     }
                                     // The status and message go to shared static fields, so they
                                     // hold the outcome of the latest call from anywhere.
-                                    if (CommonFunctions.stringStatus == "SUCCESS")
+                                    if (boolServiceCalled && CommonFunctions.stringStatus == "SUCCESS")
                                     {
                                         dr["EXRATE"] = rate;
                                         // Rows marked I (insert) or D (delete) keep their marker.
@@ -374,7 +376,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                             dr["DML_INDICATOR"] = "U";
                                         }
                                     }
-                                    else
+                                    else if (boolServiceCalled)
                                     {
                                         CommonFunctions.ShowErrorMessage(CommonFunctions.stringResult);
                                     }

@@ -106,6 +106,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         // is protected or the text did not parse.
                         boolVersionPreviewLost = true;
                     }
+                    else if (objGsTextBox == null || objGsTextBox.Tag == null)
+                    {
+                    }
                     else if (objGsTextBox.Tag.ToString() == "QTY" || objGsTextBox.Tag.ToString() == "UOM_QTY" || objGsTextBox.Tag.ToString() == "QTY_PICKED")
                     {
                         if (objPageCurrent.Tag.ToString().StartsWith("FOP"))

@@ -143,7 +143,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             
                             if (!boolLOV)
                             {
-                                objDataSetTemp = obListValue.RetrieveInventoryItemsLOVR1V1(null, "AND (Upper(PHI.WH_REF_NO) = Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim() + "') " + stringSearchCondition + ")", stringOrderBy, intRecordFrom, intRecordTo, out intTotalRecord, out stringStatus, out stringResult);
+                                objDataSetTemp = obListValue.RetrieveInventoryItemsLOVR1V1(null, "AND (Upper(PHI.WH_REF_NO) = Upper('" + EscapeSqlText(((TextBox)objTextBoxCurrent).Text.Trim()) + "') " + stringSearchCondition + ")", stringOrderBy, intRecordFrom, intRecordTo, out intTotalRecord, out stringStatus, out stringResult);
                             }
                             else
                             {
@@ -2094,7 +2094,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     {
                         if (stringSearchCondition != null && stringSearchCondition.Length > 0)
                         {
-                            stringSearchCondition = "AND ((Upper(PAL.REFERENCE_5)=Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim()
+                            stringSearchCondition = "AND (((Upper(PAL.REFERENCE_5)=Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim()
                             + "')) OR (Upper(PAL.EXT_SYS_REF_NO)=Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim() + "')))" + stringSearchCondition + ")";
                         }
                         else
@@ -2459,7 +2459,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     {
                         if (stringSearchCondition != null && stringSearchCondition.Length > 0)
                         {
-                            stringSearchCondition = "AND ((Upper(LOADI.INVOICE_NO)=Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim()
+                            stringSearchCondition = "AND (((Upper(LOADI.INVOICE_NO)=Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim()
                             + "')) OR (Upper(LOADI.WO_ID)=Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim() + "')))" + stringSearchCondition + ")";
                         }
                         else
@@ -2907,6 +2907,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
             }
             catch (Exception objException) { ShowException(objException); objException = null; obListValue = null; }
+        }
+
+        private static string EscapeSqlText(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
         }
     }
 }

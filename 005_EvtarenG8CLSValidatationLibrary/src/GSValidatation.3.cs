@@ -2151,7 +2151,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 CommonFunctions.ShowWindow(objContractSelectionWindow);
                             }
                         }
-                        else if (objTextBox.Tag != null && objTextBox.Tag.ToString() == "REFERENCE_5" && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FWM0705"))
+                        else if (objTextBox.Tag != null && objTextBox.Tag.ToString() == "REFERENCE_5" && objContractSelectionWindow != null)
                         {
                             if (objContractSelectionWindow != null)
                             {
@@ -2169,8 +2169,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         {
                             // This test must stay in step with the BECUS_ID case above. That case
                             // builds the customer window only when the application is not V12,
-                            // V19, V20 or V21.
-                            if (objTextBox.Tag != null && !CommonFunctions.stringApplicationName.StartsWith("G8CLSR1V12") && !CommonFunctions.stringApplicationName.StartsWith("G8CLSR1V19") && !CommonFunctions.stringApplicationName.StartsWith("G8CLSR1V20") && !CommonFunctions.stringApplicationName.StartsWith("G8CLSR1V21")
+                            // V19 or V20, and under V21 only on FOP0201.
+                            if (objTextBox.Tag != null && !CommonFunctions.stringApplicationName.StartsWith("G8CLSR1V12") && !CommonFunctions.stringApplicationName.StartsWith("G8CLSR1V19") && !CommonFunctions.stringApplicationName.StartsWith("G8CLSR1V20") && (!CommonFunctions.stringApplicationName.StartsWith("G8CLSR1V21") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0201"))
                                 && (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FSL0202") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0201") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FSL0254"))
                                 && objTextBox.Tag.ToString() == "BECUS_ID")
                             {
@@ -2199,7 +2199,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     }
                                 }
                             }
-                            else if (objTextBox.Tag != null && !CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FCL0701")
+                            else if (objTextBox.Tag != null && (!CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FCL0701") || objTextBoxCurrent.Tag.ToString() != "BESERPO_ID")
                                 && (objTextBoxCurrent.Tag.ToString() == "BESERPO_ID" || objTextBoxCurrent.Tag.ToString() == "BESERPO_ID_1" || objTextBoxCurrent.Tag.ToString() == "BESERPO_ID_2" || objTextBoxCurrent.Tag.ToString() == "BESERPO_ID_3" || objTextBoxCurrent.Tag.ToString() == "POL" || objTextBoxCurrent.Tag.ToString() == "POD"))
                             {
                                 // A service point window is not shown if it has already flagged
@@ -2209,7 +2209,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     CommonFunctions.ShowWindow(objServicePointSelectionWindow);
                                 }
                             }
-                            else if (objTextBox.Tag != null && objTextBox.Tag.ToString() == "BEI_ID" && CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0302"))
+                            else if (objTextBox.Tag != null && objTextBox.Tag.ToString() == "BEI_ID" && (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0302") || CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FWM0312")))
                             {
                                 if (objOrderProductSelectionWindow != null)
                                 {
@@ -2330,7 +2330,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 }
                             }
                         }
-                        else if (objTextBox.Tag.ToString() == "BECTY_ID_1" && CommonFunctions.stringPreviousValue != (CommonFunctions.objDataGridCurrent.SelectedItem as DataRowView).Row["BECTY_ID_1"].ToString() && (CommonFunctions.objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECTY_ID_1"))
+                        else if (objTextBox.Tag.ToString() == "BECTY_ID_1" && CommonFunctions.objDataGridCurrent != null && CommonFunctions.objDataGridCurrent.SelectedItem is DataRowView && CommonFunctions.stringPreviousValue != (CommonFunctions.objDataGridCurrent.SelectedItem as DataRowView).Row["BECTY_ID_1"].ToString() && (CommonFunctions.objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECTY_ID_1"))
                         {
                             (CommonFunctions.objDataGridCurrent.SelectedItem as DataRowView).Row["BECTYL_ID_1"] = "";
 

@@ -152,6 +152,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     }
                     else
                     {
+                        bool boolEntryRejected = false;
+
                         // These column removals run before any row values are copied, so the
                         // columns of the same name in the target grid row are not overwritten. The
                         // table passed in is changed for the caller as well.
@@ -516,6 +518,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 {
                                     ShowSystemMessage("SYS_MSG_00086", objGsTextBox.GsFieldName.Replace(":", ""), "Invalid " + objGsTextBox.GsFieldName.ToString().Replace(":", ""), false);
                                     stringValidation = "";
+                                    boolEntryRejected = true;
                                     objGsTextBox.SelectAll();
                                 }
                             }
@@ -532,10 +535,12 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 }
                             }
                         }
-                        // This runs on every path in the connected branch, so a rejected entry
-                        // also becomes the last validated value. This overwrites the empty string
-                        // set above after the invalid message.
-                        stringValidation = objGsTextBox.Text;
+                        // This runs on every path in the connected branch except a rejected
+                        // entry, which keeps the empty string set above after the invalid message.
+                        if (!boolEntryRejected)
+                        {
+                            stringValidation = objGsTextBox.Text;
+                        }
                         stringLostFocusValue = objGsTextBox.Text;
                     }
                 }

@@ -211,6 +211,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                         // DateTime.MinValue.
                                         stringExchangeDate = ((objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView)["TRANS_DATE"] == DBNull.Value ? null : Convert.ToDateTime(((objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView)["TRANS_DATE"]).ToString("dd-MMM-yy HH:mm:ss", new System.Globalization.DateTimeFormatInfo());
                                         objValidation = new clsValidation(ServiceSettings());
+                                        stringStatus = "";
 
                                         // The grid level that holds customer lines and the one
                                         // that holds service-provider lines differ by page family.
@@ -224,11 +225,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                             // service can apply a party-specific rate.
                                             if (objDataGridCurrent.Name == "datagridLevel3" || objDataGridCurrent.Name == "datagridLevel3_Group")
                                             {
-                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
+                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
                                             }
                                             else if (objDataGridCurrent.Name == "datagridLevel4")
                                             {
-                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESP_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
+                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESP_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
                                             }
                                         }
                                         else if (objPageCurrent.Tag.ToString().StartsWith("FOP0101") || objPageCurrent.Tag.ToString().StartsWith("FOP0126") || (objPageCurrent.Tag.ToString().StartsWith("FOP0302") || objPageCurrent.Tag.ToString().StartsWith("FWM031") || objPageCurrent.Tag.ToString().StartsWith("FWM0303")))
@@ -238,33 +239,32 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                             // 7.
                                             if (objDataGridCurrent.Name == "datagridLevel4" || objDataGridCurrent.Name == "datagridLevel4_Group")
                                             {
-                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
+                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
                                             }
                                             else if (objPageCurrent.Tag.ToString().StartsWith("FOP0302") && objDataGridCurrent.Name == "datagridLevel6")
                                             {
                                                 // Level 6 rows do not carry BECUS_ID, so the
                                                 // customer is taken from the header row in
                                                 // datagridLevel1.
-                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate), "CUSTOMERS", ((objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView)["BECUS_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
+                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", ((objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView)["BECUS_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
                                             }
                                             else if (objPageCurrent.Tag.ToString().StartsWith("FOP0302") && objDataGridCurrent.Name == "datagridLevel7")
                                             {
-                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESP_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
+                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESP_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
                                             }
                                             else if (objDataGridCurrent.Name == "datagridLevel5")
                                             {
-                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESP_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
+                                                objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringCurrency, Convert.ToDateTime(stringExchangeDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESP_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
                                             }
                                         }
-                                        // If no branch above made the call, stringStatus and
-                                        // stringResult still hold whatever the last call that set
-                                        // them left there. The rate is then written or the error
-                                        // is shown on the basis of those old values.
+                                        // If no branch above made the call, stringStatus stays
+                                        // empty, so EXRATE is left as it is and no error is
+                                        // shown.
                                         if (stringStatus == "SUCCESS")
                                         {
                                             (objDataGridCurrent.SelectedItem as DataRowView).Row["EXRATE"] = doubleBuyRate;
                                         }
-                                        else if (stringStatus != "SUCCESS")
+                                        else if (!string.IsNullOrEmpty(stringStatus))
                                         {
                                             // On failure EXRATE is not touched, so the row keeps
                                             // its previous rate, and FillExrateCondition still
@@ -717,11 +717,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                         // left from an earlier call.
                                         if (objPageCurrent.Tag.ToString().StartsWith("FBL050"))
                                         {
-                                            objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringHeaderCurrency, Convert.ToDateTime(stringExchangeDate), "SERVICE PROVIDERS", ((objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView)["BESUP_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
+                                            objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringHeaderCurrency, Convert.ToDateTime(stringExchangeDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", ((objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView)["BESUP_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
                                         }
                                         else if (objPageCurrent.Tag.ToString().StartsWith("FBL020"))
                                         {
-                                            objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringHeaderCurrency, Convert.ToDateTime(stringExchangeDate), "CUSTOMERS", ((objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView)["BECUS_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
+                                            objValidation.RetrieveSingleExrateR1V1(stringLocalCurrency, stringHeaderCurrency, Convert.ToDateTime(stringExchangeDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", ((objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView)["BECUS_ID"].ToString(), stringTaxCurrency, out doubleBuyRate, out doubleSellRate, out stringStatus, out stringResult);
                                         }
                                         // EXRATE takes the buy rate. The sell rate is fetched but
                                         // not written here.

@@ -322,17 +322,15 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                         else if (objPageCurrent.Tag.ToString().StartsWith("FCL0508") && objTextBoxCurrent.GsDescription != null)
                         {
-                            // This writes through objDataRowCurrent's table at the grid's
-                            // SelectedIndex, not through SelectedItem. It only hits the selected
-                            // row while the grid shows that table's rows in their stored order,
-                            // with no sorting or filtering.
-                            objDataRowCurrent.Table.Rows[objDataGridCurrent.SelectedIndex][objTextBoxCurrent.GsDescription.ToString()] = "";
+                            // This writes through the grid's SelectedItem row, so it follows the
+                            // selected row whatever the sorting or filtering.
+                            ((DataRowView)objDataGridCurrent.SelectedItem).Row[objTextBoxCurrent.GsDescription.ToString()] = "";
                         }
                         else if (objPageCurrent.Tag.ToString().StartsWith("FCL0205") && ((FrameworkElement)objTextBoxCurrent).Tag.ToString() == "BECTY_ID" && objTextBoxCurrent.GsDescription != null)
                         {
                             // The text box Tag decides this case, so other country boxes on
                             // FCL0205 fall through to the default below.
-                            objDataRowCurrent.Table.Rows[objDataGridCurrent.SelectedIndex][objTextBoxCurrent.GsDescription.ToString()] = "";
+                            ((DataRowView)objDataGridCurrent.SelectedItem).Row[objTextBoxCurrent.GsDescription.ToString()] = "";
                         }
 
                         else

@@ -106,7 +106,7 @@ namespace Evtaren.G8CLS.Browser
                                             // 5.00 and NET_AMT is 45.00.
                                             if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                             {
-                                                if (decimal.TryParse(objDataRowToProcess["DISC_AMT"].ToString(), out decDiscAmt) && decDiscAmt > 0)
+                                                if (decimal.TryParse(objDataRowToProcess["DISC_AMT"].ToString(), out decDiscAmt) && (objDataRowToProcess["REFERENCE_6"].ToString() == "Y" ? (decDiscAmt = Math.Abs(decDiscAmt)) : decDiscAmt) > 0)
                                                 {
                                                     if (objDataRowToProcess["REFERENCE_6"].ToString() == "Y")
                                                     {
@@ -130,10 +130,10 @@ namespace Evtaren.G8CLS.Browser
                                             }
                                             else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_AMT"].ToString() == "Y")
                                             {
-                                                // Only a positive amount is treated as a discount.
-                                                // Zero, negative or unparsable values clear both
-                                                // discount fields.
-                                                if (decimal.TryParse(objDataRowToProcess["REFERENCE_NO_1"].ToString(), out decDiscountpct) && decDiscountpct > 0)
+                                                // Only a positive amount, or on a flagged line its
+                                                // size, is treated as a discount. Zero, other negative
+                                                // or unparsable values clear both discount fields.
+                                                if (decimal.TryParse(objDataRowToProcess["REFERENCE_NO_1"].ToString(), out decDiscountpct) && (objDataRowToProcess["REFERENCE_6"].ToString() == "Y" ? (decDiscountpct = Math.Abs(decDiscountpct)) : decDiscountpct) > 0)
                                                 {
                                                     if (objDataRowToProcess["REFERENCE_6"].ToString() == "Y")
                                                     {
@@ -206,7 +206,7 @@ namespace Evtaren.G8CLS.Browser
                                                                 // is stored back negated, rounded to 2 places.
                                                                 decimal Discamt = 0;
                                                                 decimal.TryParse(objDataRowToProcess["DISC_AMT"].ToString(), out Discamt);
-                                                                objDataRowToProcess["DISC_AMT"] = -decimal.Round(Discamt, 2);
+                                                                objDataRowToProcess["DISC_AMT"] = -Math.Abs(decimal.Round(Discamt, 2));
                                                             }
                                                         }
                                                         else

@@ -401,6 +401,7 @@ namespace Evtaren.G8CLS.Browser
             // The printer name is set before the try block, so the status monitor and the drawer
             // both use this printer.
             pd.PrinterSettings.PrinterName = PRINTER_NAME;
+            bool boolMonOpen = false;
             try
             {
                 // A receipt prints only for an order that is no longer pending, that is, one that
@@ -416,6 +417,7 @@ namespace Evtaren.G8CLS.Browser
                     {
                         // Both flags are reset before the callback is registered, so values left
                         // from an earlier print cannot end the wait loop early.
+                        boolMonOpen = true;
                         isFinish = false;
                         cancelErr = false;
                         //Set Printer Monitoring CallBack Function
@@ -433,7 +435,7 @@ namespace Evtaren.G8CLS.Browser
                                 pd.Print();
 
                                 // This loop waits on the UI thread until the status callback sets
-                                // isFinish, and the window stays unresponsive until it does. The
+                                // isFinish, running pending window messages meanwhile. The
                                 // status callback is cancelled once the flag is seen.
                                 do
                                 {
@@ -442,6 +444,11 @@ namespace Evtaren.G8CLS.Browser
                                     {
                                         //Cancel the Receive of Printer Monitoring
                                         m_objAPI.CancelStatusBack();
+                                    }
+                                    else
+                                    {
+                                        Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Background, new Action(delegate { }));
+                                        System.Threading.Thread.Sleep(10);
                                     }
 
                                 } while (!isFinish);
@@ -478,6 +485,7 @@ namespace Evtaren.G8CLS.Browser
                         }
 
                         //Close Monitoring of Printer Status
+                        boolMonOpen = false;
                         if (m_objAPI.CloseMonPrinter() != com.epson.pos.driver.ErrorCode.SUCCESS)
                         {
                             // The monitor is closed after any successful open, whether or not the
@@ -501,6 +509,10 @@ namespace Evtaren.G8CLS.Browser
                 // Every exception in this block, including printing and service failures, is
                 // reported with this StatusAPI message.
                 MessageBox.Show("Failed to open StatusAPI.", "Error", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                if (boolMonOpen)
+                {
+                    m_objAPI.CloseMonPrinter();
+                }
             }
         }
 

@@ -202,9 +202,12 @@ namespace Evtaren.G8CLS.Browser
                         }
 
                     }
-                    // This call makes the payment fields optional, which overrides the read-only
-                    // or mandatory state that LoadCorporateSOPaymentLevelDetails set above.
-                    CommonFunctions.SetOptional(txtAmountRecvd2, txtCash1, txtNETS1, txtCheque1, txtCreditCards1, txtVoucher1, txtDiscountPercentageSO, txtPaymentRef1);
+                    // Payment fields of a posted order keep the read-only state set when its
+                    // payments were loaded.
+                    if (((DataRowView)datagridLevel1.SelectedItem).Row["POSTED"].ToString() == "N")
+                    {
+                        CommonFunctions.SetOptional(txtAmountRecvd2, txtCash1, txtNETS1, txtCheque1, txtCreditCards1, txtVoucher1, txtDiscountPercentageSO, txtPaymentRef1);
+                    }
                     // When the order already carries a customer, it is copied in and locked;
                     // without one, a customer must be entered before the order can be confirmed.
                     if (this.txtCorportateCustomer1.Text.Trim().Length > 0)

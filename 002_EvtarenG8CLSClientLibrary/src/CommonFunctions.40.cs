@@ -370,15 +370,14 @@ namespace Evtaren.G8CLS.ClientLibrary
             {
                 ShowException(objArgumentNullException);
                 objArgumentNullException = null;
-                // On failure the caller gets objDatasetTosave itself, not a copy, with every row
-                // regardless of state and no recalculation.
-                return objDatasetTosave != null ? objDatasetTosave : null;
+                // On failure nothing is returned for saving.
+                return null;
             }
             catch (Exception objException)
             {
                 ShowException(objException);
                 objException = null;
-                return objDatasetTosave != null ? objDatasetTosave : null;
+                return null;
             }
             finally
             {

@@ -139,11 +139,11 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                         fefButtonTextBox.SetValue(GsTextBlock.TextAlignmentProperty, TextAlignment.Right);
                     }
-                    else if (objDataRow["ColumnName"].ToString().Contains("DATE") || objDataRow["ColumnName"].ToString() == "CREATED_ON" || objDataRow["ColumnName"].ToString() == "MODIFIED_ON")
+                    else if ((objDataRow["ColumnName"].ToString().Contains("DATE") && objDataRow["ColumnName"].ToString() != "UPDATE_STATUS") || objDataRow["ColumnName"].ToString() == "CREATED_ON" || objDataRow["ColumnName"].ToString() == "MODIFIED_ON")
                     {
                         // The date branch is reached only for STRING columns whose name contains
-                        // DATE or is CREATED_ON or MODIFIED_ON. A "Y" anywhere in tag3
-                        // (case-sensitive) adds the time part.
+                        // DATE (other than UPDATE_STATUS) or is CREATED_ON or MODIFIED_ON. A "Y"
+                        // anywhere in tag3 (case-sensitive) adds the time part.
                         if (objDataRow["tag3"].ToString().Contains("Y"))
                         {
                             objBindingLabel.Converter = new ListViewDateTimeValueConverter();
@@ -235,11 +235,11 @@ namespace Evtaren.G8CLS.ClientLibrary
                     fefButtonTextBox.SetValue(GsButton.NameProperty, "txtbx" + objDataRow["DisplayName"].ToString().Replace(" ", "").Replace(".", "").Replace("/", "").Replace("-", "").Replace("(", "").Replace(")", "").Replace("''", "").Replace(@"\", "").Replace("+", "").Replace("=", "").Replace("%", ""));
 
                     /***Font size for some forms***/
-                    if (objPageCurrent.Tag.ToString().StartsWith("FPS0101"))
+                    if (objPageCurrent != null && objPageCurrent.Tag != null && objPageCurrent.Tag.ToString().StartsWith("FPS0101"))
                     {
                         // Pages whose Tag starts with FPS0101 get doubleFontSize + 3, and all
-                        // others get doubleFontSize - 1. For a base size of 12, that is 15 or 11.
-                        // A null page Tag throws here and ends in the catch.
+                        // others, no page or no Tag get doubleFontSize - 1. For a base size of
+                        // 12, that is 15 or 11.
                         fefButtonTextBox.SetValue(GsTextBlock.FontSizeProperty, doubleFontSize + 3);
                     }
                     else

@@ -80,7 +80,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             if (boolFind)
                                 boolInValidated = false;
 
-                            if (objPageCurrent.Tag.ToString().StartsWith("FOP0201") || objPageCurrent.Tag.ToString().StartsWith("FWM0601")
+                            if (objPageCurrent.Tag.ToString().StartsWith("FOP0201") || objPageCurrent.Tag.ToString().StartsWith("FWM0601") || objPageCurrent.Tag.ToString().StartsWith("FWM0602") || objPageCurrent.Tag.ToString().StartsWith("FWM0603")
                                                             || objPageCurrent.Tag.ToString().StartsWith("FWM0302") || objPageCurrent.Tag.ToString().StartsWith("FWM0303")
                                                             || objPageCurrent.Tag.ToString().StartsWith("FWM0311") || objPageCurrent.Tag.ToString().StartsWith("FWM0312"))
                             {

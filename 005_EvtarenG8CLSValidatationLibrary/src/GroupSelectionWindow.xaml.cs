@@ -958,7 +958,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         {
             try
             {
-                if (intTotalRecord + intMaxRow > intRecordTo)
+                if (intTotalRecord > intRecordTo)
                 {
                     intRecordFrom = intRecordFrom + intMaxRow;
                     intRecordTo = intRecordTo + intMaxRow;
@@ -3067,7 +3067,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 //fill Column Name combobox...
                 if (objDataTableGridView != null)
                 {
-                    foreach (DataRow dr in System.Data.DataTableExtensions.CopyToDataTable(objDataTableGridView.Select("", "DynamicSearchPosition ASC")).Rows)
+                    foreach (DataRow dr in objDataTableGridView.Select("", "DynamicSearchPosition ASC"))
                     {
                         if (dr["DynamicSearchPosition"].ToString() != "")
                         {

@@ -594,11 +594,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         {
             try
             {
-                // Paging forward is allowed while the window end is less than the total plus one
-                // page. Example: page size 10 and a total of 25 give a limit of 35, so the window
-                // moves from 1–10 to 11–20, then 21–30, then 31–40, and then stops because 35 is
-                // not greater than 40.
-                if (intTotalRecord + intMaxRow > intRecordTo)
+                // Paging forward is allowed while records remain past the window end. Example:
+                // page size 10 and a total of 25, so the window moves from 1–10 to 11–20, then
+                // 21–30, and then stops because 25 is not greater than 30.
+                if (intTotalRecord > intRecordTo)
                 { boolSearch = true; intRecordFrom = intRecordFrom + intMaxRow; intRecordTo = intRecordTo + intMaxRow; SearchLOV(); }
             }
             catch (Exception e2)

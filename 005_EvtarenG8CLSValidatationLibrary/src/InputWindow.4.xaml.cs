@@ -644,7 +644,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     // An empty position sorts first and is skipped below. isFirst therefore
                     // applies to the lowest non-empty position, which fills the primary column and
                     // condition boxes.
-                    foreach (DataRow dataRow in objDataTableGridView.Select("", "DynamicSearchPosition ASC").CopyToDataTable().Rows)
+                    foreach (DataRow dataRow in objDataTableGridView.Select("", "DynamicSearchPosition ASC"))
                     {
                         if (dataRow["DynamicSearchPosition"].ToString() != "")
                         {

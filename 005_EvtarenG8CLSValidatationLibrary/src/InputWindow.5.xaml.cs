@@ -109,7 +109,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 					if (objDataSetToSelect.Tables[0].Columns.Contains(stringName))
 						stringDataType = objDataSetToSelect.Tables[0].Columns[stringName].DataType.Name;
 				}
-				if (objCmbbx.SelectedItem.ToString() == "is" && !(objStackpanelValue.Children[intChildIndex] is ComboBox))
+				if ((objCmbbx.SelectedItem is ComboBoxItem ? (objCmbbx.SelectedItem as ComboBoxItem).Content.ToString() : objCmbbx.SelectedItem.ToString()) == "is" && !(objStackpanelValue.Children[intChildIndex] is ComboBox))
 				{
 					objCMB = new ComboBox();
 					objCMB.Width = 133;

@@ -461,7 +461,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         {
             try
             {
-                if (intTotalRecord + intMaxRow > intRecordTo)
+                if (intTotalRecord > intRecordTo)
                 {
                     intRecordFrom = intRecordFrom + intMaxRow;
                     intRecordTo = intRecordTo + intMaxRow;

@@ -33,7 +33,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                 if (objDataTableGridView != null)
                 {
-                    foreach (DataRow objDataRow in objDataTableGridView.Select("", "DynamicSearchPosition ASC").CopyToDataTable().Rows)
+                    foreach (DataRow objDataRow in objDataTableGridView.Select("", "DynamicSearchPosition ASC"))
                     {
                         if (objDataRow["DynamicSearchPosition"].ToString() != "")
                         {

@@ -32,7 +32,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     // position fills the first filter row and each later one becomes an added row.
                     // Rows with an empty position are skipped, but they still pass through the
                     // sort.
-                    foreach (DataRow row in this.objDataTableGridView.Select("", "DynamicSearchPosition ASC").CopyToDataTable<DataRow>().Rows)
+                    foreach (DataRow row in this.objDataTableGridView.Select("", "DynamicSearchPosition ASC"))
                     {
                         if (row["DynamicSearchPosition"].ToString() != "")
                         {
@@ -181,7 +181,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // The "is" condition only accepts null or not null, so the value becomes a
                 // two-item choice box. If it is already a ComboBox it is left alone so the current
                 // choice is kept.
-                if ((box.SelectedItem.ToString() == "is") && !(objStackpanelValue.Children[index] is ComboBox))
+                if (((box.SelectedItem is ComboBoxItem ? (box.SelectedItem as ComboBoxItem).Content.ToString() : box.SelectedItem.ToString()) == "is") && !(objStackpanelValue.Children[index] is ComboBox))
                 {
                     ComboBox box3 = new ComboBox
                     {

@@ -37,10 +37,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 //create a row to fill second rwo
                 if (objDataTableGridView != null)
                 {
-                    // Rows are copied after sorting by DynamicSearchPosition so filter rows are
-                    // built in position order. CopyToDataTable throws when the table has no rows;
-                    // the catch below shows that exception.
-                    foreach (DataRow dr in objDataTableGridView.Select("", "DynamicSearchPosition ASC").CopyToDataTable().Rows)
+                    // Rows are sorted by DynamicSearchPosition so filter rows are built in position
+                    // order. A table with no rows builds no filter row.
+                    foreach (DataRow dr in objDataTableGridView.Select("", "DynamicSearchPosition ASC"))
                     {
                         // Rows with an empty position are not search fields and are skipped.
                         if (dr["DynamicSearchPosition"].ToString() != "")
@@ -193,10 +192,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     }
                 }
 
-                // SelectedItem is a ComboBoxItem, so this compares its ToString result with "is";
+                // SelectedItem is a ComboBoxItem or a string, so its text is compared with "is";
                 // the null/not-null list is built only when the value slot is not already a
                 // ComboBox, so picking "is" again does not rebuild it.
-                if (objCmbBox.SelectedItem.ToString() == "is" && !(objStackpanelValue.Children[intCmpIndex] is ComboBox))
+                if ((objCmbBox.SelectedItem is ComboBoxItem ? (objCmbBox.SelectedItem as ComboBoxItem).Content.ToString() : objCmbBox.SelectedItem.ToString()) == "is" && !(objStackpanelValue.Children[intCmpIndex] is ComboBox))
                 {
                     colId = new ComboBox();
                     colId.Width = 133;

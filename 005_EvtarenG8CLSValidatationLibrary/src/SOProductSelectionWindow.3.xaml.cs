@@ -43,7 +43,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 if (objDataTableGridView != null)
                 {
-                    foreach (DataRow objDataRow in objDataTableGridView.Select("", "DynamicSearchPosition ASC").CopyToDataTable().Rows)
+                    foreach (DataRow objDataRow in objDataTableGridView.Select("", "DynamicSearchPosition ASC"))
                     {
                         if (objDataRow["DynamicSearchPosition"].ToString() != "")
                         {
@@ -171,7 +171,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     }
                 }
 
-                if ((objCmbBox.SelectedItem.ToString() == "is") && !(objStackpanelValue.Children[intCurrentChildIndex] is ComboBox))
+                if (((objCmbBox.SelectedItem is ComboBoxItem ? (objCmbBox.SelectedItem as ComboBoxItem).Content.ToString() : objCmbBox.SelectedItem.ToString()) == "is") && !(objStackpanelValue.Children[intCurrentChildIndex] is ComboBox))
                 {
                     ComboBox objDynamicComboBox = new ComboBox();
                     objDynamicComboBox.Width = 133;

@@ -451,6 +451,7 @@ namespace Evtaren.G8CLS.Browser
             PrintDocument pdDocument = new PrintDocument();
             pdDocument.PrintPage += new PrintPageEventHandler(pdPrintCorporatePOS_PrintPage);
             pdDocument.PrinterSettings.PrinterName = PRINTER_NAME;
+            bool boolMonOpen = false;
             try
             {
                 // Open monitoring the printer status
@@ -459,6 +460,7 @@ namespace Evtaren.G8CLS.Browser
                 {
                     // These flags are reset before printing starts. The wait loop below relies on
                     // isFinish being set to true elsewhere once printing completes.
+                    boolMonOpen = true;
                     isFinish = false;
                     cancelErr = false;
                     if (m_objAPI.SetStatusBack() == com.epson.pos.driver.ErrorCode.SUCCESS)
@@ -481,6 +483,11 @@ namespace Evtaren.G8CLS.Browser
                                 if (isFinish)
                                 {
                                     m_objAPI.CancelStatusBack();
+                                }
+                                else
+                                {
+                                    Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Background, new Action(delegate { }));
+                                    System.Threading.Thread.Sleep(10);
                                 }
                             } while (!isFinish);
 
@@ -510,6 +517,7 @@ namespace Evtaren.G8CLS.Browser
                     }
                     // The monitor is closed whenever it was opened, even if setting the callback
                     // or finding the printer failed.
+                    boolMonOpen = false;
                     if (m_objAPI.CloseMonPrinter() != com.epson.pos.driver.ErrorCode.SUCCESS)
                     {
                         MessageBox.Show("Failed to close printer status monitor.", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
@@ -526,6 +534,10 @@ namespace Evtaren.G8CLS.Browser
                 // Any exception in this block, including one from the print-status service, is
                 // reported with this same message.
                 MessageBox.Show("Failed to open StatusAPI.", "Error", MessageBoxButton.OK, MessageBoxImage.Warning);
+                if (boolMonOpen)
+                {
+                    m_objAPI.CloseMonPrinter();
+                }
             }
         }
     }

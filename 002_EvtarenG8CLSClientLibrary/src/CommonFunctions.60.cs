@@ -113,11 +113,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                             }
                         }
 
-                        if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "OPEN" && ((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "DRAFT" && ((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() != "CLOSED")
-                        {
-                            // Other statuses keep the Unconfirm state set by the rules above.
-                        }
-                        else
+                        // Other statuses keep the Unconfirm state set by the rules above.
+                        if (((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() == "OPEN" || ((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() == "DRAFT" || ((DataRowView)objListviewLevel1.SelectedItem).Row["PROCESS_STATUS"].ToString().ToUpper() == "CLOSED")
                         {
                             objButtonUnconfirm.IsEnabled = false;
                         }

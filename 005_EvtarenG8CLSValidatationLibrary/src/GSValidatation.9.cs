@@ -80,7 +80,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     {
                         // The change is detected by comparing the previous value with the value
                         // already stored on the selected row, not with the text box text.
-                        if (CommonFunctions.stringPreviousValue != ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row["BECTY_ID_1"].ToString()
+                        if (CommonFunctions.objDataGridCurrent.SelectedItem is DataRowView
+                            && CommonFunctions.stringPreviousValue != ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row["BECTY_ID_1"].ToString()
                             && ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row.Table.Columns.Contains("BECTYL_ID_1"))
                         {
                             ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row["BECTYL_ID_1"] = "";
@@ -92,7 +93,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                     }
 
-                    else if (objTextBox.Tag.ToString() == "BECTY_ID" && CommonFunctions.stringPreviousValue != ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row["BECTY_ID"].ToString()
+                    else if (objTextBox.Tag.ToString() == "BECTY_ID" && CommonFunctions.objDataGridCurrent.SelectedItem is DataRowView
+                        && CommonFunctions.stringPreviousValue != ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row["BECTY_ID"].ToString()
                         && ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row.Table.Columns.Contains("BECTYL_ID"))
                     {
                         ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row["BECTYL_ID"] = "";

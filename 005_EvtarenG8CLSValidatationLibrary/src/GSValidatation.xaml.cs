@@ -90,7 +90,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 #endregion
 
-                if (objDataTable.Rows.Count == 0 && stringExpressionFilter != "")
+                if (objDataTable != null && objDataTable.Rows.Count == 0 && stringExpressionFilter != "")
                 {
                     CommonFunctions.ShowSystemMessage("SYS_MSG_00002", "No records found.");
                 }
@@ -299,6 +299,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                             objDataSetClone.Tables[0].Columns["VOLUME"].Expression = "LENGTH*WIDTH*HEIGHT";
                             objDataSetClone.Tables[0].Columns["TARE_WEIGHT_1"].Expression = "GROSS_WEIGHT_1-NET_WEIGHT_1";
+                            if (objDataSetToKeep != null)
                             foreach (DataRow objDataTempRow in objDataSetToKeep.Tables["t2"].Rows)
                             {
                                 if (objDataSetClone.Tables[0].Select("ID ='" + objDataTempRow["TRANS_UOM_ID"].ToString() + "'").Length > 0)
@@ -571,6 +572,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     {
                         datagridSelected.ItemsSource = System.Windows.Data.CollectionViewSource.GetDefaultView(objDataSetClone.Tables[0]);
                     }
+                    objDataSetClone.Tables[0].RowChanged -= new DataRowChangeEventHandler(SelectedTable_RowChanged);
                     objDataSetClone.Tables[0].RowChanged += new DataRowChangeEventHandler(SelectedTable_RowChanged);
 
 
@@ -625,6 +627,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 for (intCount = 0; intCount < intControlCount; intCount++)
                 {
+                    stringColumn_Name = null;
                     if (intCount % 2 == 0)
                     {
                         stringColumnName = ((System.Windows.Controls.ComboBox)(stackpanelColumnName.Children[intCount / 2])).Text;
@@ -670,6 +673,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 }
                                 else
                                 {
+                                    stringColumn_Name = "Upper(" + dc.SortMemberPath.ToString() + ")";
                                     break;
                                 }
                             }
@@ -691,10 +695,15 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 }
                                 else
                                 {
+                                    stringColumn_Name = "To_Date(" + dc.SortMemberPath.ToString() + ")";
                                     break;
                                 }
                             }
                         }
+                    }
+                    if (stringColumn_Name == null)
+                    {
+                        continue;
                     }
                     if (objControl is System.Windows.Controls.TextBox)
                     {

@@ -149,6 +149,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             double CustSuppval = 0, CustSuppTax = 0;
                             // On these pages the customer is used as the party when the row has
                             // BECUS_ID. On any other page the supplier is used instead.
+                            stringStatus = null;
                             if ((objPageCurrent.Tag.ToString().StartsWith("FBL02") || objPageCurrent.Tag.ToString().StartsWith("FSL") || objPageCurrent.Tag.ToString().StartsWith("FPU0105") || objPageCurrent.Tag.ToString().StartsWith("FPU0114")) && (objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECUS_ID"))
                             {
                                 objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
@@ -176,7 +177,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                         (objDataGridCurrent.SelectedItem as DataRowView).Row["REFERENCE_NO_2"] = CustSuppTax;
                                 }
                             }
-                            else
+                            else if (stringStatus != null)
                             {
                                 ShowErrorMessage(stringResult);
                             }
@@ -322,6 +323,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             else
                                 stringDate = null;
                             double CustSuppval,CustSuppTax;
+                            stringStatus = null;
                             if ((objPageCurrent.Tag.ToString().StartsWith("FBL02") || objPageCurrent.Tag.ToString().StartsWith("FSL")) && (objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECUS_ID"))
                             {
                                 // In this branch the rate is taken from the method's return value
@@ -333,13 +335,16 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                             }
 
-                            // A dated rate is written to EXRATE, while the undated rate below goes
-                            // to COST_EXRATE or PRICE_EXRATE.
+                            // A dated rate, like the undated rate below, goes to COST_EXRATE or
+                            // PRICE_EXRATE.
                             if (stringStatus == "SUCCESS")
                             {
-                                (objDataGridCurrent.SelectedItem as DataRowView).Row["EXRATE"] = Convert.ToDecimal(stringTemp).ToString();
+                                if (stringColumnName == "COST_BECUR_ID")
+                                    (objDataGridCurrent.SelectedItem as DataRowView).Row["COST_EXRATE"] = Convert.ToDecimal(stringTemp).ToString();
+                                else if (stringColumnName == "PRICE_BECUR_ID")
+                                    (objDataGridCurrent.SelectedItem as DataRowView).Row["PRICE_EXRATE"] = Convert.ToDecimal(stringTemp).ToString();
                             }
-                            else
+                            else if (stringStatus != null)
                             {
                                 ShowErrorMessage(stringResult);
                             }
@@ -529,6 +534,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                             // FOP pages never match FBL02 or FSL, so on this path
                                             // the supplier is always the party when BESUP_ID
                                             // exists.
+                                            stringStatus = null;
                                             if ((objPageCurrent.Tag.ToString().StartsWith("FBL02") || objPageCurrent.Tag.ToString().StartsWith("FSL")) && (objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECUS_ID"))
                                             {
                                                 objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
@@ -558,7 +564,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                                         (objDataGridCurrent.SelectedItem as DataRowView).Row["REFERENCE_NO_2"] = CustSuppTax;
                                                 }
                                             }
-                                            else
+                                            else if (stringStatus != null)
                                             {
                                                 ShowErrorMessage(stringResult);
                                             }

@@ -1977,7 +1977,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             if (objDataSetToSelect.Tables[0].Columns[objGridViewColumn.SortMemberPath].DataType.ToString() != "System.DateTime")
                             {
                                 if (CommonFunctions.objDatasetUserSettings == null || !CommonFunctions.objDatasetUserSettings.Tables.Contains(stringUserSettingTableName))
+                                {
+                                    _stringColumnName = "Upper(" + objGridViewColumn.SortMemberPath.ToString() + ")";
                                     break;
+                                }
                                 objDataRows = CommonFunctions.objDatasetUserSettings.Tables[stringUserSettingTableName].Select("ColumnName ='" + objGridViewColumn.SortMemberPath.ToString() + "' AND tag1 <> ''");
                                 if (objDataRows.Length > 0)
                                 {
@@ -1990,7 +1993,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             else
                             {
                                 if (CommonFunctions.objDatasetUserSettings == null || !CommonFunctions.objDatasetUserSettings.Tables.Contains(stringUserSettingTableName))
+                                {
+                                    _stringColumnName = "To_Date(" + objGridViewColumn.SortMemberPath.ToString() + ")";
                                     break;
+                                }
                                 objDataRows = CommonFunctions.objDatasetUserSettings.Tables[stringUserSettingTableName].Select("ColumnName ='" + objGridViewColumn.SortMemberPath.ToString() + "' AND tag1 <> ''");
                                 if (objDataRows.Length > 0)
                                 {
@@ -2347,7 +2353,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 objDataSetClone = new DataSet();
                                 objDataSetClone.Tables.Add(objDataTable.Copy());
 
-                                if (objDataTableGridView.Select("tag2 ='Y'").Length > 0 && objDataSetClone != null)
+                                if (objDataTableGridView != null && objDataTableGridView.Select("tag2 ='Y'").Length > 0 && objDataSetClone != null)
                                 {
                                     foreach (DataRow dr in objDataTableGridView.Select("tag2 ='Y'"))
                                     {
@@ -2813,7 +2819,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     gridGroupValue.ColumnDefinitions.Add(objGridColumnDefinition);
                     #endregion
 
-                    DataRow[] drFound = objDataTableGridView.Select("ColumnName = '" + objColumn.SortMemberPath + "'");
+                    DataRow[] drFound = objDataTableGridView != null ? objDataTableGridView.Select("ColumnName = '" + objColumn.SortMemberPath + "'") : new DataRow[0];
 
                     if (drFound.Length > 0 && drFound[0]["DataType"].ToString().ToUpper() == "DECIMAL" && drFound[0]["tag2"].ToString().ToUpper() == "Y")//Add Total Average Only to Decimal Column..
                     {
@@ -2853,7 +2859,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     }
                 }
 
-                if (objDataTableGridView.Select("tag2 ='Y'").Length > 0 && objDataSetClone != null)
+                if (objDataTableGridView != null && objDataTableGridView.Select("tag2 ='Y'").Length > 0 && objDataSetClone != null)
                 {
                     foreach (DataRow dr in objDataTableGridView.Select("tag2 ='Y'"))
                     {

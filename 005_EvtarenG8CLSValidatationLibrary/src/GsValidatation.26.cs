@@ -226,6 +226,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             string stringDeliveryDate = (((((DataRowView)(objDataGridCurrent.SelectedItem)) as DataRowView).Row["TRANS_DATE"].ToString()) == "") ?
                                 (DateTime.Now.ToString("dd-MMM-yy hh:mm:ss", new System.Globalization.DateTimeFormatInfo())) :
                                 ((((DataRowView)(objDataGridCurrent.SelectedItem)) as DataRowView).Row["TRANS_DATE"].ToString());
+                            if (objDataRow["LEAD_DAYS"].ToString().Trim().Length > 0)
                             AssignExtraValues(new string[] { Convert.ToDateTime(stringDeliveryDate).
                                         AddDays(Convert.ToDouble(objDataRow["LEAD_DAYS"].ToString())).ToString() },
                                         new string[] { "ETA_DATE" });
@@ -253,7 +254,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     AssignExtraRowValues(objDataTable, objDataRow, new string[] { "ADDRESS" }, new string[] { "DELIVERY_ADDRESS" });
                     boolPickRowValues = true;
                 }
-                else if (objPageCurrent.Tag.ToString().StartsWith("FPS0101") && stringColumnName == "BECUS_ID" && objDataRow.Table.TableName == "UserCustomers")
+                else if (objPageCurrent.Tag.ToString().StartsWith("FPS0101") && stringColumnName == "BECUS_ID" && objDataRow.Table.TableName == "UserCustomers"
+                    && (objDataGridCurrent == null || objDataGridCurrent.Name != "datagridLevel1"))
                 {
                     AssignExtraRowValues(objDataTable, objDataRow, new string[] { "NAME" }, new string[] { "CONSUMER_NAME" });
                     boolPickRowValues = true;
@@ -265,6 +267,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 else if (stringColumnName == "BECUS_ID" && objDataRow.Table.TableName == "UserCustomers" && objDataGridCurrent.Name == "datagridLevel1")
                 {
+                    if (objPageCurrent.Tag.ToString().StartsWith("FPS0101"))
+                        AssignExtraRowValues(objDataTable, objDataRow, new string[] { "NAME" }, new string[] { "CONSUMER_NAME" });
                     if (objPageCurrent.Tag.ToString().StartsWith("FSL0202") || objPageCurrent.Tag.ToString().StartsWith("FSL0254"))
                     {
                         // Customer remarks pop up only on FSL0202 and FSL0254.

@@ -18,6 +18,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         /// <param name="e"></param>
         private void BtnOk_Click(object sender, RoutedEventArgs e)
         {
+            DataSet dsKeptAtStart = objDataSetToKeep;
             try
             {
                 // The wait cursor covers the whole save and is cleared in the finally block.
@@ -584,9 +585,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
             finally
             {
                 // Runs whether the save succeeded, failed or threw, so every click of OK starts
-                // from an empty link set. Without this reset, links and deletion marks from a
-                // failed attempt would be merged into the next attempt.
-                objDataSetToKeep = null; 
+                // from the link set that was kept before the attempt. Without this reset, links
+                // and columns added by a failed attempt would be merged into the next attempt.
+                objDataSetToKeep = dsKeptAtStart; 
                 Mouse.OverrideCursor = null; // Back to normal cursor
             }
         }

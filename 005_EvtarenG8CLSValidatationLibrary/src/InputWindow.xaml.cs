@@ -350,7 +350,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 if (stringDBTableName.EndsWith("R1V1"))
                     stringDBTableName = stringDBTableName.Replace("R1V1", "");
                 else
-                    stringDBTableName = stringDBTableName.Replace(ClientLibrary.CommonFunctions.stringApplicationName.Split('_')[0].Replace("G8RMS", ""), "");
+                    stringDBTableName = stringDBTableName.Replace(ClientLibrary.CommonFunctions.stringApplicationName.Split('_')[0].Replace("G8CLS", ""), "");
 
                 // There is no null check on the LOV DataSet or the table here. A missing table
                 // reaches AddGridviewColumn as null and is handled only by the catch blocks below.

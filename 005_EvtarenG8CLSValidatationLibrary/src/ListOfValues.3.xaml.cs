@@ -121,7 +121,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 // A description is copied only when the result has more than one
                                 // column and no row delegate is set; NAME takes precedence over
                                 // DESCRIPTION.
-                                if (this.objDataTable.Columns.Count > 1 && this.delPassDataRow == null)
+                                if (this.objDataTable.Columns.Count > 1 && this.delPassDataRow == null
+                                    && CommonFunctions.objDataGridCurrent != null && CommonFunctions.objDataGridCurrent.SelectedItem != null)
                                 {
                                     if (CommonFunctions.objDatasetLOV.Tables[stringTitle].Columns.Contains("NAME")
                                         && objGsTextBox.GsDescription != null && objGsTextBox.GsDescription != "" && objGsTextBox.GsDescription.ToString().Trim().Length > 0)

@@ -398,11 +398,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 if (objDataTableGridView != null)
                 {                    
                     objServerSettings = new Evtaren.G8Proxy.Server.clsServerSettings(CommonFunctions.ServiceSettings());
-                    dtSortedTable = objDataTableGridView.Select("", "ListViewPosition ASC").CopyToDataTable();
+                    dtSortedTable = objDataTableGridView.Select(objDataTableGridView.Columns.Contains("Visibility") ? "Visibility = 'Y'" : "", "ListViewPosition ASC").CopyToDataTable();
 
                     // Index 0 is skipped on both sides. Grid column i is compared with sorted
-                    // settings row i - 1, so the settings table is expected to have one row fewer
-                    // than the grid has columns. An extra grid column runs past the sorted rows
+                    // settings row i - 1, so the visible settings rows are expected to number one
+                    // fewer than the grid's columns. An extra grid column runs past the sorted rows
                     // and raises into the catch, which then saves nothing.
                     for (int i = 1; i < listviewHelp.Columns.Count; i++)
                     {

@@ -234,7 +234,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                         // Description columns are copied only when no callback is
                                         // set; when a callback is set, it receives the whole row
                                         // instead.
-                                        if (CommonFunctions.objDatasetLOV.Tables[stringTitle].Columns.Count > 1 && delPassDataRow == null)
+                                        if (CommonFunctions.objDataGridCurrent != null && CommonFunctions.objDataGridCurrent.SelectedItem != null && CommonFunctions.objDatasetLOV.Tables[stringTitle].Columns.Count > 1 && delPassDataRow == null)
                                         {
                                             // GsDescription here holds the name of the grid column
                                             // that receives the description, not the description
@@ -308,7 +308,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                                     objGsTextBox.GsDescription = objDataTable.Rows[0][1].ToString();
                                                 }
                                     }
-                                    else if (GSValidatation.stringSerPacCustomer != null && GSValidatation.stringSerPacCustomer != "" && objDataTable != null)
+                                    if (GSValidatation.stringSerPacCustomer != null && GSValidatation.stringSerPacCustomer != "" && objDataTable != null)
                                     {
                                         //Getting Quotation No Column              
                                         if (objGsTextBox.Tag == null || objGsTextBox.Tag == "")
@@ -495,7 +495,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     {
                                         ((DataRowView)CommonFunctions.objDataGridCurrent.SelectedItem).Row[objGsTextBox.Tag.ToString()] = objGsTextBox.Text.Trim();
                                     }
-                                    if (objDataTable.Columns.Count > 1 && delPassDataRow == null)
+                                    if (CommonFunctions.objDataGridCurrent != null && CommonFunctions.objDataGridCurrent.SelectedItem != null && objDataTable.Columns.Count > 1 && delPassDataRow == null)
                                     {
                                         if (CommonFunctions.objDatasetLOV.Tables[stringTitle].Columns.Contains("NAME") == true && objGsTextBox.GsDescription != null && objGsTextBox.GsDescription != "" && objGsTextBox.GsDescription.ToString().Trim().Length > 0)
                                         {

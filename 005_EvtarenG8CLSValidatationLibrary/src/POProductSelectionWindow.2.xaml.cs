@@ -398,7 +398,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 else if (stringExpressionFilter != null && stringExpressionFilter != "" && stringExpression.Trim().Length > 0)
                 {
-                    stringExpressionFilter = "AND (" + stringExpression + ")";
+                    stringExpressionFilter = stringExpressionFilter + stringExpression;
                 }
                 else if (!stringExpressionFilter.StartsWith("AND (") && stringExpression.Trim().Length > 0)
                 {

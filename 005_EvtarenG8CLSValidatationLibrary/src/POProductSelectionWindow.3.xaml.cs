@@ -183,7 +183,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         }
                     }
 
-                    objDataSetClone.Tables[0].Columns.Remove("ROWID");
+                    if (objDataSetClone.Tables[0].Columns.Contains("ROWID"))
+                    {
+                        objDataSetClone.Tables[0].Columns.Remove("ROWID");
+                    }
                     objDataSetClone.AcceptChanges();
                     objDataSetClone.Tables[0].RowChanged -= new DataRowChangeEventHandler(SelectedTable_RowChanged);
 
@@ -643,6 +646,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // Every filter text box is reset to "%". Each one is tagged with tag1 of the first
                 // settings row whose DisplayName contains the box's field name, after colons are
                 // stripped from that name.
+                if (objDataTableGridView != null)
                 foreach (DataRow drUserSettings in objDataTableGridView.Rows)
                 {
                     foreach (FrameworkElement fEle in grdReplenishRequest.Children)
@@ -681,7 +685,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     gridGroupValue.ColumnDefinitions.Add(gridCol);
 
                     // Calculate the Sum of Values
-                    drProducts = objDataTableGridView.Select("ColumnName = '" + dgTextColumn.SortMemberPath + "'");
+                    drProducts = objDataTableGridView != null ? objDataTableGridView.Select("ColumnName = '" + dgTextColumn.SortMemberPath + "'") : new DataRow[0];
                     // A total is shown only for DECIMAL columns whose tag2 is "Y". tag4 picks the
                     // number format, and any other tag4 value binds the raw total with no
                     // converter.
@@ -726,7 +730,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // For each tag2 = 'Y' column, an expression column TOTAL_<name> = Sum(<name>) is
                 // added to the selected table. It recalculates as rows are added or removed, and
                 // an empty table shows 0.
-                if (objDataTableGridView.Select("tag2 ='Y'").Length > 0)
+                if (objDataTableGridView != null && objDataTableGridView.Select("tag2 ='Y'").Length > 0)
                 {
                     foreach (DataRow objRow in objDataTableGridView.Select("tag2 ='Y'"))
                     {
@@ -783,7 +787,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                     // The saved settings are sorted by position, so row k lines up with grid
                     // column k + 1.
-                    objDatatable = objDataTableGridView.Select("", "ListViewPosition ASC").CopyToDataTable();
+                    objDatatable = objDataTableGridView.Select(objDataTableGridView.Columns.Contains("Visibility") ? "Visibility = 'Y'" : "", "ListViewPosition ASC").CopyToDataTable();
 
                     // The loop starts at 1 to skip the tick-box column, which is why the settings
                     // row used is j - 1.

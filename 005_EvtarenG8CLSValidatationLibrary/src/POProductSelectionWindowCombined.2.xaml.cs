@@ -145,6 +145,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                             strValue = "Upper('" + (ctrlColumn as System.Windows.Controls.TextBox).Text.Trim().Replace("'", "''") + "')";
                                         }
                                     }
+                                    else
+                                    {
+                                        strValue = "Upper('')";
+                                    }
                                 }
                             }
                             else if (ctrlColumn is System.Windows.Controls.ComboBox)
@@ -405,7 +409,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 else if (stringExpressionFilter != null && stringExpressionFilter != "" && strSelectedColumn.Trim().Length > 0)
                 {
-                    stringExpressionFilter = "AND (" + strSelectedColumn + ")";
+                    stringExpressionFilter = stringExpressionFilter + strSelectedColumn;
 
                 }
                 else if (!stringExpressionFilter.StartsWith("AND (") && strSelectedColumn.Trim().Length > 0)

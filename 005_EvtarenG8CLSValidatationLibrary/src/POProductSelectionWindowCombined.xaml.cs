@@ -200,6 +200,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                     if (boolSelect == true)
                     {
+                        if (objDataSetRemove == null)
+                        {
+                            objDataSetRemove = objDataSetToSelect.Clone();
+                        }
                         objDataSetRemove.Tables[0].CaseSensitive = true;
                         objDataTableToSend = objDataSetToSelect.Tables[0];
 
@@ -240,11 +244,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                         }
 
-                        // The first load snapshots the page as the selected set. Later loads keep
-                        // that set and add to it.
+                        // The first load starts the selected set with the page's columns, and the
+                        // ticked rows are added below. Later loads keep that set and add to it.
                         if (objDataSetClone == null)
                         {
-                            objDataSetClone = objDataSetToSelect.Copy();
+                            objDataSetClone = objDataSetToSelect.Clone();
                         }
                         this.objDataSetRemove.Tables[0].CaseSensitive = false;
                     }
@@ -311,6 +315,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         objDataSetClone = objDataSetToSelect.Clone();
                     }
                     datagridSelected.ItemsSource = CollectionViewSource.GetDefaultView(objDataSetClone.Tables[0]);
+                    objDataSetClone.Tables[0].RowChanged -= new DataRowChangeEventHandler(SelectedTable_RowChanged);
                     objDataSetClone.Tables[0].RowChanged += new DataRowChangeEventHandler(SelectedTable_RowChanged);
                     if (datagridSelection.SelectedItem != null)
                     {

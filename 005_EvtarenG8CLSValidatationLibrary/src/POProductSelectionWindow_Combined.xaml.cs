@@ -181,7 +181,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         }
                     }
 
-                    objDataSetClone.Tables[0].Columns.Remove("ROWID");
+                    if (objDataSetClone.Tables[0].Columns.Contains("ROWID"))
+                        objDataSetClone.Tables[0].Columns.Remove("ROWID");
                     objDataSetClone.AcceptChanges();
                     objDataSetClone.Tables[0].RowChanged -= SelectedTable_RowChanged;
                 }
@@ -601,6 +602,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // Every search text box is reset to '%' and has ':' stripped from its field name.
                 // Its Tag gets the tag1 of the settings row whose display name contains that field
                 // name.
+                if (objDataTableGridView != null)
                 foreach (DataRow dr in objDataTableGridView.Rows)
                 {
                     foreach (FrameworkElement fe in grdReplenishRequest.Children)
@@ -639,7 +641,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     b.ElementName = "datagridSelection";
                     cd.SetBinding(ColumnDefinition.WidthProperty, b);
                     this.gridGroupValue.ColumnDefinitions.Add(cd);
-                    DataRow[] dtKey = objDataTableGridView.Select("ColumnName = '" + obj.SortMemberPath + "'");
+                    DataRow[] dtKey = objDataTableGridView != null ? objDataTableGridView.Select("ColumnName = '" + obj.SortMemberPath + "'") : new DataRow[0];
                     // Totals are shown only for DECIMAL columns marked tag2 = 'Y'. tag4 picks the
                     // display converter. Any other tag4 value shows the raw number.
                     if (dtKey.Length > 0 && dtKey[0]["DataType"].ToString().ToUpper() == "DECIMAL" && dtKey[0]["tag2"].ToString().ToUpper() == "Y")
@@ -680,7 +682,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         Grid.SetColumn(label, j - 1);
                     }
                 }
-                if (objDataTableGridView.Select("tag2 ='Y'").Length > 0)
+                if (objDataTableGridView != null && objDataTableGridView.Select("tag2 ='Y'").Length > 0)
                 {
                     foreach (DataRow dr in objDataTableGridView.Select("tag2 ='Y'"))
                     {
@@ -737,7 +739,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         serverSettings = new clsServerSettings(CommonFunctions.ServiceSettings());
                         // A sorted copy of the saved layout, compared with the grid as the user
                         // left it.
-                        dtUsrSet = (((this.objDataTableGridView.Select("", "ListViewPosition ASC")).CopyToDataTable()));
+                        dtUsrSet = (((this.objDataTableGridView.Select(this.objDataTableGridView.Columns.Contains("Visibility") ? "Visibility = 'Y'" : "", "ListViewPosition ASC")).CopyToDataTable()));
                         // Finddting wheteher EIther width o the sequence  as Changed
 
                         for (int i = 1; i < datagridSelection.Columns.Count; i++)

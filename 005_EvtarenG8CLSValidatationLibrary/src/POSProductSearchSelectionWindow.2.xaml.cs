@@ -153,7 +153,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         if (objDataSetClone.Tables[0].Select(stringUnicID + " =  '" + objDataRowUnSelectProduct[stringUnicID].ToString() + "'").Length > 0)
                           objDataSetClone.Tables[0].Rows.Remove(objDataSetClone.Tables[0].Select(stringUnicID + " =  '" + objDataRowUnSelectProduct[stringUnicID].ToString() + "'")[0]);
                     }
-                    objDataSetClone.Tables[0].Columns.Remove("ROWID");
+                    if (objDataSetClone.Tables[0].Columns.Contains("ROWID"))
+                        objDataSetClone.Tables[0].Columns.Remove("ROWID");
                     objDataSetClone.AcceptChanges();
                     objDataSetClone.Tables[0].RowChanged -= new DataRowChangeEventHandler(SelectedTable_RowChanged);
                     return objDataSetClone.Tables[0];
@@ -553,6 +554,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     }
                 }
 
+                if (objDataTableGridView != null)
                 foreach (DataRow drowUserSettingSortedColumn in objDataTableGridView.Rows)
                 {
                     foreach (FrameworkElement control in grdReplenishRequest.Children)
@@ -598,7 +600,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     gridGroupValue.ColumnDefinitions.Add(objColumnDefinition);
 
 
-                    DataRow[] objRows = objDataTableGridView.Select("ColumnName = '" + drowUserSettingSortedColumn.SortMemberPath + "'");
+                    DataRow[] objRows = (objDataTableGridView != null) ? objDataTableGridView.Select("ColumnName = '" + drowUserSettingSortedColumn.SortMemberPath + "'") : new DataRow[0];
 
                     // A total is shown only for decimal columns flagged tag2 = 'Y'. tag4 picks the
                     // display converter, and any other tag4 value shows the raw sum.
@@ -640,7 +642,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // For each flagged column that exists on the kept list, this adds a computed
                 // column TOTAL_<name> = Sum(<name>). Every row carries the same sum, so the totals
                 // grid binds to the current item of the default view.
-                if (objDataTableGridView.Select("tag2 ='Y'").Length > 0)
+                if (objDataTableGridView != null && objDataTableGridView.Select("tag2 ='Y'").Length > 0)
                 {
                     foreach (DataRow drowUserSettingSortedColumn in objDataTableGridView.Select("tag2 ='Y'"))
                     {
@@ -694,7 +696,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 {
                     objServer = new clsServerSettings(CommonFunctions.ServiceSettings());
 
-                    objDataTableUserSetting = objDataTableGridView.Select("", "ListViewPosition ASC").CopyToDataTable();
+                    objDataTableUserSetting = objDataTableGridView.Select(objDataTableGridView.Columns.Contains("Visibility") ? "Visibility = 'Y'" : "", "ListViewPosition ASC").CopyToDataTable();
 
                     // The loop starts at 1 because display index 0 is the tick column. Column n is
                     // therefore compared with settings row n-1.

@@ -72,6 +72,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             }
                             if (objDataSetToSelect.Tables[0].Columns[objColumn.SortMemberPath].DataType.ToString() != "System.DateTime")
                             {
+                                stringColumName = "Upper(" + objColumn.SortMemberPath.ToString() + ")";
                                 if (CommonFunctions.objDatasetUserSettings != null)
                                     if (CommonFunctions.objDatasetUserSettings.Tables.Contains(stringUserSettingTableName))
                                     {
@@ -88,6 +89,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             }
                             else
                             {
+                                stringColumName = "To_Date(" + objColumn.SortMemberPath.ToString() + ")";
 
                                 if (CommonFunctions.objDatasetUserSettings != null)
                                     if (CommonFunctions.objDatasetUserSettings.Tables.Contains(stringUserSettingTableName))
@@ -131,6 +133,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         }
                         else
                         {
+                            stringValue = null;
                             stringColName = ((GsTextBox)objSearchForControl).Text.Trim().Replace("%", "");
                             if (stringColName != null && stringColName.Length > 0)
                             {
@@ -326,7 +329,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 else if (stringExpressionFilter != null && stringExpressionFilter != "" && stringColName.Trim().Length > 0)
                 {
-                    stringExpressionFilter = "AND (" + stringColName + ")";
+                    stringExpressionFilter = stringExpressionFilter + stringColName;
                 }
                 else if (!stringExpressionFilter.StartsWith("AND (") && stringColName.Trim().Length > 0)
                 {

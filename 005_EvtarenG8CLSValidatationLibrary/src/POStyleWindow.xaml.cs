@@ -210,6 +210,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     // Select value and is not already chosen.
                     if (boolSelect)
                     {
+                        if (objDataSetRemove == null)
+                        {
+                            objDataSetRemove = objDataSetToSelect.Clone();
+                        }
                         objDataSetRemove.Tables[0].CaseSensitive = true;
                         objDataTableToSend = objDataSetToSelect.Tables[0];
                         foreach (DataRow dr in objDataSetToSelect.Tables[0].Rows)
@@ -243,11 +247,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 }
                             }
                         }
-                        // On the first load, the whole page is copied as the kept list, and rows
-                        // not ticked are pruned below only by matching.
+                        // On the first load, the kept list starts empty with the page's schema,
+                        // and ticked rows are added to it below.
                         if (objDataSetClone == null)
                         {
-                            objDataSetClone = objDataSetToSelect.Copy();
+                            objDataSetClone = objDataSetToSelect.Clone();
                         }
                         objDataSetRemove.Tables[0].CaseSensitive = false;
                     }
@@ -310,6 +314,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         objDataSetClone = objDataSetToSelect.Clone();
                     }
                     datagridSelected.ItemsSource = CollectionViewSource.GetDefaultView(objDataSetClone.Tables[0]);
+                    objDataSetClone.Tables[0].RowChanged -= new DataRowChangeEventHandler(SelectedTable_RowChanged);
                     objDataSetClone.Tables[0].RowChanged += new DataRowChangeEventHandler(SelectedTable_RowChanged);
 
                     if (datagridSelection.SelectedItem != null)

@@ -219,6 +219,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                     if (boolSelect == true)
                     {
+                        if (objDataSetRemove == null)
+                        {
+                            objDataSetRemove = objDataSetToSelect.Clone();
+                        }
                         objDataSetRemove.Tables[0].CaseSensitive = true;
                         objDataTableToSend = objDataSetToSelect.Tables[0];
                         // Once picks exist, Select follows membership in the picked list by
@@ -257,9 +261,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         }
                         if (objDataSetClone == null)
                         {
-                            // The first search with boolSelect on starts the picked list from this
-                            // page, together with its Select marks.
-                            objDataSetClone = objDataSetToSelect.Copy();
+                            // The first search with boolSelect on starts the picked list with this
+                            // page's columns; the rows marked as picked are imported below.
+                            objDataSetClone = objDataSetToSelect.Clone();
                         }
 
                         objDataSetRemove.Tables[0].CaseSensitive = false;
@@ -351,6 +355,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         objDataSetClone = objDataSetToSelect.Clone();
                     }
                     datagridSelected.ItemsSource = CollectionViewSource.GetDefaultView(objDataSetClone.Tables[0]);
+                    objDataSetClone.Tables[0].RowChanged -= new DataRowChangeEventHandler(SelectedTable_RowChanged);
                     objDataSetClone.Tables[0].RowChanged += new DataRowChangeEventHandler(SelectedTable_RowChanged);
 
                     if (datagridSelection.SelectedItem != null)

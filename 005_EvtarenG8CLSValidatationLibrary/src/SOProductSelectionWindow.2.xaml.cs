@@ -158,7 +158,8 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         }
                     }
                     #endregion
-                    objDataSetClone.Tables[0].Columns.Remove("ROWID");
+                    if (objDataSetClone.Tables[0].Columns.Contains("ROWID"))
+                        objDataSetClone.Tables[0].Columns.Remove("ROWID");
                     objDataSetClone.AcceptChanges();
                     objDataSetClone.Tables[0].RowChanged -= new DataRowChangeEventHandler(SelectedTable_RowChanged);
                     return objDataSetClone.Tables[0];
@@ -585,6 +586,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 // Each search box is reset to the wildcard "%". A box whose field name (without
                 // any colon) appears in a column's display name takes that column's tag1 as its
                 // tag. The first match ends the scan for that settings row.
+                if (objDataTableGridView != null)
                 foreach (System.Data.DataRow objDataRow in objDataTableGridView.Rows)
                 {
                     foreach(FrameworkElement objFrameworkElement in grdReplenishRequest.Children)
@@ -617,7 +619,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     width.ElementName = "datagridSelection";
                     columnDef.SetBinding(ColumnDefinition.WidthProperty, width);
                     gridGroupValue.ColumnDefinitions.Add(columnDef);
-                    DataRow[] dataRow = objDataTableGridView.Select("ColumnName = '" + column.SortMemberPath + "'");
+                    DataRow[] dataRow = (objDataTableGridView != null) ? objDataTableGridView.Select("ColumnName = '" + column.SortMemberPath + "'") : new DataRow[0];
                     // A total is shown only for DECIMAL columns flagged with tag2 'Y'. Any other
                     // column leaves an empty cell in the strip.
                     if (dataRow.Length > 0 && dataRow[0]["DataType"].ToString().ToUpper() == "DECIMAL" && dataRow[0]["tag2"].ToString().ToUpper() == "Y")
@@ -659,7 +661,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         Grid.SetColumn(objTextBlock, intRow - 1);
                     }
                 }
-                if (objDataTableGridView.Select("tag2 ='Y'").Length > 0)
+                if (objDataTableGridView != null && objDataTableGridView.Select("tag2 ='Y'").Length > 0)
                 {
                     foreach (DataRow objDataRow in objDataTableGridView.Select("tag2 ='Y'"))
                     {
@@ -711,7 +713,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 if (objDataTableGridView != null)
                 {
                     objclsServerSettings = new clsServerSettings(CommonFunctions.ServiceSettings());
-                    objDatatableSettings = System.Data.DataTableExtensions.CopyToDataTable(objDataTableGridView.Select("", "ListViewPosition ASC"));
+                    objDatatableSettings = System.Data.DataTableExtensions.CopyToDataTable(objDataTableGridView.Select(objDataTableGridView.Columns.Contains("Visibility") ? "Visibility = 'Y'" : "", "ListViewPosition ASC"));
                     // Index 0 is the tick column, so grid column i is compared with saved settings
                     // row i - 1.
                     for (int intColumn = 1; intColumn < datagridSelection.Columns.Count; intColumn++)

@@ -349,7 +349,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 else if (stringExpressionFilter != null && stringExpressionFilter != "" && stringValue.Trim().Length > 0 )
                 {
-                    stringExpressionFilter = "AND (" + stringValue + ")";
+                    stringExpressionFilter = stringExpressionFilter + stringValue;
                 }
                 else if (!stringExpressionFilter.StartsWith("AND (") && stringValue.Trim().Length > 0)
                 {

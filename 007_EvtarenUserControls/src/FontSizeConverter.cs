@@ -5,7 +5,7 @@ namespace Evtaren.UserControls
 {
     /// <summary>
     /// Derives a font size from a bound decimal grid height by subtracting 5. For example, a height
-    /// of 25 gives a size of 20. Every other input and every error gives the integer 12.
+    /// of 25 gives a size of 20. Every other input gives the double 12, and every error gives the integer 12.
     /// </summary>
     public sealed class FontSizeConverter : IValueConverter
     {
@@ -29,25 +29,25 @@ namespace Evtaren.UserControls
                     if (value is decimal)
                     {
                         decimal controlGridHeight = (decimal)value;
-                        // Returns a boxed decimal, not a double, and the result is not bounded. A
+                        // Returns a double, and the result is not bounded. A
                         // height below 5 gives a negative size.
-                        return controlGridHeight - 5;
+                        return (double)(controlGridHeight - 5);
                     }
                     else if (value is DBNull)
                     {
 
                         // DBNull, non-decimal values and null all fall back to 12.
-                        return 12;
+                        return 12d;
                     }
 
                     else
                     {
 
-                        return 12;
+                        return 12d;
                     }
                 }
 
-                return 12;
+                return 12d;
             }
             catch (ArgumentNullException Ex)
             {

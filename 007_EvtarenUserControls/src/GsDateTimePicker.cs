@@ -138,11 +138,12 @@ namespace Evtaren.UserControls
                         objDateTimeFormatInfo.AMDesignator = DateTimeValueConverter.stringAMSymbol;
                         objDateTimeFormatInfo.PMDesignator = DateTimeValueConverter.stringPMSymbol;
 
-                        // Once the template part exists, the formatted value goes straight into
-                        // the visible box. Before that, only the base SelectedDate and Text are
-                        // seeded, and only when Text is still blank.
+                        // The base SelectedDate is kept in step. Once the template part exists, the
+                        // formatted value goes straight into the visible box. Before that, Text is
+                        // seeded only when it is still blank.
                         if ((d as GsDateTimePicker).EditableDatePickerTextBox != null)
                         {
+                            (d as GsDateTimePicker).SelectedDate = (d as GsDateTimePicker).SelectDate.Value;
                             (d as GsDateTimePicker).EditableDatePickerTextBox.Text = (d as GsDateTimePicker).SelectDate.Value.ToString(objDateTimeFormatInfo.LongDatePattern, objDateTimeFormatInfo);
 
                             // Text is selected only for non-edit changes, so typing over a loaded

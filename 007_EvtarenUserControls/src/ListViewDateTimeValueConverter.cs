@@ -55,9 +55,10 @@ namespace Evtaren.UserControls
                         DateTimeFormat.AMDesignator = DateTimeValueConverter.stringAMSymbol;
                         DateTimeFormat.PMDesignator = DateTimeValueConverter.stringPMSymbol;
                     }
-                    // Display uses the long pattern, so both date and time appear. The date-only
+                    // Display uses the configured long pattern, or else the culture's full date and
+                    // time pattern, so both date and time appear. The date-only
                     // converter uses the short pattern instead.
-                    return (datetime).ToString(DateTimeFormat.LongDatePattern, DateTimeFormat);
+                    return (datetime).ToString(DateTimeValueConverter.stringDateFormat != "" ? DateTimeFormat.LongDatePattern : DateTimeFormat.FullDateTimePattern, DateTimeFormat);
                 }
                 else
                 {
@@ -115,7 +116,7 @@ namespace Evtaren.UserControls
                     }
                     else
                     {
-                        return ((DateTime)value).ToString(DateTimeFormat.LongDatePattern, DateTimeFormat);
+                        return ((DateTime)value).ToString(DateTimeValueConverter.stringDateFormat != "" ? DateTimeFormat.LongDatePattern : DateTimeFormat.FullDateTimePattern, DateTimeFormat);
                     }
                 }
                 else

@@ -23,8 +23,7 @@ namespace Evtaren.UserControls
 
         /// <summary>
         /// An empty pattern makes Convert fall back to a default NumberFormatInfo. ConvertBack
-        /// replaces an empty pattern with "0.000000", and that replacement persists for later
-        /// Convert calls.
+        /// leaves it unchanged.
         /// </summary>
         public static string strinNumberFormat = "";
         /// <summary>
@@ -78,15 +77,15 @@ namespace Evtaren.UserControls
 
                     (value).ToString().Trim();
 
-                    // If the configured separator is not in the text, the code splits on '.'
-                    // instead, so a value whose text uses a period still yields a fraction part.
+                    // If the configured separator is not in the text, the code splits on the
+                    // culture's decimal separator, which decimal.ToString() uses.
                     if ((value).ToString().Contains(stringDecimalSeperator))
                     {
                         strInput = ((value).ToString().Trim().Split(stringDecimalSeperator.ToCharArray()));
                     }
                     else
                     {
-                        strInput = ((value).ToString().Trim().Split('.'));
+                        strInput = ((value).ToString().Trim().Split(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToCharArray()));
                     }
 
                     int[] genSize;
@@ -138,20 +137,21 @@ namespace Evtaren.UserControls
 
                     // Group sizes are read right to left, because NumberGroupSizes starts at the
                     // group nearest the decimal point. For example, the pattern "9,999.00" gives
-                    // groups ["9","999"], so genSize becomes [3,1].
-                    genSize = new int[strNum.Length];
+                    // groups ["9","999"], so genSize becomes [3]; the leftmost group is left out,
+                    // and a pattern without separators gives [0], no grouping.
+                    genSize = new int[strNum.Length > 1 ? strNum.Length - 1 : 1];
 
                     arrayCount = strNum.Length - 1;
                     for (int i = 0; i < genSize.Length; i++)
                     {
-                        genSize[i] = strNum[arrayCount].Length;
+                        genSize[i] = strNum.Length > 1 ? strNum[arrayCount].Length : 0;
                         arrayCount--;
                     }
 
                     //**********************
 
 
-                    if (strInput.Length > 1)
+                    if (strInput.Length > 1 && strOutPutFormat.Length > 1)
                     {
                         // A fraction mask with no '9' fixes the digit count to its length. For
                         // example, "00" always shows two decimals, so "1.5" is shown as "1.50".
@@ -216,6 +216,7 @@ namespace Evtaren.UserControls
                     // leading zeros are prepended as literal text. For example, with pattern
                     // "0000" and input "111", the prefix is "0000" with its first 1 character
                     // removed, which leaves "0", and the output is "0111".
+                    strInput[0] = strInput[0].TrimStart('-');
                     if ((strInput != null && strInput.Length > 0) && (strInput[0].Replace(stringGroupSeperator, "").Length < (strOutPutFormat[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)))
                     {
                         strPreFix = (strOutPutFormat[0].Replace("9", ""));
@@ -242,7 +243,7 @@ namespace Evtaren.UserControls
                     {
                         convertedValue = (decimal)(value);
                         //Formatting the convert value into numberformat
-                        return (strPreFix + convertedValue.ToString("n", numberFormatInfo));
+                        return (convertedValue < 0 ? "-" + strPreFix + (-convertedValue).ToString("n", numberFormatInfo) : strPreFix + convertedValue.ToString("n", numberFormatInfo));
                     }
                     else if ((value) is DBNull)
                     {
@@ -328,15 +329,6 @@ namespace Evtaren.UserControls
             // zero.
             try
             {
-                // The following logic checks with the format, if its empty then '0.000000' has been used as format without limits
-
-                if (strinNumberFormat == "")
-                {
-                    // This default is written back into the shared static field, so it persists
-                    // and affects later Convert calls as well.
-                    strinNumberFormat = "0.000000";
-                }
-
                 NumberFormatInfo numberFormatInfo;
 
                 numberFormatInfo = new NumberFormatInfo();

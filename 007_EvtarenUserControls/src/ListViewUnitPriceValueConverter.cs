@@ -19,8 +19,7 @@ namespace Evtaren.UserControls
         internal static bool boolDecimalConvertion = false;
 
         /// <summary>
-        /// Shared by every binding that uses this converter. ConvertBack replaces an empty value
-        /// with "0.000000", which then persists.
+        /// Shared by every binding that uses this converter. ConvertBack leaves it unchanged.
         /// </summary>
         public static string strinNumberFormat = "";
         /// <summary>
@@ -71,14 +70,14 @@ namespace Evtaren.UserControls
                     (value).ToString().Trim();
 
                     // The fraction part exists only if the text contains the configured separator
-                    // or a period.
+                    // or the culture's decimal separator.
                     if ((value).ToString().Contains(stringDecimalSeperator))
                     {
                         strInput = ((value).ToString().Trim().Split(stringDecimalSeperator.ToCharArray()));
                     }
                     else
                     {
-                        strInput = ((value).ToString().Trim().Split('.'));
+                        strInput = ((value).ToString().Trim().Split(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToCharArray()));
                     }
                     int arrayCount;
 
@@ -123,19 +122,20 @@ namespace Evtaren.UserControls
                         strNum = strOutPutFormat[0].Split(',');
                     }
 
-                    // Group sizes run right to left. For example, the pattern "99,99,999" gives
-                    // NumberGroupSizes [3,2,2].
-                    genSize = new int[strNum.Length];
+                    // Group sizes run right to left, leaving out the leftmost group. For example,
+                    // the pattern "99,99,999" gives NumberGroupSizes [3,2], and a pattern without
+                    // separators gives [0], no grouping.
+                    genSize = new int[strNum.Length > 1 ? strNum.Length - 1 : 1];
 
                     arrayCount = strNum.Length - 1;
                     for (int i = 0; i < genSize.Length; i++)
                     {
-                        genSize[i] = strNum[arrayCount].Length;
+                        genSize[i] = strNum.Length > 1 ? strNum[arrayCount].Length : 0;
                         arrayCount--;
                     }
                     //**********************
 
-                    if (strInput.Length > 1)
+                    if (strInput.Length > 1 && strOutPutFormat.Length > 1)
                     {
                         // A mask of only '0's fixes the decimals. A mask with only '9's keeps the
                         // input's decimals, up to the mask length. A mixed mask keeps them between
@@ -189,6 +189,7 @@ namespace Evtaren.UserControls
 
                     // Missing integer digits are filled from the mask's '0's. For example, the
                     // mask "0000" with input "7" gives the prefix "000" and the output "0007".
+                    strInput[0] = strInput[0].TrimStart('-');
                     if ((strInput != null && strInput.Length > 0) && (strInput[0].Replace(stringGroupSeperator, "").Length < (strOutPutFormat[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)))
                     {
                         strPreFix = (strOutPutFormat[0].Replace("9", ""));
@@ -213,7 +214,7 @@ namespace Evtaren.UserControls
                     if ((value) is decimal)
                     {
                         convertedValue = (decimal)(value);
-                        return (strPreFix + convertedValue.ToString("n", numberFormatInfo));
+                        return (convertedValue < 0 ? "-" + strPreFix + (-convertedValue).ToString("n", numberFormatInfo) : strPreFix + convertedValue.ToString("n", numberFormatInfo));
                     }
                     else if ((value) is DBNull)
                     {
@@ -289,13 +290,6 @@ namespace Evtaren.UserControls
             // input gives DBNull.
             try
             {
-                if (strinNumberFormat == "")
-                {
-                    // Writes the default pattern into the static field, so it persists for the
-                    // Convert calls that follow.
-                    strinNumberFormat = "0.000000";
-                }
-
                 NumberFormatInfo numberFormatInfo;
 
                 numberFormatInfo = new NumberFormatInfo();

@@ -59,7 +59,7 @@ namespace Evtaren.UserControls
                     }
                     else
                     {
-                        numberGroup = value.ToString().Trim().Split('.');
+                        numberGroup = value.ToString().Trim().Split(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToCharArray());
                     }
 
 
@@ -103,17 +103,18 @@ namespace Evtaren.UserControls
                         stringGroup2 = stringFormatArr[0].Split(',');
                     }
                     // Group sizes are read right to left from the integer part of the format.
-                    // "9,999" gives [3, 1]. .NET repeats the last size.
-                    int[] gr = new int[stringGroup2.Length];
+                    // "9,999" gives [3]; the leftmost group is left out, and a format without
+                    // separators gives [0], no grouping. .NET repeats the last size.
+                    int[] gr = new int[stringGroup2.Length > 1 ? stringGroup2.Length - 1 : 1];
                     int grLen = stringGroup2.Length - 1;
                     for (int i = 0; i < gr.Length; i++)
                     {
-                        gr[i] = stringGroup2[grLen].Length;
+                        gr[i] = stringGroup2.Length > 1 ? stringGroup2[grLen].Length : 0;
                         grLen--;
                     }
 
 
-                    if (numberGroup.Length > 1)
+                    if (numberGroup.Length > 1 && stringFormatArr.Length > 1)
                     {
 
                         // This sets the decimal places shown. All '0' means fixed. All '9' means
@@ -166,6 +167,7 @@ namespace Evtaren.UserControls
 
                     // A value shorter than the format's required integer zeros gets a zero prefix.
                     // For example, format "000.00" with value 5 gives "005.00".
+                    numberGroup[0] = numberGroup[0].TrimStart('-');
                     if (numberGroup != null && numberGroup.Length > 0 && numberGroup[0].Replace(stringGroupSeperator, "").Length < stringFormatArr[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)
                     {
                         strOtherString = stringFormatArr[0].Replace("9", "").Remove(stringFormatArr[0].Replace("9", "").Length - numberGroup[0].Length);
@@ -189,7 +191,7 @@ namespace Evtaren.UserControls
                         decVal = (decimal)value;
                         // The "n" format applies the group sizes, separators and decimal places
                         // set above, rounding to that many decimals.
-                        return strOtherString + decVal.ToString("n", cimanCurrencyFormat);
+                        return (decVal < 0 ? "-" + strOtherString + (-decVal).ToString("n", cimanCurrencyFormat) : strOtherString + decVal.ToString("n", cimanCurrencyFormat));
                     }
                     else
                     {
@@ -262,16 +264,17 @@ namespace Evtaren.UserControls
         {
             try
             {
-                // An empty format is replaced by "00.00" in the shared static field. This also
-                // affects later Convert calls.
-                if (strinNumberFormat == "")
+                // An empty format is replaced by "00.00" in a local copy. The shared static field
+                // and later Convert calls keep the configured format.
+                string numberFormat = strinNumberFormat;
+                if (numberFormat == "")
                 {
-                    strinNumberFormat = "00.00";
+                    numberFormat = "00.00";
                 }
 
                 NumberFormatInfo cimanCurrencyFormat;
 
-                if (strinNumberFormat != "")
+                if (numberFormat != "")
                 {
                     // The parser uses the configured separators rather than the culture's.
                     cimanCurrencyFormat = new NumberFormatInfo();

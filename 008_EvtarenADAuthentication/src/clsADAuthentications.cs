@@ -53,8 +53,8 @@ namespace Evtaren.ADAuthentication
         public DataTable SearchADUsers(string stringDomain, string stringUserID, string stringPassword,string stringADID, bool boolUseAuthentication)
         {
             NameValueCollection objAppSettings = new NameValueCollection();
-            DirectoryEntry objDirectoryEntry;
-            DirectorySearcher objDirectorySearcher;     
+            DirectoryEntry objDirectoryEntry = null;
+            DirectorySearcher objDirectorySearcher = null;
             string stringFilterAttribute = "";
             string stringAlias="";
             DataTable objDataTable = new DataTable();
@@ -105,7 +105,8 @@ namespace Evtaren.ADAuthentication
                 // With caching off, the results can only be enumerated once.
                 objDirectorySearcher.CacheResults = false;
 
-                foreach (SearchResult objSearchResult in objDirectorySearcher.FindAll())
+                using (SearchResultCollection objSearchResults = objDirectorySearcher.FindAll())
+                foreach (SearchResult objSearchResult in objSearchResults)
                 {
                     if (objSearchResult != null)
                     {                        
@@ -142,6 +143,11 @@ namespace Evtaren.ADAuthentication
             {
                 ex = null;
                 return null;
+            }
+            finally
+            {
+                if (objDirectorySearcher != null) objDirectorySearcher.Dispose();
+                if (objDirectoryEntry != null) objDirectoryEntry.Dispose();
             }
         }
         private static string GetProperty(SearchResult searchResult, string PropertyName)

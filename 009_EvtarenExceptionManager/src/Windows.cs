@@ -309,6 +309,7 @@ namespace Evtaren.ExceptionManager
                 stringErrorMessage = stringErrorMessage.Replace('>', '.');
                 stringErrorMessage = stringErrorMessage.Replace(',', '.');
                 stringErrorMessage = stringErrorMessage.Replace('<', '.');
+                stringErrorMessage = stringErrorMessage.Replace('&', '.');
                 stringErrorMessage = stringErrorMessage.Replace(':', '.');
                 exMessage.InnerXml = stringErrorMessage.ToString();
 
@@ -330,6 +331,7 @@ namespace Evtaren.ExceptionManager
                 stringErrorDescription = stringErrorDescription.Replace('>', '.');
                 stringErrorDescription = stringErrorDescription.Replace(',', '.');
                 stringErrorDescription = stringErrorDescription.Replace('<', '.');
+                stringErrorDescription = stringErrorDescription.Replace('&', '.');
                 stringErrorDescription = stringErrorDescription.Replace(':', '.');
                 exDescription.InnerXml = stringErrorDescription.ToString();
 
@@ -622,17 +624,17 @@ namespace Evtaren.ExceptionManager
 
                 ex = xmldoc.CreateElement("Error");
 
-                // With an exception object, its Message and ToString() go to InnerXml without any
+                // With an exception object, its Message and ToString() go to InnerText without any
                 // character replacement. This differs from the 11-argument overload.
                 if (objException != null)
                 {
                     ex.InnerXml = objException.GetType().FullName.ToString();
 
                     exMessage = xmldoc.CreateElement("ErrorMessage");
-                    exMessage.InnerXml = objException.Message.ToString();
+                    exMessage.InnerText = objException.Message.ToString();
 
                     exDescription = xmldoc.CreateElement("ErrorDescription");
-                    exDescription.InnerXml = objException.ToString();
+                    exDescription.InnerText = objException.ToString();
                 }
                 else
                 {
@@ -660,6 +662,7 @@ namespace Evtaren.ExceptionManager
                     stringErrorMessage = stringErrorMessage.Replace('[', '.');
                     stringErrorMessage = stringErrorMessage.Replace(']', '.');
                     stringErrorMessage = stringErrorMessage.Replace('<', '.');
+                    stringErrorMessage = stringErrorMessage.Replace('&', '.');
                     stringErrorMessage = stringErrorMessage.Replace(':', '.');
                     exMessage.InnerXml = stringErrorMessage.ToString();
 
@@ -680,6 +683,7 @@ namespace Evtaren.ExceptionManager
                     stringErrorDescription = stringErrorDescription.Replace('[', '.');
                     stringErrorDescription = stringErrorDescription.Replace(']', '.');
                     stringErrorDescription = stringErrorDescription.Replace('<', '.');
+                    stringErrorDescription = stringErrorDescription.Replace('&', '.');
                     stringErrorDescription = stringErrorDescription.Replace(':', '.');
                     exDescription.InnerXml = stringErrorDescription.ToString();
                 }

@@ -39,8 +39,8 @@ namespace Evtaren.ExceptionManager
             catch (Exception ex)
             {
                 // If the asynchronous call itself throws, this writes the entry synchronously for
-                // that new exception, not the one passed in, and reports false.
-                WriteLogs(stringInfo, stringLogInfo, ex, ref stringOutputResult);
+                // the exception passed in, and reports false.
+                WriteLogs(stringInfo, stringLogInfo, objException, ref stringOutputResult);
                 return false;
             }
         }
@@ -89,9 +89,9 @@ namespace Evtaren.ExceptionManager
                         writer.WriteLine("User                 : " + ((stringInfo[2] != null) ? stringInfo[2] : ""));
                         writer.WriteLine("Form ID              : " + ((stringInfo[8] != null) ? stringInfo[8] : ""));
                         writer.WriteLine("Source               : " + ((stringLogInfo[1] != null) ? stringLogInfo[1] : ""));
-                        writer.WriteLine("Namespace            : " + objException.TargetSite.DeclaringType.Namespace.ToString());
-                        writer.WriteLine("Classname            : " + objException.TargetSite.DeclaringType.FullName.ToString());
-                        writer.WriteLine("Methodname           : " + objException.TargetSite.Name);
+                        writer.WriteLine("Namespace            : " + ((objException.TargetSite != null) ? objException.TargetSite.DeclaringType.Namespace : ""));
+                        writer.WriteLine("Classname            : " + ((objException.TargetSite != null) ? objException.TargetSite.DeclaringType.FullName : ""));
+                        writer.WriteLine("Methodname           : " + ((objException.TargetSite != null) ? objException.TargetSite.Name : ""));
                         writer.WriteLine("DB Procedure/Funtion : " + ((stringLogInfo[2] != null) ? stringLogInfo[2] : ""));
                         writer.WriteLine("Error                : " + objException.GetType().FullName.ToString());
                         writer.WriteLine(" ");
@@ -101,7 +101,7 @@ namespace Evtaren.ExceptionManager
                         writer.WriteLine(" ");
                         writer.WriteLine("Error Description");
                         writer.WriteLine("-----------------");
-                        writer.WriteLine(objException.StackTrace.ToString());
+                        writer.WriteLine(objException.StackTrace);
                         writer.WriteLine(" ");
                         writer.WriteLine(" ");
                         writer.Close();

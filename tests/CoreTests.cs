@@ -32,6 +32,31 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void AnUnreadableConfigFileFailsTheLookup()
+        {
+            string stringStatus = null;
+            string stringValue = "";
+            string[] stringInfo = StringInfo("X");
+            string stringFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "config.xml");
+            string stringText = File.ReadAllText(stringFile);
+            try
+            {
+                File.WriteAllText(stringFile, stringText.Substring(0, stringText.Length / 2));
+                // On its own thread, so that an endless retry fails the test instead of hanging the run.
+                System.Threading.Thread objThread = new System.Threading.Thread(() => { string[] stringOutputResult; stringValue = new clsResourceSettings().GetKeyValue(stringInfo, "MainSettings", "LogPath", out stringStatus, out stringOutputResult); });
+                objThread.IsBackground = true;
+                objThread.Start();
+                Assert.True(objThread.Join(60000));
+                Assert.Null(stringValue);
+                Assert.Equal("FAILED", stringStatus);
+            }
+            finally
+            {
+                File.WriteAllText(stringFile, stringText);
+            }
+        }
+
+        [Fact]
         public void ErrorLogIsWritten()
         {
             string stringFolder = Path.Combine(Path.GetTempPath(), "g8log" + Guid.NewGuid().ToString("N"));

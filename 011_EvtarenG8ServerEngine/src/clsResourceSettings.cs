@@ -20,6 +20,9 @@ namespace Evtaren.G8.ServerEngine
 
         public string stringFolderPath;
 
+        [ThreadStatic]
+        private static bool boolReadingLogPath;
+
         /// <summary>
         /// Gets the configuration folder from the file named by the ConfigPath app setting. The
         /// folder is the value of the first SETTINGS/add entry whose key equals the ConfigKey app
@@ -535,8 +538,21 @@ namespace Evtaren.G8.ServerEngine
                 stringOutputResult[2] = objException.ToString();
 
                 // The status and result from this lookup are discarded, so a failed lookup cannot
-                // overwrite the error being reported.
-                stringApplicationConfigPath = GetKeyValue(stringInfo, "MainSettings", "LogPath", out stringtemp, out stringtemp1);
+                // overwrite the error being reported. An error raised while the LogPath is being
+                // read is logged to DefaultLogPath.
+                stringApplicationConfigPath = null;
+                if (!boolReadingLogPath)
+                {
+                    boolReadingLogPath = true;
+                    try
+                    {
+                        stringApplicationConfigPath = GetKeyValue(stringInfo, "MainSettings", "LogPath", out stringtemp, out stringtemp1);
+                    }
+                    finally
+                    {
+                        boolReadingLogPath = false;
+                    }
+                }
                 WriteErrorLog objExpt = new WriteErrorLog();
                 objExpt.HandleExceptions(stringInfo, new string[] { stringApplicationConfigPath != null ? stringApplicationConfigPath : ConfigurationManager.AppSettings["DefaultLogPath"].ToString(), "ServiceEngine" ,""}, objException, ref stringOutputResult);
                 objException = null;

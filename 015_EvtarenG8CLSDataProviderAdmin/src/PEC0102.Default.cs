@@ -39,7 +39,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PEC0102_eComUserCustomersManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objOracleTransaction;
+            OracleTransaction objOracleTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringExecuteReturn = string.Empty;
@@ -98,6 +98,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                     }
                 }
                 objOracleTransaction.Commit();
+                objOracleTransaction.Dispose();
+                objOracleTransaction = null;
                 return stringStatus;            }
             catch (Exception objException)
             {
@@ -110,6 +112,14 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetOld = null;
+                if (objOracleTransaction != null)
+                {
+                    try { objOracleTransaction.Rollback(); }
+                    catch (Exception) { }
+                    objOracleTransaction.Dispose();
+                }
+                if (objODBManager != null && objODBManager.objOraclConnection != null)
+                    objODBManager.objOraclConnection.Close();
             }
         }
         #endregion
@@ -232,7 +242,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objOracleParameters = null;
-				objODBManager = null;
             }
         }
         #endregion

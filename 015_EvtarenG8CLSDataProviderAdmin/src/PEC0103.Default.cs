@@ -38,7 +38,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PEC0103_eComUserRolesManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objOracleTransaction;
+            OracleTransaction objOracleTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringExecuteReturn = string.Empty;
@@ -95,6 +95,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                     }
                 }
                 objOracleTransaction.Commit();
+                objOracleTransaction = null;
                 return stringStatus;            }
             catch (Exception objException)
             {
@@ -104,6 +105,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                if (objOracleTransaction != null)
+                    objOracleTransaction.Rollback();
+                if (objODBManager.objOraclConnection != null)
+                    objODBManager.objOraclConnection.Close();
                 objDataSet = null;
                 objDataSetOld = null;
             }
@@ -227,7 +232,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objOracleParameters = null;
-				objODBManager = null;
             }
         }
         #endregion

@@ -55,6 +55,26 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void AnAccountPeriodSaveWithARowThatFailsSavesNoRow()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FAS0201R1V1");
+            DataSet objDataSet = new DataSet();
+            DataTable objTable = objDataSet.Tables.Add("t1");
+            foreach (string stringColumn in new[] { "ID", "FISCAL_YEAR", "END_DATE", "DML_INDICATOR" })
+                objTable.Columns.Add(stringColumn);
+            objTable.Rows.Add("", "2031", "", "I");
+            objTable.Rows.Add("", "2032", "31-Feb-2032", "I");
+            objAdmin.DataManipulationAccountPeriodR1V1(objDataSet, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.NotEqual("SUCCESS", stringStatus);
+            objAdmin.ListAccountPeriodR1V1("FISCAL_YEAR = '2031'", "", 1, 100, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal(0, intCount);
+        }
+
+        [Fact]
         public void AnOperationWithoutItsSettingFails()
         {
             string stringStatus = null;

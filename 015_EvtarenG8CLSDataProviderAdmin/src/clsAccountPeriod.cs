@@ -76,8 +76,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                         objDataRow = objDataSet.Tables[0].Rows[intCount];
 
                         // Rows with an empty dml_indicator are passed over. Once any row's result
-                        // is not SUCCESS, dataSave stays false and every later row is skipped as
-                        // well.
+                        // is not SUCCESS, the transaction is rolled back and the method returns
+                        // without processing later rows.
                         if (objDataRow["dml_indicator"].ToString() != "" && dataSave)
                         {
                             // SaveData below receives only the command text, so the parameters are
@@ -96,6 +96,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                             if (stringResult != "SUCCESS")
                             {
                                 dataSave = false;
+                                objOracleTransaction.Rollback();
+                                if (stringStatus == "SUCCESS")
+                                    stringStatus = "FAILED";
+                                return stringStatus;
                             }
                             else if (stringResult == "SUCCESS")
                             {
@@ -104,7 +108,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                         } // if (objDataRow["dml_indicator"].ToString() != "" && dataSave)
                     } //for
 
-                    // Rows saved before a skipped or failed row still reach this Commit. An early
+                    // Only runs in which every processed row succeeded reach this Commit. An early
                     // return inside the loop leaves before Commit, and the finally block still
                     // disposes the connection.
                     objOracleTransaction.Commit();
@@ -312,9 +316,11 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 {  
                     // Text before "---" becomes the condition and text after it becomes the
                     // order-by. For example, "A---B" splits to ["A","B"]. Empty pieces are
-                    // dropped, so "---B" yields ["B"], and B is then sent as the condition with a
-                    // null order-by.
+                    // dropped, but for "---B" an empty condition is put back in front, so B is
+                    // sent as the order-by.
                     stringExpressionSplit=stringExpression.Split(new string[] {"---"}, StringSplitOptions.RemoveEmptyEntries);
+                    if(stringExpression.StartsWith("---") && stringExpressionSplit.Length>0)
+                        stringExpressionSplit=new string[] {"", stringExpressionSplit[0]};
 
                     if(stringExpressionSplit.Length>0)
                         objDataSet=PAS0201A1_GetAccountPeriodLists1R1V1(stringExpressionSplit[0],(stringExpressionSplit.Length>1)?stringExpressionSplit[1]:null,stringInfo,intRecordFrom,intRecordTo,out intTotal,out stringStatus,out stringOutputResult);

@@ -39,7 +39,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// <summary>
         /// Saves every row of the merged default set that carries a DML indicator, inside one
         /// transaction. A row whose parameters can't be built, or whose save result is not SUCCESS,
-        /// stops all later tables. The remaining rows of the current table are still sent.
+        /// ends the save: nothing is committed and the status is not SUCCESS.
         /// </summary>
         public string AccountSetupManipulationR1V1(System.Data.DataSet objDataSet, System.Data.DataSet objDatasetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
@@ -47,7 +47,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             string stringCommandText;
             string stringResultTemp = string.Empty;
             bool blnHoldSaveForNextMaster = true;
-            OracleTransaction objTransaction;
+            OracleTransaction objTransaction = null;
             DataRow objDataRow;
             DataSet objDataSetPreviousData = null;
 
@@ -87,8 +87,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
                 for (int intTableIndex = 0; intTableIndex < objDatasetDefault.Tables.Count; intTableIndex++)
                 {
-                    // Once any save has failed, the flag stays false and whole later tables are
-                    // skipped.
                     if ((objDatasetDefault.Tables[intTableIndex].Rows.Count > 0) && (blnHoldSaveForNextMaster))
                     {
                         for (int intRow = 0; intRow < objDatasetDefault.Tables[intTableIndex].Rows.Count; intRow++)
@@ -122,7 +120,11 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                                     stringResultTemp = "FAILED";
 
                                 if (stringResultTemp != "SUCCESS")
-                                    blnHoldSaveForNextMaster = false;
+                                {
+                                    if (stringStatus == "SUCCESS")
+                                        stringStatus = "FAILED";
+                                    return stringStatus;
+                                }
                                 else
                                 {
                                     if (stringResultTemp == "SUCCESS")
@@ -134,6 +136,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 }
 
                 objTransaction.Commit();
+                objTransaction = null;
                 // Returns the status from the last call that set it.
                 return stringStatus;
             }
@@ -151,6 +154,12 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                if (objTransaction != null)
+                {
+                    try { objTransaction.Rollback(); } catch (Exception) { }
+                }
+                if (objODBManager.objOraclConnection != null)
+                    objODBManager.objOraclConnection.Close();
                 stringCommandText = null;
                 stringResultTemp = null;
                 objDataRow = null;
@@ -286,10 +295,9 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // A null expression skips the split and goes through as a null condition.
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    // RemoveEmptyEntries drops empty pieces, so "---B" yields only B, and B is
-                    // then used as the condition.
-                    stringExpressionList = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
-                    if (stringExpressionList.Length > 0)
+                    // Empty pieces are kept, so "---B" gives an empty condition and order B.
+                    stringExpressionList = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
+                    if (stringExpressionList.Any(s => s.Length > 0))
                         objDataSet = PAS0301A1_GetAccountSetupLists1R1V1(stringExpressionList[0], stringExpressionList.Length > 1 ? stringExpressionList[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     else
                     {

@@ -534,7 +534,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 dsAdnRules = null;
                 objParameter = null;
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
 
             }
         }

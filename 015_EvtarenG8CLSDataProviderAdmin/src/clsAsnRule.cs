@@ -33,7 +33,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PWM0106_AsnRuleManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objTransaction;
+            OracleTransaction objTransaction = null;
+            bool blnCommitted = false;
             DataRow objDataRow;
             string stringCommandText;
             string stringResult = string.Empty;
@@ -116,6 +117,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
                 // This is reached only when every changed row was saved with SUCCESS.
                 objTransaction.Commit();
+                blnCommitted = true;
                 return stringStatus;
             }
             catch (Exception objException)
@@ -130,6 +132,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objTDataSet = null;
+                if (objTransaction != null && !blnCommitted)
+                    objTransaction.Rollback();
+                if (objODBManager.objOraclConnection != null)
+                    objODBManager.objOraclConnection.Close();
             }
         }
 
@@ -333,7 +339,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // Clearing locals in finally does not change the value already returned.
                 objDataSet = null;
                 objOraclParameters = null;
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
 

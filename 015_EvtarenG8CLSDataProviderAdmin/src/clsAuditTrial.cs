@@ -171,7 +171,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                                         #region "Insert Auditrails Details"
                                         if (objRow["dml_indicator"].ToString() == "U")
                                         {
-                                            objCommonFunction.UpdatedRow(objDataSet, objTempDataSet, ref objRow, "t2", "AUDTR_ID", stringInfo, out stringStatus, out stringOutputResult);
+                                            objCommonFunction.UpdatedRow(objDataSet, objTempDataSet, ref objRow, "t2", "AUTRDT_ID", stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS")
                                             {
                                                 return(stringStatus);

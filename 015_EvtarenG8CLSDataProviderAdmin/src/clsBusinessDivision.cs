@@ -61,7 +61,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </returns>
         public string PSE1501_BusinessDivisionManipulationR1V1(DataSet objDataSet, DataSet objDatasetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objOracTrans;
+            OracleTransaction objOracTrans = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringOutput1 = string.Empty;
@@ -138,6 +138,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 }
                 // This is reached only when every row with an indicator saved with status SUCCESS.
                 objOracTrans.Commit();
+                objOracTrans = null;
                 //
                 return stringStatus;
 
@@ -152,6 +153,11 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                // Work left uncommitted by an early return or an exception is undone here.
+                if (objOracTrans != null)
+                    objOracTrans.Rollback();
+                if (objODBManager.objOraclConnection != null)
+                    objODBManager.objOraclConnection.Close();
                 objDataSet = null;
                 ds = null;
             }

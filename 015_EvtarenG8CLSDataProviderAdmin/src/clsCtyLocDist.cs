@@ -597,7 +597,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataset = null;
                 objOracleParameter = null;
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
 

@@ -122,7 +122,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                             {
                                 objODBManager.OraclParameters = this.PMIG001A0_InsertDataR1V1(stringTableName, stringCommitFlag, blnRollback ? "Y" : "N", objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS")
+                                {
+                                    objODBManager.DisposeConnection(stringInfo);
                                     return stringStatus;
+                                }
 
                                 blnRollback = false;
 
@@ -132,7 +135,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                                     stringOperationResult = objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
 
                                 if (stringStatus != "SUCCESS")
+                                {
+                                    objODBManager.DisposeConnection(stringInfo);
                                     return stringStatus;
+                                }
 
                                 // A failed operation marks the batch invalid. This both stops
                                 // further rows and blocks the commit.

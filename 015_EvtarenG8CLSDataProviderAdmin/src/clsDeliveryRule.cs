@@ -45,7 +45,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         ///</summary>
         public string PWM0111_DeliveryRuleManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objTransaction;
+            OracleTransaction objTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringTemp = string.Empty;
@@ -126,6 +126,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 }
                 // Reached only when every non-blank row has saved with status SUCCESS.
                 objTransaction.Commit();
+                objTransaction = null;
                 return stringStatus;
             }
             catch (Exception objException)
@@ -141,6 +142,16 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 objDataSet = null;
                 // Clearing locals here has no effect on the caller's references.
                 objDataSetLastRecord = null;
+                try
+                {
+                    if (objTransaction != null)
+                        objTransaction.Rollback();
+                }
+                finally
+                {
+                    if (objODBManager != null && objODBManager.objOraclConnection != null)
+                        objODBManager.objOraclConnection.Close();
+                }
             }
         }
         ///<summary>
@@ -300,9 +311,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objOraclParameters = null;
-                // After any list call this instance no longer has a database manager. Further
-                // calls on the same instance need a new object.
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
         /// <summary>

@@ -152,6 +152,9 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // caller's DataSet is unchanged.
                 objDataSet = null;
                 objDataSetExisting = null;
+                // Disposing an uncommitted transaction rolls it back; the connection is then closed.
+                if (objTransaction != null) objTransaction.Dispose();
+                if (objODBManager != null && objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
 
@@ -414,10 +417,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // value was taken before this block runs.
                 objData = null;
                 oracleParameter = null;
-                // From here on this instance has no database manager, so any later call on the
-                // same object throws and is reported through the exception handler. Use a new
-                // instance after each list call.
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
 
@@ -591,6 +591,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetExisting = null;
+                if (objTransaction != null) objTransaction.Dispose();
+                if (objODBManager != null && objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
         /// <summary>
@@ -837,6 +839,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetExisting = null;
+                if (objTransaction != null) objTransaction.Dispose();
+                if (objODBManager != null && objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
         /// <summary>
@@ -1080,6 +1084,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetExisting = null;
+                if (objTransaction != null) objTransaction.Dispose();
+                if (objODBManager != null && objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
         /// <summary>

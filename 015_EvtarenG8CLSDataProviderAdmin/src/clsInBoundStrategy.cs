@@ -48,7 +48,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             //	' Purpose        : Create, Update Inbound Strategy
             //	'***************************************************************************
 
-            OracleTransaction objPWM0103;
+            OracleTransaction objPWM0103 = null;
             DataRow drDataRow;
             string stringCommandText;
             string stringSavedID = String.Empty;
@@ -130,6 +130,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // Every row is sent with p_commit "N". This single Commit covers all of them, so
                 // the save is all or nothing from this method's side.
                 objPWM0103.Commit();
+                objPWM0103.Dispose();
+                objPWM0103 = null;
 
                 return stringStatus;
             }
@@ -144,6 +146,15 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // Clearing the parameter has no effect on the caller's DataSet.
                 objDataSet = null;
                 objDataSetMMDC = null;
+                if (objPWM0103 != null)
+                {
+                    try { objPWM0103.Rollback(); } catch (Exception) { }
+                    objPWM0103.Dispose();
+                }
+                if (objODBManager.objOraclConnection != null)
+                {
+                    objODBManager.objOraclConnection.Close();
+                }
             }
 
         }

@@ -303,7 +303,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objOraParameter = null;
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
         /// <summary>

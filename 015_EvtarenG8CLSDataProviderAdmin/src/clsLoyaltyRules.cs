@@ -98,6 +98,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 }
 
                 objDbTransaction.Commit();
+                objDbTransaction = null;
                 // Returns the status of the last SaveData. If no row was sent, it returns the
                 // status from opening the connection.
                 return stringStatus;
@@ -114,6 +115,11 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 atDataSet = null;
+                if (objDbTransaction != null)
+                {
+                    try { objDbTransaction.Rollback(); } catch (Exception) { }
+                }
+                if (objODBManager.objOraclConnection != null) { objODBManager.objOraclConnection.Close(); }
             }
         }
         /// <summary>
@@ -260,7 +266,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objOraParameter = null;
-                objODBManager = null;
             }
         }
         /// <summary>

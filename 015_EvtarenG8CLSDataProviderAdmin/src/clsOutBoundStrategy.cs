@@ -41,7 +41,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PWM0103_OutboundStrategyManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction Trans;
+            OracleTransaction Trans = null;
+            bool boolCommitted = false;
             DataRow objDataRow;
             string stringCommandText;
             string stringResult = string.Empty;
@@ -112,6 +113,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 }
 
                 Trans.Commit();
+                boolCommitted = true;
                 // This is the status of the last SaveData call. If no row carried an indicator, it
                 // is the "SUCCESS" left by OpenConnection.
                 return stringStatus;
@@ -126,6 +128,15 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                if (Trans != null)
+                {
+                    if (!boolCommitted)
+                    {
+                        try { Trans.Rollback(); } catch (Exception) { }
+                    }
+                    Trans.Dispose();
+                    objODBManager.objOraclConnection.Close();
+                }
                 objDataSet = null;
                 objDataSetForUpdate = null;
             }

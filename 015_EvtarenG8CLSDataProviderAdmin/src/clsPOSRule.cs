@@ -380,8 +380,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 				// Clearing objDataSet here does not affect the return value, because the return
 				// expression is evaluated before finally runs.
 				objDataSet = null;
-				objOraclParameter = null;
-				objODBManager = null;	//Memory-End
+				objOraclParameter = null;	//Memory-End
 			}
 		}
 		

@@ -41,7 +41,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PWM0110_PickingRuleManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objVoucherHeaderTransaction;
+            OracleTransaction objVoucherHeaderTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringReturnValue = string.Empty;
@@ -138,6 +138,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
                 //Commit
                 objVoucherHeaderTransaction.Commit();
+                objVoucherHeaderTransaction = null;
 
                 // Holds the status of the last SaveData call. If no row carried an indicator, it
                 // is the status from OpenConnection.
@@ -153,6 +154,14 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                if (objVoucherHeaderTransaction != null)
+                {
+                    objVoucherHeaderTransaction.Rollback();
+                }
+                if (objODBManager.objOraclConnection != null)
+                {
+                    objODBManager.objOraclConnection.Close();
+                }
                 // Only the local references are cleared. The caller's DataSet objects are not
                 // changed by this.
                 objDataSet = null;
@@ -423,7 +432,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objOracleParameters = null;
-                objODBManager = null;
             }
         }
 

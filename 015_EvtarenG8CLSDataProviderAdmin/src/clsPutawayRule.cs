@@ -44,7 +44,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             // Saves each t1 row whose dml_indicator is not empty, building its parameters per row
             // and committing once after all rows succeed. Returns the last status, or null after
             // an exception.
-            OracleTransaction objOracleTransaction;
+            OracleTransaction objOracleTransaction = null;
             DataRow objDataRow;
             String stringCommandText;
             String result = String.Empty;
@@ -157,6 +157,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // Commit Transaction
                 //-------------------
                 objOracleTransaction.Commit();
+                objOracleTransaction.Dispose();
+                objOracleTransaction = null;
 
                 // Return success result
                 return stringStatus;
@@ -181,6 +183,21 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 //--------------------- 
                 objDataSet = null;
                 objExistingDataSet = null;
+                if (objOracleTransaction != null)
+                {
+                    try
+                    {
+                        objOracleTransaction.Rollback();
+                    }
+                    finally
+                    {
+                        objOracleTransaction.Dispose();
+                    }
+                }
+                if (objODBManager.objOraclConnection != null)
+                {
+                    objODBManager.objOraclConnection.Close();
+                }
             }
         }
 
@@ -413,10 +430,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // --------------------
                 dsResult = null;
                 objOracleParameter = null;
-                // After this method runs the manager field is null, so any later database call on
-                // the same instance throws. Each instance serves this list call and nothing after
-                // it.
-                objODBManager = null;
             }
         }
 

@@ -44,7 +44,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         public string PWM0113_QuotationRuleManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
             // Every row save runs inside this one transaction on the manager's connection.
-            OracleTransaction objOracleTransaction;
+            OracleTransaction objOracleTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringRowLine = string.Empty;
@@ -111,6 +111,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 #endregion
 
                 objOracleTransaction.Commit();
+                objOracleTransaction = null;
 
                 // If no row carried an indicator, this is the status from OpenConnection.
                 return stringStatus;
@@ -125,6 +126,20 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                if (objOracleTransaction != null)
+                {
+                    try
+                    {
+                        objOracleTransaction.Rollback();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                if (objODBManager.objOraclConnection != null)
+                {
+                    objODBManager.objOraclConnection.Close();
+                }
                 objDataSet = null;
                 dataSetCheck = null;
             }
@@ -281,7 +296,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // Clearing the local here does not change the DataSet already returned.
                 objDataSet = null;
                 objOraPara = null;
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
         public DataSet PWM0113A1_GetQuotationRuleLastRecordR1V1(string stringID, string stringBetrnt_id, string stringTrans_type_Id, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)

@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             finally
             {
                 objDataSet = null;
-                oraPara = null; objODBManager = null;
+                oraPara = null; objODBManager = new clsOracleDataBaseManager();
 
             }
 

@@ -44,7 +44,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             // Saves every row of objDataSet.Tables[0] in one transaction; objDataSetDefault takes
             // no part in the save. Returns the status string on success or on a reported failure,
             // and null when an exception is caught.
-            OracleTransaction objTrans;
+            OracleTransaction objTrans = null;
 
             DataRow dtrTerms;
 
@@ -105,6 +105,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetDefault = null;
+                if (objTrans != null) objTrans.Dispose();
+                if (objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
         /// <summary>
@@ -449,7 +451,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             // detail rows. Tables are walked in index order, so every header is saved before any
             // detail and the new header ids are known when the details are reached. A table past
             // index 1 is walked but does nothing.
-            OracleTransaction objTrans;
+            OracleTransaction objTrans = null;
 
             DataRow dtrTerms;
 
@@ -573,6 +575,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetDefault = null;
+                if (objTrans != null) objTrans.Dispose();
+                if (objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
         /// <summary>
@@ -738,7 +742,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         {
             // Same flow as R1V1, but each row goes through the R1V21 builder, which also sends
             // printer_footer.
-            OracleTransaction objTrans;
+            OracleTransaction objTrans = null;
 
             DataRow dtrTerms;
 
@@ -789,6 +793,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetDefault = null;
+                if (objTrans != null) objTrans.Dispose();
+                if (objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
         /// <summary>

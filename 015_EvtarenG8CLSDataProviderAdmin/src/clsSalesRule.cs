@@ -34,7 +34,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PWM0115_SalesRuleManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objTransaction;
+            OracleTransaction objTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringOutputID = string.Empty;
@@ -103,6 +103,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                     }
                 }
                 objTransaction.Commit();
+                objTransaction = null;
                 // This is the status of the last save, or of OpenConnection when no row carried an
                 // indicator.
                 return stringStatus;
@@ -117,6 +118,14 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                if (objTransaction != null)
+                {
+                    objTransaction.Rollback();
+                }
+                if (this.objODBManager.objOraclConnection != null)
+                {
+                    this.objODBManager.objOraclConnection.Close();
+                }
                 objDataSet = null;
                 dstOldData = null;
             }
@@ -177,7 +186,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 dstRecordList = null;
                 parameter = null;
-                this.objODBManager = null;
+                this.objODBManager = new clsOracleDataBaseManager();
             }
         }
 

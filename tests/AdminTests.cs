@@ -55,6 +55,26 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void AServicePopupRulesSaveWithAFailingRowKeepsNoneOfItsRows()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FCL0905R1V1");
+            DataSet objDataSet = new DataSet();
+            DataTable objTable = objDataSet.Tables.Add("t1");
+            foreach (string stringColumn in new[] { "GH_IMPORT", "REFERENCE_NO_1", "DML_INDICATOR" })
+                objTable.Columns.Add(stringColumn);
+            objTable.Rows.Add("popup-first", "", "I");
+            objTable.Rows.Add("popup-second", "two", "I");
+            objAdmin.DataManipulationServicePopupRulesR1V1(objDataSet, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("FAILED", stringStatus);
+            objAdmin.ListServicePopupRulesR1V1("GH_IMPORT = 'popup-first'", "", 1, 100, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal(0, intCount);
+        }
+
+        [Fact]
         public void AnAccountPeriodSaveWithARowThatFailsSavesNoRow()
         {
             string stringStatus;

@@ -95,7 +95,12 @@ namespace Evtaren.G8CLS.DataProvider.Admin {
 						}
 					}
 				}
-				objOracleTran.Commit();
+				if (blnCommitTran) {
+					objOracleTran.Commit();
+				} else {
+					objOracleTran.Rollback();
+					if (stringStatus == "SUCCESS") stringStatus = stringSaveStatus;
+				}
 				// This is the last status written. With no row carrying a dml_indicator, it is the
 				// OpenConnection status.
 				return stringStatus;

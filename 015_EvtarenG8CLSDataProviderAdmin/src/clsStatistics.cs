@@ -65,7 +65,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin {
 		/// <remarks>This function manipulates data in the backend</remarks>
 		public string PWM0905_StatisticsManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult) {
 
-			Oracle.DataAccess.Client.OracleTransaction objOracleTran;
+			Oracle.DataAccess.Client.OracleTransaction objOracleTran = null;
+			bool boolCommitted = false;
 			DataRow objRow;
 			string stringCommandText;
 			string stringSaveStatus = string.Empty;
@@ -101,10 +102,17 @@ namespace Evtaren.G8CLS.DataProvider.Admin {
 					}
 				}
 				objOracleTran.Commit();
+				boolCommitted = true;
 				// When no row is saved, this is the OpenConnection status.
 				return stringStatus;
 			} catch (System.Exception objException) { objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult); return null; }
 			finally {
+				if (objOracleTran != null && !boolCommitted) {
+					try {
+						objOracleTran.Rollback();
+					} catch (System.Exception) { }
+				}
+				if (objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
 				objDataSet = null;
 				objDs = null;
 			}
@@ -274,7 +282,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin {
 				return objDataSet;
 
 			} catch (System.Exception objException) { objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult); return null; }
-			finally { objDataSet = null; objOraclePara = null; objODBManager = null; }
+			finally { objDataSet = null; objOraclePara = null; }
 		}
 
 		/// <summary>

@@ -43,7 +43,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PWM0105_StockCountStrategyManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objOraclTransaction;
+            OracleTransaction objOraclTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringCommandMessage = string.Empty;
@@ -132,6 +132,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // Reached only when every row's UpdatedRow, parameter build and SaveData returned
                 // SUCCESS.
                 objOraclTransaction.Commit();
+                objOraclTransaction = null;
 
                 // This is the status of the last SaveData, or of OpenConnection when no row had a
                 // dml_indicator.
@@ -151,6 +152,22 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                // A transaction is still set here only when it was begun but not committed.
+                if (objOraclTransaction != null)
+                {
+                    try
+                    {
+                        objOraclTransaction.Rollback();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                if (objODBManager.objOraclConnection != null)
+                {
+                    objODBManager.objOraclConnection.Close();
+                }
+
                 // These assignments only clear locals; the caller's data set is unaffected.
                 objDataSet = null;
                 dsLastRecord = null;

@@ -51,7 +51,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         public string PWM0102_TransactionConfigurationManipulationR1V1(DataSet objDataset, string[] stringInfo,
             out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objOracleTrx;
+            OracleTransaction objOracleTrx = null;
             DataRow objDataRow;
             NameValueCollection objOldNewPK = new NameValueCollection();
             string pKey;
@@ -106,7 +106,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                                         {
                                             pKey = objDataRow["BETRNT_BETRN_ID"].ToString();
                                             if (objOldNewPK[pKey] != null)
+                                            {
                                                 objDataRow["BETRNT_BETRN_ID"] = objOldNewPK[pKey];
+                                                objDataRow["BETRN_ID"] = objOldNewPK[pKey];
+                                            }
                                         }
                                         objODBManager.OraclParameters = TransactionConfiguratorActions(objDataRow, stringInfo,
                                             out stringCommandText, out stringStatus, out stringOutputResult);
@@ -119,6 +122,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                     }
                 }
                 objOracleTrx.Commit();
+                objOracleTrx = null;
                 string[] o_parameter = new string[1];
                 o_parameter[0] = stringPrimaryID;
                 stringOutputResult = o_parameter;
@@ -132,6 +136,14 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                if (objOracleTrx != null)
+                {
+                    objOracleTrx.Rollback();
+                }
+                if (objODBManager.objOraclConnection != null)
+                {
+                    objODBManager.objOraclConnection.Close();
+                }
             }
         }
         /// <summary>

@@ -46,7 +46,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PWM0116_TransportRulesManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objOracleTransaction;
+            OracleTransaction objOracleTransaction = null;
             string stringCommandText;
             string stringInsertedKey = string.Empty;
             DataRow objDataRow;
@@ -135,6 +135,14 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetLastRecord = null;
+                if (objOracleTransaction != null)
+                {
+                    objOracleTransaction.Dispose();
+                }
+                if (objODBManager.objOraclConnection != null)
+                {
+                    objODBManager.objOraclConnection.Close();
+                }
             }
         }
         #endregion
@@ -276,7 +284,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objOraclePara = null;
-                objODBManager = null;
             }
         }
         #endregion

@@ -35,7 +35,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PWM0114_WarrantRuleManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objTransaction;
+            OracleTransaction objTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringOutputID = string.Empty;
@@ -121,6 +121,14 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 dstOldData = null;
+                if (objTransaction != null)
+                {
+                    objTransaction.Dispose();
+                }
+                if (this.objODBManager != null && this.objODBManager.objOraclConnection != null)
+                {
+                    this.objODBManager.objOraclConnection.Close();
+                }
             }
         }
 
@@ -180,7 +188,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 dstRecordList = null;
                 parameter = null;
-                this.objODBManager = null;
+                this.objODBManager = new clsOracleDataBaseManager();
             }
         }
 

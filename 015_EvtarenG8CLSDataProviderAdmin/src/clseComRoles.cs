@@ -46,7 +46,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         ///</summary>
         public string PEC0104_eComRolesManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objTransaction;
+            OracleTransaction objTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringTemp = string.Empty;
@@ -131,6 +131,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetLastRecord = null;
+                if (objTransaction != null)
+                    objTransaction.Dispose();
+                if (objODBManager.objOraclConnection != null)
+                    objODBManager.objOraclConnection.Close();
             }
         }
         ///<summary>
@@ -275,9 +279,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objOraclParameters = null;
-                // After one list call this instance cannot reach the database again. Use a fresh
-                // instance for each list call.
-                objODBManager = null;
+                // A fresh manager is set up so later calls on this instance can reach the database.
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
         /// <summary>

@@ -557,11 +557,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 							if(objDataRow["dml_indicator"].ToString()!="")
 							{
 
-								// Update rows get delmark Y in the caller's DataSet and keep it
-								// after the call returns.
-								if(objDataRow["dml_indicator"].ToString()=="U")
-									objDataRow["delmark"]="Y";
-								objODBManager.OraclParameters=PCL1109A0_BrandsR2V1(objDataRow,stringInfo,out stringCommandText,out stringStatus,out stringOutputResult);
+								// Update rows are sent with delmark Y; the caller's DataSet is
+								// left as it was.
+								OracleParameter[] objParameterUnChecked=PCL1109A0_BrandsR2V1(objDataRow,stringInfo,out stringCommandText,out stringStatus,out stringOutputResult);
+								if(objParameterUnChecked!=null && objDataRow["dml_indicator"].ToString()=="U")
+									objParameterUnChecked[21].Value="Y";
+								objODBManager.OraclParameters=objParameterUnChecked;
 								if(stringStatus!="SUCCESS")
 									return stringStatus;
 								objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus,out stringOutputResult );
@@ -1541,6 +1542,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 								objStatusDataTable.Rows.Add(drStatusRowValues);
 							}
 						
+							if(stringStatus!="SUCCESS")
+								continue;
 							objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus,out stringOutputResult );
 							if(stringStatus!="SUCCESS")
 							{

@@ -101,6 +101,21 @@ namespace Evtaren.G8.Tests
             Assert.Equal("222", Assert.Single(objProxy.LastRecord("CUST34", out stringStatus, out stringOutputResult).Tables["t1"].Select())["TELEPHONE"]);
         }
 
+        /// <summary>A category list asked for with an order only ("---order"): every row comes back, in that order.</summary>
+        [Fact]
+        public void ACategoryListWithOnlyAnOrderIsSortedByIt()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FCL0920R1V1");
+            foreach (string stringName in new[] { "first category", "second category" })
+                Assert.Equal("SUCCESS", objCollaboration.DataManipulationCategory1R1V1(Record(stringInfo, "DESCRIPTION", stringName), stringInfo, out stringStatus, out stringOutputResult));
+            DataSet objList = objCollaboration.ListCategory1R1V1("---DESCRIPTION DESC", 1, 10, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+            Assert.Equal(new[] { "second category", "first category" }, objList.Tables[0].Select().Select(objRow => objRow["DESCRIPTION"].ToString()).ToArray());
+        }
+
         [Fact]
         public void AMissingDefaultStructureFails()
         {

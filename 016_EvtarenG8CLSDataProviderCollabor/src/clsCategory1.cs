@@ -258,16 +258,16 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // order null, and anything after a second "---" is ignored.
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    stringExpressionTypes = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+                    stringExpressionTypes = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
 
-                    if (stringExpressionTypes.Length > 0)
+                    if (stringExpression.Replace("---", "") != "")
                     {
-                        dataSetResult = PCL0920A1_GetCategory1Lists1R1V1(stringExpressionTypes[0], ((stringExpressionTypes.Length) > 1) ? stringExpressionTypes[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
+                        dataSetResult = PCL0920A1_GetCategory1Lists1R1V1(stringExpressionTypes[0], ((stringExpressionTypes.Length) > 1 && stringExpressionTypes[1] != "") ? stringExpressionTypes[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     }
                     else
                     {
-                        // Only "---" with nothing around it leaves no entries and reaches this
-                        // branch; the message goes in slot 1 of a three element array.
+                        // Only "---" with nothing around it reaches this branch; the message goes
+                        // in slot 1 of a three element array.
                         stringStatus = "FAILED";
                         stringOutputResult = new string[3];
                         stringOutputResult[1] = "Error in Expression Split Fn.";

@@ -195,17 +195,16 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     // The expression has the form "condition---order by". For example,
                     // "a=1---name" gives condition "a=1" and order "name". Empty pieces are
-                    // dropped, so "---name" leaves only "name", which is then sent as the
-                    // condition.
-                    expressionarray = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+                    // kept, so "---name" gives an empty condition and order "name".
+                    expressionarray = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
                     // A single piece means there is no sort order, so null goes to p_order_by.
                     if (expressionarray.Length > 0)
                         objDataSet = PCL0930A1_GetCategory11Lists1R1V1(expressionarray[0], expressionarray.Length > 1 ? expressionarray[1] : null, stringInfo, intRecordFrom, intRecordTo
                         , out intTotal, out stringStatus, out stringOutputResult);
                     else
                     {
-                        // This branch is reached only when the expression is nothing but dashes,
-                        // such as "------". The empty DataSet created above is still returned,
+                        // The split always yields at least one piece, so this branch is not
+                        // expected to run. The empty DataSet created above is still returned,
                         // along with this FAILED status.
                         stringStatus = "FAILED";
                         stringOutputResult = new string[3];

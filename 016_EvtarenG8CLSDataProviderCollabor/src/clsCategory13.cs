@@ -208,13 +208,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             {
                 objDataSet = new DataSet();
                 // An expression holding "---" carries a condition and an order-by joined together.
-                // For example, "a---b" is sent as condition "a" and order "b". Empty pieces are
-                // dropped, so "---b" yields only "b", which is then sent as the condition with no
-                // order.
+                // For example, "a---b" is sent as condition "a" and order "b". Pieces keep their
+                // positions, so "---b" is sent as an empty condition and order "b", and an empty
+                // order is sent as no order.
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    stringExpressions = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
-                    if (stringExpressions.Length > 0) objDataSet = PCL0932A1_GetCategory13Lists1R1V1(stringExpressions[0], stringExpressions.Length > 1 ? stringExpressions[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
+                    stringExpressions = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
+                    if (stringExpressions.Length > 0) objDataSet = PCL0932A1_GetCategory13Lists1R1V1(stringExpressions[0], stringExpressions.Length > 1 && stringExpressions[1] != "" ? stringExpressions[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     else { stringStatus = "FAILED"; stringOutputResult = new string[3]; stringOutputResult[1] = "Error in Expression Split Fn."; }
                     return objDataSet;
                 }

@@ -222,18 +222,18 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 			{
 				// The expression may carry "condition---orderby". For example,
 				// "delmark='N'---description" sends delmark='N' as the condition and description
-				// as the order. Empty parts are dropped, so "---description" sends description as
-				// the condition with no ordering.
+				// as the order. Empty parts keep their place, so "---description" sends an empty
+				// condition with description as the order.
 				objDataset = new DataSet();
 
 				//CHECK WHETHER THE CALLING EXPRESSION IS PASSED AND IS NOT NULL
 				if (stringExpression != null && stringExpression.Contains("---"))
 				{                
 					//SPLIT THE CONDITION STRING AND PROVIDE THE CONTRACT WITH CONDITION EXPRESSION 
-					stringUserExpression = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+					stringUserExpression = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
 
 					//CHECK WHETHER THE CONTENTS ON THE SPLIT EXPRESSION ARE SUCCESSFULLY CREATED
-					if (stringUserExpression.Length > 0)
+					if (Array.Exists(stringUserExpression, s => s.Length > 0))
 					objDataset = PCL0922A1_GetCategory3Lists1R1V1(stringUserExpression[0], stringUserExpression.Length > 1 ? stringUserExpression[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal,
 					out stringStatus, out stringOutputResult);
 					else

@@ -301,11 +301,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // the procedure as p_condition.
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    // RemoveEmptyEntries drops blank pieces, so the first non-empty piece is
-                    // always sent as the condition. For "---description", only "description"
-                    // survives; it goes out as the condition with no order-by. For "a---b---c",
-                    // the piece "c" is ignored.
-                    strsplit = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+                    // Blank pieces are kept, so the first piece is always the condition and the
+                    // second the order-by. For "---description", the condition is empty and
+                    // "description" goes out as the order-by. For "a---b---c", the piece "c" is
+                    // ignored.
+                    strsplit = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
                     if (strsplit.Length > 0)
                         dsCategory5Lists = PCL0924A1_GetCategory5Lists1R1V1(strsplit[0], strsplit.Length > 1 ? strsplit[1] : null,
                              stringInfo, intRecordFrom,
@@ -314,9 +314,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                             out stringOutputResult);
                     else
                     {
-                        // Reached only when the expression is made entirely of dashes, such as
-                        // "---". In that case the empty dataset created above is returned, not
-                        // null.
+                        // Split always yields at least one piece, so this branch is not normally
+                        // reached. If it were, the empty dataset created above would be returned,
+                        // not null.
                         stringStatus = "FAILED";
                         stringOutputResult = new string[3];
                         stringOutputResult[1] = "Error in Expression Split Fn.";

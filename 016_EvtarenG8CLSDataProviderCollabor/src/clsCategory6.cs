@@ -280,13 +280,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // "status='A'---description" gives condition "status='A'" and order "description".
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    // Empty pieces are dropped, so "---description" yields one piece, and that
-                    // piece is used as the condition with no order-by. Pieces after the second are
-                    // ignored.
+                    // Empty pieces are kept, so "---description" gives an empty condition and the
+                    // order-by "description". Pieces after the second are ignored.
                     strarrLables = stringExpression.Split(new string[] { "---" },
-                    StringSplitOptions.RemoveEmptyEntries);
+                    StringSplitOptions.None);
 
-                    if (strarrLables.Length > 0)
+                    if (strarrLables[0].Length > 0 || strarrLables[1].Length > 0)
                     {
                         objResultSet = PCL0925A1_GetCategory6Lists1R1V1(strarrLables[0], strarrLables.Length > 1
                             ? strarrLables[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal,
@@ -295,7 +294,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                     else
                     {
-                        // Only an expression made of "---" alone gives no pieces and ends here.
+                        // Only an expression whose first two pieces are both empty ends here.
                         // The method then returns an empty DataSet, not null, with status FAILED.
                         stringStatus = "FAILED";
                         // The message goes into entry 1 of a three-entry result array, which is

@@ -261,13 +261,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 // An expression containing "---" is split into a condition and an order-by. For
                 // example, "status='A'---id desc" gives the condition "status='A'" and the order
-                // "id desc". Because empty entries are removed, "---id desc" yields one part,
-                // which is sent as the condition with a null order. Plain "---" yields no parts
-                // and reaches the FAILED branch.
+                // "id desc". Empty parts are kept, so "---id desc" gives an empty condition with
+                // the order "id desc", and plain "---" gives an empty condition and an empty
+                // order.
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
                     
-                    stringExpressArray = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+                    stringExpressArray = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
                     if (stringExpressArray.Length > 0 )
                         objDataSet = PCL0928A1_GetCategory9Lists1R1V1(stringExpressArray[0],
                             stringExpressArray.Length > 1 ? stringExpressArray[1] : null, stringInfo,

@@ -64,7 +64,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // return above never reaches it.
                 obOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCounter = 0; intCounter < objDataSet.Tables[0].Rows.Count; intCounter++)
+                for (intCounter = 0; intCounter < objDataRowArray.Length; intCounter++)
                 {
                     objDataRow = objDataRowArray[intCounter];
                     // Rows with an empty or DBNull indicator are unchanged and are skipped.

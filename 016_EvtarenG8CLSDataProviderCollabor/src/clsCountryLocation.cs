@@ -2898,8 +2898,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                         }
                                         break;
                                 }
-                                sChild_Value = objDataRow[sParent_Column].ToString();
-                                sParent_Value = objDataRow[sChild_Column].ToString();
+                                sChild_Value = objDataRow[sChild_Column].ToString();
+                                sParent_Value = objDataRow[sParent_Column].ToString();
 
                                 // stringStatus here comes from the builder when it failed, else
                                 // from SaveData, so this one check covers both.

@@ -860,7 +860,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objOraclePara[12].Value = objDataRow["registration_no"].ToString();
 
                 objOraclePara[13] = new OracleParameter("p_working_days_per_week", OracleDbType.Double);
-                objOraclePara[13].Value = objDataRow["working_days_per_week"].ToString();
+                if (objDataRow["working_days_per_week"].ToString() == "")
+                    objOraclePara[13].Value = 0;
+                else
+                    objOraclePara[13].Value = Convert.ToDouble(objDataRow["working_days_per_week"].ToString());
 
                 objOraclePara[14] = new OracleParameter("p_telephone_2", OracleDbType.Varchar2);
                 objOraclePara[14].Value = objDataRow["telephone_2"].ToString();

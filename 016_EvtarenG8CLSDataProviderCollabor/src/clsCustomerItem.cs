@@ -818,7 +818,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
 
                 objOracleParameter[135] = new OracleParameter("p_tare_weight", intNumberValue);
-                objOracleParameter[135].Value = Convert.ToDouble(objDataRow["tare_weight"].ToString());
+                if (objDataRow["tare_weight"].ToString().Length > 0)
+                    objOracleParameter[135].Value = Convert.ToDouble(objDataRow["tare_weight"].ToString());
+                else
+                    objOracleParameter[135].Value = 0;
 
 
 
@@ -2031,7 +2034,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
 
                 objOracleParameter[135] = new OracleParameter("p_tare_weight", intNumberValue);
-                objOracleParameter[135].Value = Convert.ToDouble(objDataRow["tare_weight"].ToString());
+                if (objDataRow["tare_weight"].ToString().Length > 0)
+                    objOracleParameter[135].Value = Convert.ToDouble(objDataRow["tare_weight"].ToString());
+                else
+                    objOracleParameter[135].Value = 0;
 
 
                 // These four service-only fields are why this array is 148 long. Every slot from

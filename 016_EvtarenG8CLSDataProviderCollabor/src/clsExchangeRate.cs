@@ -493,11 +493,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intCount];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // Only updates are marked. Rows with other indicators go to
-                                // unchecked units unchanged.
+                                // Only updates are marked, and the mark is put back once the parameters
+                                // are built. Rows with other indicators go to unchecked units unchanged.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0101A2_Exchange_RatesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;
 
@@ -1135,15 +1138,17 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 objDataRowNew["ERROR_MSG"] = (stringOutputResult != null && stringOutputResult.Length > 2 ? stringOutputResult[1] : "");
                                 objDataTable.Rows.Add(objDataRowNew);
                             }
-
-                            objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
-                            if (stringStatus != "SUCCESS")
+                            else
                             {
-                                objDataRowNew = objDataTable.NewRow();
-                                objDataRowNew["BE_ID"] = stringInfo[1];
-                                objDataRowNew["ID"] = objDataRow["ID"].ToString();
-                                objDataRowNew["ERROR_MSG"] = (stringOutputResult != null && stringOutputResult.Length > 2 ? stringOutputResult[1] : "");
-                                objDataTable.Rows.Add(objDataRowNew);
+                                objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
+                                if (stringStatus != "SUCCESS")
+                                {
+                                    objDataRowNew = objDataTable.NewRow();
+                                    objDataRowNew["BE_ID"] = stringInfo[1];
+                                    objDataRowNew["ID"] = objDataRow["ID"].ToString();
+                                    objDataRowNew["ERROR_MSG"] = (stringOutputResult != null && stringOutputResult.Length > 2 ? stringOutputResult[1] : "");
+                                    objDataTable.Rows.Add(objDataRowNew);
+                                }
                             }
 
                             objDataRow["DML_INDICATOR"] = stringDMLIndicator;
@@ -1533,10 +1538,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult);
                             }
                         }
-                        // Computed after the save, so a WEF_DATE that cannot be parsed throws to
-                        // the outer catch. That catch reports one row with zero counts and leaves
-                        // the batch uncommitted.
-                        stringChildCulumnValue = Convert.ToDateTime(objDataRow[stringChildColumnName].ToString()).ToString("dd/MM/yyyy");
+                        // Computed after the save. A WEF_DATE that cannot be parsed is reported
+                        // as given, so only this record is affected and the batch goes on.
+                        DateTime dateTimeWefDate;
+                        stringChildCulumnValue = DateTime.TryParse(objDataRow[stringChildColumnName].ToString(), out dateTimeWefDate) ? dateTimeWefDate.ToString("dd/MM/yyyy") : objDataRow[stringChildColumnName].ToString();
                         stringParentColumnValue = objDataRow[stringParentColumnName].ToString();
 
                         // stringStatus here comes from the save, or from the builder when the

@@ -497,9 +497,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // A null or empty array skips the unchecked pass.
                 if (!(stringBusinessUnitsUnChecked == null || stringBusinessUnitsUnChecked.Length <= 0))
                 {
-                    // Checked units are handled before this pass. The DELMARK change below stays
-                    // on the caller's DataRow, so any unit handled after it would also receive
-                    // "Y".
+                    // Checked units are handled before this pass. The DELMARK change below is
+                    // put back on the caller's DataRow as soon as the parameters are built.
                     foreach (string stringBusinessUnit in stringBusinessUnitsUnChecked)
                     {
                         stringInfo[1] = stringBusinessUnit;
@@ -513,13 +512,16 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // For an unchecked unit, an update becomes a delete-mark. DELMARK
-                                // is set to "Y" on the row itself and is not reset afterwards, so
-                                // the caller's DataSet shows "Y" once this method returns. Rows
-                                // with other indicators are sent as they are.
+                                // is set to "Y" on the row only while the parameters are built and
+                                // is then put back, so the caller's DataSet keeps its own value.
+                                // Rows with other indicators are sent as they are.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
 
                                 objODBManager.OraclParameters = PCL0501A0_ItemTypesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Evtaren.G8.DbManager;
 using Oracle.DataAccess.Client;
 
@@ -34,7 +35,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return stringStatus;
                 }
                 oraTransObj = objODBManager.objOraclConnection.BeginTransaction();
-                foreach (string stringBusinessUnit in stringBusinessUnits)
+                string[] stringPrimaryIDs = new string[objDataset.Tables[0].Rows.Count];
+                foreach (string stringBusinessUnit in stringBusinessUnits.OrderBy(stringUnit => stringUnit == "PMSG" ? 0 : 1))
                 {
                     // The row builder and SaveData read the unit from stringInfo[1], so it must be
                     // set before each unit's rows are processed.
@@ -46,11 +48,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                         if (objDataRow["dml_indicator"].ToString() != "")
                         {
-                            // Inserted rows take the key saved for the PMSG unit. They get an
-                            // empty id until that unit has been saved, so the order of units in
-                            // stringBusinessUnits matters.
+                            // Inserted rows take the key saved for the same row in the PMSG unit,
+                            // which is processed first; they get an empty id while PMSG is saved.
                             if (objDataRow["dml_indicator"].ToString() == "I")
-                                objDataRow["id"] = stringPrimaryID_Temp;
+                                objDataRow["id"] = stringPrimaryIDs[intRowCount] ?? "";
 
                             objODBManager.OraclParameters = PCL0504A0_ItemsR6V1(objDataRow, stringInfo, out stringSql, out stringStatus, out stringOutputResult);
 
@@ -61,7 +62,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (stringStatus != "SUCCESS") { return stringStatus; }
 
                             // Only the PMSG save sets the key shared by later units.
-                            if (stringInfo[1] == "PMSG") stringPrimaryID_Temp = stringPrimaryID;
+                            if (stringInfo[1] == "PMSG") stringPrimaryIDs[intRowCount] = stringPrimaryID;
                         }
                     }
                 }
@@ -78,12 +79,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // Only updated rows get the delete mark; inserted rows are still
-                                // sent for unchecked units.
+                                // Only updated rows get the delete mark, put back on the row once the
+                                // parameters are built; inserted rows are still sent for unchecked units.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";    //*****Delete the record from for the unchecked BUs  
 
                                 objODBManager.OraclParameters = PCL0504A0_ItemsR6V1(objDataRow, stringInfo, out stringSql, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
 
                                 if (stringStatus != "SUCCESS") { return stringStatus; }
 

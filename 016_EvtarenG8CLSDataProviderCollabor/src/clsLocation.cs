@@ -631,12 +631,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             string stringCommandText;
             int intCount;
             string stringBusinessUnitTemp = "";
-            string stringIdTemp = "";
+            string[] stringIdTemp = null;
             try
             {
                 // Saved first, so finally can put the caller's business unit back whatever path
                 // the method leaves by.
                 stringBusinessUnitTemp = stringInfo[1];
+                stringIdTemp = new string[objDataSet.Tables[0].Rows.Count];
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
                 if (stringStatus != "SUCCESS") return stringStatus;
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
@@ -654,20 +655,21 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         objDataRow = (DataRow)objDataSet.Tables[0].Rows[intCount];
                         if (objDataRow["dml_indicator"].ToString() != "")
                         {
-                            // An insert row takes stringIdTemp as its id. stringIdTemp starts
-                            // empty and is set only after a save under the unit "PMSG". Units
-                            // listed before "PMSG" therefore insert with an empty id, and units
-                            // after it reuse the ID generated under "PMSG". Example: units
+                            // An insert row takes its own entry of stringIdTemp as its id. Each
+                            // entry starts empty and is set only after that row's save under the
+                            // unit "PMSG". Units listed before "PMSG" therefore insert with an
+                            // empty id, and units after it reuse the ID generated for the same row
+                            // under "PMSG". Example: units
                             // {"PMSG", "U2"} with one insert row; the PMSG save returns ID X, and
                             // U2's insert is sent with id X. The new id stays in the caller's row
                             // after return.
                             if (objDataRow["dml_indicator"].ToString() == "I")
-                                objDataRow["id"] = stringIdTemp;
+                                objDataRow["id"] = stringIdTemp[intCount] ?? "";
                             objODBManager.OraclParameters = PCL0704A0_LocationR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
                             if (stringStatus != "SUCCESS") return stringStatus;
                             objODBManager.SaveData(stringCommandText, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                             if (stringStatus != "SUCCESS") return stringStatus;
-                            if (stringInfo[1] == "PMSG") stringIdTemp = stringPrimaryID;
+                            if (stringInfo[1] == "PMSG") stringIdTemp[intCount] = stringPrimaryID;
                         }
                     }
                 }

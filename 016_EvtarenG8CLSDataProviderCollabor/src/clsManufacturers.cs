@@ -101,7 +101,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // before "U" rows.
                 objDataRows = objDataSet.Tables[0].Select("","DML_INDICATOR ASC");
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for(intCount = 0 ; intCount < objDataSet.Tables[0].Rows.Count ; intCount++)
+                for(intCount = 0 ; intCount < objDataRows.Length ; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     // Rows with an empty indicator are left unsaved.
@@ -204,6 +204,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // Inserts get a new id from GenerateSequences; updates and deletes reuse the
                     // row's id.
                     objOraclParameters[intpId].Value = objCommonFunction.GenerateSequences("MANFACT", "MANFACT", "Y", stringInfo, out stringStatus,out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return null;
                 }
                 else
                     objOraclParameters[intpId].Value = objDataRow["id"].ToString();
@@ -541,7 +542,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // The builder and SaveData both read the unit from stringInfo[1], so this
                     // assignment decides which unit each save goes to.
                     stringInfo[1] = strBUId;
-                    for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         if (objDataRow["dml_indicator"].ToString() != "")
@@ -667,6 +668,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (objDataRow["dml_indicator"].ToString() == "I")
                 {
                     objOraclParameters[intpId].Value = objCommonFunction.GenerateSequences("MANFACT", "MANFACT", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return null;
                 }
                 else
                     objOraclParameters[intpId].Value = objDataRow["id"].ToString();
@@ -788,7 +790,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringInfo[1] = strBURow;
                     // There is no indicator check here, so rows without an indicator are saved
                     // too.
-                    for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];                        
                         objODBManager.OraclParameters = PCL1160A0_ManufacturersR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
@@ -1154,6 +1156,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // The chained assignment puts the generated value into both the p_id parameter
                     // and the row's id column, so later saves of this row can read it back.
                     objDataRow["id"] = objOraclParameters[intpId].Value = objCommonFunction.GenerateSequences("MANFACT", "MANFACT", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return null;
                 }
                 else
                     objOraclParameters[intpId].Value = objDataRow["id"].ToString();
@@ -1263,7 +1266,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objDataRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1331,7 +1334,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objDataRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1431,6 +1434,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (objDataRow["dml_indicator"].ToString() == "I" && System.Configuration.ConfigurationManager.AppSettings["HQ_BE_ID"].ToString() == stringInfo[1])
                 {
                     objDataRow["id"] = objOraclParameters[intpId].Value = objCommonFunction.GenerateSequences("MANFACT", "MANFACT", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return null;
                 }
                 else
                     objOraclParameters[intpId].Value = objDataRow["id"].ToString();
@@ -1568,7 +1572,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return stringStatus;
                 }
 
-                for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")

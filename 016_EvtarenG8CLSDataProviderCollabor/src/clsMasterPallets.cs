@@ -48,7 +48,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                
                 #endregion
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intCounter = 0; intCounter < objDataSet.Tables[0].Rows.Count; intCounter++)
+                for (intCounter = 0; intCounter < sortedrows.Length; intCounter++)
                 {
                     objDataRow = sortedrows[intCounter];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -92,7 +92,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     if (ConfigurationManager.AppSettings["CountryLocSeq"] != null)
                         if (ConfigurationManager.AppSettings["CountryLocSeq"].ToString() == "Y")
+                        {
                             oracleParameters[2].Value = objCommonFunction.GenerateSequences("MASTER_PALLET", "MASTER_PALLET", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                            if (stringStatus != "SUCCESS") return null;
+                        }
                         else
                             oracleParameters[2].Value = objDataRow["id"].ToString();
 

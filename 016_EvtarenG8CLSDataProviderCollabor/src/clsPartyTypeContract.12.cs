@@ -606,15 +606,14 @@ public partial class clsPartyTypeContract
             // above leaves the transaction uncommitted.
             objOracleTransaction.Commit();
 
-            // stringOutputResult[0] holds stringBackupSourceTableKey, the party_id value before
-            // the rewrite, taken from the last inserted child row that was checked. It stays empty
-            // when no child row was inserted after a master insert.
+            // stringOutputResult[0] holds stringV5_PartyID, the generated id of the master row
+            // inserted in this call. It stays empty when no master row was inserted.
             if (stringStatus == "SUCCESS")
             {
                 // A new array replaces whatever the last SaveData call put in stringOutputResult,
                 // so only slot 0 carries data back.
                 stringOutputResult          = new string[3];
-                stringOutputResult[0]       = stringBackupSourceTableKey;
+                stringOutputResult[0]       = stringV5_PartyID;
             }
 
             return stringStatus;

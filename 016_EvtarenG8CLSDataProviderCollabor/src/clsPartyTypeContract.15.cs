@@ -264,10 +264,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringStatus == "SUCCESS")
                 {
                     stringOutputResult = new string[3];
-                    // foreignkey holds the last party_id looked up by a child insert, or stays
-                    // empty if there was none. It is the temporary id, not the one created by the
-                    // database. Only the first of the three slots is set.
-                    stringOutputResult[0] = foreignkey;
+                    // partyId holds the id created by the database for the last inserted party, or
+                    // stays empty if no party was inserted. Only the first of the three slots is set.
+                    stringOutputResult[0] = partyId;
                 }
                 return stringStatus;
             }

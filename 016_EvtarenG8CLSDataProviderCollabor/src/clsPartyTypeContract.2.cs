@@ -33,10 +33,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // case-sensitive, so a lowercase "i" is treated as an update.
                 if (objDataRow["dml_indicator"].ToString() == "I")
                 {
-                    // GenerateSequences also sets stringStatus and stringOutputResult, but its
-                    // status is not checked here. Those values are overwritten with "SUCCESS" and
-                    // null at the end if nothing throws.
+                    // GenerateSequences also sets stringStatus and stringOutputResult; a failure
+                    // is passed on to the caller and no parameter array is returned.
                     oraParam[2].Value = objCommonFunction.GenerateSequences("PARTY", "PARTY", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS")
+                        return null;
                 }
                 else oraParam[2].Value = objDataRow["id"].ToString();
                 oraParam[3] = new OracleParameter("p_becust_id", OracleDbType.Varchar2);

@@ -334,11 +334,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objCommonFunction.Exception(stringInfo, exception, out stringStatus, out stringOutputResult);
                 DataRow drDataRow = objDataSetResult.Tables[0].NewRow();
                 drDataRow["BE_ID"] = stringInfo[1];
-                drDataRow["ID"] = objRow["PARTY_ID"].ToString();
+                drDataRow["ID"] = objRow.Table.Columns.Contains("PARTY_ID") ? objRow["PARTY_ID"].ToString() : objRow["ID"].ToString();
                 drDataRow["TABLE_NAME"] = "";
                 drDataRow["PARENT_COLUMN"] = "";
                 drDataRow["CHILD_COLUMN"] = "";
-                drDataRow["PARENT_VALUE"] = objRow["PARTY_ID"].ToString();
+                drDataRow["PARENT_VALUE"] = objRow.Table.Columns.Contains("PARTY_ID") ? objRow["PARTY_ID"].ToString() : objRow["ID"].ToString();
                 drDataRow["CHILD_VALUE"] = "";
                 drDataRow["CMS_SEQ_ID"] = objRow["CMS_SEQ_ID"].ToString();
                 drDataRow["ERROR_MSG"] = (stringOutputResult != null && stringOutputResult.Length > 2) ? stringOutputResult[1] : "";

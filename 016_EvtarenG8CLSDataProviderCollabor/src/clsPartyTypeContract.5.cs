@@ -52,6 +52,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (objDataRow["dml_indicator"].ToString() == "I" && stringInfo[1] == stringFirstSeq)
                 {
                     objParam[2].Value = objCommonFunction.GenerateSequences("PARTY", "PARTY", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS")
+                    {
+                        return null;
+                    }
                     // The generated ID is handed back through stringID so the caller can learn the
                     // key of the new record.
                     stringID = objParam[2].Value.ToString();

@@ -44,6 +44,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // The id is generated before the rest of the list is built. If a later step
                     // fails and returns null, that generated value is not used by this method.
                     arrayParameter[2].Value = objCommonFunction.GenerateSequences("PARTY", "PARTY", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return null;
                 }
                 else arrayParameter[2].Value = objDataRow["id"].ToString();
 

@@ -63,6 +63,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                         // Only the party table uses the SaveData overload that
                                         // also returns the generated primary ID.
                                         objODBManager.SaveData(stringXML, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
+                                        stringParty_ID = stringPrimaryID;
                                         if (stringStatus != "SUCCESS") { return stringStatus; }
                                         break;
                                     case 1:

@@ -124,7 +124,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 else objOraclParameters[7].Value = null;
 
                 objOraclParameters[8] = new OracleParameter("p_no_of_retry", OracleDbType.Double);
-                objOraclParameters[8].Value = objDataRow["no_of_retry"].ToString();
+                objOraclParameters[8].Value = objDataRow["no_of_retry"].ToString() != "" ? objDataRow["no_of_retry"].ToString() : null;
 
                 objCommonFunction.ReferenceFieldInfo(9, objDataRow, stringInfo, objOraclParameters, out stringStatus, out stringOutputResult);
                 if (stringStatus != clsErrorMetaData.SUCCESS) return null;

@@ -66,7 +66,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 oraTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
                 // Process whole dataset
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++) 
+                for (intCount = 0; intCount < objDataRowArray5.Length; intCount++) 
                 {
                     //Select the row for processing
                     objDataRow = objDataRowArray5[intCount];

@@ -78,7 +78,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 // INITIATE TRANSACTION
                 objOraTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (int intTableCount = 0; intTableCount < objDataSet.Tables[0].Rows.Count; intTableCount++)
+                for (int intTableCount = 0; intTableCount < objRows.Length; intTableCount++)
                 {
                     // Rows are taken from the sorted array, not in table order.
                     objDataRow = objRows[intTableCount];

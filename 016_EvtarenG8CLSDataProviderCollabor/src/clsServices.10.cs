@@ -34,7 +34,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // A sequence id is generated only when CountryLocSeq is present and not "Y".
                     // If the setting is missing or is "Y", the id already in the row is sent.
                     if (ConfigurationManager.AppSettings["CountryLocSeq"] != null && ConfigurationManager.AppSettings["CountryLocSeq"].ToString() != "Y")
+                    {
                         objOraclPara[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                        if (stringStatus != "SUCCESS")
+                            return null;
+                    }
                     else
                         objOraclPara[2].Value = objDataRow["id"].ToString();
                 }

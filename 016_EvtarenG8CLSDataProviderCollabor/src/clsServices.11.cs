@@ -37,6 +37,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
                 {
                     OraclPara[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return null;
                 }
                 else
                     OraclPara[2].Value = objDataRow["id"].ToString();

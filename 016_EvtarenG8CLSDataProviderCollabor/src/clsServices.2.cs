@@ -28,7 +28,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // Only an indicator of exactly "I" draws a new id from the SERVICE sequence. Any
                 // other value, including an empty one, sends the row's existing id.
                 if (objDataRow["dml_indicator"].ToString() == "I")
-                stringTemp[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                { stringTemp[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult); if (stringStatus != "SUCCESS") return null; }
                 else stringTemp[2].Value = objDataRow["id"].ToString();
                 stringTemp[3] = new OracleParameter("p_sequence_no", OracleDbType.Double); stringTemp[3].Value = Convert.ToDouble(objDataRow["sequence_no"].ToString());
                 // An empty response_period is sent as a database null. Any other value must

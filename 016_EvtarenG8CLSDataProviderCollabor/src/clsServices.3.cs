@@ -103,8 +103,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 // A generated id is wanted only for a row that was an insert from
                                 // the start. A row that was an update and was turned into an
                                 // insert for a single unit keeps its own id. Once set,
-                                // bFirstRecord is never cleared, so every later call in this batch
-                                // also asks for a new sequence value.
+                                // bFirstRecord is cleared after that one call, so no later call in
+                                // this batch asks for a new sequence value.
                                 if (stringDML_INDICATOR != "U" && objDataRow["DML_INDICATOR"].ToString() == "I" && bFirstRecordSaved == false)
                                 {
                                     bFirstRecordSaved = true;
@@ -119,6 +119,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 // finally without it.
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;
+                                // The generated id goes into the row, so later units send it too.
+                                if (bFirstRecord)
+                                    objDataRow["id"] = objODBManager.OraclParameters[2].Value;
+                                bFirstRecord = false;
 
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS")
@@ -191,6 +195,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // share the id that was generated once.
                 if (objDataRow["dml_indicator"].ToString() == "I" && boolCallSeq) {
                     cmdParameters[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return null;
                 } else cmdParameters[2].Value = objDataRow["id"].ToString();
 
                 cmdParameters[3] = new OracleParameter("p_sequence_no", OracleDbType.Double);

@@ -34,7 +34,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // setting is exactly "Y". In every other case, including updates, the row's own id
                 // is sent.
                 if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[0].StartsWith("G8CLSR1V9") || stringInfo[0].StartsWith("G8CLSR1V10") || stringInfo[0].StartsWith("G8CLSR1V12") || stringInfo[0].StartsWith("G8CLSR1V13") || stringInfo[0].StartsWith("G8CLSR1V14")) && System.Configuration.ConfigurationManager.AppSettings["CountryLocSeq"] != null && System.Configuration.ConfigurationManager.AppSettings["CountryLocSeq"].ToString() == "Y")
+                {
                     objOracleParameter[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS")
+                        return null;
+                }
                 else
                     objOracleParameter[2].Value = objDataRow["id"].ToString();
 

@@ -40,7 +40,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // is exactly "Y". The null test comes before ToString, so a missing setting
                     // falls through to the row's own id.
                     if ((!stringInfo[0].StartsWith("G8CLSR1V9") && !stringInfo[0].StartsWith("G8CLSR1V10") && !stringInfo[0].StartsWith("G8CLSR1V12") && !stringInfo[0].StartsWith("G8CLSR1V13") && !stringInfo[0].StartsWith("G8CLSR1V14") && System.Configuration.ConfigurationManager.AppSettings["CountryLocSeq"] != null) && System.Configuration.ConfigurationManager.AppSettings["CountryLocSeq"].ToString() == "Y")
+                    {
                         oraclParameters[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                        if (stringStatus != "SUCCESS")
+                            return null;
+                    }
                     else
                         oraclParameters[2].Value = objDataRow["id"].ToString();
                 }

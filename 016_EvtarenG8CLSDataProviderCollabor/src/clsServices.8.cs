@@ -38,7 +38,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // send the row's own id unchanged.
                 if (objDataRow["dml_indicator"].ToString().Equals("I") &&
                 !(stringInfo[0].StartsWith("G8CLSR1V9") || stringInfo[0].StartsWith("G8CLSR1V10") || stringInfo[0].StartsWith("G8CLSR1V12") || stringInfo[0].StartsWith("G8CLSR1V13") || stringInfo[0].StartsWith("G8CLSR1V14")))
+                {
                     objOraParam[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS")
+                        return null;
+                }
                 else
                     objOraParam[2].Value = objDataRow["id"].ToString();
 

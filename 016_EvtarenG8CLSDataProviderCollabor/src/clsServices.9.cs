@@ -47,8 +47,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringInfo[0].StartsWith("G8CLSR1V12") || stringInfo[0].StartsWith("G8CLSR1V13") ||
                     stringInfo[0].StartsWith("G8CLSR1V14") || stringInfo[0].StartsWith("G8CLSR1V22")))
                 
+                {
                     arrOracleParameters[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y",
                         stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS")
+                        return null;
+                }
                 else
                     arrOracleParameters[2].Value = objDataRow["id"].ToString();
 

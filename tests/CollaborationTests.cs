@@ -116,6 +116,25 @@ namespace Evtaren.G8.Tests
             Assert.Equal(new[] { "second category", "first category" }, objList.Tables[0].Select().Select(objRow => objRow["DESCRIPTION"].ToString()).ToArray());
         }
 
+        /// <summary>A new shape saved to two ticked units (R2V1) is stored under one id in both.</summary>
+        [Fact]
+        public void AShapeSavedToTwoUnitsKeepsOneID()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FCL1170R1V1");
+            DataSet objDataSet = Record(stringInfo, "description", "shared shape");
+            Assert.Equal("SUCCESS", objCollaboration.DataManipulationShapesR2V1(objDataSet, new[] { "SH1", "SH2" }, null, stringInfo, out stringStatus, out stringOutputResult));
+            string[] stringIDs = new[] { "SH1", "SH2" }.Select(stringUnit =>
+            {
+                stringInfo[1] = stringUnit;
+                return Assert.Single(objCollaboration.ListShapesR1V1("DESCRIPTION = 'shared shape'", "", 1, 10, out intCount, stringInfo, out stringStatus, out stringOutputResult).Tables[0].Select())["ID"].ToString();
+            }).ToArray();
+            Assert.NotEqual("", stringIDs[0]);
+            Assert.Equal(stringIDs[0], stringIDs[1]);
+        }
+
         [Fact]
         public void AMissingDefaultStructureFails()
         {

@@ -137,6 +137,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // The new id goes only into the parameter; the row's id column keeps its old
                     // value.
                     objOraclParameters[2].Value = objCommonFunction.GenerateSequences("SHAPE", "SHAPE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if ((stringStatus != "SUCCESS"))
+                    {
+                        return null;
+                    }
                 }
                 else
                     objOraclParameters[2].Value = objDataRow["id"].ToString();
@@ -439,9 +443,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             }
 
                             //set id same for insert be's,so that update had taken place for other bes
-                            if ((objDataRow["dml_indicator"].ToString() == "I"))
+                            if ((objDataRow["dml_indicator"].ToString() == "I") && intLoopCount > 1)
                             {
-                                objDataRow["id"] = stringParentID;
+                                stringParentID = objDataRow["id"].ToString();
                             }
                            
                             // Data Access Namespace Function
@@ -449,6 +453,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if ((stringStatus != "SUCCESS"))
                             {
                                 return stringStatus;
+                            }
+
+                            //the first be keeps its generated id in the row, later bes reuse it
+                            if ((objDataRow["dml_indicator"].ToString() == "I"))
+                            {
+                                if (intLoopCount == 1)
+                                    objDataRow["id"] = objODBManager.OraclParameters[2].Value;
+                                else
+                                    objODBManager.OraclParameters[2].Value = stringParentID;
                             }
 
                             objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
@@ -548,6 +561,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if ((objDataRow["dml_indicator"].ToString() == "I"))
                 {
                     objOraclParameters[2].Value = objCommonFunction.GenerateSequences("SHAPE", "SHAPE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if ((stringStatus != "SUCCESS"))
+                    {
+                        return null;
+                    }
                 }
                 else
                     objOraclParameters[2].Value = objDataRow["id"].ToString();
@@ -991,6 +1008,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // and 2 send the same id. If stringInfo[1] does not equal the HQ_BE_ID
                     // setting, no id is generated and the row's existing id is sent.
                     objDataRow["id"] = objOraclParameters[2].Value = objCommonFunction.GenerateSequences("SHAPE", "SHAPE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if ((stringStatus != "SUCCESS"))
+                    {
+                        return null;
+                    }
                 }
                 else
                     objOraclParameters[2].Value = objDataRow["id"].ToString();
@@ -1238,6 +1259,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // As in the R1V6 builder, a new sequence id is made only for an insert under
                     // the HQ_BE_ID entity, and it is copied into the row's id column.
                     objDataRow["id"] = objOraclParameters[2].Value = objCommonFunction.GenerateSequences("SHAPE", "SHAPE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if ((stringStatus != "SUCCESS"))
+                    {
+                        return null;
+                    }
                 }
                 else
                     objOraclParameters[2].Value = objDataRow["id"].ToString();

@@ -238,7 +238,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             DataSet objDataSet = new DataSet();
 
             intTotal = 0;
-            objODBManager._stringCommand = "PCL0928A1.get_sizes_lists";
+            objODBManager._stringCommand = "PCL0932A1.get_sizes_lists";
             objODBManager._objCommandType = CommandType.StoredProcedure; 
             string[] stringExpArr = null;
 

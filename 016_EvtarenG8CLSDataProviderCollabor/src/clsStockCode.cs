@@ -55,7 +55,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // method.
                 trans = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (i = 0; i < objDataSet.Tables[0].Rows.Count; i++)
+                for (i = 0; i < objDataRows.Length; i++)
                 {
                     objDataRow = objDataRows[i];
                     // Rows with an empty indicator are unchanged and are not sent to the

@@ -69,9 +69,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				// first.
 				objTransaction=objODBManager.objOraclConnection.BeginTransaction();
 
-				for(int count=0;count < objDataSet.Tables[0].Rows.Count;count++)
+				for(int count=0;count < objDataRowCollection.Length;count++)
 				{
-					objDataRow=objDataSet.Tables[0].Rows[count];
+					objDataRow=objDataRowCollection[count];
 					// Rows with no DML indicator are skipped; a DBNull indicator also gives an
 					// empty string here, so it is skipped too.
 					if(objDataRow["dml_indicator"].ToString()!="")
@@ -361,9 +361,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objDataRowCollection = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
 				objTransaction=objODBManager.objOraclConnection.BeginTransaction();
 
-				for(int count=0;count < objDataSet.Tables[0].Rows.Count;count++)
+				for(int count=0;count < objDataRowCollection.Length;count++)
 				{
-					objDataRow=objDataSet.Tables[0].Rows[count];
+					objDataRow=objDataRowCollection[count];
 					if(objDataRow["dml_indicator"].ToString()!="")
 					{
 						objODBManager.OraclParameters=PCL0401A0_supplier_typesR1V10(objDataRow,stringInfo, out commandText,out stringStatus, out stringOutputResult);

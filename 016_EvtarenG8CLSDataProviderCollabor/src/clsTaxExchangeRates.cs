@@ -72,7 +72,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
                 //search the record [row] for new [I], update [U] and delete [D] operation
-                for (int intCounter = 0; intCounter < objDataSet.Tables["t2"].Rows.Count; intCounter++)
+                for (int intCounter = 0; intCounter < objRowCollection.Length; intCounter++)
                 {
                     //assign the dataset record to the objDataSet variable 
                     objRow = objRowCollection[intCounter];
@@ -414,8 +414,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // NoOfBE must be present in appSettings and must fit a short. A missing key or a
                 // non-numeric value throws here, before the connection opens, and the catch
                 // returns null. A value of 0 leaves only the pass for the logged-in entity.
-                sNoOfBE = Convert.ToInt16(ConfigurationManager.AppSettings["NoOfBE"].ToString());
                 stringBE_ID = stringInfo[1];
+                sNoOfBE = Convert.ToInt16(ConfigurationManager.AppSettings["NoOfBE"].ToString());
                 //open the connection
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
                 if (stringStatus != "SUCCESS")
@@ -428,7 +428,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
                 //search the record [row] for new [I], update [U] and delete [D] operation
-                for (intCounter = 0; intCounter < objDataSet.Tables["t2"].Rows.Count; intCounter++)
+                for (intCounter = 0; intCounter < objRowCollection.Length; intCounter++)
                 {
                     //assign the dataset record to the objDataSet variable 
                     objRow = objRowCollection[intCounter];
@@ -512,6 +512,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             }
             finally
             {
+                stringInfo[1] = stringBE_ID;
                 objODBManager.DisposeConnection(stringInfo);
                 objRowCollection = null;
                 objTransaction = null;
@@ -656,7 +657,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
                 //search the record [row] for new [I], update [U] and delete [D] operation
-                for (int intCounter = 0; intCounter < objDataSet.Tables[0].Rows.Count; intCounter++)
+                for (int intCounter = 0; intCounter < objRowCollection.Length; intCounter++)
                 {
                     //assign the dataset record to the objDataSet variable 
                     objRow = objRowCollection[intCounter];
@@ -829,7 +830,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
                 //search the record [row] for new [I], update [U] and delete [D] operation
-                for (int intCounter = 0; intCounter < objDataSet.Tables["t2"].Rows.Count; intCounter++)
+                for (int intCounter = 0; intCounter < objRowCollection.Length; intCounter++)
                 {
                     //assign the dataset record to the objDataSet variable 
                     objRow = objRowCollection[intCounter];
@@ -1064,7 +1065,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 catch (Exception ex)
                 {
                     objCommonFunction.Exception(stringInfo, ex, out stringStatus, out stringOutputResult);
-                    for (int intCounter = 0; intCounter < objDataSet.Tables["t2"].Rows.Count; intCounter++)
+                    for (int intCounter = 0; intCounter < objRowCollection.Length; intCounter++)
                     {
                         //assign the dataset record to the objDataSet variable 
                         objRow = objRowCollection[intCounter];
@@ -1094,7 +1095,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 }
 
                 //search the record [row] for new [I], update [U] and delete [D] operation
-                for (int intCounter = 0; intCounter < objDataSet.Tables["t2"].Rows.Count; intCounter++)
+                for (int intCounter = 0; intCounter < objRowCollection.Length; intCounter++)
                 {
                     //assign the dataset record to the objDataSet variable 
                     objRow = objRowCollection[intCounter];
@@ -1126,10 +1127,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 objCommonFunction.Exception(stringInfo, ex, out stringStatus, out stringOutputResult);
                             }
                         }
-                        // WEF_DATE must parse as a date in the current culture. A row where it
-                        // does not throws here and lands in the outer catch, which returns without
-                        // Commit.
-                        stringDate = Convert.ToDateTime(objRow[stringDateFiledName].ToString()).ToString("dd/MM/yyyy"); 
+                        // An empty WEF_DATE gives an empty date. Any other WEF_DATE must parse as a
+                        // date in the current culture; a row where it does not throws here and lands
+                        // in the outer catch, which returns without Commit.
+                        stringDate = objRow[stringDateFiledName].ToString().Length > 0 ? Convert.ToDateTime(objRow[stringDateFiledName].ToString()).ToString("dd/MM/yyyy") : ""; 
                         stringCurID = objRow[stringFieldName].ToString();
                         if (stringStatus != "SUCCESS")
                         {
@@ -1185,20 +1186,24 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult);
                 // The outer catch adds one result row for the last record touched, with all three
                 // counts set to 0, and returns null. stringStatus carries the error.
-                objResultRow = objDataSetResult.Tables[0].NewRow();
-                objResultRow["BE_ID"] = stringInfo[1];
-                objResultRow["ID"] = Convert.ToDateTime(objRow["WEF_DATE"].ToString()).ToString("dd/MM/yyyy");
-                objResultRow["TABLE_NAME"] = "";
-                objResultRow["PARENT_COLUMN"] = "";
-                objResultRow["CHILD_COLUMN"] = "";
-                objResultRow["PARENT_VALUE"] = objRow["CUR_ID"].ToString();
-                objResultRow["CHILD_VALUE"] = "";
-                objResultRow["CMS_SEQ_ID"] = objRow["CMS_SEQ_ID"].ToString();
-                objResultRow["ERROR_MSG"] = (stringOutputResult != null && stringOutputResult.Length > 2) ? stringOutputResult[1] : "";
-                objResultRow["TOT_COUNT"] = 0;
-                objResultRow["SUCC_COUNT"] = 0;
-                objResultRow["ERR_COUNT"] = 0;
-                objDataSetResult.Tables[0].Rows.Add(objResultRow);
+                if (objRow != null)
+                {
+                    DateTime dateWef;
+                    objResultRow = objDataSetResult.Tables[0].NewRow();
+                    objResultRow["BE_ID"] = stringInfo[1];
+                    objResultRow["ID"] = DateTime.TryParse(objRow["WEF_DATE"].ToString(), out dateWef) ? dateWef.ToString("dd/MM/yyyy") : objRow["WEF_DATE"].ToString();
+                    objResultRow["TABLE_NAME"] = "";
+                    objResultRow["PARENT_COLUMN"] = "";
+                    objResultRow["CHILD_COLUMN"] = "";
+                    objResultRow["PARENT_VALUE"] = objRow["CUR_ID"].ToString();
+                    objResultRow["CHILD_VALUE"] = "";
+                    objResultRow["CMS_SEQ_ID"] = objRow["CMS_SEQ_ID"].ToString();
+                    objResultRow["ERROR_MSG"] = (stringOutputResult != null && stringOutputResult.Length > 2) ? stringOutputResult[1] : "";
+                    objResultRow["TOT_COUNT"] = 0;
+                    objResultRow["SUCC_COUNT"] = 0;
+                    objResultRow["ERR_COUNT"] = 0;
+                    objDataSetResult.Tables[0].Rows.Add(objResultRow);
+                }
                 objException = null;
                 return null;
             }

@@ -135,6 +135,31 @@ namespace Evtaren.G8.Tests
             Assert.Equal(stringIDs[0], stringIDs[1]);
         }
 
+        /// <summary>A bulk-uploaded tax type detail with no valid date (sent as null) is saved and reported as no error.</summary>
+        [Fact]
+        public void ATaxTypeDetailWithNoValidDateIsUploaded()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            DataSet objDataSet = new DataSet();
+            DataTable objDetails = objDataSet.Tables.Add("t2");
+            foreach (string stringColumn in "BETAT_ID,DELMARK,REMARKS,ROWID,TAX_PCT,TAX_TYPE_ALLOWED,VALID_DATE,CMS_SEQ_ID,CREATED_AT,CREATED_BY,DML_INDICATOR,REFERENCE_1,REFERENCE_2,REFERENCE_3,REFERENCE_4,REFERENCE_5,REFERENCE_6,REFERENCE_7,REFERENCE_8,REFERENCE_9,REFERENCE_NO_1,REFERENCE_NO_2,REFERENCE_NO_3,REFERENCE_DATE_1,REFERENCE_DATE_2,REFERENCE_DATE_3".Split(','))
+                objDetails.Columns.Add(stringColumn);
+            DataRow objRow = objDetails.NewRow();
+            foreach (DataColumn objColumn in objDetails.Columns)
+                objRow[objColumn] = "";
+            objRow["BETAT_ID"] = "VAT";
+            objRow["TAX_PCT"] = "5";
+            objRow["CMS_SEQ_ID"] = "1";
+            objRow["DML_INDICATOR"] = "I";
+            objDetails.Rows.Add(objRow);
+            DataSet objResult = new DataSet();
+            foreach (string stringColumn in "BE_ID,ID,TABLE_NAME,PARENT_COLUMN,CHILD_COLUMN,PARENT_VALUE,CHILD_VALUE,CMS_SEQ_ID,ERROR_MSG,TOT_COUNT,SUCC_COUNT,ERR_COUNT".Split(','))
+                (objResult.Tables.Count == 0 ? objResult.Tables.Add("t1") : objResult.Tables[0]).Columns.Add(stringColumn);
+            Assert.Equal("SUCCESS", objCollaboration.DataManipulationTaxTypeDetailsCM_BUR1V1(objDataSet, ref objResult, CoreTests.StringInfo("FCL0105R1V1"), out stringStatus, out stringOutputResult));
+            Assert.Empty(objResult.Tables[0].Select());
+        }
+
         [Fact]
         public void AMissingDefaultStructureFails()
         {

@@ -84,7 +84,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // The transaction starts only after the rows are read. Every builder passes
                 // p_commit "N", which leaves committing to the single Commit below.
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -376,7 +376,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // t2 rows are sorted ascending on DML_INDICATOR text and saved in that order.
                 objDataRows = objDataSet.Tables["t2"].Select("", "DML_INDICATOR ASC");
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -657,7 +657,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // The builders read the unit from stringInfo[1] into p_be_id, so overwriting
                     // this caller-owned array is how each unit is targeted.
                     stringInfo[1] = stringBusinessUnit;
-                    for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         if (objDataRow["dml_indicator"].ToString() != "")
@@ -757,7 +757,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringBusinessUnit = stringBusinessUnitTmp;
                     // Builders read the target unit from stringInfo[1], the caller's array.
                     stringInfo[1] = stringBusinessUnit;
-                    for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         if (objDataRow["dml_indicator"].ToString() != "")
@@ -777,9 +777,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     {
                         stringBusinessUnit = stringBusinessUnitTmp;
                         stringInfo[1] = stringBusinessUnit;
-                        for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                        for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
                         {
-                            objDataRow = objDataSet.Tables[0].Rows[intCount];
+                            objDataRow = objDataSet.Tables["t2"].Rows[intCount];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // An update becomes a delete mark for unchecked units. The change
@@ -1096,7 +1096,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     stringBusinessUnit = stringBusinessUnitTmp;
                     stringInfo[1] = stringBusinessUnit;
-                    for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         objODBManager.OraclParameters = PCL0105A2_tax_type_detailsR3V1(objDataRow, stringInfo, out stringCommandText,
@@ -1616,7 +1616,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult); if (stringStatus != "SUCCESS") return stringStatus;
                 objDataRows = objDataSet.Tables["t2"].Select("", "DML_INDICATOR ASC");
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1677,7 +1677,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult); if (stringStatus != "SUCCESS") return stringStatus;
                 objDataRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1834,7 +1834,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult); if (stringStatus != "SUCCESS") return stringStatus;
                 objDataRows = objDataSet.Tables["t2"].Select("", "DML_INDICATOR ASC");
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -2006,7 +2006,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringOutputResult[1] = " DB Connection Not Configured.";
                     return stringStatus;
                 }
-                for (intCount = 0; intCount < objDataSet.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -2177,7 +2177,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // When the connection cannot be opened, every row with an indicator counts as
                     // a failure and gets its own result row. Example: with four such rows,
                     // ERR_COUNT runs 1, 2, 3, 4 and SUCC_COUNT stays 0.
-                    for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -2220,7 +2220,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 catch (Exception objException)
                 {
                     objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult);
-                    for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -2248,7 +2248,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     objException = null;
                     return stringStatus;
                 }
-                for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -2282,7 +2282,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         // This runs for every row, saved or not. An unparsable VALID_DATE throws
                         // here and leaves through the outer catch, so later rows are neither sent
                         // nor reported.
-                        stringChildValue = Convert.ToDateTime(objDataRow[stringRecordModifiedTime].ToString()).ToString("dd/MM/yyyy");
+                        stringChildValue = objDataRow[stringRecordModifiedTime].ToString().Length > 0 ? Convert.ToDateTime(objDataRow[stringRecordModifiedTime].ToString()).ToString("dd/MM/yyyy") : "";
                         stringIDData = objDataRow[stringChildKey].ToString();
                         if (stringStatus != "SUCCESS")
                         {
@@ -2339,26 +2339,31 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             }
             catch (Exception objException)
             {
-                // The outer catch adds one result row for objDataRow, which is either the row in
-                // progress or the first t2 row. Rows not yet reached get no result row. The method
-                // returns null, and stringStatus comes from the exception handler.
+                // When objDataRow is set, the outer catch adds one result row for it, which is
+                // either the row in progress or the first t2 row. Rows not yet reached get no
+                // result row. The method returns null, and stringStatus comes from the exception
+                // handler.
                 objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult);
-                objNewRow = objDataSetResult.Tables[0].NewRow();
-                objNewRow["BE_ID"] = stringInfo[1];
-                objNewRow["ID"] = Convert.ToDateTime(objDataRow["VALID_DATE"].ToString()).ToString("dd/MM/yyyy");
-                objNewRow["TABLE_NAME"] = "";
-                objNewRow["PARENT_COLUMN"] = "";
-                objNewRow["CHILD_COLUMN"] = "";
-                objNewRow["PARENT_VALUE"] = objDataRow["BETAT_ID"].ToString();
-                objNewRow["CHILD_VALUE"] = "";
-                objNewRow["CMS_SEQ_ID"] = objDataRow["CMS_SEQ_ID"].ToString();
-                objNewRow["ERROR_MSG"] = (stringOutputResult != null && stringOutputResult.Length > 2) ? stringOutputResult[1] : "";
-                // Zero counts set this row apart from rows written by the per-row loop, which
-                // always carry a TOT_COUNT of at least 1.
-                objNewRow["TOT_COUNT"] = 0;
-                objNewRow["SUCC_COUNT"] = 0;
-                objNewRow["ERR_COUNT"] = 0;
-                objDataSetResult.Tables[0].Rows.Add(objNewRow);
+                if (objDataRow != null)
+                {
+                    DateTime dateValidDate;
+                    objNewRow = objDataSetResult.Tables[0].NewRow();
+                    objNewRow["BE_ID"] = stringInfo[1];
+                    objNewRow["ID"] = DateTime.TryParse(objDataRow["VALID_DATE"].ToString(), out dateValidDate) ? dateValidDate.ToString("dd/MM/yyyy") : objDataRow["VALID_DATE"].ToString();
+                    objNewRow["TABLE_NAME"] = "";
+                    objNewRow["PARENT_COLUMN"] = "";
+                    objNewRow["CHILD_COLUMN"] = "";
+                    objNewRow["PARENT_VALUE"] = objDataRow["BETAT_ID"].ToString();
+                    objNewRow["CHILD_VALUE"] = "";
+                    objNewRow["CMS_SEQ_ID"] = objDataRow["CMS_SEQ_ID"].ToString();
+                    objNewRow["ERROR_MSG"] = (stringOutputResult != null && stringOutputResult.Length > 2) ? stringOutputResult[1] : "";
+                    // Zero counts set this row apart from rows written by the per-row loop, which
+                    // always carry a TOT_COUNT of at least 1.
+                    objNewRow["TOT_COUNT"] = 0;
+                    objNewRow["SUCC_COUNT"] = 0;
+                    objNewRow["ERR_COUNT"] = 0;
+                    objDataSetResult.Tables[0].Rows.Add(objNewRow);
+                }
                 objException = null;
                 return null;
             }

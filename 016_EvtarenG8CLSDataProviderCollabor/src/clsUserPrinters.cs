@@ -51,7 +51,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				arrayDataRow = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
 				// One transaction is begun before the first row and covers every row. Any early
 				// return skips the Commit below.
-				for (transaction = objODBManager.objOraclConnection.BeginTransaction(), intReference = 0; intReference < objDataSet.Tables[0].Rows.Count; intReference++)
+				for (transaction = objODBManager.objOraclConnection.BeginTransaction(), intReference = 0; intReference < arrayDataRow.Length; intReference++)
 				{
 					objDataRow = arrayDataRow[intReference];
 

@@ -33,6 +33,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // To begin Transactions.
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
+                // Key returned under PMSG for each row, by row position.
+                string[] stringRowIds = new string[objDataSet.Tables[0].Rows.Count];
+
                 //To loop thriu each of the selected business unit.
                 foreach (string checkedBusinessUnits in stringBusinessUnits)
                 {
@@ -54,13 +57,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             // If the Records available to be inserted then use the Primary Key saved for PMSG.
                             if (objDataRow["dml_indicator"].ToString() == "I")
                             {
-                                // Insert rows take the key last returned for PMSG, so the order of
+                                // Insert rows take the key returned for the same row under PMSG, so the order of
                                 // stringBusinessUnits decides the key. Units listed before PMSG
                                 // insert with an empty id; PMSG and every unit after it insert
                                 // with PMSG's key. The id is written into the caller's DataSet
                                 // row, so later passes, including the unchecked loop, send that
                                 // same id.
-                                objDataRow["id"] = stringId;
+                                objDataRow["id"] = stringRowIds[intCounter] ?? "";
                             }
 
                             // To Set the Oracle Parameters as well as the Stored Procedure to be called. Either to Save or Update.
@@ -82,6 +85,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (stringInfo[1] == "PMSG")
                             {
                                 stringId = stringPrimaryID;
+                                stringRowIds[intCounter] = stringPrimaryID;
                             }
                         }
                     }
@@ -299,7 +303,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return null;
 
                 objCommandParameter[42] = new OracleParameter("p_delmark", OracleDbType.Varchar2);
-                objCommandParameter[42].Value = "N";
+                objCommandParameter[42].Value = objDataRow["delmark"].ToString() == "Y" ? "Y" : "N";
 
                 objCommandParameter[43] = new OracleParameter("p_gw_status", OracleDbType.Varchar2);
                 objCommandParameter[43].Value = "UNSEND";

@@ -49,7 +49,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objDataRowArray = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
 
 				objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
-				for (intLoopCount = 0; intLoopCount < objDataSet.Tables[0].Rows.Count; intLoopCount++)
+				for (intLoopCount = 0; intLoopCount < objDataRowArray.Length; intLoopCount++)
 				{
 					objDataRow = objDataRowArray[intLoopCount];
 
@@ -235,7 +235,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				foreach (string stringBusinessUnit in stringBusinessUnits)
 				{
 					stringInfo[1] = stringBusinessUnit;
-					for (intLoopCount = 0; intLoopCount < objDataSet.Tables[0].Rows.Count; intLoopCount++)
+					for (intLoopCount = 0; intLoopCount < objDataRowArray.Length; intLoopCount++)
 					{
 						objDataRow = objDataRowArray[intLoopCount];
 
@@ -294,7 +294,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				foreach (string stringBusinessUnit in stringBusinessUnits)
 				{
 					stringInfo[1] = stringBusinessUnit;
-					for (intLoopCount = 0; intLoopCount < objDataSet.Tables[0].Rows.Count; intLoopCount++)
+					for (intLoopCount = 0; intLoopCount < objDataRowArray.Length; intLoopCount++)
 					{
 						objDataRow = objDataRowArray[intLoopCount];
 						objODBManager.OraclParameters = PCL0602A0_zonesR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);

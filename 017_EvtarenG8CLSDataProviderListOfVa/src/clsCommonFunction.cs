@@ -29,7 +29,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
 
                 // The thread's date format must be set before the OracleDate is built from text,
                 // because that text is parsed with the thread's format.
-                os.DateFormat = "DD-MM-YYYY  HH:MI:SS.FF AM";
+                os.DateFormat = "DD-MM-YYYY HH:MI:SS AM";
 
                 OracleGlobalization.SetThreadInfo(os);
 
@@ -39,7 +39,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 // cannot be parsed throws and goes to the catch.
                 DateTime objDateTime = Convert.ToDateTime(stringDate);
 
-                string downDate = objDateTime.ToString("dd-MM-yyyy hh:mm:ss:tt");
+                string downDate = objDateTime.ToString("dd-MM-yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
 
                 objDate = new OracleDate(downDate);
 

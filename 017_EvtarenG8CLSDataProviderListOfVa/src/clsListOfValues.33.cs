@@ -135,6 +135,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 // Clearing the local here does not change the result, because the return value was
                 // evaluated before the finally block ran.
                 ds = null;
+                objODBManager.DisposeConnection(stringInfo);
             }
 
             #endregion
@@ -241,6 +242,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 // As above, clearing ds after the return value is taken leaves the caller's
                 // DataSet untouched.
                 ds = null;
+                objODBManager.DisposeConnection(stringInfo);
             }
 
             #endregion
@@ -323,10 +325,9 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 {
                     // A null p_count yields 0 here, and the method carries on.
                     Int32.TryParse(parameters[4].Value.ToString(), out intTotal);
-                    // Convert.ToDecimal parses the text form of the returned value. If p_total_qty
-                    // comes back null, the empty string makes it throw, and the catch then returns
-                    // null with the error status. A value such as "125.5" becomes 125.5m.
-                    decimalQty = Convert.ToDecimal(parameters[5].Value.ToString());
+                    // A null p_total_qty yields 0 here, like the count. A value such as "125.5"
+                    // becomes 125.5m.
+                    Decimal.TryParse(parameters[5].Value.ToString(), out decimalQty);
                 }
 
                 return ds;
@@ -344,6 +345,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
 
             #endregion

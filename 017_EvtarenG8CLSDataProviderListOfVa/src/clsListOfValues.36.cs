@@ -270,6 +270,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -329,6 +330,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
         #endregion
@@ -394,8 +396,9 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                // Clearing p only drops the local reference and does not dispose the connection.
+                // Clearing p only drops the local reference; the connection is disposed below.
                 p = null;
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
         #endregion

@@ -154,5 +154,26 @@ namespace Evtaren.G8.Tests
             Assert.Equal("R", Assert.Single(objDataTableList.Select("ID = 'READONLY'"))["ref1"]);
             Assert.Empty(objListOfValues.ListReferenceSearchR1V1("NO.SUCH", 1, 100, out intCount, out stringStatus, out stringOutputResult).Rows.Cast<DataRow>());
         }
+
+        /// <summary>
+        /// Inventory lists whose procedure gives no total quantity (nothing matches, SUM is null)
+        /// still come back, with the quantity 0.
+        /// </summary>
+        [Fact]
+        public void InventoryListsWithNoTotalQuantityComeBack()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            decimal decimalQty;
+            clsListOfValues objListOfValues = new clsListOfValues(CoreTests.StringInfo("FWM0310R1V1"));
+            DataSet objDataSet = objListOfValues.RetrieveAllocationInventoryListsR1V1("", "", 1, 100, out intCount, out decimalQty, out stringStatus, out stringOutputResult);
+            Assert.True("SUCCESS" == stringStatus, string.Join("|", stringOutputResult ?? new string[0]));
+            Assert.NotNull(objDataSet);
+            Assert.Equal(0m, decimalQty);
+            objDataSet = objListOfValues.RetrieveProductInventoryGrpByProjectListsR1V20("", "", 1, 100, out intCount, out decimalQty, out stringStatus, out stringOutputResult);
+            Assert.True("SUCCESS" == stringStatus, string.Join("|", stringOutputResult ?? new string[0]));
+            Assert.NotNull(objDataSet);
+        }
     }
 }

@@ -74,10 +74,10 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                     // If the count text does not parse as an Int32, TryParse sets intTotal to 0
                     // rather than throwing.
                     Int32.TryParse(objParameter[4].Value.ToString(), out intTotal);
-                    // Convert.ToDecimal parses with the current culture. If the text is not a
-                    // number, it throws and the general catch returns null, even though the query
-                    // itself succeeded. For example, "12.5" gives 12.5m.
-                    decimalQty = Convert.ToDecimal(objParameter[5].Value.ToString());
+                    // Decimal.TryParse parses with the current culture. If the text is not a
+                    // number, such as a null or empty total, decimalQty is set to 0 rather than
+                    // throwing. For example, "12.5" gives 12.5m.
+                    Decimal.TryParse(objParameter[5].Value.ToString(), out decimalQty);
                 }
 
                 return objDataSetDataProvider;

@@ -388,9 +388,10 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             finally
             {
                 // The return value is already evaluated before finally runs, so nulling dSet here
-                // does not change what the caller receives. This finally block does not call
-                // DisposeConnection, unlike the other methods.
+                // does not change what the caller receives. This finally block also calls
+                // DisposeConnection, as the other methods do.
                 dSet = null;
+                objODBManager.DisposeConnection(stringInfo);
             }
 
         }

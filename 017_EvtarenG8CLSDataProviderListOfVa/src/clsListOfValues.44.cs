@@ -348,8 +348,10 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                // The finally block here only clears the local parameter array.
+                // The finally block clears the local parameter array and releases the connection
+                // on every exit path.
                 objPrams = null;
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

@@ -154,6 +154,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

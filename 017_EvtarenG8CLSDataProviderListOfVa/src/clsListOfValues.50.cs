@@ -117,6 +117,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 }
             finally
                 {
+                objODBManager.DisposeConnection(stringInfo);
                 }
             }
 

@@ -90,6 +90,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             finally
             {
                 objOracleParameter = null;
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -249,6 +250,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -326,6 +328,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

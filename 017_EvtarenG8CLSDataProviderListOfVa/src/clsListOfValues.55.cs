@@ -652,10 +652,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 if (stringStatus == "SUCCESS")
                 {
                     Int32.TryParse(objOraParaIn[5].Value.ToString(), out intTotal);
-                    // Unlike the count, the quantity is parsed strictly and uses the current
-                    // culture. A null or non-numeric value throws, and the catch blocks then
-                    // return null even though the rows were already fetched.
-                    decimalQty = Convert.ToDecimal(objOraParaIn[6].Value.ToString());
+                    Decimal.TryParse(objOraParaIn[6].Value.ToString(), out decimalQty);
                 }
 
                 return objDataSet;

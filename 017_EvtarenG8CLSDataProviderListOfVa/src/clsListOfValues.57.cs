@@ -520,6 +520,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
         /// <summary>

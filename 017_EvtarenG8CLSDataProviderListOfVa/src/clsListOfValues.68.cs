@@ -431,10 +431,16 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             catch (NullReferenceException objNullException)
             {
-                // Only a NullReferenceException is caught here. Any other exception passes to the
-                // caller, although finally still puts the connection key back first.
+                // Exceptions are reported through the status outputs, and finally still puts the
+                // connection key back afterwards.
                 objCommonFunction.Exception(stringInfo, objNullException, out stringStatus, out stringOutputResult);
                 objNullException = null;
+                return null;
+            }
+            catch (Exception objException)
+            {
+                objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult);
+                objException = null;
                 return null;
             }
             finally

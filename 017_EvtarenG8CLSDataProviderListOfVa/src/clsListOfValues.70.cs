@@ -314,9 +314,9 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         }
         finally
         {
-            // The finally block only drops the parameter array reference and does not call
-            // DisposeConnection.
+            // The finally block drops the parameter array reference and releases the connection.
             objOraParam = null;
+            objODBManager.DisposeConnection(stringInfo);
         }
     }
 
@@ -369,6 +369,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         finally
         {
             objOraParam = null;
+            objODBManager.DisposeConnection(stringInfo);
         }
     }
 
@@ -436,6 +437,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         finally
         {
             objOraParam = null;
+            objODBManager.DisposeConnection(stringInfo);
         }
     }
 
@@ -493,6 +495,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         finally
         {
             objOraParam = null;
+            objODBManager.DisposeConnection(stringInfo);
         }
     }
 

@@ -63,10 +63,10 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 // writes back; the count is taken from the parameter only after the call.
                 arpmDBParameters[6].Value = intRecordCount;
 
-                // The total quantity is bound as Int32 but read back through its string form into
+                // The total quantity is bound as Decimal and read back through its string form into
                 // a decimal, so whatever text the provider produces for the output must parse as a
                 // decimal or the total stays 0.
-                arpmDBParameters[7] = new OracleParameter("p_total_qty", OracleDbType.Int32);
+                arpmDBParameters[7] = new OracleParameter("p_total_qty", OracleDbType.Decimal);
                 arpmDBParameters[7].Direction = ParameterDirection.Output;
                 arpmDBParameters[7].Value = decimalTotalQty;
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using Evtaren.G8.DbManager;
 using Evtaren.G8CLS.Proxy.Admin;
 using Evtaren.G8CLS.Proxy.Collaboration;
 using Evtaren.G8CLS.Proxy.POS;
@@ -114,7 +115,7 @@ namespace Evtaren.G8.Tests
             objPayment["PORD_ID"] = "PO1";
             objPayment["PORDPYTDT_ID"] = "PAY1";
             objPayment["BEPYTT_ID"] = "CASH";
-            objPayment["gross_amount"] = "12.5";
+            objPayment["gross_amount"] = objPayment["amount"] = "12.5";
             objPayment["posted"] = "N";
             objPayment["trans_date"] = objPayment["created_on"] = "01-Jan-2024";
             objPayments.Rows.Add(objPayment);
@@ -122,6 +123,15 @@ namespace Evtaren.G8.Tests
             objDataSet.Tables.Add(objPayments);
             Assert.Equal("SUCCESS", new clsPOSOrders(CoreTests.StringInfo("FPS0101R1V21")).GLReceiptsPostingR1V1(objDataSet, "01-Jan-24 10:00:00", out stringStatus, out stringOutputResult));
             Assert.Equal("SUCCESS", stringStatus);
+            // The receipt carries the payment's amount.
+            clsOracleDataBaseManager objManager = new clsOracleDataBaseManager();
+            objManager._stringCommand = "PKGL0701A0.get_gl_receipt";
+            objManager._objCommandType = CommandType.StoredProcedure;
+            DataSet objReceipts = objManager.GetDataAdapter(new OracleParameter[] {
+                new OracleParameter("return_value", OracleDbType.Varchar2, 100, null, ParameterDirection.ReturnValue),
+                new OracleParameter("p_condition", OracleDbType.Varchar2, "REFERENCE_4 = 'PO1'", ParameterDirection.Input),
+                new OracleParameter("p_cursor", OracleDbType.RefCursor, ParameterDirection.Output) }, CoreTests.StringInfo("X"), out stringStatus, out stringOutputResult);
+            Assert.Equal(12.5, Convert.ToDouble(Assert.Single(objReceipts.Tables[0].Select())["AMOUNT"], System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>Writes a one-sheet workbook (.xlsx) whose first row names the columns and whose other rows are stringRows.</summary>

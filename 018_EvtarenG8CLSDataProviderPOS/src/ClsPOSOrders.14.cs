@@ -33,7 +33,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 objOracleParameter[7] = new OracleParameter("p_exrate", OracleDbType.Double); if (objDataRow["exrate"].ToString() == "") objOracleParameter[7].Value = null; else objOracleParameter[7].Value = Convert.ToDouble(objDataRow["exrate"].ToString());
                 objOracleParameter[8] = new OracleParameter("p_posted", OracleDbType.Varchar2); objOracleParameter[8].Value = objDataRow["posted"].ToString();
                 objOracleParameter[9] = new OracleParameter("p_ab_id", OracleDbType.Varchar2); objOracleParameter[9].Value = "GLBT13060001";
-                objOracleParameter[10] = new OracleParameter("p_amount", OracleDbType.Double); if (objDataRow["amount"].ToString() == "") objOracleParameter[10].Value = 0; else objOracleParameter[10].Value = 0;
+                objOracleParameter[10] = new OracleParameter("p_amount", OracleDbType.Double); if (objDataRow["amount"].ToString() == "") objOracleParameter[10].Value = doubleAmountSum; else objOracleParameter[10].Value = Convert.ToDouble(objDataRow["amount"].ToString());
                 // Numeric columns follow one pattern: an empty value is sent as 0, otherwise it is
                 // parsed as a double. A value that fails to parse raises an exception, which is
                 // handled by the catch block.

@@ -236,10 +236,10 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 // defaults set. Table positions therefore follow the defaults set's order.
                 objDatasetDefault.Merge(objDataSet, false);
 
-                // One value per call, made of day, month, four-digit year, then hh (the 12-hour
+                // One value per call, made of day, month, four-digit year, then HH (the 24-hour
                 // clock hour), minutes and seconds, with no separators. That is always 14
                 // characters. It is written to REFERENCE_4 on every inserted item and invoice row.
-                stringInvoiceID = DateTime.Now.ToString("ddMMyyyyhhmmss");
+                stringInvoiceID = DateTime.Now.ToString("ddMMyyyyHHmmss");
 
                 // The connection is opened only after the stored order has been read.
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
@@ -334,9 +334,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                                 objDataRow["pord_id"] = objPrimaryKeys[stringMainKey];
                                         }
                                         objODBManager.OraclParameters = PBL0133C2_POSOrderItemR1V1(objDataRow, stringInfo, out stringStoreProcName, out stringStatus, out stringOutputResult);
-                                        // Unlike the other tables, the parameter build for items
-                                        // is not checked before SaveData runs. Only the save's
-                                        // status is checked.
+                                        if (stringStatus != "SUCCESS") return stringStatus;
                                         stringSaveStatus = objODBManager.SaveData(stringStoreProcName, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") return stringStatus;
                                         break;
@@ -360,6 +358,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                                 objDataRow["pord_id"] = objPrimaryKeys[stringMainKey];
                                         }
                                         objODBManager.OraclParameters = PBL0133C6_POSOrderItemDetails(objDataRow, stringInfo, out stringStoreProcName, out stringStatus, out stringOutputResult);
+                                        if (stringStatus != "SUCCESS") return stringStatus;
                                         stringSaveStatus = objODBManager.SaveData(stringStoreProcName, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") return stringStatus;
                                         break;

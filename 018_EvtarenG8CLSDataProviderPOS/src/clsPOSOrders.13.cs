@@ -54,9 +54,8 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 }
 
                 // This stamp is formatted once per call, so every item inserted in this save
-                // carries the same reference_4 value. The "hh" pattern is a 12-hour clock, so a
-                // morning and an afternoon time can give the same text.
-                stringCurrentDateTimeSeconds = System.DateTime.Now.ToString("ddMMyyyyhhmmss");
+                // carries the same reference_4 value. The "HH" pattern is a 24-hour clock.
+                stringCurrentDateTimeSeconds = System.DateTime.Now.ToString("ddMMyyyyHHmmss");
 
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
                 if (stringStatus != "SUCCESS") return stringStatus;
@@ -135,6 +134,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                         }
 
                                         objODBManager.OraclParameters = PBL0133C2_POSOrderItemR1V1(rowData, stringInfo, out stringQueryStatement, out stringStatus, out stringOutputResult);
+                                        if (stringStatus != "SUCCESS") return stringStatus;
                                         stringStatus1 = objODBManager.SaveData(stringQueryStatement, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") return stringStatus;
                                         break;
@@ -160,8 +160,8 @@ namespace Evtaren.G8CLS.DataProvider.POS
 
 
                                         // Payments need the header's BEDC_ID, which an inserted
-                                        // header takes from besloc_id. Without it the row is
-                                        // skipped and the status is set to FAILED.
+                                        // header takes from besloc_id. Without it the save stops
+                                        // with FAILED and nothing is committed.
                                         if (objDatasetDefault.Tables["t1"].Rows[0]["BEDC_ID"] != null && objDatasetDefault.Tables["t1"].Rows[0]["BEDC_ID"].ToString().Length > 0)
                                         {
                                             objODBManager.OraclParameters = PBL0133C4_POSOrderPaymentDetailsR1V1(rowData, objDatasetDefault.Tables["t1"].Rows[0]["BEDC_ID"].ToString(), stringInfo, out stringQueryStatement, out stringStatus, out stringOutputResult);
@@ -173,6 +173,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                             stringStatus = "FAILED";
                                             stringOutputResult = new string[3];
                                             stringOutputResult[1] = "Warehouse should not be null to save Payment level";
+                                            return stringStatus;
                                         }
                                         break;
                                 }
@@ -182,8 +183,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 }
                 // The commit runs after every table has been processed, so an early return on a
                 // failed step leaves the transaction uncommitted and nothing from this save is
-                // kept; a missing warehouse in the payment branch only sets FAILED and does not
-                // stop the commit.
+                // kept; a missing warehouse in the payment branch returns FAILED the same way.
                 oracleTransaction.Commit();
                 
                 //To confirm the POS order
@@ -330,6 +330,8 @@ namespace Evtaren.G8CLS.DataProvider.POS
             string stringNextPrimary=""; 
             string stringChqPrimaryid="";
             int stringposittensequence = 0;
+            string stringPostingStatus = "SUCCESS";
+            string[] stringPostingOutput = null;
             try {
                 // The caller's connection key is saved and then given a DBLINK suffix, so the
                 // accounting work below runs on that connection. The finally block always restores
@@ -471,14 +473,19 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                         // table, so every payment passed in is taken as part of
                                         // one order.
                                         PKLO0625B0_UpdatePOSOrderPostingR1V1(objDataset.Tables[0].Rows[0]["PORD_ID"].ToString(), dataTableRows[loop1]["PORDPYTDT_ID"].ToString(), dtTempPrimaryId.Rows[loop]["GR_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                                        if (stringStatus != "SUCCESS") { stringPostingStatus = stringStatus; stringPostingOutput = stringOutputResult; }
                                     }
                                 }                                    
                             }
+                            if (stringPostingStatus != "SUCCESS") { stringStatus = stringPostingStatus; stringOutputResult = stringPostingOutput; }
                             if (stringStatus != "SUCCESS") return stringStatus;
 
                         }
                         else
+                        {
+                            stringStatus = "FAILED";
                             return stringStatus;
+                        }
                
                 return stringStatus;
                 

@@ -444,6 +444,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             finally
             {
                  
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
     }

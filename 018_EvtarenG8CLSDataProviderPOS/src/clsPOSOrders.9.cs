@@ -77,7 +77,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
 
                 // This gives a 14-digit day-month-year-hour-minute-second stamp. Every row
                 // inserted in this call gets the same value.
-                stringTradePOSNumber = DateTime.Now.ToString("ddMMyyyyhhmmss");
+                stringTradePOSNumber = DateTime.Now.ToString("ddMMyyyyHHmmss");
 
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
                 if (stringStatus != "SUCCESS")
@@ -192,6 +192,8 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                         // This save passes no key out, so stringPrimaryID still
                                         // holds the header key.
                                         objODBManager.OraclParameters = PBL0133C2_POSOrderItemR1V1(objDataRow, stringInfo, out stringQueryIndentifier, out stringStatus, out stringOutputResult);
+                                        if (stringStatus != "SUCCESS")
+                                            return stringStatus;
                                         stringResult = objODBManager.SaveData(stringQueryIndentifier, stringInfo, out stringStatus, out stringOutputResult);
 
                                         if (stringStatus != "SUCCESS")
@@ -224,6 +226,8 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                         }
 
                                         objODBManager.OraclParameters = PBL0133C6_POSOrderItemDetails(objDataRow, stringInfo, out stringQueryIndentifier, out stringStatus, out stringOutputResult);
+                                        if (stringStatus != "SUCCESS")
+                                            return stringStatus;
                                         stringResult = objODBManager.SaveData(stringQueryIndentifier, stringInfo, out stringStatus, out stringOutputResult);
 
                                         if (stringStatus != "SUCCESS")

@@ -220,7 +220,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 // Commit Transaction
                     objOraclTransAction.Commit();
                     string[] x = new string[1];
-                    x[0] = stringPrimaryID;
+                    x[0] = (stringParentID != "") ? stringParentID : stringPrimaryID;
                     stringOutputResult = x;
                     return stringStatus;
                 }
@@ -976,7 +976,10 @@ namespace Evtaren.G8CLS.DataProvider.POS
                     else
                         objOracleParameter[131].Value = null;
                     objOracleParameter[132] = new OracleParameter("p_tare_weight", OracleDbType.Double);
-                    objOracleParameter[132].Value = Convert.ToDouble(objDataRow["tare_weight"].ToString());
+                    if (objDataRow["tare_weight"].ToString() != "")
+                        objOracleParameter[132].Value = Convert.ToDouble(objDataRow["tare_weight"].ToString());
+                    else
+                        objOracleParameter[132].Value = null;
                     objOracleParameter[133] = new OracleParameter("p_s_no", OracleDbType.Varchar2);
                     objOracleParameter[133].Value = objDataRow["s_no"].ToString();
                     objOracleParameter[134] = new OracleParameter("p_ordi_so_no", OracleDbType.Varchar2);

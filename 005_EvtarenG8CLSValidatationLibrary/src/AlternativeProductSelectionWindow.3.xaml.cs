@@ -575,7 +575,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                   }
                   else if (stringExpressionFilter != null && stringExpressionFilter != "" && stringProductSearch.Trim().Length > 0)
                   {
-                      stringExpressionFilter = "AND (" + stringProductSearch + ")";
+                      stringExpressionFilter = stringExpressionFilter + stringProductSearch;
                   }
                   else if (!stringExpressionFilter.StartsWith("AND (") && stringProductSearch.Trim().Length > 0)
                   {

@@ -368,7 +368,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 {
                     objClsServer = new Evtaren.G8Proxy.Server.clsServerSettings(CommonFunctions.ServiceSettings());
 
-                    objDataTable = objDataTableGridView.Select("", "ListViewPosition ASC").CopyToDataTable();
+                    objDataTable = objDataTableGridView.Select(objDataTableGridView.Columns.Contains("Visibility") ? "Visibility = 'Y'" : "", "ListViewPosition ASC").CopyToDataTable();
 
                     for (int i = 1; i < datagridSelection.Columns.Count; i++)
                     {

@@ -676,7 +676,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 }
                 else if (stringExpressionFilter != null && stringExpressionFilter != "" && stringQuickSearchExp.Trim().Length > 0)
                 {
-                    stringExpressionFilter = "AND (" + stringQuickSearchExp + ")";
+                    stringExpressionFilter = stringExpressionFilter + stringQuickSearchExp;
                 }
                 else if (!stringExpressionFilter.StartsWith("AND (") && stringQuickSearchExp.Trim().Length > 0)
                 {

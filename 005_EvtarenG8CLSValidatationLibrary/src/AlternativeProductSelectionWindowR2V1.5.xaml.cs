@@ -386,7 +386,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                 {
                     objclsServerSettings = new clsServerSettings(CommonFunctions.ServiceSettings());
 
-                    objDataTableTempold = objDataTableGridView.Select("", "ListViewPosition ASC").CopyToDataTable();
+                    objDataTableTempold = objDataTableGridView.Select(objDataTableGridView.Columns.Contains("Visibility") ? "Visibility = 'Y'" : "", "ListViewPosition ASC").CopyToDataTable();
                     // The loop starts at 1 to skip the blank leading column, and settings row j -
                     // 1 pairs with grid column j.
                     for (int j = 1; j < datagridSelection.Columns.Count; j++)

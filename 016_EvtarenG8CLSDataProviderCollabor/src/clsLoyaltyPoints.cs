@@ -88,7 +88,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 dataRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 oraclTransAction = objODBManager.objOraclConnection.BeginTransaction();
                 //insert, edit and delete
-                for (intCounter = 0; intCounter < objDataSet.Tables[0].Rows.Count; intCounter++)
+                for (intCounter = 0; intCounter < dataRows.Length; intCounter++)
                 {
 
                     //Edited Record

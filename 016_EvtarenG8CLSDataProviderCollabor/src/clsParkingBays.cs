@@ -46,7 +46,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objOraTransaction = objODBManager.objOraclConnection.BeginTransaction();
                 
                 //Multiple row loop
-                for(intCnt=0;intCnt<objDataSet.Tables[0].Rows.Count;intCnt++)
+                for(intCnt=0;intCnt<objDataRows.Length;intCnt++)
                 {
                     objDataRow = objDataRows[intCnt];
 

@@ -930,7 +930,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				if(objDataSet.Tables[0].Rows.Count>0)
 				{
 					//For all rows in the table
-					for(intCounter=0; intCounter < objDataSet.Tables[0].Rows.Count; intCounter ++)
+					for(intCounter=0; intCounter < objDataRows.Length; intCounter ++)
 					{
 						objDataRow = objDataRows[intCounter];
 						if(objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1092,7 +1092,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				if(objDataSet.Tables[0].Rows.Count>0)
 				{
 					//For all rows in the table
-					for(intCounter=0; intCounter < objDataSet.Tables[0].Rows.Count; intCounter ++)
+					for(intCounter=0; intCounter < objDataRows.Length; intCounter ++)
 					{
 						// Uses the same sorted order as CMR1V1. Blank rows are skipped here even
 						// though the builder would send them as I.

@@ -70,7 +70,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             objDataRowArray = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
             objTransactionStatus = objODBManager.objOraclConnection.BeginTransaction();
 
-            for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+            for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
             {
                 objDataRow = objDataRowArray[Loop];
                 if (objDataRow["dml_indicator"].ToString() != "")
@@ -352,7 +352,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // This writes into the caller's array. The builder reads the unit from
                 // stringInfo[1], so it must be set before each unit's rows.
                 stringInfo[1] = BUName;
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -517,7 +517,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             {
                 BUName = BU;
                 stringInfo[1] = BUName;
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
 
@@ -762,7 +762,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowArray = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objTransactionStatus = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -815,7 +815,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowArray = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objTransactionStatus = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -963,7 +963,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return stringStatus;
                 }
                 
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")

@@ -134,9 +134,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objParam[9] = new OracleParameter("p_denom_base_converter", OracleDbType.Double); if (objDataRow["denom_base_converter"].ToString().Length > 0) objParam[9].Value = Convert.ToDouble(objDataRow["denom_base_converter"].ToString()); else objParam[9].Value = 0;
                 objParam[10] = new OracleParameter("p_number_base_converter", OracleDbType.Double); if (objDataRow["number_base_converter"].ToString().Length > 0) objParam[10].Value = Convert.ToDouble(objDataRow["number_base_converter"].ToString()); else objParam[10].Value = 0;
                 objParam[11] = new OracleParameter("p_remarks", OracleDbType.Varchar2); objParam[11].Value = objDataRow["remarks"].ToString();
-                // Unlike the columns above, volume is passed as its raw text, so an empty volume
-                // is not turned into 0.
-                objParam[12] = new OracleParameter("p_volume", OracleDbType.Double); objParam[12].Value = objDataRow["volume"].ToString();
+                // Unlike the columns above, volume is passed as its text, so an empty volume is
+                // sent as null, not turned into 0.
+                objParam[12] = new OracleParameter("p_volume", OracleDbType.Double); objParam[12].Value = objDataRow["volume"].ToString() != "" ? objDataRow["volume"].ToString() : null;
                 // Slots 13 to 27 are left for this call, which fills the shared objParam from
                 // index 13. A non-SUCCESS status abandons the row with null.
                 objCommonFunction.ReferenceFieldInfo(13, objDataRow, stringInfo, objParam, out stringStatus, out stringOutputResult); if (stringStatus != "SUCCESS") return null;
@@ -397,17 +397,17 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objParam[1] = new OracleParameter("p_be_id", OracleDbType.Varchar2); objParam[1].Value = stringInfo[1];
                 objParam[2] = new OracleParameter("p_bei_id", OracleDbType.Varchar2); objParam[2].Value = objDataRow["bei_id"].ToString();
                 objParam[3] = new OracleParameter("p_trans_uom_id", OracleDbType.Varchar2); objParam[3].Value = objDataRow["trans_uom_id"].ToString();
-                // Here the dimension, weight, converter and volume columns pass as raw text. Only
-                // tare_weight and number_trans_converter get the empty-to-zero rule.
-                objParam[4] = new OracleParameter("p_length", OracleDbType.Double); objParam[4].Value = objDataRow["length"].ToString();
-                objParam[5] = new OracleParameter("p_width", OracleDbType.Double); objParam[5].Value = objDataRow["width"].ToString();
-                objParam[6] = new OracleParameter("p_height", OracleDbType.Double); objParam[6].Value = objDataRow["height"].ToString();
-                objParam[7] = new OracleParameter("p_net_weight", OracleDbType.Double); objParam[7].Value = objDataRow["net_weight"].ToString();
-                objParam[8] = new OracleParameter("p_gross_weight", OracleDbType.Double); objParam[8].Value = objDataRow["gross_weight"].ToString();
-                objParam[9] = new OracleParameter("p_denom_base_converter", OracleDbType.Double); objParam[9].Value = objDataRow["denom_base_converter"].ToString();
-                objParam[10] = new OracleParameter("p_number_base_converter", OracleDbType.Double); objParam[10].Value = objDataRow["number_base_converter"].ToString();
+                // Here the dimension, weight, converter and volume columns pass as text, or null
+                // when empty. Only tare_weight and number_trans_converter get the empty-to-zero rule.
+                objParam[4] = new OracleParameter("p_length", OracleDbType.Double); objParam[4].Value = objDataRow["length"].ToString() != "" ? objDataRow["length"].ToString() : null;
+                objParam[5] = new OracleParameter("p_width", OracleDbType.Double); objParam[5].Value = objDataRow["width"].ToString() != "" ? objDataRow["width"].ToString() : null;
+                objParam[6] = new OracleParameter("p_height", OracleDbType.Double); objParam[6].Value = objDataRow["height"].ToString() != "" ? objDataRow["height"].ToString() : null;
+                objParam[7] = new OracleParameter("p_net_weight", OracleDbType.Double); objParam[7].Value = objDataRow["net_weight"].ToString() != "" ? objDataRow["net_weight"].ToString() : null;
+                objParam[8] = new OracleParameter("p_gross_weight", OracleDbType.Double); objParam[8].Value = objDataRow["gross_weight"].ToString() != "" ? objDataRow["gross_weight"].ToString() : null;
+                objParam[9] = new OracleParameter("p_denom_base_converter", OracleDbType.Double); objParam[9].Value = objDataRow["denom_base_converter"].ToString() != "" ? objDataRow["denom_base_converter"].ToString() : null;
+                objParam[10] = new OracleParameter("p_number_base_converter", OracleDbType.Double); objParam[10].Value = objDataRow["number_base_converter"].ToString() != "" ? objDataRow["number_base_converter"].ToString() : null;
                 objParam[11] = new OracleParameter("p_remarks", OracleDbType.Varchar2); objParam[11].Value = objDataRow["remarks"].ToString();
-                objParam[12] = new OracleParameter("p_volume", OracleDbType.Double); objParam[12].Value = objDataRow["volume"].ToString();
+                objParam[12] = new OracleParameter("p_volume", OracleDbType.Double); objParam[12].Value = objDataRow["volume"].ToString() != "" ? objDataRow["volume"].ToString() : null;
                 objCommonFunction.ReferenceFieldInfo(13, objDataRow, stringInfo, objParam, out stringStatus, out stringOutputResult); if (stringStatus != "SUCCESS") return null;
                 objParam[28] = new OracleParameter("p_delmark", OracleDbType.Varchar2); objParam[28].Value = objDataRow["delmark"].ToString();
                 objParam[29] = new OracleParameter("p_gw_status", OracleDbType.Varchar2); objParam[29].Value = "UNSEND";

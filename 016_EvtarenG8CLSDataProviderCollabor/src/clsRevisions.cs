@@ -46,7 +46,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (int i = 0; i < objDataset.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < objDataRows.Length; i++)
                 {
 
                     objDataRow = objDataRows[i];

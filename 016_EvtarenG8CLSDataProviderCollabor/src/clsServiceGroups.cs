@@ -76,7 +76,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 //For assigning the parameters and inserting the detail Information
                 //if there is only one row in the Form, we are not using For loop, since dataset contains nothing(empty dataset)
-                for (Index = 0; Index < objDataset.Tables[0].Rows.Count; Index++)
+                for (Index = 0; Index < dataRaw.Length; Index++)
                 {
                     objDataRow = dataRaw[Index];
 
@@ -432,7 +432,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringInfo[1] = strBusinessUnit;
                     //For assigning the parameters and inserting the detail Information
                     //if there is only one row in the Form, we are not using For loop, since dataset contains nothing(empty dataset)
-                    for (Index = 0; Index < objDataset.Tables[0].Rows.Count; Index++)
+                    for (Index = 0; Index < dataRaw.Length; Index++)
                     {
                         objDataRow = dataRaw[Index];
 
@@ -1099,7 +1099,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 //For assigning the parameters and inserting the detail Information
                 //if there is only one row in the Form, we are not using For loop, since dataset contains nothing(empty dataset)
-                for (Index = 0; Index < objDataset.Tables[0].Rows.Count; Index++)
+                for (Index = 0; Index < dataRaw.Length; Index++)
                 {
                     objDataRow = dataRaw[Index];
 
@@ -1315,7 +1315,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 //For assigning the parameters and inserting the detail Information
                 //if there is only one row in the Form, we are not using For loop, since dataset contains nothing(empty dataset)
-                for (Index = 0; Index < objDataset.Tables[0].Rows.Count; Index++)
+                for (Index = 0; Index < dataRaw.Length; Index++)
                 {
                     objDataRow = dataRaw[Index];
 

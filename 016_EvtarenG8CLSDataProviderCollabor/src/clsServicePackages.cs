@@ -654,7 +654,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     {
                         if (objDataSet.Tables[intTableCount].Rows.Count > 0)
                         {
-                            for (intRowCount = 0; intRowCount < objDataSet.Tables[intTableCount].Rows.Count; intRowCount++)
+                            for (intRowCount = 0; intRowCount < (intTableCount == 0 ? objDataSet.Tables[intTableCount].Rows.Count : objDataRowInsertUpdate.Length); intRowCount++)
                             {
 
                                 if (intTableCount == 0)
@@ -704,7 +704,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         {
                             if (objDataSet.Tables[intTableCount].Rows.Count > 0)
                             {
-                                for (intRowCount = 0; intRowCount < objDataSet.Tables[intTableCount].Rows.Count; intRowCount++)
+                                for (intRowCount = 0; intRowCount < (intTableCount == 0 ? objDataSet.Tables[intTableCount].Rows.Count : objDataRowInsertUpdate.Length); intRowCount++)
                                 {
 
                                     if (intTableCount == 0)
@@ -2154,7 +2154,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     if (objDataSet.Tables[intTableCount].Rows.Count > 0)
                     {
-                        for (intRowCount = 0; intRowCount < objDataSet.Tables[intTableCount].Rows.Count; intRowCount++)
+                        for (intRowCount = 0; intRowCount < (intTableCount == 0 ? objDataSet.Tables[intTableCount].Rows.Count : objDataRowInsertUpdate.Length); intRowCount++)
                         {
 
                             if (intTableCount == 0)
@@ -2571,7 +2571,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     {
                         if (objDataSet.Tables[intTableCount].Rows.Count > 0)
                         {
-                            for (intRowCount = 0; intRowCount < objDataSet.Tables[intTableCount].Rows.Count; intRowCount++)
+                            for (intRowCount = 0; intRowCount < (intTableCount == 0 ? objDataSet.Tables[intTableCount].Rows.Count : objDataRowInsertUpdate.Length); intRowCount++)
                             {
 
                                 if (intTableCount == 0)
@@ -2614,7 +2614,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     if (objDataSet.Tables[intTableCount].Rows.Count > 0)
                     {
 
-                        for (intRowCount = 0; intRowCount < objDataSet.Tables[intTableCount].Rows.Count; intRowCount++)
+                        for (intRowCount = 0; intRowCount < (intTableCount == 0 ? objDataSet.Tables[intTableCount].Rows.Count : objDataRowInsertUpdate.Length); intRowCount++)
                         {
 
                             if (intTableCount == 0)

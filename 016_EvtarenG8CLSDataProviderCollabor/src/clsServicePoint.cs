@@ -385,10 +385,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             string stringCommandText;
             int intI;
             string stringBeId = "";
-            string stringPmsgId = "";
+            string[] stringPmsgId = null;
             try
             {
                 stringBeId = stringInfo[1];
+                stringPmsgId = new string[objDataSet.Tables[0].Rows.Count];
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
                 if (stringStatus != "SUCCESS") return stringStatus;
                 objOraclTran = objODBManager.objOraclConnection.BeginTransaction();
@@ -401,13 +402,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         if (objDataRow["dml_indicator"].ToString() != "")
                         {
                             if (objDataRow["BESERPT_ID"].ToString().ToUpper() == "TERMINAL" && objDataRow["dml_indicator"].ToString() == "I")
-                                objDataRow["id"] = stringPmsgId;
+                                objDataRow["id"] = stringPmsgId[intI] ?? "";
 
                             objODBManager.OraclParameters = PCL0302A0_service_pointR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
                             if (stringStatus != "SUCCESS") return stringStatus;
                             objODBManager.SaveData(stringCommandText, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                             if (stringStatus != "SUCCESS") return stringStatus;
-                            if (stringInfo[1] == "PMSG") stringPmsgId = stringPrimaryID;
+                            if (stringInfo[1] == "PMSG") stringPmsgId[intI] = stringPrimaryID;
                         }
                     }
 
@@ -1118,7 +1119,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objOraclTran = objODBManager.objOraclConnection.BeginTransaction();
 
                 dSetRow = objDataSet.Tables[0].Select(String.Empty, "DML_INDICATOR ASC");
-                for (intI = 0; intI < objDataSet.Tables[0].Rows.Count; intI++)
+                for (intI = 0; intI < dSetRow.Length; intI++)
                 {
                     DataRow objDataRow = dSetRow[intI];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1343,7 +1344,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 }
 
                 dSetRow = objDataSet.Tables[0].Select(String.Empty, "DML_INDICATOR ASC");
-                for (intI = 0; intI < objDataSet.Tables[0].Rows.Count; intI++)
+                for (intI = 0; intI < dSetRow.Length; intI++)
                 {
                     DataRow objDataRow = dSetRow[intI];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")

@@ -74,12 +74,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
 
                 for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                     if (objDataSet.Tables[inti].Rows.Count > 0) {
-                        for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                        for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                             if (inti == 0) {
                                 objDataRow = objDataSet.Tables[inti].Rows[intj];
                             } else {
-                                // For table 1 the index walks the sorted copy, whose length equals
-                                // that table's row count.
+                                // For table 1 the index walks the sorted copy of its current
+                                // rows, which bounds the loop.
                                 objDataRow = objDetailsRow[intj];
                             }
                             // Rows with an empty or null indicator are skipped; DBNull.ToString()
@@ -510,12 +510,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
 
                     for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                         if (objDataSet.Tables[inti].Rows.Count > 0) {
-                            for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                            for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                                 if (inti == 0) {
                                     objDataRow = objDataSet.Tables[inti].Rows[intj];
                                 } else {
-                                    // The sorted copy holds the same rows as Tables[1], so its
-                                    // length matches the loop bound taken from that table.
+                                    // The sorted copy holds the current rows of Tables[1], and
+                                    // its length bounds the loop.
                                     objDataRow = objDetailsRow[intj];
                                 }
                                 if (objDataRow["dml_indicator"].ToString() != "") {
@@ -551,7 +551,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
 
                         for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                             if (objDataSet.Tables[inti].Rows.Count > 0) {
-                                for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                                for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                                     if (inti == 0) {
                                         objDataRow = objDataSet.Tables[inti].Rows[intj];
                                     } else {
@@ -1582,7 +1582,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                 if (stringStatus != "SUCCESS") {
                     for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                         if (objDataSet.Tables[inti].Rows.Count > 0) {
-                            for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                            for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                                 if (inti == 0) {
                                     objDataRow = objDataSet.Tables[inti].Rows[intj];
                                 } else {
@@ -1629,7 +1629,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                     objCommonFunction.Exception(stringInfo, err, out stringStatus, out stringOutputResult);
                     for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                         if (objDataSet.Tables[inti].Rows.Count > 0) {
-                            for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                            for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                                 if (inti == 0) {
                                     objDataRow = objDataSet.Tables[inti].Rows[intj];
                                 } else {

@@ -233,14 +233,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // "description". Parts after the second are ignored.
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    // RemoveEmptyEntries drops empty pieces, so "---description" yields one part,
-                    // and "description" is then sent as the condition with no order. "abc---"
-                    // sends "abc" with a null order.
-                    expressions = stringExpression.Split(new[] { "---" }, StringSplitOptions.RemoveEmptyEntries); 
+                    // Empty pieces are kept, so "---description" gives an empty condition and
+                    // the order "description". "abc---" sends "abc" with an empty order.
+                    expressions = stringExpression.Split(new[] { "---" }, StringSplitOptions.None); 
 
-                    // Zero parts only happen when the string is nothing but dashes. That case
-                    // reports failure yet returns an empty DataSet rather than null, so callers
-                    // must check stringStatus and not just null.
+                    // The split always yields at least one part, so the failure branch is not
+                    // expected to run. It would return an empty DataSet rather than null.
                     if (expressions.Length > 0)
                         objDataSet = PCL0921A1_GetCategory2Lists1R1V1(expressions[0], expressions.Length > 1 ? expressions[1] : null, stringInfo, intRecordFrom,
                                                            intRecordTo, out intTotal, out stringStatus, out stringOutputResult);

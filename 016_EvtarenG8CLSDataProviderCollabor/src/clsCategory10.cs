@@ -179,8 +179,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 		/// Pages through category 10 rows from intRecordFrom to intRecordTo and returns the total
 		/// in intTotal. An expression containing "---" is split into condition and order by. For
 		/// example, "a = 1---name desc" gives condition "a = 1" and order "name desc", and parts
-		/// after the second are ignored. Empty parts are dropped, so "---name desc" passes "name
-		/// desc" as the condition with no order, and "---" alone ends as FAILED.
+		/// after the second are ignored. Empty parts keep their place, so "---name desc" passes an
+		/// empty condition with the order "name desc".
 		/// </summary>
 		public DataSet PCL0929A1_GetCategory10ListsR1V1(string stringExpression, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intTotal, out string stringStatus, out string[] stringOutputResult)
 		{
@@ -201,7 +201,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objDataSet = new DataSet();
 				if (stringExpression != null && stringExpression.Contains("---"))
 				{
-					stringlist = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+					stringlist = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
 					if (stringlist.Length > 0)
 						objDataSet = PCL0929A1_GetCategory10Lists1R1V1(stringlist[0], stringlist.Length > 1 ? stringlist[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
 					else

@@ -148,7 +148,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objResultDataSet = new DataSet();
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    stringarr = stringExpression.Split(new[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+                    stringarr = stringExpression.Split(new[] { "---" }, StringSplitOptions.None);
                     if (stringarr.Length > 0) objResultDataSet = PCL0923A1_GetCategory4Lists1R1V1(stringarr[0], stringarr.Length > 1 ? stringarr[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     else
                     {

@@ -220,7 +220,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataSet = new DataSet();
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    stringExpressionGet = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+                    stringExpressionGet = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
                     if (stringExpressionGet.Length > 0)
                         objDataSet = PCL0926A1_GetCategory7Lists1R1V1(stringExpressionGet[0], stringExpressionGet.Length > 1 ? stringExpressionGet[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     else

@@ -238,9 +238,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
                     // if expression contain order_by then call another method..
-                    arrStrBrokenToMultLines = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
-                    // The length is zero only when the expression consists of separators alone,
-                    // such as "---" or "------".
+                    arrStrBrokenToMultLines = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
+                    // Empty pieces keep their place, so "---description" gives an empty condition
+                    // and the order description; the split always yields at least one piece.
                     if (arrStrBrokenToMultLines.Length > 0)
                         objDataSet = PCL0927A1_GetCategory8Lists1R1V1(arrStrBrokenToMultLines[0], arrStrBrokenToMultLines.Length > 1 ? arrStrBrokenToMultLines[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     else

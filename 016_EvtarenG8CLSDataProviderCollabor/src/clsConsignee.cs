@@ -205,7 +205,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objOraclePars[13].Value = objDataRow["registration_no"].ToString();
 
                 objOraclePars[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double);
-                objOraclePars[14].Value = objDataRow["working_days_per_week"].ToString();
+                if (objDataRow["working_days_per_week"].ToString() == "")
+                    objOraclePars[14].Value = 0;
+                else
+                    objOraclePars[14].Value = Convert.ToDouble(objDataRow["working_days_per_week"].ToString());
 
                 objOraclePars[15] = new OracleParameter("p_telephone_2", OracleDbType.Varchar2);
                 objOraclePars[15].Value = objDataRow["telephone_2"].ToString();
@@ -680,7 +683,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objOraclePars[13].Value = objDataRow["registration_no"].ToString();
 
                 objOraclePars[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double);
-                objOraclePars[14].Value = objDataRow["working_days_per_week"].ToString();
+                if (objDataRow["working_days_per_week"].ToString() == "")
+                    objOraclePars[14].Value = 0;
+                else
+                    objOraclePars[14].Value = Convert.ToDouble(objDataRow["working_days_per_week"].ToString());
 
                 objOraclePars[15] = new OracleParameter("p_telephone_2", OracleDbType.Varchar2);
                 objOraclePars[15].Value = objDataRow["telephone_2"].ToString();
@@ -956,7 +962,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objOraclePars[13].Value = objDataRow["registration_no"].ToString();
 
                 objOraclePars[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double);
-                objOraclePars[14].Value = objDataRow["working_days_per_week"].ToString();
+                if (objDataRow["working_days_per_week"].ToString() == "")
+                    objOraclePars[14].Value = 0;
+                else
+                    objOraclePars[14].Value = Convert.ToDouble(objDataRow["working_days_per_week"].ToString());
 
                 objOraclePars[15] = new OracleParameter("p_telephone_2", OracleDbType.Varchar2);
                 objOraclePars[15].Value = objDataRow["telephone_2"].ToString();
@@ -1262,7 +1271,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objOraclePars[13].Value = objDataRow["registration_no"].ToString();
 
                 objOraclePars[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double);
-                objOraclePars[14].Value = objDataRow["working_days_per_week"].ToString();
+                if (objDataRow["working_days_per_week"].ToString() == "")
+                    objOraclePars[14].Value = 0;
+                else
+                    objOraclePars[14].Value = Convert.ToDouble(objDataRow["working_days_per_week"].ToString());
 
                 objOraclePars[15] = new OracleParameter("p_telephone_2", OracleDbType.Varchar2);
                 objOraclePars[15].Value = objDataRow["telephone_2"].ToString();
@@ -1574,7 +1586,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objOraclePars[13].Value = objDataRow["registration_no"].ToString();
 
                 objOraclePars[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double);
-                objOraclePars[14].Value = objDataRow["working_days_per_week"].ToString();
+                if (objDataRow["working_days_per_week"].ToString() == "")
+                    objOraclePars[14].Value = 0;
+                else
+                    objOraclePars[14].Value = Convert.ToDouble(objDataRow["working_days_per_week"].ToString());
 
                 objOraclePars[15] = new OracleParameter("p_telephone_2", OracleDbType.Varchar2);
                 objOraclePars[15].Value = objDataRow["telephone_2"].ToString();

@@ -402,13 +402,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                             if (objDataRow["dml_indicator"].ToString() != "" && boolProceed == true)
                             {
-                                // This write stays on the caller's DataRow after the method
-                                // returns. Later calls that pass the same dataset will see delmark
-                                // "Y" on these rows.
+                                // The mark is put back on the caller's DataRow once the parameters
+                                // are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 
                                 objODBManager.OraclParameters = PCL0103A0_Credit_TermsR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
 
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);

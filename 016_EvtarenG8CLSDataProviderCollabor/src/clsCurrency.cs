@@ -477,13 +477,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "" && isDelete == true)
                             {
                                 // Only rows marked "U" become deletions; "I" rows go to unchecked
-                                // units with their own delete mark. The DataRow is not restored,
-                                // so the caller's DataSet comes back with DELMARK "Y" on these
-                                // rows.
+                                // units with their own delete mark. The DataRow's mark is put back
+                                // once the parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y"; //To Delete the row
                                 //OBTAIN OLD VALUE
                                 objODBManager.OraclParameters = PCL0101A0_currencyR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;
                                 //SAVE DATA

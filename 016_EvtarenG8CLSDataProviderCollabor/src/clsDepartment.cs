@@ -403,15 +403,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intCtr];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // This runs only after every checked unit has been saved, because
-                                // it writes DELMARK = Y into the caller's own row and nothing
-                                // reverts it. A U row therefore reaches every unchecked unit
-                                // marked as deleted, and the caller's DataSet keeps that mark
-                                // afterwards.
+                                // A U row reaches every unchecked unit marked as deleted; the
+                                // mark is put back on the caller's row once the parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
 
                                 this.objODBManager.OraclParameters = PCL0912A0_DepartmentR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
 
                                 this.objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);

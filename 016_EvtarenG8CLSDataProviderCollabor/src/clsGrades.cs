@@ -446,11 +446,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             {
                                 // For an unchecked BE only U rows are turned into deletions; rows
                                 // with any other non-empty indicator are sent as they are. The Y
-                                // is written into the caller's DataRow, so it is what every later
-                                // unchecked BE sees and it remains after the method returns.
+                                // is put back on the caller's DataRow once the parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL1150A0_GradesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return (stringStatus);
 
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);

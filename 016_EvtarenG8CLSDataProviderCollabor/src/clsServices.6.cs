@@ -31,6 +31,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                       || stringInfo[0].StartsWith("G8CLSR1V13") || stringInfo[0].StartsWith("G8CLSR1V14")))
                     {
                         objOraclePara[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                        if (stringStatus != "SUCCESS")
+                            return null;
                     }
                     else
                     {

@@ -33,7 +33,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // these release prefixes. For those releases the row's own id is kept, as it
                     // is for every update.
                     if (!stringInfo[0].StartsWith("G8CLSR1V9") && !stringInfo[0].StartsWith("G8CLSR1V10") && !stringInfo[0].StartsWith("G8CLSR1V12") && !stringInfo[0].StartsWith("G8CLSR1V13") && !stringInfo[0].StartsWith("G8CLSR1V14"))
+                    {
                         objParamArray[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                        if (stringStatus != "SUCCESS")
+                            return null;
+                    }
                     else
                         objParamArray[2].Value = objDataRow["id"].ToString();
                 }

@@ -138,7 +138,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         && !stringInfo[0].StartsWith("G8CLSR1V14")
                         && ConfigurationManager.AppSettings["CountryLocSeq"] != null
                         && ConfigurationManager.AppSettings["CountryLocSeq"].ToString() == "Y")
+                    {
                         objOraParams[2].Value = objCommonFunction.GenerateSequences("SERVICE", "SERVICE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                        if (stringStatus != "SUCCESS")
+                            return null;
+                    }
                     else
                         objOraParams[2].Value = objDataRow["id"].ToString();
                 }

@@ -175,8 +175,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // insert keeps the id already in the row. All other callers get a new id from
                     // the sequence.
                     if (!(stringInfo[0].StartsWith("G8CLSR1V9") || stringInfo[0].StartsWith("G8CLSR1V10")))
+                    {
                         objOraclParameters[2].Value = objCommonFunction.GenerateSequences("SPEC", "SPEC", "Y", stringInfo,
                             out stringStatus, out stringOutputResult);
+                        if (stringStatus != "SUCCESS")
+                            return null;
+                    }
                     else
                         objOraclParameters[2].Value = objDataRow["id"].ToString();
                 }
@@ -610,6 +614,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // already in the row.
                     objOraclParameters[2].Value = objCommonFunction.GenerateSequences("SPEC", "SPEC", "Y", stringInfo,
                         out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS")
+                        return null;
                 }
                 else
                     objOraclParameters[2].Value = objDataRow["id"].ToString();
@@ -1057,6 +1063,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     //Sequence.
                     objDataRow["id"] = objCommonFunction.GenerateSequences("SPEC", "SPEC", "Y", stringInfo,
                         out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS")
+                        return null;
                     // The new id goes into the row first and is then read back from it, so the
                     // parameter and the row agree.
                     objOraclParameters[2].Value = objDataRow["id"].ToString();
@@ -1508,6 +1516,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     //Sequence.
                     objDataRow["id"] = objCommonFunction.GenerateSequences("SPEC", "SPEC", "Y", stringInfo,
                         out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS")
+                        return null;
                     objOraclParameters[2].Value = objDataRow["id"].ToString();
                 }
                 else

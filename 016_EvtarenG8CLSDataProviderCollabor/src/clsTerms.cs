@@ -822,7 +822,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
           //Auto-Generate
           //Check 1st BU
           if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
+          {
             objDataRow["id"] = objCommonFunction.GenerateSequences("TERMS", "TERMS", "Y", stringInfo, out stringStatus, out stringOutputResult);
+            if (stringStatus != "SUCCESS") return null;
+          }
           oraParameters[2].Value = objDataRow["id"].ToString();
 
           oraParameters[3] = new OracleParameter("p_description", OracleDbType.Varchar2);
@@ -1148,7 +1151,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
           //Temporary used criteria for performance
           stringDataRow = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
 
-          for (intCounter = 0; intCounter <= objDataSet.Tables[0].Rows.Count - 1; intCounter++)
+          for (intCounter = 0; intCounter <= stringDataRow.Length - 1; intCounter++)
           {
             // Terms
             if (stringDataRow[intCounter]["dml_indicator"].ToString() != "" & stringTransact == true)
@@ -1200,7 +1203,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
           //Auto-Generate
           //Check 1st BU
           if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
+          {
             objDataRow["id"] = objCommonFunction.GenerateSequences("TERMS", "TERMS", "Y", stringInfo, out stringStatus, out stringOutputResult);
+            if (stringStatus != "SUCCESS") return null;
+          }
           oraParameters[2].Value = objDataRow["id"].ToString();
 
           oraParameters[3] = new OracleParameter("p_description", OracleDbType.Varchar2);
@@ -1330,7 +1336,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
           //Temporary used criteria for performance
           stringDataRow = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
 
-          for (intCounter = 0; intCounter <= objDataSet.Tables[0].Rows.Count - 1; intCounter++)
+          for (intCounter = 0; intCounter <= stringDataRow.Length - 1; intCounter++)
           {
             // Terms
             if (stringDataRow[intCounter]["dml_indicator"].ToString() != "" & stringTransact == true)

@@ -48,7 +48,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // Every procedure call below is sent with p_commit "N", so nothing is kept until
                 // Commit. Any early return on a failed status skips the Commit.
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (count = 0; count < objDataSet.Tables[0].Rows.Count; count++)
+                for (count = 0; count < foundRows.Length; count++)
                 {
                     objDataRow = foundRows[count];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -363,7 +363,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // p_be_id.
                     stringInfo[1] = stringBusinessUnitID;
 
-                    for (count = 0; count < objDataSet.Tables[0].Rows.Count; count++)
+                    for (count = 0; count < foundRows.Length; count++)
                     {
                         objDataRow = foundRows[count];
                         if (objDataRow["dml_indicator"].ToString() != "")
@@ -549,7 +549,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringBusinessUnitID = stringBusinessUnitIDXX;
                     stringInfo[1] = stringBusinessUnitID;
 
-                    for (count = 0; count < objDataSet.Tables[0].Rows.Count; count++)
+                    for (count = 0; count < foundRows.Length; count++)
                     {
                         objDataRow = foundRows[count];
                         objODBManager.OraclParameters = PCL0104A0_UOMR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
@@ -813,7 +813,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return stringStatus;
                 foundRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (count = 0; count < objDataSet.Tables[0].Rows.Count; count++)
+                for (count = 0; count < foundRows.Length; count++)
                 {
                     objDataRow = foundRows[count];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -864,7 +864,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return stringStatus;
                 foundRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (count = 0; count < objDataSet.Tables[0].Rows.Count; count++)
+                for (count = 0; count < foundRows.Length; count++)
                 {
                     objDataRow = foundRows[count];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1038,7 +1038,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringOutputResult[1] = " DB Connection Not Configured.";
                     return stringStatus;
                 }
-                for (count = 0; count < objDataSet.Tables[0].Rows.Count; count++)
+                for (count = 0; count < foundRows.Length; count++)
                 {
                     objDataRow = foundRows[count];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")

@@ -74,7 +74,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				// The procedure is called with p_commit N for every row, so this Commit is the
 				// only commit for the batch. Any return before it leaves the batch uncommitted.
 				objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
-				for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+				for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 				{
 					objDataRow = objDataRowCollection[ intCount ];
 					// Rows with no indicator are unchanged and are not sent.
@@ -405,7 +405,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 					stringBusinessUnit = stringBusinessUnitCollection;
 					stringInfo[1] = stringBusinessUnit;
 
-					for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+					for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 					{
 						objDataRow = objDataRowCollection[ intCount ];
 						if(objDataRow["dml_indicator"].ToString() != "")
@@ -593,7 +593,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
 					stringInfo[1] = stringBusinessUnit;
 
-					for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+					for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 					{
 						objDataRow = objDataRowCollection[ intCount ];
 						// There is no indicator check here, so unchanged rows are sent too.
@@ -948,7 +948,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                
 				objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 								
-					for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+					for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 					{
 						objDataRow = objDataRowCollection[ intCount ];
 						if(objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1005,7 +1005,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objDataRowCollection = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                
 				objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
-				for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+				for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 				{
 					objDataRow = objDataRowCollection[ intCount ];
 					if(objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1182,7 +1182,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				}
 				
 
-				for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+				for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 				{
 					objDataRow = objDataRowCollection[ intCount ];
 					if(objDataRow["DML_INDICATOR"].ToString() != "")

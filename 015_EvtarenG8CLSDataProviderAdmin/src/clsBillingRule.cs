@@ -32,7 +32,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
         public string PWM0112_BillingRuleManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objTransaction;
+            OracleTransaction objTransaction = null;
             string stringCommandText;
             string stringResult = string.Empty;
             DataSet objDataSetLast = null;
@@ -118,6 +118,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetLast = null;
+                if (objTransaction != null) objTransaction.Dispose();
+                if (objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
 
@@ -278,7 +280,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objResult = null;
                 arrParameters = null;
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
 
@@ -341,7 +343,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// </summary>
         public string PWM0112_BillingRuleManipulationR1V20(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objTransaction;
+            OracleTransaction objTransaction = null;
             string stringCommandText;
             string stringResult = string.Empty;
             DataSet objDataSetLast = null;
@@ -410,6 +412,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             {
                 objDataSet = null;
                 objDataSetLast = null;
+                if (objTransaction != null) objTransaction.Dispose();
+                if (objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
 

@@ -73,9 +73,9 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // Clearing the local here does not change the DataSet already handed back.
                 dsTemp = null;
                 objParam = null;
-                // The manager is cleared after the first call, so each instance serves one query.
-                // Use a new instance for another.
-                objODBManager = null;
+                // The manager is replaced with a fresh one after each call, so the instance can
+                // serve further calls.
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
     }

@@ -47,7 +47,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         // eComUsers Manipulation
         public string PEC0101_eComUsersManipulationR1V1(DataSet objDataSet, DataSet objDataSetDefault, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-            OracleTransaction objOrTransaction;
+            OracleTransaction objOrTransaction = null;
             DataRow objDataRow;
             string stringCommandText;
             string stringReturnValue = string.Empty;
@@ -235,6 +235,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // is.
                 objDataSet = null;
                 objDS0 = null;
+                if (objOrTransaction != null) objOrTransaction.Dispose();
+                if (objODBManager.objOraclConnection != null) objODBManager.objOraclConnection.Close();
             }
         }
 
@@ -505,10 +507,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 // the local here does not affect the caller.
                 objDS = null;
                 objOraclParameters = null;
-                // Clearing the manager here leaves this instance without a database manager. Any
-                // later call on the same object goes through a null field, so a list call must be
-                // the last use of the instance.
-                objODBManager = null;
+                objODBManager = new clsOracleDataBaseManager();
             }
         }
 

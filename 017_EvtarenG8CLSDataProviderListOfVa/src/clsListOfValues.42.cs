@@ -380,10 +380,9 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                     // Get total record
                     int.TryParse(objOracleParameter[4].Value.ToString(), out intTotal);
 
-                    // Convert.ToDecimal throws FormatException if the quantity text is not numeric
-                    // in the current culture. The general catch then returns null even though the
-                    // procedure reported SUCCESS.
-                    decimalQty = Convert.ToDecimal(objOracleParameter[5].Value.ToString());
+                    // A quantity text that is not numeric in the current culture (a null total)
+                    // leaves decimalQty at 0, like the count.
+                    Decimal.TryParse(objOracleParameter[5].Value.ToString(), out decimalQty);
                 }
 
 
@@ -489,8 +488,8 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                     int.TryParse(objOracleParameter[4].Value.ToString(), out intTotal);
 
                     // This has the same conversion rule as the reservation quantity: text that is
-                    // not numeric throws, and the catch returns null.
-                    decimalQty = Convert.ToDecimal(objOracleParameter[5].Value.ToString());
+                    // not numeric leaves decimalQty at 0.
+                    Decimal.TryParse(objOracleParameter[5].Value.ToString(), out decimalQty);
                 }
 
 
@@ -597,9 +596,8 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                     // Get total record
                     int.TryParse(objOracleParameter[5].Value.ToString(), out intTotal);
 
-                    // A quantity that is not numeric throws here, and the catch turns the call
-                    // into a null result.
-                    decimalQty =Convert.ToDecimal(objOracleParameter[6].Value.ToString());
+                    // A quantity that is not numeric leaves decimalQty at 0.
+                    Decimal.TryParse(objOracleParameter[6].Value.ToString(), out decimalQty);
                 }
 
 
@@ -721,9 +719,8 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                     // Get total record
                     int.TryParse(objOracleParameter[6].Value.ToString(), out intTotal);
 
-                    // A quantity that is not numeric throws FormatException, and the general catch
-                    // then returns null with the handler's status.
-                    decimalQty =Convert.ToDecimal( objOracleParameter[7].Value.ToString());
+                    // A quantity that is not numeric leaves decimalQty at 0.
+                    Decimal.TryParse(objOracleParameter[7].Value.ToString(), out decimalQty);
                 }
 
 

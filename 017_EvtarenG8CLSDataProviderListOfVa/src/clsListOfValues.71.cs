@@ -466,7 +466,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 if (stringStatus == "SUCCESS")
                 {
                     int.TryParse(oracleparaam[5].Value.ToString(), out intTotal);
-                    decimalQty = Convert.ToDecimal(oracleparaam[6].Value.ToString());
+                    Decimal.TryParse(oracleparaam[6].Value.ToString(), out decimalQty);
                 }
 
                 return dasetResult;

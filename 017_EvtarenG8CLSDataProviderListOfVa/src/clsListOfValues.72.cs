@@ -123,7 +123,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
 				aParam[5].Direction = ParameterDirection.Output;
 				aParam[5].Value = intTotal;
 
-				aParam[6] = new OracleParameter("p_total_qty", OracleDbType.Int64, 500);
+				aParam[6] = new OracleParameter("p_total_qty", OracleDbType.Decimal, 500);
 				aParam[6].Direction = ParameterDirection.Output;
 
 				aParam[7] = new OracleParameter("p_cursor", OracleDbType.RefCursor, 950);
@@ -150,7 +150,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
 					if (stringStatus == "SUCCESS")
 					{
 						int.TryParse(aParam[5].Value.ToString(), out intTotal);
-						decimalQty = Convert.ToDecimal(aParam[6].Value.ToString());
+						Decimal.TryParse(aParam[6].Value.ToString(), out decimalQty);
 					}					
 				}
 

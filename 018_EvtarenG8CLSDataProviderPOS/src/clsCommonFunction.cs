@@ -971,13 +971,13 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 // settings. It must be in place before the OracleDate is built from text, because
                 // that constructor reads the thread format.
                 OracleGlobalization objOraGlob = OracleGlobalization.GetClientInfo();
-                objOraGlob.DateFormat = "DD-MM-YYYY  HH:MI:SS.FF AM";
+                objOraGlob.DateFormat = "DD-MM-YYYY HH:MI:SS AM";
                 OracleGlobalization.SetThreadInfo(objOraGlob);
                 OracleDate objODDateTime; 
                 // Convert.ToDateTime returns DateTime.MinValue for a null string and throws for
                 // empty or unparseable text.
                 DateTime objDateTime = Convert.ToDateTime(stringDate);
-                string stringOraString = objDateTime.ToString("dd-MM-yyyy hh:mm:ss:tt");
+                string stringOraString = objDateTime.ToString("dd-MM-yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
                 objODDateTime = new OracleDate(stringOraString);
                 // The thread format is left set to this value afterwards, and it affects any later
                 // Oracle date parsing on the same thread.

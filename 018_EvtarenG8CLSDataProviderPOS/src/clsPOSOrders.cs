@@ -99,7 +99,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 // Every item inserted in this call gets the same timestamp in REFERENCE_4, so the
                 // rows of one save can be grouped. For example, 14 Mar 2024 at 09:05:07 gives
                 // "14032024090507".
-                dateTimeString = DateTime.Now.ToString("ddMMyyyyhhmmss");                
+                dateTimeString = DateTime.Now.ToString("ddMMyyyyHHmmss");                
 
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
 
@@ -233,6 +233,8 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                         }
 
                                         objODBManager.OraclParameters = PBL0133C6_POSOrderItemDetails(dataRow, stringInfo, out stringtemp1, out stringStatus, out stringOutputResult);
+                                        if (stringStatus != "SUCCESS")
+                                            return stringStatus;
                                         stringMasterId = objODBManager.SaveData(stringtemp1, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;

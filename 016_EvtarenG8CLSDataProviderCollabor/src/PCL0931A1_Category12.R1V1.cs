@@ -248,18 +248,18 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 _objDataSet = new DataSet();
                 // Text containing "---" is split into a condition and a sort order. For example,
                 // "a = 1---description" sends condition "a = 1" and order by "description".
-                // Because empty entries are removed, "---description" sends "description" as the
-                // condition with no sort. Any third part is ignored.
+                // Empty parts are kept, so "---description" sends an empty condition with order
+                // by "description". Any third part is ignored.
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    _stringExpression = stringExpression.Split(new[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+                    _stringExpression = stringExpression.Split(new[] { "---" }, StringSplitOptions.None);
                     if (_stringExpression.Length > 0)
                         _objDataSet = PCL0931A1_GetCategory12Lists1R1V1(_stringExpression[0], _stringExpression.Length > 1 ? _stringExpression[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     else
                     {
-                        // Input of only dashes, such as "---", splits to nothing. It ends here
-                        // with FAILED and an empty DataSet rather than null, with intTotal left at
-                        // 0.
+                        // The split always yields at least one part, so this is not expected to
+                        // run. It ends with FAILED and an empty DataSet rather than null, with
+                        // intTotal left at 0.
                         stringStatus = "FAILED";
                         stringOutputResult = new string[3];
                         stringOutputResult[1] = "Error in Expression Split Fn.";

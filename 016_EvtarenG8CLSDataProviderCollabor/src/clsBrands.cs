@@ -68,7 +68,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objOracleTransaction= objODBManager.objOraclConnection.BeginTransaction();
 
 																						
-				for(intRowsCounter=0;intRowsCounter<objDataSet.Tables[0].Rows.Count;intRowsCounter++)
+				for(intRowsCounter=0;intRowsCounter<objDataRowSortingResult.Length;intRowsCounter++)
 				{
 					objDataRow=objDataRowSortingResult[intRowsCounter];
 					// A row with an empty indicator carries no change and is skipped. A DBNull
@@ -152,7 +152,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				{
 					//Check whether Configuration have enabled Country Loc Seq
 					if(!stringInfo[0].StartsWith("G8CLSR1V9") && !stringInfo[0].StartsWith("G8CLSR1V10") && !stringInfo[0].StartsWith("G8CLSR1V21") && ConfigurationManager.AppSettings["CountryLocSeq"]!=null && ConfigurationManager.AppSettings["CountryLocSeq"].ToString()=="Y")
+					{
 						objParameter[2].Value=objCommonFunction.GenerateSequences("BRAND","BRAND","Y",stringInfo,out stringStatus,out stringOutputResult);
+						if(stringStatus!="SUCCESS")
+							return null;
+					}
 					else
 						objParameter[2].Value=objDataRow["id"].ToString();
 				}
@@ -524,7 +528,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 					// The builder reads p_be_id from stringInfo[1], so it is overwritten with each
 					// target unit. The finally block restores the login unit.
 					stringInfo[1] = stringDestinationBusinessUnit;
-					for(intRowsCounter=0;intRowsCounter<objDataSet.Tables[0].Rows.Count;intRowsCounter++)
+					for(intRowsCounter=0;intRowsCounter<objDataRowSortingResult.Length;intRowsCounter++)
 					{							
 						objDataRow=objDataRowSortingResult[intRowsCounter];
 						if(objDataRow["dml_indicator"].ToString()!="")
@@ -808,7 +812,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 					stringInfo[1] = stringDestinationBusinessUnit;
 
 					//Loop for the dataset.
-					for(intRowsCounter=0;intRowsCounter<objDataSet.Tables[0].Rows.Count;intRowsCounter++)
+					for(intRowsCounter=0;intRowsCounter<objDataRowSortingResult.Length;intRowsCounter++)
 					{
 						//Get the data row to perform save operation.
 						objDataRow=objDataRowSortingResult[intRowsCounter];
@@ -1064,7 +1068,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objDataRowSortingResult=objDataSet.Tables[0].Select("","DML_INDICATOR ASC");
 				objOracleTransaction= objODBManager.objOraclConnection.BeginTransaction();
 												
-				for(intRowsCounter=0;intRowsCounter<objDataSet.Tables[0].Rows.Count;intRowsCounter++)
+				for(intRowsCounter=0;intRowsCounter<objDataRowSortingResult.Length;intRowsCounter++)
 				{							
 					objDataRow=objDataRowSortingResult[intRowsCounter];
 
@@ -1208,7 +1212,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				// HQ_BE_ID key is missing, ToString throws, and the catch below turns that into a
 				// null result.
 				if((objDataRow["dml_indicator"].ToString()=="I") && (stringInfo[1]==ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
+				{
 					objDataRow["id"]=objParameter[2].Value=objCommonFunction.GenerateSequences("BRAND","BRAND","Y",stringInfo,objODBManager,out stringStatus,out stringOutputResult);
+					if(stringStatus!="SUCCESS")
+						return null;
+				}
 				else
 					objParameter[2].Value=objDataRow["id"].ToString();										
 
@@ -1369,7 +1377,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objDataRowSortingResult=objDataSet.Tables[0].Select("","DML_INDICATOR ASC");
 				objOracleTransaction= objODBManager.objOraclConnection.BeginTransaction();
 				
-				for(intRowsCounter=0;intRowsCounter<objDataSet.Tables[0].Rows.Count;intRowsCounter++)
+				for(intRowsCounter=0;intRowsCounter<objDataRowSortingResult.Length;intRowsCounter++)
 				{
 					objDataRow=objDataRowSortingResult[intRowsCounter];
 					
@@ -1494,7 +1502,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
 				objOracleTransaction= objODBManager.objOraclConnection.BeginTransaction();
 
-				for(intRowsCounter=0;intRowsCounter<objDataSet.Tables[0].Rows.Count;intRowsCounter++)
+				for(intRowsCounter=0;intRowsCounter<objDataRowSortingResult.Length;intRowsCounter++)
 				{
 					objDataRow=objDataRowSortingResult[intRowsCounter];
 					stringDmlIndicator = objDataRow["DML_INDICATOR"].ToString();
@@ -1644,7 +1652,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objOracleTransaction= objODBManager.objOraclConnection.BeginTransaction();
 
 																						
-				for(intRowsCounter=0;intRowsCounter<objDataSet.Tables[0].Rows.Count;intRowsCounter++)
+				for(intRowsCounter=0;intRowsCounter<objDataRowSortingResult.Length;intRowsCounter++)
 				{
 					objDataRow=objDataRowSortingResult[intRowsCounter];
 					if(objDataRow["DML_INDICATOR"].ToString()!="")
@@ -1731,6 +1739,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 					// HQ_BE_ID unit, and it is written back into the row. Other inserts keep the
 					// row's own id.
 					objDataRow["id"]= objParameter[2].Value=objCommonFunction.GenerateSequences("BRAND","BRAND","Y",stringInfo,objODBManager,out stringStatus,out stringOutputResult);
+					if(stringStatus!="SUCCESS")
+						return null;
 				}
 				else
 					objParameter[2].Value=objDataRow["id"].ToString();										
@@ -1907,7 +1917,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 					
 				}
 																						
-				for(intRowsCounter=0;intRowsCounter<objDataSet.Tables[0].Rows.Count;intRowsCounter++)
+				for(intRowsCounter=0;intRowsCounter<objDataRowSortingResult.Length;intRowsCounter++)
 				{
 					objDataRow=objDataRowSortingResult[intRowsCounter];
 					if(objDataRow["DML_INDICATOR"].ToString()!="")

@@ -980,7 +980,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // The mask is set on the thread before the OracleDate is built from text, so the
                 // string from the next lines is parsed against it; reordering these steps changes
                 // how the text is read.
-                objGlobalInfo.DateFormat = "DD-MM-YYYY  HH:MI:SS.FF AM";
+                objGlobalInfo.DateFormat = "DD-MM-YYYY HH:MI:SS AM";
                 OracleGlobalization.SetThreadInfo(objGlobalInfo);
 
                 Oracle.DataAccess.Types.OracleDate objItemDate;
@@ -993,7 +993,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // day-month-year text before it reaches Oracle. For example, a parsed 5 March 2024
                 // at 14:07:09 becomes "05-03-2024 02:07:09:PM", with a 12-hour clock and the AM/PM
                 // marker after a colon.
-                string DateAppendWithTime = formatDate.ToString("dd-MM-yyyy hh:mm:ss:tt");
+                string DateAppendWithTime = formatDate.ToString("dd-MM-yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
                 objItemDate = new Oracle.DataAccess.Types.OracleDate(DateAppendWithTime);
 
                 // Leaves the thread's date format set to this mask after each call, not to the one

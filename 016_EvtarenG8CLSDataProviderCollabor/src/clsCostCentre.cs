@@ -39,7 +39,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 DataRow[] drRow = new DataRow[5];
                 drRow = objDataset.Tables["t2"].Select("", "DML_INDICATOR ASC");
                 OracleTransaction objODBTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (int intCounter = 0; intCounter < objDataset.Tables["t2"].Rows.Count; intCounter++)
+                for (int intCounter = 0; intCounter < drRow.Length; intCounter++)
                 {
                     DataRow objDataRow = drRow[intCounter];
                     if (objDataRow["dml_indicator"].ToString() != "")

@@ -146,7 +146,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     if (objDatasetDefault.Tables[intCounter].Rows.Count > 0)
                     {
-                        for (intDataRowCount = 0; intDataRowCount < objDatasetDefault.Tables[intCounter].Rows.Count; intDataRowCount++)
+                        for (intDataRowCount = 0; intDataRowCount < (intCounter == 1 ? arrangedDataRow.Length : objDatasetDefault.Tables[intCounter].Rows.Count); intDataRowCount++)
                         {
                             // Table 1 is read through the sorted array; tables 0 and 2 are read in
                             // stored order.
@@ -752,8 +752,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
         {
             // Saves the same rows once per unit in stringBusinessUnits, then once per unit in
             // stringBusinessUnitsUnChecked with updated rows delete-marked, all in one
-            // transaction. Preconditions match the single-unit save: t1 must have a row, and t2
-            // must hold as many rows as objDatasetDefault's table 1.
+            // transaction. Preconditions match the single-unit save: t1 must have a row.
             Oracle.DataAccess.Client.OracleTransaction objOracleTransaction;
             DataSet objLastRecordDataSet = null;
             DataRow objDataRow;
@@ -813,7 +812,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     {
                         if (objDatasetDefault.Tables[intCounter].Rows.Count > 0)
                         {
-                            for (intDataRowCount = 0; intDataRowCount < objDatasetDefault.Tables[intCounter].Rows.Count; intDataRowCount++)
+                            for (intDataRowCount = 0; intDataRowCount < (intCounter == 1 ? arrangedDataRow.Length : objDatasetDefault.Tables[intCounter].Rows.Count); intDataRowCount++)
                             {
                                 if (intCounter == 1)
                                     objDataRow = arrangedDataRow[intDataRowCount];
@@ -935,7 +934,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         {
                             if (objDatasetDefault.Tables[intCounter].Rows.Count > 0)
                             {
-                                for (intDataRowCount = 0; intDataRowCount < objDatasetDefault.Tables[intCounter].Rows.Count; intDataRowCount++)
+                                for (intDataRowCount = 0; intDataRowCount < (intCounter == 1 ? arrangedDataRow.Length : objDatasetDefault.Tables[intCounter].Rows.Count); intDataRowCount++)
                                 {
                                     if (intCounter == 1)
                                         objDataRow = arrangedDataRow[intDataRowCount];
@@ -944,6 +943,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                     if (objDataRow["dml_indicator"].ToString() != "")
                                     {
+                                        object objDelMark = objDataRow["delmark"];
                                         switch (intCounter)
                                         {
                                             case 0:		// country
@@ -951,6 +951,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                                     objDataRow["delmark"] = "Y";
                                                 objODBManager.OraclParameters = PSE0801A10_CountryR2V1(objDataRow, stringInfo, out stringStoreProcedureName, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                    objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                 {
                                                     return stringStatus;
@@ -991,6 +993,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                     }
                                                 }
                                                 objODBManager.OraclParameters = PKSE0801A0_CountryLocationR2V1(objDataRow, stringInfo, out stringStoreProcedureName, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                    objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                 {
                                                     return stringStatus;
@@ -1019,6 +1023,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                 }
 
                                                 objODBManager.OraclParameters = PSE0802A0_CountryLocPrdTypeR2V1(objDataRow, stringInfo, out stringStoreProcedureName, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                    objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                 {
                                                     return stringStatus;
@@ -2258,7 +2264,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     if (objDataset.Tables[intCounter].Rows.Count > 0)
                     {
-                        for (intDataRowCount = 0; intDataRowCount < objDataset.Tables[intCounter].Rows.Count; intDataRowCount++)
+                        for (intDataRowCount = 0; intDataRowCount < (intCounter == 1 ? arrangedDataRow.Length : objDataset.Tables[intCounter].Rows.Count); intDataRowCount++)
                         {
                             if (intCounter == 1)
                                 objDataRow = arrangedDataRow[intDataRowCount];
@@ -2759,7 +2765,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     {
                         if (objDataSet.Tables[intCounter].Rows.Count > 0)
                         {
-                            for (intDataRowCount = 0; intDataRowCount < objDataSet.Tables[intCounter].Rows.Count; intDataRowCount++)
+                            for (intDataRowCount = 0; intDataRowCount < (intCounter == 1 ? arrangedDataRow.Length : objDataSet.Tables[intCounter].Rows.Count); intDataRowCount++)
                             {
                                 if (intCounter == 1)
                                     objDataRow = arrangedDataRow[intDataRowCount];
@@ -2808,7 +2814,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         if (objDataSet.Tables[intCounter].Rows.Count > 0)
                         {
 
-                            for (intDataRowCount = 0; intDataRowCount < objDataSet.Tables[intCounter].Rows.Count; intDataRowCount++)
+                            for (intDataRowCount = 0; intDataRowCount < (intCounter == 1 ? arrangedDataRow.Length : objDataSet.Tables[intCounter].Rows.Count); intDataRowCount++)
                             {
 
                                 if (intCounter == 1)
@@ -2844,7 +2850,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     if (objDataSet.Tables[intCounter].Rows.Count > 0)
                     {
-                        for (intDataRowCount = 0; intDataRowCount < objDataSet.Tables[intCounter].Rows.Count; intDataRowCount++)
+                        for (intDataRowCount = 0; intDataRowCount < (intCounter == 1 ? arrangedDataRow.Length : objDataSet.Tables[intCounter].Rows.Count); intDataRowCount++)
                         {
                             if (intCounter == 1)
                                 objDataRow = arrangedDataRow[intDataRowCount];

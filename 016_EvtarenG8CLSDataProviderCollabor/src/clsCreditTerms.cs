@@ -56,7 +56,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // p_commit "N", so nothing is committed until the Commit below.
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                 {
                     objDataRow = objDataRowList[intCount];
 
@@ -372,7 +372,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // p_be_id. It is overwritten per business unit here and put back in finally,
                     // so the caller's array ends unchanged even after an exception.
                     stringInfo[1] = item;
-                    for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                     {
                         objDataRow = objDataRowList[intCount];
 
@@ -566,7 +566,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 foreach (string item in stringBusinessUnits)
                 {
                     stringInfo[1] = item;
-                    for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                     {
                         objDataRow = objDataRowList[intCount];
 
@@ -851,7 +851,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowList = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                 {
                     objDataRow = objDataRowList[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1064,7 +1064,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowList = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                 {
                     objDataRow = objDataRowList[intCount];
 
@@ -1244,7 +1244,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringOutputResult[1] = " DB Connection Not Configured.";
                     return stringStatus;
                 }
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                 {
                     objDataRow = objDataRowList[intCount];
 

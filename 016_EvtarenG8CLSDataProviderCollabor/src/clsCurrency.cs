@@ -83,7 +83,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRow1 = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 //BEGIN WRITE ONE TRANSACTION
                 objOraTrans = objODBManager.objOraclConnection.BeginTransaction();
-                for (i = 0; i < objDataSet.Tables[0].Rows.Count; i++)
+                for (i = 0; i < objDataRow1.Length; i++)
                 {
                     objDataRow = objDataRow1[i];
                     // ToString turns DBNull into "", so rows with no indicator are skipped just
@@ -445,7 +445,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // swapped per unit. stringBusinessUnits must not be null: unlike the unchecked
                     // list it is not tested, and a null throws into the catch.
                     stringInfo[1] = stringBE;
-                    for (i = 0; i < objDataSet.Tables[0].Rows.Count; i++)
+                    for (i = 0; i < objDataRow1.Length; i++)
                     {
                         objDataRow = objDataRow1[i];
                         if (objDataRow["dml_indicator"].ToString() != "" && isDelete == true)

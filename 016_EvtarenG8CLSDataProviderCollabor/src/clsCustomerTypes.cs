@@ -82,7 +82,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // been saved.
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (i = 0; i < objDataSet.Tables[0].Rows.Count; i++)
+                for (i = 0; i < arrDataRow.Length; i++)
                 {
 
                     objDataRow = arrDataRow[i];
@@ -423,7 +423,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (i = 0; i < objDataSet.Tables[0].Rows.Count; i++)
+                for (i = 0; i < arrDataRow.Length; i++)
                 {
 
                     objDataRow = arrDataRow[i];

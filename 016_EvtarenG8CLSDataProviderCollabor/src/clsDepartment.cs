@@ -76,10 +76,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // Every save below runs with p_commit N, which leaves the commit to the single
                 // Commit after the loop.
                 objOracleTransaction = this.objODBManager.objOraclConnection.BeginTransaction();
-                // The bound is the table's row count, but the index runs over the sorted array.
-                // Select returns only current rows, so the table must hold no rows in Deleted
-                // state for the two to agree.
-                for (int intCtr = 0; intCtr < objDataSet.Tables[0].Rows.Count; intCtr++)
+                for (int intCtr = 0; intCtr < objRow.Length; intCtr++)
                 {
                     objDataRow = objRow[intCtr];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -378,7 +375,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 foreach (string strBusinessUnit in stringBusinessUnits)
                 {
                     stringInfo[1] = strBusinessUnit;
-                    for (int intCtr = 0; intCtr < objDataSet.Tables[0].Rows.Count; intCtr++)
+                    for (int intCtr = 0; intCtr < objRow.Length; intCtr++)
                     {
                         objDataRow = objRow[intCtr];
                         if (objDataRow["dml_indicator"].ToString() != "")
@@ -542,7 +539,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 foreach (string strBusinessUnit in stringBusinessUnits)
                 {
                     stringInfo[1] = strBusinessUnit;
-                    for (int intCtr = 0; intCtr < objDataSet.Tables[0].Rows.Count; intCtr++)
+                    for (int intCtr = 0; intCtr < objRow.Length; intCtr++)
                     {
                         objDataRow = objRow[intCtr];
                         this.objODBManager.OraclParameters = PCL0912A0_DepartmentR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
@@ -775,7 +772,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objRow = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = this.objODBManager.objOraclConnection.BeginTransaction();
-				for (int intCtr = 0; intCtr < objDataSet.Tables[0].Rows.Count; intCtr++)
+				for (int intCtr = 0; intCtr < objRow.Length; intCtr++)
 				{
                     objDataRow = objRow[intCtr];
 					// Rows with an empty DML_INDICATOR are skipped. The rest go through the R3V1
@@ -968,7 +965,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objRow = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = this.objODBManager.objOraclConnection.BeginTransaction();
-                for (int intCtr = 0; intCtr < objDataSet.Tables[0].Rows.Count; intCtr++)
+                for (int intCtr = 0; intCtr < objRow.Length; intCtr++)
                 {
                     objDataRow = objRow[intCtr];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1123,7 +1120,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringOutputResult[1] = " DB Connection Not Configured.";
                     return stringStatus;
                 }
-                for (int intCtr = 0; intCtr < objDataSet.Tables[0].Rows.Count; intCtr++)
+                for (int intCtr = 0; intCtr < objRow.Length; intCtr++)
                 {
                     objDataRow = objRow[intCtr];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")

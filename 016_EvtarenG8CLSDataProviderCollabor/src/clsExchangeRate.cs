@@ -72,10 +72,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // objOraclConnection.
                 objOTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                // The bound comes from the table while the index walks the sorted array. An empty
-                // filter returns every current row, so this relies on the table holding no rows in
-                // Deleted state.
-                for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -1221,7 +1218,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objOTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -1442,7 +1439,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringStatus != "SUCCESS")
                 {
                     objDataRows = objDataSet.Tables["t2"].Select("", "DML_INDICATOR ASC");
-                    for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         if (objDataRow["dml_indicator"].ToString() != "")
@@ -1483,7 +1480,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 catch (Exception objException)
                 {
                     objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult);
-                    for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRows.Length; intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         if (objDataRow["dml_indicator"].ToString() != "")
@@ -1512,7 +1509,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return stringStatus;
                 }
 
-                for (intCount = 0; intCount < objDataSet.Tables["t2"].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRows.Length; intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if (objDataRow["dml_indicator"].ToString() != "")

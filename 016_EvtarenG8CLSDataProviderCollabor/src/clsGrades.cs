@@ -76,7 +76,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowArray = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intLoopCounter = 0; intLoopCounter < objDataSet.Tables[0].Rows.Count; intLoopCounter++)
+                for (intLoopCounter = 0; intLoopCounter < objDataRowArray.Length; intLoopCounter++)
                 {
                     objDataRow = objDataRowArray[intLoopCounter];
 
@@ -138,6 +138,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (objDataRow["dml_indicator"].ToString() == "I")
                 {
                     objOracleParameterArray[2].Value = objCommonFunction.GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return (null);
                 }
                 else
                     objOracleParameterArray[2].Value = objDataRow["id"].ToString();
@@ -409,7 +410,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         stringFinalBE = stringBusinessUnit;
                     intUncheckLoopCount += 1;
                     stringInfo[1] = stringBusinessUnit;
-                    for (intLoopCounter = 0; intLoopCounter < objDataSet.Tables[0].Rows.Count; intLoopCounter++)
+                    for (intLoopCounter = 0; intLoopCounter < objDataRowArray.Length; intLoopCounter++)
                     {
                         objDataRow = objDataRowArray[intLoopCounter];
 
@@ -498,6 +499,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (objDataRow["dml_indicator"].ToString() == "I")
                 {
                     objOracleParameterArray[2].Value = objCommonFunction.GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return (null);
                 }
                 else
                     objOracleParameterArray[2].Value = objDataRow["id"].ToString();
@@ -875,6 +877,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
                 {
                     objDataRow["id"] = objOracleParameterArray[2].Value = objCommonFunction.GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return (null);
                 }
                 else
                     objOracleParameterArray[2].Value = objDataRow["id"].ToString();
@@ -1033,7 +1036,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objDataRowArray = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intLoopCounter = 0; intLoopCounter < objDataSet.Tables[0].Rows.Count; intLoopCounter++)
+                for (intLoopCounter = 0; intLoopCounter < objDataRowArray.Length; intLoopCounter++)
                 {
                     objDataRow = objDataRowArray[intLoopCounter];
 
@@ -1093,6 +1096,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
                 {
                     objDataRow["id"] = objOracleParameterArray[2].Value = objCommonFunction.GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return (null);
                 }
                 else
                     objOracleParameterArray[2].Value = objDataRow["id"].ToString();
@@ -1219,7 +1223,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringOutputResult[1] = " DB Connection Not Configured.";
                     return (stringStatus);
                 }
-                for (intLoopCounter = 0; intLoopCounter < objDataSet.Tables[0].Rows.Count; intLoopCounter++)
+                for (intLoopCounter = 0; intLoopCounter < objDataRowArray.Length; intLoopCounter++)
                 {
                     objDataRow = objDataRowArray[intLoopCounter];
 

@@ -79,7 +79,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 arrDataRow = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOT = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < arrDataRow.Length; intCount++)
                 {
                     objDataRow = arrDataRow[intCount];
 
@@ -476,7 +476,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // which unit each row is written for.
                     stringInfo[1] = stringBusinessUnit;
 
-                    for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < arrDataRow.Length; intCount++)
                     {
                         objDataRow = arrDataRow[intCount];
 
@@ -1297,7 +1297,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 arrDataRow = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOT = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < arrDataRow.Length; intCount++)
                 {
                     objDataRow = arrDataRow[intCount];
 
@@ -1502,7 +1502,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 arrDataRow = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOT = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < arrDataRow.Length; intCount++)
                 {
                     objDataRow = arrDataRow[intCount];
 

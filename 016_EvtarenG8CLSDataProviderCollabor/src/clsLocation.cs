@@ -620,8 +620,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
         /// Saves the rows once per unit in stringBusinessUnits, then once per unit in
         /// stringBusinessUnitsUnChecked with updates turned into delete marks, all in one
         /// transaction. stringInfo[1] is rewritten for each unit and restored in finally. The
-        /// caller's DataSet is changed in place: insert rows get their id replaced, and update rows
-        /// end with delmark "Y" when the unchecked list is non-empty.
+        /// caller's DataSet is changed in place: insert rows get their id replaced.
         /// </summary>
         public string PCL0704_LocationManipulationR3V1(DataSet objDataSet, string[] stringBusinessUnits, string[] stringBusinessUnitsUnChecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
@@ -689,10 +688,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             {
                                 // Only update rows become delete marks; insert rows keep their
                                 // values. The delmark change is made on the caller's row and is
-                                // still there after return.
+                                // put back once the parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0704A0_LocationR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 // This overload returns no ID, so stringPrimaryID keeps the value
                                 // from the last checked save, and that is what

@@ -575,12 +575,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intCount];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // The "Y" stays in the caller's DataRow after the method returns.
-                                // Only updated rows are marked; inserts and deletes are sent as
-                                // they are.
+                                // The "Y" is put back on the caller's DataRow once the parameters
+                                // are built. Only updated rows are marked; inserts and deletes are
+                                // sent as they are.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL1160A0_ManufacturersR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
 
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);

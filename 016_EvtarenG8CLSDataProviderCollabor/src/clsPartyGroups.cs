@@ -413,16 +413,17 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 							objDataRow = objDataSet.Tables[0].Rows[intCounter];
 							if(objDataRow["dml_indicator"].ToString() != "")
 							{
-                                // This edits the caller's DataRow and is not undone, so after the
-                                // call those rows keep DELMARK "Y". It runs after the checked
-                                // units have been saved, so they still received the original
-                                // value. Rows with any other indicator go to the unchecked units
-                                // unchanged.
+                                // This edits the caller's DataRow only while the parameters are
+                                // built; the original DELMARK is then put back. Rows with any
+                                // other indicator go to the unchecked units unchanged.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
 
 								//## Stored Procedure Parameters
                                 objODBManager.OraclParameters = PCL1199A0_PartyGroupsR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
 								if(stringStatus != "SUCCESS")
 									return stringStatus; 
 

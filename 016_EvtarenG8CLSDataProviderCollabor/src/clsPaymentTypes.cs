@@ -380,11 +380,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         objDataRow = objDataset.Tables[0].Rows[Loop];
                         if (objDataRow["dml_indicator"].ToString() != "")
                         {
-                            // This writes into the caller's DataRow and is never undone. The
-                            // checked units above saw the original delmark, but every later
-                            // unchecked unit and the caller's dataset see "Y".
+                            // This writes into the caller's DataRow only while the parameters
+                            // are built; the original delmark is then put back.
+                            object objDelMark = objDataRow["delmark"];
                             if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
                             objODBManager.OraclParameters = this.PCL0102A0_Payment_TypesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                            if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                             if (stringStatus != "SUCCESS") return stringStatus;
                             objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                             if (stringStatus != "SUCCESS") return stringStatus;

@@ -473,15 +473,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             //For appending the records into the database
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // Setting delmark on the DataRow itself changes the caller's
-                                // dataset. The change carries over to the later unchecked business
-                                // units and remains after the call returns. The checked units were
-                                // all saved in the loop above with the row's original delmark. If
-                                // this loop ran first, they would be sent "Y" as well.
+                                // Delmark is set on the caller's DataRow only while the parameters
+                                // are built and is then put back.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
 
                                 objODBManager.OraclParameters = PCL1114A0_ServiceGroupsR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
 
                                 //for handling PCL1114A0_ServiceGroups error
                                 if (stringStatus != "SUCCESS")

@@ -103,11 +103,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     if (objDataSet.Tables[intTableCount].Rows.Count > 0)
                     {
-                        for (int intRowCount = 0; intRowCount < objDataSet.Tables[intTableCount].Rows.Count; intRowCount++)
+                        for (int intRowCount = 0; intRowCount < (intTableCount == 0 ? objDataSet.Tables[intTableCount].Rows.Count : objDataRowInsertUpdate.Length); intRowCount++)
                         {
 
                             // Table 0 rows are read in stored order. Table 1 rows come from the
-                            // sorted array, at the same position as the row count.
+                            // sorted array, which bounds the loop.
                             if (intTableCount == 0)
                                 objDataRow = objDataSet.Tables[intTableCount].Rows[intRowCount];
                             else
@@ -715,6 +715,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                     if (objDataRow["dml_indicator"].ToString() != "")
                                     {
+                                        object objDelMark = objDataRow["delmark"];
                                         switch (intTableCount)
                                         {
                                             case 0:
@@ -724,6 +725,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                                     objDataRow["delmark"] = "Y";
                                                 objODBManager.OraclParameters = PCL0906A0_ServicePackageR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                    objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                     return stringStatus;
                                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
@@ -734,6 +737,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                                     objDataRow["delmark"] = "Y";
                                                 objODBManager.OraclParameters = PCL0907A0_ServicePackageServiceR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                    objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                     return stringStatus;
                                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);

@@ -424,8 +424,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intI];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0302A0_service_pointR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS") return stringStatus;

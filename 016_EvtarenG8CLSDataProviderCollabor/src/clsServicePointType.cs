@@ -293,11 +293,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // For unchecked units only update rows are sent as deleted; other
-                                // rows go as they are. The Y written here stays in the caller's
-                                // DataSet after the method returns.
+                                // rows go as they are. The Y written here is put back once the
+                                // parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0301A0_ServicePoint_TypesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS") return stringStatus;

@@ -558,16 +558,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                                         objDataRow = objDetailsRow[intj];
                                     }
                                     if (objDataRow["dml_indicator"].ToString() != "") {
+                                        object objDelMark = objDataRow["delmark"];
                                         switch (inti) {
                                             case 0:
                                                 // The delete mark is set on the caller's row and is
-                                                // not reset. After this call the caller's DataSet
-                                                // holds Y for every header row marked U. Checked
-                                                // units were all sent before this point and still
-                                                // saw the original mark. Rows with any other
-                                                // indicator go out unchanged.
+                                                // put back once the parameters are built. Rows with
+                                                // any other indicator go out unchanged.
                                                 if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = "Y"; }
                                                 this.objODBManager.OraclParameters = PCL0916A0_ServicesProfilesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = objDelMark; }
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
                                                 this.objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
@@ -575,10 +574,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                                             case 1:
                                                 // The same rule applies to detail rows. They come
                                                 // from the sorted copy, which holds the same DataRow
-                                                // objects as the caller's table, so the change also
-                                                // shows in the caller's DataSet.
+                                                // objects as the caller's table.
                                                 if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = "Y"; }
                                                 this.objODBManager.OraclParameters = PCL0916A2_ServicesProfilesServiceR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = objDelMark; }
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
                                                 this.objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }

@@ -123,8 +123,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objParam[3] = new OracleParameter("p_spl_level_id", OracleDbType.Varchar2); objParam[3].Value = objDataRow["spl_level_id"].ToString();
                 objParam[4] = new OracleParameter("p_spl_be_id", OracleDbType.Varchar2); objParam[4].Value = objDataRow["spl_be_id"].ToString();
                 objParam[5] = new OracleParameter("p_spl_id", OracleDbType.Varchar2); objParam[5].Value = objDataRow["spl_id"].ToString();
-                // The value goes in as text under OracleDbType.Double, as working_days_per_week
-                // does at slot 14; an empty column goes in as null.
+                // The value goes in as text under OracleDbType.Double; an empty column goes in as
+                // null.
                 objParam[6] = new OracleParameter("p_spl_level_no", OracleDbType.Double); objParam[6].Value = objDataRow["spl_level_no"].ToString() != "" ? objDataRow["spl_level_no"].ToString() : null;
                 objParam[7] = new OracleParameter("p_name", OracleDbType.Varchar2); objParam[7].Value = objDataRow["name"].ToString();
                 objParam[8] = new OracleParameter("p_address", OracleDbType.Varchar2); objParam[8].Value = objDataRow["address"].ToString();
@@ -133,7 +133,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objParam[11] = new OracleParameter("p_facsimile", OracleDbType.Varchar2); objParam[11].Value = objDataRow["facsimile"].ToString();
                 objParam[12] = new OracleParameter("p_contact_person", OracleDbType.Varchar2); objParam[12].Value = objDataRow["contact_person"].ToString();
                 objParam[13] = new OracleParameter("p_registration_no", OracleDbType.Varchar2); objParam[13].Value = objDataRow["registration_no"].ToString();
-                objParam[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double); objParam[14].Value = objDataRow["working_days_per_week"].ToString() != "" ? objDataRow["working_days_per_week"].ToString() : null;
+                objParam[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double); if (objDataRow["working_days_per_week"].ToString() == "") objParam[14].Value = 0; else objParam[14].Value = Convert.ToDouble(objDataRow["working_days_per_week"].ToString());
                 objParam[15] = new OracleParameter("p_telephone_2", OracleDbType.Varchar2); objParam[15].Value = objDataRow["telephone_2"].ToString();
                 objParam[16] = new OracleParameter("p_telephone_mobile_2", OracleDbType.Varchar2); objParam[16].Value = objDataRow["telephone_mobile_2"].ToString();
                 objParam[17] = new OracleParameter("p_facsimile_2", OracleDbType.Varchar2); objParam[17].Value = objDataRow["facsimile_2"].ToString();
@@ -392,7 +392,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objParam[11] = new OracleParameter("p_facsimile", OracleDbType.Varchar2); objParam[11].Value = objDataRow["facsimile"].ToString();
                 objParam[12] = new OracleParameter("p_contact_person", OracleDbType.Varchar2); objParam[12].Value = objDataRow["contact_person"].ToString();
                 objParam[13] = new OracleParameter("p_registration_no", OracleDbType.Varchar2); objParam[13].Value = objDataRow["registration_no"].ToString();
-                objParam[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double); objParam[14].Value = objDataRow["working_days_per_week"].ToString() != "" ? objDataRow["working_days_per_week"].ToString() : null;
+                objParam[14] = new OracleParameter("p_working_days_per_week", OracleDbType.Double); if (objDataRow["working_days_per_week"].ToString() == "") objParam[14].Value = 0; else objParam[14].Value = Convert.ToDouble(objDataRow["working_days_per_week"].ToString());
                 objParam[15] = new OracleParameter("p_telephone_2", OracleDbType.Varchar2); objParam[15].Value = objDataRow["telephone_2"].ToString();
                 objParam[16] = new OracleParameter("p_telephone_mobile_2", OracleDbType.Varchar2); objParam[16].Value = objDataRow["telephone_mobile_2"].ToString();
                 objParam[17] = new OracleParameter("p_facsimile_2", OracleDbType.Varchar2); objParam[17].Value = objDataRow["facsimile_2"].ToString();

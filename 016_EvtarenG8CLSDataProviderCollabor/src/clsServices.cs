@@ -435,18 +435,19 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                             if (objDataRow[OUT_PARAM_CONSTANTS.DML_INDICATOR].ToString() != "")
                             {
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow[OUT_PARAM_CONSTANTS.DML_INDICATOR].ToString() == "U")
                                 {
-                                    // This writes "Y" into the caller's own DataRow, so the mark
-                                    // stays on the passed DataSet after return and applies to
-                                    // every later unchecked unit. It runs only after all checked
-                                    // units are saved, so their saves still carry the row's own
-                                    // delmark. Only "U" rows are marked; other rows with a
-                                    // non-empty indicator are sent unchanged.
+                                    // This writes "Y" into the caller's own DataRow until the
+                                    // parameters are built; the row's own delmark is then put
+                                    // back. Only "U" rows are marked; other rows with a non-empty
+                                    // indicator are sent unchanged.
                                     objDataRow["delmark"] = "Y";
                                 }
 
                                 objODBManager.OraclParameters = PCL0905A0_ServicesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow[OUT_PARAM_CONSTANTS.DML_INDICATOR].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != OUT_PARAM_CONSTANTS.SUCCESS)
                                 {
                                     return stringStatus;

@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 sqlTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; (intCount <= (objDataSet.Tables[0].Rows.Count - 1)); intCount++)
+                for (intCount = 0; (intCount <= (objDataRows.Length - 1)); intCount++)
                 {
                     objDataRow = objDataRows[intCount];
                     if ((objDataRow["dml_indicator"].ToString() != ""))
@@ -432,7 +432,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     //set be_id in info for insert/update
                     stringInfo[1] = stringBU;
 
-                    for (intCount = 0; (intCount <= (objDataSet.Tables[0].Rows.Count - 1)); intCount++)
+                    for (intCount = 0; (intCount <= (objDataRows.Length - 1)); intCount++)
                     {
                         objDataRow = objDataRows[intCount];
                         if ((objDataRow["dml_indicator"].ToString() != ""))
@@ -491,17 +491,19 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intCount];
                             if ((objDataRow["dml_indicator"].ToString() != ""))
                             {
+                                object objDelMark = objDataRow["delmark"];
                                 if ((objDataRow["dml_indicator"].ToString() == "U"))
                                 {
                                     // Rows being updated are sent to each unticked entity with the
-                                    // delete mark set. The change is made on the caller's DataRow,
-                                    // so it stays Y for later entities in this loop and after the
-                                    // call returns.
+                                    // delete mark set. The change is made on the caller's DataRow
+                                    // and is put back once the parameters are built.
                                     objDataRow["delmark"] = "Y";
                                 }
 
                                 // Data Access Namespace Function
                                 objODBManager.OraclParameters = PCL1170A0_ShapesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if ((objDataRow["dml_indicator"].ToString() == "U"))
+                                    objDataRow["delmark"] = objDelMark;
                                 if ((stringStatus != "SUCCESS"))
                                 {
                                     return stringStatus;

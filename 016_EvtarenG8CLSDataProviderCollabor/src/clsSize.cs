@@ -250,10 +250,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // Start For 
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
-                    // "a---b" gives condition "a" and order "b", and "a---" gives "a" with a null
-                    // order. Because empty entries are dropped, "---b" makes "b" the condition.
+                    // "a---b" gives condition "a" and order "b", and "a---" gives "a" with an empty
+                    // order. Empty parts are kept, so "---b" gives an empty condition and order "b".
                     // Parts after a second "---" are ignored.
-                    stringExpArr = stringExpression.Split(new string[] { "---" }, StringSplitOptions.RemoveEmptyEntries);
+                    stringExpArr = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
 
                     if (stringExpArr.Length > 0)
                         objDataSet = PCL0932A1_GetSizeLists1R1V1
@@ -261,7 +261,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                              intRecordFrom, intRecordTo, out intTotal, out  stringStatus, out stringOutputResult);
                     else
                     {
-                        // Only an expression made of separators, such as "------", reaches here.
+                        // The split always yields at least one part, so this is not expected to run.
                         // The caller gets FAILED with an empty DataSet rather than null.
                         stringStatus = "FAILED";  stringOutputResult = new string[3];
                         stringOutputResult[1] = "Error in Expression Split Fn.";

@@ -99,8 +99,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                // The table's row count bounds the index into the sorted array.
-                for (intCounter = 0; intCounter < Convert.ToInt32(objDataSet.Tables[0].Rows.Count); intCounter = intCounter + 1)
+                for (intCounter = 0; intCounter < Convert.ToInt32(objDataRows.Length); intCounter = intCounter + 1)
                 {
                     objDataRow = objDataRows[intCounter];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -506,7 +505,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // Writes into the caller's info array. Every helper and save in this pass sees
                     // this business entity until the finally block restores it.
                     stringInfo[1] = stringBe;
-                    for (intCounter = 0; intCounter < Convert.ToInt32(objDataSet.Tables[0].Rows.Count); intCounter = intCounter + 1)
+                    for (intCounter = 0; intCounter < Convert.ToInt32(objDataRows.Length); intCounter = intCounter + 1)
                     {
                         objDataRow = objDataRows[intCounter];
                         if (objDataRow["dml_indicator"].ToString() != "")
@@ -544,12 +543,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intCounter];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
+                                object objDelMark = objDataRow["delmark"];
                                 // change the flag for deletion
                                 if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
                                 //---PCL1180A0.1
                                 objODBManager.OraclParameters = PCL1180A0_SpecificationsR2V1(objDataRow, stringInfo,
                                     out stringCommandText, out stringStatus,
                                     out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return (stringStatus);
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS") return (stringStatus);
@@ -1262,7 +1263,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return (stringStatus);
                 }
 
-                for (intCounter = 0; intCounter < Convert.ToInt32(objDataSet.Tables[0].Rows.Count); intCounter = intCounter + 1)
+                for (intCounter = 0; intCounter < Convert.ToInt32(objDataRows.Length); intCounter = intCounter + 1)
                 {
                     // Sorted order, as in the R1V1 method, with empty indicators first and
                     // skipped.
@@ -1434,12 +1435,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
 
                 if (stringStatus != "SUCCESS") return (stringStatus);
-                // Sorted by indicator; the row count from the table bounds the index into the
-                // sorted array.
+                // Sorted by indicator.
                 objDataRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCounter = 0; intCounter < Convert.ToInt32(objDataSet.Tables[0].Rows.Count); intCounter = intCounter + 1)
+                for (intCounter = 0; intCounter < Convert.ToInt32(objDataRows.Length); intCounter = intCounter + 1)
                 {
                     // Sorted order, as in the R1V1 method; an empty indicator skips the row.
                     objDataRow = objDataRows[intCounter];

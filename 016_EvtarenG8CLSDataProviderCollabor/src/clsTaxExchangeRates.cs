@@ -1127,10 +1127,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 objCommonFunction.Exception(stringInfo, ex, out stringStatus, out stringOutputResult);
                             }
                         }
-                        // An empty WEF_DATE gives an empty date. Any other WEF_DATE must parse as a
-                        // date in the current culture; a row where it does not throws here and lands
-                        // in the outer catch, which returns without Commit.
-                        stringDate = objRow[stringDateFiledName].ToString().Length > 0 ? Convert.ToDateTime(objRow[stringDateFiledName].ToString()).ToString("dd/MM/yyyy") : ""; 
+                        // A WEF_DATE that cannot be parsed, an empty one included, is reported as
+                        // given, so only this record is affected and the batch goes on.
+                        DateTime dateWefDate; stringDate = DateTime.TryParse(objRow[stringDateFiledName].ToString(), out dateWefDate) ? dateWefDate.ToString("dd/MM/yyyy") : objRow[stringDateFiledName].ToString(); 
                         stringCurID = objRow[stringFieldName].ToString();
                         if (stringStatus != "SUCCESS")
                         {

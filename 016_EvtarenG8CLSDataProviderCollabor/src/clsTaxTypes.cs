@@ -686,11 +686,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // The change to delmark is written into the caller's DataRow and
-                                // is not undone. Checked units were saved first, so they saw the
-                                // original value. Every unchecked unit after the first sees "Y".
+                                // is put back once the parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0105A0_tax_typeR2V1(objDataRow, stringInfo, out stringCommandText,
                                     out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus,
                                     out stringOutputResult);
@@ -783,10 +784,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // An update becomes a delete mark for unchecked units. The change
-                                // stays on the caller's row after return.
+                                // is put back on the caller's row once the parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0105A2_tax_type_detailsR2V1(objDataRow, stringInfo, out stringCommandText,
                                     out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS") return stringStatus;

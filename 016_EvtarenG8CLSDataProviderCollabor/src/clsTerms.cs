@@ -393,10 +393,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringDataRow["dml_indicator"].ToString() != "" & stringTransact == true)
                 {
                   // For unchecked business units an update is sent with delmark Y. This change is
-                  // written into the caller's row and never reverted, so the checked units must
-                  // stay in the loop above and run first, or they would also get the delete mark.
+                  // written into the caller's row and put back once the parameters are built.
+                  object objDelMark = stringDataRow["delmark"];
                   if (stringDataRow["dml_indicator"].ToString() == "U") stringDataRow["delmark"] = "Y";
                   objODBManager.OraclParameters = PCL1111A0_TermsR2V1(stringDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                  if (stringDataRow["dml_indicator"].ToString() == "U") stringDataRow["delmark"] = objDelMark;
                   if (stringStatus != "SUCCESS") return stringStatus;
                   objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                   if (stringStatus != "SUCCESS") return stringStatus;

@@ -393,12 +393,16 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // For an unchecked unit, an update is sent with the deletion mark
-                                // set. The change is made on the caller's row and stays there
-                                // after the call. Other indicators are sent unchanged.
+                                // set. The change is made on the caller's row and is put back
+                                // once the parameters are built. Other indicators are sent
+                                // unchanged.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
 
                                 objODBManager.OraclParameters = PCL0104A0_UOMR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);

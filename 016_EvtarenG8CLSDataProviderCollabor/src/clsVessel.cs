@@ -494,8 +494,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
                 {
                     // This runs only after all selected units are saved. The delete mark set below
-                    // is written into the caller's DataRow and is not undone, so running this loop
-                    // first would send Y to the selected units too.
+                    // is written into the caller's DataRow and put back once the parameters are
+                    // built.
                     foreach (string stringBusinessUnit in stringBusinessUnitsUnChecked)
                     {
                         stringInfo[1] = stringBusinessUnit;
@@ -506,11 +506,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             {
                                 // Only rows flagged "U" are marked deleted in unchecked units.
                                 // Rows flagged "I" are still saved there with their own delete
-                                // mark. After the call, those "U" rows keep delmark "Y" in the
-                                // caller's DataSet.
+                                // mark. The "Y" on those "U" rows is put back once the
+                                // parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0904A0_VesselR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
 
                                 if (stringStatus != "SUCCESS")
                                 {

@@ -422,10 +422,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				//for each unchecked combo box items, update the delmark to 'Y'
 				if(stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
 				{
-					// This loop must stay after the checked one. It writes delmark Y into the
-					// caller's DataRows for U rows and never restores it, so running it first
-					// would send Y to the checked units too. Rows here are taken in table order,
-					// not in the sorted order used above.
+					// It writes delmark Y into the caller's DataRows for U rows only while the
+					// parameters are built. Rows here are taken in table order, not in the sorted
+					// order used above.
 					foreach(string stringBusinessUnitUnChecked in stringBusinessUnitsUnChecked)
 					{
 						stringBusinessUnit = stringBusinessUnitUnChecked;
@@ -436,11 +435,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 							objDataRow = objDataSet.Tables[0].Rows[intCount];
 							if(objDataRow["dml_indicator"].ToString() != "")
 							{
+								object objDelMark = objDataRow["delmark"];
 								if(objDataRow["dml_indicator"].ToString() == "U")
 									objDataRow["delmark"] = "Y";
 
 								objODBManager.OraclParameters = PCL0903A0_VesselTypeR2V1(objDataRow, stringInfo, out stringCommandText,
 									out stringStatus, out stringOutputResult);
+								if(objDataRow["dml_indicator"].ToString() == "U")
+									objDataRow["delmark"] = objDelMark;
 								if (stringStatus != "SUCCESS") return stringStatus;
 								objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
 								if (stringStatus != "SUCCESS") return stringStatus;

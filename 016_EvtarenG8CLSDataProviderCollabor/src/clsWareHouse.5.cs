@@ -106,17 +106,19 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             // To check whether any records is available to be saved or updated..
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
+                                object objDelMark = objDataRow["delmark"];
                                 // If the Records available to be updated then mark them as deleted.
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                 {
-                                    // The flag is written into the caller's DataSet row, so after
-                                    // the first unchecked unit the row keeps delmark Y for every
-                                    // later unit and for the caller.
+                                    // The flag is written into the caller's DataSet row and is
+                                    // put back once the parameters are built.
                                     objDataRow["delmark"] = "Y";
                                 }
 
                                 // To Set the Oracle Parameters as well as the Stored Procedure to be called. Either to Save or Update.
                                 objODBManager.OraclParameters = PCL0701A0_WareHouseR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
 
                                 //To check the status of the Parameter formating based on the Method Return status.
                                 if (stringStatus != "SUCCESS")

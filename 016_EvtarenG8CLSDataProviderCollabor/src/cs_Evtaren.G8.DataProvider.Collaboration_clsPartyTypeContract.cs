@@ -481,6 +481,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                         if (objDataRow["dml_indicator"].ToString() != "")
                                         {
+                                            object objDelMark = objDataRow["delmark"];
                                             switch (intCount)
                                             {
                                                 #region "Party"
@@ -500,6 +501,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringPartyIDAlreadyOnDB,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
+                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -542,6 +544,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
+                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -575,6 +578,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
+                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -610,6 +614,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
+                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -645,6 +650,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
+                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -678,6 +684,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
+                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
 
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 

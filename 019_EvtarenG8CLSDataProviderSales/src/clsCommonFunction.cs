@@ -1218,7 +1218,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 // The thread's Oracle date format is changed for this thread only, and only while
                 // the text is parsed. It is set back afterwards. If the conversion throws, the
                 // catch does not restore it, so the thread keeps this format.
-                objOracleGlobalization.DateFormat = "DD-MM-YYYY  HH:MI:SS.FF AM";
+                objOracleGlobalization.DateFormat = "DD-MM-YYYY HH:MI:SS AM";
                 OracleGlobalization.SetThreadInfo(objOracleGlobalization);
 
                 DateTime dt = Convert.ToDateTime(stringDate);
@@ -1226,7 +1226,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 // format expects a dot and fractional seconds. Any change to one of these two
                 // formats must keep the parse of the OracleDate working. For example, noon on 5
                 // March 2024 becomes "05-03-2024 12:00:00:PM".
-                string stringConvertedDate = dt.ToString("dd-MM-yyyy hh:mm:ss:tt");
+                string stringConvertedDate = dt.ToString("dd-MM-yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
                 // The value goes through OracleDate, which holds no fractional seconds, before it
                 // becomes a timestamp. Sub-second precision is therefore always dropped.
                 OracleDate OD = new OracleDate(stringConvertedDate);

@@ -271,7 +271,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[intTableCounter].Rows.Count > 0)
                     {
-                        for (int intRowCounter = 0; intRowCounter < objDatasetDefault.Tables[intTableCounter].Rows.Count; intRowCounter++)
+                        for (int intRowCounter = 0; intRowCounter < (intTableCounter == 3 ? drarNonStandardTerms.Length : objDatasetDefault.Tables[intTableCounter].Rows.Count); intRowCounter++)
                         {
                             // For the terms table, rows are taken from the sorted array instead of
                             // the table, so the save order follows the sort at the earlier step.
@@ -489,7 +489,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[intTableCounter].Rows.Count > 0)
                     {
-                        for (int intRowCounter = 0; intRowCounter < objDatasetDefault.Tables[intTableCounter].Rows.Count; intRowCounter++)
+                        for (int intRowCounter = 0; intRowCounter < (intTableCounter == 2 ? drarNonStandardTerms.Length : objDatasetDefault.Tables[intTableCounter].Rows.Count); intRowCounter++)
                         {
                             // Here the terms table is index 2, not 3 as in the storage save.
                             if (intTableCounter == 2)

@@ -145,10 +145,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[i].Rows.Count > 0)
                     {
-                        for (int j = 0; j < objDatasetDefault.Tables[i].Rows.Count; j++)
+                        for (int j = 0; j < (i == 1 ? dataRow.Length : objDatasetDefault.Tables[i].Rows.Count); j++)
                         {
-                            // dataRow is built from t2 only, so it is indexed only when i is 1. It
-                            // must hold as many rows as the t2 row count.
+                            // dataRow is built from t2 only, so it is indexed only when i is 1.
                             if (i == 1) objActualRow = dataRow[j];
                             else objActualRow = objDatasetDefault.Tables[i].Rows[j];
 

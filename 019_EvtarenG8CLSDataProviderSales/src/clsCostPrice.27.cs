@@ -124,7 +124,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     if (objDatasetDefault.Tables[intDatasetDefaultTableIndex].Rows.Count > 0)
                     {
 
-                        for (int intDatasetDefaultTableRowIndex = 0; intDatasetDefaultTableRowIndex < objDatasetDefault.Tables[intDatasetDefaultTableIndex].Rows.Count; intDatasetDefaultTableRowIndex++)
+                        for (int intDatasetDefaultTableRowIndex = 0; intDatasetDefaultTableRowIndex < (intDatasetDefaultTableIndex == 1 ? drDatasetDefaultOrdered.Length : objDatasetDefault.Tables[intDatasetDefaultTableIndex].Rows.Count); intDatasetDefaultTableRowIndex++)
                         {
                             if (intDatasetDefaultTableIndex == 1)
                                 drDBRecord = drDatasetDefaultOrdered[intDatasetDefaultTableRowIndex];

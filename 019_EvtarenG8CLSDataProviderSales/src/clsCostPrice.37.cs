@@ -135,8 +135,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 objDatasetDefault.Merge(objDataSet, false);
                 // Rows of t2 are taken sorted by DML_INDICATOR ascending, so rows flagged "D" are
                 // handled before "I" and then "U". This array is only used when the loop is on
-                // table index 1, and it is indexed by the row count of Tables[1], which is the
-                // same table.
+                // table index 1, and it bounds the loop there.
                 objDataRowArray = objDatasetDefault.Tables["t2"].Select("", "DML_INDICATOR ASC");
 
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
@@ -157,13 +156,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[Count].Rows.Count > 0)
                     {
-                        for (int datarowCount = 0; datarowCount < objDatasetDefault.Tables[Count].Rows.Count; datarowCount++)
+                        for (int datarowCount = 0; datarowCount < (Count == 1 ? objDataRowArray.Length : objDatasetDefault.Tables[Count].Rows.Count); datarowCount++)
                         {
                             if (Count == 1)
                             {
                                 // For t2 the row comes from the sorted array, not from the table's
-                                // own row order. The sort and the loop read the same table, so the
-                                // index always stays within the array.
+                                // own row order.
                                 objDataRow = objDataRowArray[datarowCount];
                             }
                             else

@@ -155,7 +155,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[GetTables1].Rows.Count > 0)
                     {
-                        for (GetRows1 = 0; GetRows1 < objDatasetDefault.Tables[GetTables1].Rows.Count; GetRows1++)
+                        for (GetRows1 = 0; GetRows1 < (GetTables1 == 3 ? objDataRow1.Length : objDatasetDefault.Tables[GetTables1].Rows.Count); GetRows1++)
                         {
                             if (GetTables1 == 3)
                             {
@@ -385,7 +385,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[GetTables1].Rows.Count > 0)
                     {
-                        for (GetRows1 = 0; GetRows1 < objDatasetDefault.Tables[GetTables1].Rows.Count; GetRows1++)
+                        for (GetRows1 = 0; GetRows1 < (GetTables1 == 2 ? objDataRow1.Length : objDatasetDefault.Tables[GetTables1].Rows.Count); GetRows1++)
                         {
                             if (GetTables1 == 2)
                             {

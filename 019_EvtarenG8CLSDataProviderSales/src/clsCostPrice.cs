@@ -88,7 +88,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[intTableID].Rows.Count > 0)
                     {
-                        for (int intRowID = 0; intRowID < objDatasetDefault.Tables[intTableID].Rows.Count; intRowID++)
+                        for (int intRowID = 0; intRowID < (intTableID == 3 ? objRowsSorted.Length : objDatasetDefault.Tables[intTableID].Rows.Count); intRowID++)
                         {
                             // The sorted array is built from t4, so this relies on t4 being the
                             // fourth table in objDatasetDefault.
@@ -337,7 +337,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[intTableID].Rows.Count > 0)
                     {
-                        for (int intRowID = 0; intRowID < objDatasetDefault.Tables[intTableID].Rows.Count; intRowID++)
+                        for (int intRowID = 0; intRowID < (intTableID == 2 ? objRowsSorted.Length : objDatasetDefault.Tables[intTableID].Rows.Count); intRowID++)
                         {
                             // Index 2 must be t3 so that the sorted rows line up with the terms
                             // table.

@@ -160,7 +160,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 {
                     if (objDatasetDefault.Tables[i].Rows.Count > 0)
                     {
-                        for (int j = 0; j < objDatasetDefault.Tables[i].Rows.Count; j++)
+                        for (int j = 0; j < (i == 1 ? objDataRowsT2.Length : objDatasetDefault.Tables[i].Rows.Count); j++)
                         {
                             if (i == 1)
                                 objDataRow = objDataRowsT2[j];

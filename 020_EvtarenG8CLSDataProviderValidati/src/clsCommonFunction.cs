@@ -30,14 +30,14 @@ namespace Evtaren.G8CLS.DataProvider.Validation
             try
             {
                 OracleGlobalization objOracleClient = OracleGlobalization.GetClientInfo();
-                objOracleClient.DateFormat = "DD-MM-YYYY  HH:MI:SS.FF AM";
+                objOracleClient.DateFormat = "DD-MM-YYYY HH:MI:SS AM";
                 OracleGlobalization.SetThreadInfo(objOracleClient);
                 OracleDate sDateTime;
 
                 // The text is parsed with the current culture. A null string gives
                 // DateTime.MinValue instead of an exception.
                 DateTime dtt = Convert.ToDateTime(stringDate);
-                string sStringDt = dtt.ToString("dd-MM-yyyy hh:mm:ss:tt");
+                string sStringDt = dtt.ToString("dd-MM-yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
                 // The text is parsed with the thread's date format set at line 35, so that format
                 // must be in place before this line runs.
                 sDateTime = new OracleDate(sStringDt);

@@ -13,9 +13,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 {
     /// <summary>
     /// Each call sets the shared manager's command text and command type and then runs it, so calls
-    /// on one instance must not overlap. The four report-running methods set the manager to null in
-    /// their finally blocks. After one of them has run, later calls on the same instance end in the
-    /// catch path, so each report run needs a new instance.
+    /// on one instance must not overlap.
     /// </summary>
     public class clsApplicationSettings
     {
@@ -704,7 +702,6 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             finally
             {
                 oraParameters = null;
-                objODBManager = null;
                 objDataSet = null;
             }
         }
@@ -808,7 +805,6 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             finally
             {
                 oraParameters = null;
-                objODBManager = null;
                 objDataSet = null;
             }
         }//GET_DocumentReports
@@ -898,7 +894,6 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             finally
             {
                 oraParameters = null;
-                objODBManager = null;
                 objDataSet = null;
             }
         }
@@ -992,7 +987,6 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             finally
             {
                 oraParameters = null;
-                objODBManager = null;
                 objDataSet = null;
             }
         }

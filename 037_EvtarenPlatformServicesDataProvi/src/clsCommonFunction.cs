@@ -138,7 +138,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 OracleGlobalization info = OracleGlobalization.GetClientInfo();
-                info.DateFormat = "DD-MM-YYYY  HH:MI:SS.FF AM";
+                info.DateFormat = "DD-MM-YYYY HH:MI:SS AM";
                 OracleGlobalization.SetThreadInfo(info);
 
                 OracleDate objOracleDate;
@@ -148,7 +148,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // the callers.
                 objDateTime = Convert.ToDateTime(stringDate);
                 
-                string stringSQLDate = objDateTime.ToString("dd-MM-yyyy hh:mm:ss:tt");
+                string stringSQLDate = objDateTime.ToString("dd-MM-yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
                 objOracleDate = new OracleDate(stringSQLDate);
 
                 info.DateFormat = OracleDateFormat.DateFormat;

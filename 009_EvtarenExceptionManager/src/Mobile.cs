@@ -265,6 +265,7 @@ namespace Evtaren.ExceptionManager
 				strMessage = strMessage.Replace('>', '.');
 				strMessage = strMessage.Replace(',', '.');
 				strMessage = strMessage.Replace('<', '.');
+				strMessage = strMessage.Replace('&', '.');
 				strMessage = strMessage.Replace(':', '.');
 
 				child8.InnerXml = strMessage.ToString();
@@ -289,6 +290,7 @@ namespace Evtaren.ExceptionManager
 				strMessage = strMessage.Replace('>', '.');
 				strMessage = strMessage.Replace(',', '.');
 				strMessage = strMessage.Replace('<', '.');
+				strMessage = strMessage.Replace('&', '.');
 				strMessage = strMessage.Replace(':', '.');
 
 				child11.InnerXml = strMessage.ToString();
@@ -514,6 +516,7 @@ namespace Evtaren.ExceptionManager
 					strMessage = strMessage.Replace('[', '.');
 					strMessage = strMessage.Replace(']', '.');
 					strMessage = strMessage.Replace('<', '.');
+					strMessage = strMessage.Replace('&', '.');
 					strMessage = strMessage.Replace(':', '.');
 					child8.InnerXml = strMessage.ToString();
 
@@ -535,6 +538,7 @@ namespace Evtaren.ExceptionManager
 					strMessage = strMessage.Replace('[', '.');
 					strMessage = strMessage.Replace(']', '.');
 					strMessage = strMessage.Replace('<', '.');
+					strMessage = strMessage.Replace('&', '.');
 					strMessage = strMessage.Replace(':', '.');
 					child11.InnerXml = strMessage.ToString();
 				}

@@ -44,10 +44,8 @@ namespace ExceptionUtility
                     streamWriter.WriteLine("LoginuserID                :" + stringInfo[2]);
                     streamWriter.WriteLine("System              :" + stringInfo[3]);
                     streamWriter.WriteLine("Domain              :" + stringInfo[4]);
-                    // TargetSite is read through without a null check, so this line throws for an
-                    // exception whose throwing method is unknown.
-                    streamWriter.WriteLine("Classname           :" + objException.TargetSite.DeclaringType.FullName.ToString());
-                    streamWriter.WriteLine("Methodname          :" + objException.TargetSite.Name);
+                    streamWriter.WriteLine("Classname           :" + ((objException.TargetSite != null) ? objException.TargetSite.DeclaringType.FullName : ""));
+                    streamWriter.WriteLine("Methodname          :" + ((objException.TargetSite != null) ? objException.TargetSite.Name : ""));
                     streamWriter.WriteLine("Error               : " + objException.GetType().FullName.ToString());
                     streamWriter.WriteLine("Error Message       :  ");
                     streamWriter.WriteLine("---------------");
@@ -79,8 +77,8 @@ namespace ExceptionUtility
                     streamWriter.WriteLine("LoginuserID                :" + stringInfo[2]);
                     streamWriter.WriteLine("System              :" + stringInfo[3]);
                     streamWriter.WriteLine("Domain              :" + stringInfo[4]);
-                    streamWriter.WriteLine("Classname           :" + objException.TargetSite.DeclaringType.FullName.ToString());
-                    streamWriter.WriteLine("Methodname          :" + objException.TargetSite.Name);
+                    streamWriter.WriteLine("Classname           :" + ((objException.TargetSite != null) ? objException.TargetSite.DeclaringType.FullName : ""));
+                    streamWriter.WriteLine("Methodname          :" + ((objException.TargetSite != null) ? objException.TargetSite.Name : ""));
                     streamWriter.WriteLine("Error               : " + objException.GetType().FullName.ToString());
                     streamWriter.WriteLine("Error Message       :  ");
                     streamWriter.WriteLine("---------------");

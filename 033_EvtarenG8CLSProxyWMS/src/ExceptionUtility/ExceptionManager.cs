@@ -48,10 +48,8 @@ namespace ExceptionUtility
                     objStreamWriter.WriteLine("LoginuserID                :" + stringInfo[2]);
                     objStreamWriter.WriteLine("System              :" + stringInfo[3]);
                     objStreamWriter.WriteLine("Domain              :" + stringInfo[4]);
-                    // TargetSite is null for an exception that was created but never thrown, so
-                    // such an exception makes this line throw.
-                    objStreamWriter.WriteLine("Classname           :" + objException.TargetSite.DeclaringType.FullName.ToString());
-                    objStreamWriter.WriteLine("Methodname          :" + objException.TargetSite.Name);
+                    objStreamWriter.WriteLine("Classname           :" + ((objException.TargetSite != null) ? objException.TargetSite.DeclaringType.FullName : ""));
+                    objStreamWriter.WriteLine("Methodname          :" + ((objException.TargetSite != null) ? objException.TargetSite.Name : ""));
                     objStreamWriter.WriteLine("Error               : " + objException.GetType().FullName.ToString());
                     objStreamWriter.WriteLine("Error Message       :  ");
                     objStreamWriter.WriteLine("---------------");
@@ -78,8 +76,8 @@ namespace ExceptionUtility
                     objStreamWriter.WriteLine("LoginuserID                :" + stringInfo[2]);
                     objStreamWriter.WriteLine("System              :" + stringInfo[3]);
                     objStreamWriter.WriteLine("Domain              :" + stringInfo[4]);
-                    objStreamWriter.WriteLine("Classname           :" + objException.TargetSite.DeclaringType.FullName.ToString());
-                    objStreamWriter.WriteLine("Methodname          :" + objException.TargetSite.Name);
+                    objStreamWriter.WriteLine("Classname           :" + ((objException.TargetSite != null) ? objException.TargetSite.DeclaringType.FullName : ""));
+                    objStreamWriter.WriteLine("Methodname          :" + ((objException.TargetSite != null) ? objException.TargetSite.Name : ""));
                     objStreamWriter.WriteLine("Error               : " + objException.GetType().FullName.ToString());
                     objStreamWriter.WriteLine("Error Message       :  ");
                     objStreamWriter.WriteLine("---------------");

@@ -56,7 +56,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // p_commit "N", so nothing is committed until the Commit below.
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                 {
                     objDataRow = objDataRowList[intCount];
 
@@ -372,7 +372,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // p_be_id. It is overwritten per business unit here and put back in finally,
                     // so the caller's array ends unchanged even after an exception.
                     stringInfo[1] = item;
-                    for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                     {
                         objDataRow = objDataRowList[intCount];
 
@@ -402,13 +402,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                             if (objDataRow["dml_indicator"].ToString() != "" && boolProceed == true)
                             {
-                                // This write stays on the caller's DataRow after the method
-                                // returns. Later calls that pass the same dataset will see delmark
-                                // "Y" on these rows.
+                                // The mark is put back on the caller's DataRow once the parameters
+                                // are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 
                                 objODBManager.OraclParameters = PCL0103A0_Credit_TermsR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
 
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
@@ -564,7 +566,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 foreach (string item in stringBusinessUnits)
                 {
                     stringInfo[1] = item;
-                    for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                    for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                     {
                         objDataRow = objDataRowList[intCount];
 
@@ -849,7 +851,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowList = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                 {
                     objDataRow = objDataRowList[intCount];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1062,7 +1064,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowList = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                 {
                     objDataRow = objDataRowList[intCount];
 
@@ -1242,7 +1244,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringOutputResult[1] = " DB Connection Not Configured.";
                     return stringStatus;
                 }
-                for (intCount = 0; intCount < objDataset.Tables[0].Rows.Count; intCount++)
+                for (intCount = 0; intCount < objDataRowList.Length; intCount++)
                 {
                     objDataRow = objDataRowList[intCount];
 

@@ -83,7 +83,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRow1 = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 //BEGIN WRITE ONE TRANSACTION
                 objOraTrans = objODBManager.objOraclConnection.BeginTransaction();
-                for (i = 0; i < objDataSet.Tables[0].Rows.Count; i++)
+                for (i = 0; i < objDataRow1.Length; i++)
                 {
                     objDataRow = objDataRow1[i];
                     // ToString turns DBNull into "", so rows with no indicator are skipped just
@@ -445,7 +445,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // swapped per unit. stringBusinessUnits must not be null: unlike the unchecked
                     // list it is not tested, and a null throws into the catch.
                     stringInfo[1] = stringBE;
-                    for (i = 0; i < objDataSet.Tables[0].Rows.Count; i++)
+                    for (i = 0; i < objDataRow1.Length; i++)
                     {
                         objDataRow = objDataRow1[i];
                         if (objDataRow["dml_indicator"].ToString() != "" && isDelete == true)
@@ -477,13 +477,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "" && isDelete == true)
                             {
                                 // Only rows marked "U" become deletions; "I" rows go to unchecked
-                                // units with their own delete mark. The DataRow is not restored,
-                                // so the caller's DataSet comes back with DELMARK "Y" on these
-                                // rows.
+                                // units with their own delete mark. The DataRow's mark is put back
+                                // once the parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y"; //To Delete the row
                                 //OBTAIN OLD VALUE
                                 objODBManager.OraclParameters = PCL0101A0_currencyR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;
                                 //SAVE DATA

@@ -76,7 +76,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowArray = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (intLoopCounter = 0; intLoopCounter < objDataSet.Tables[0].Rows.Count; intLoopCounter++)
+                for (intLoopCounter = 0; intLoopCounter < objDataRowArray.Length; intLoopCounter++)
                 {
                     objDataRow = objDataRowArray[intLoopCounter];
 
@@ -138,6 +138,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (objDataRow["dml_indicator"].ToString() == "I")
                 {
                     objOracleParameterArray[2].Value = objCommonFunction.GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return (null);
                 }
                 else
                     objOracleParameterArray[2].Value = objDataRow["id"].ToString();
@@ -409,7 +410,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         stringFinalBE = stringBusinessUnit;
                     intUncheckLoopCount += 1;
                     stringInfo[1] = stringBusinessUnit;
-                    for (intLoopCounter = 0; intLoopCounter < objDataSet.Tables[0].Rows.Count; intLoopCounter++)
+                    for (intLoopCounter = 0; intLoopCounter < objDataRowArray.Length; intLoopCounter++)
                     {
                         objDataRow = objDataRowArray[intLoopCounter];
 
@@ -446,11 +447,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             {
                                 // For an unchecked BE only U rows are turned into deletions; rows
                                 // with any other non-empty indicator are sent as they are. The Y
-                                // is written into the caller's DataRow, so it is what every later
-                                // unchecked BE sees and it remains after the method returns.
+                                // is put back on the caller's DataRow once the parameters are built.
+                                object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL1150A0_GradesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                    objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return (stringStatus);
 
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
@@ -496,6 +499,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (objDataRow["dml_indicator"].ToString() == "I")
                 {
                     objOracleParameterArray[2].Value = objCommonFunction.GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return (null);
                 }
                 else
                     objOracleParameterArray[2].Value = objDataRow["id"].ToString();
@@ -873,6 +877,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
                 {
                     objDataRow["id"] = objOracleParameterArray[2].Value = objCommonFunction.GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return (null);
                 }
                 else
                     objOracleParameterArray[2].Value = objDataRow["id"].ToString();
@@ -1031,7 +1036,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                 objDataRowArray = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
-                for (intLoopCounter = 0; intLoopCounter < objDataSet.Tables[0].Rows.Count; intLoopCounter++)
+                for (intLoopCounter = 0; intLoopCounter < objDataRowArray.Length; intLoopCounter++)
                 {
                     objDataRow = objDataRowArray[intLoopCounter];
 
@@ -1091,6 +1096,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
                 {
                     objDataRow["id"] = objOracleParameterArray[2].Value = objCommonFunction.GenerateSequences("GRADE", "GRADE", "Y", stringInfo, out stringStatus, out stringOutputResult);
+                    if (stringStatus != "SUCCESS") return (null);
                 }
                 else
                     objOracleParameterArray[2].Value = objDataRow["id"].ToString();
@@ -1217,7 +1223,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     stringOutputResult[1] = " DB Connection Not Configured.";
                     return (stringStatus);
                 }
-                for (intLoopCounter = 0; intLoopCounter < objDataSet.Tables[0].Rows.Count; intLoopCounter++)
+                for (intLoopCounter = 0; intLoopCounter < objDataRowArray.Length; intLoopCounter++)
                 {
                     objDataRow = objDataRowArray[intLoopCounter];
 

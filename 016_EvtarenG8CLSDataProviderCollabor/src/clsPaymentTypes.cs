@@ -70,7 +70,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             objDataRowArray = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
             objTransactionStatus = objODBManager.objOraclConnection.BeginTransaction();
 
-            for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+            for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
             {
                 objDataRow = objDataRowArray[Loop];
                 if (objDataRow["dml_indicator"].ToString() != "")
@@ -352,7 +352,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // This writes into the caller's array. The builder reads the unit from
                 // stringInfo[1], so it must be set before each unit's rows.
                 stringInfo[1] = BUName;
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
                     if (objDataRow["dml_indicator"].ToString() != "")
@@ -380,11 +380,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         objDataRow = objDataset.Tables[0].Rows[Loop];
                         if (objDataRow["dml_indicator"].ToString() != "")
                         {
-                            // This writes into the caller's DataRow and is never undone. The
-                            // checked units above saw the original delmark, but every later
-                            // unchecked unit and the caller's dataset see "Y".
+                            // This writes into the caller's DataRow only while the parameters
+                            // are built; the original delmark is then put back.
+                            object objDelMark = objDataRow["delmark"];
                             if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
                             objODBManager.OraclParameters = this.PCL0102A0_Payment_TypesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                            if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
                             if (stringStatus != "SUCCESS") return stringStatus;
                             objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                             if (stringStatus != "SUCCESS") return stringStatus;
@@ -517,7 +518,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             {
                 BUName = BU;
                 stringInfo[1] = BUName;
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
 
@@ -762,7 +763,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowArray = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objTransactionStatus = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -815,7 +816,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objDataRowArray = objDataset.Tables[0].Select("", "DML_INDICATOR ASC");
                 objTransactionStatus = objODBManager.objOraclConnection.BeginTransaction();
 
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")
@@ -963,7 +964,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     return stringStatus;
                 }
                 
-                for (Loop = 0; Loop < objDataset.Tables[0].Rows.Count; Loop++)
+                for (Loop = 0; Loop < objDataRowArray.Length; Loop++)
                 {
                     objDataRow = objDataRowArray[Loop];
                     if (objDataRow["DML_INDICATOR"].ToString() != "")

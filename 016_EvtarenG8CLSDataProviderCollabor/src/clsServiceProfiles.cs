@@ -74,12 +74,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
 
                 for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                     if (objDataSet.Tables[inti].Rows.Count > 0) {
-                        for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                        for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                             if (inti == 0) {
                                 objDataRow = objDataSet.Tables[inti].Rows[intj];
                             } else {
-                                // For table 1 the index walks the sorted copy, whose length equals
-                                // that table's row count.
+                                // For table 1 the index walks the sorted copy of its current
+                                // rows, which bounds the loop.
                                 objDataRow = objDetailsRow[intj];
                             }
                             // Rows with an empty or null indicator are skipped; DBNull.ToString()
@@ -510,12 +510,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
 
                     for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                         if (objDataSet.Tables[inti].Rows.Count > 0) {
-                            for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                            for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                                 if (inti == 0) {
                                     objDataRow = objDataSet.Tables[inti].Rows[intj];
                                 } else {
-                                    // The sorted copy holds the same rows as Tables[1], so its
-                                    // length matches the loop bound taken from that table.
+                                    // The sorted copy holds the current rows of Tables[1], and
+                                    // its length bounds the loop.
                                     objDataRow = objDetailsRow[intj];
                                 }
                                 if (objDataRow["dml_indicator"].ToString() != "") {
@@ -551,23 +551,22 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
 
                         for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                             if (objDataSet.Tables[inti].Rows.Count > 0) {
-                                for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                                for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                                     if (inti == 0) {
                                         objDataRow = objDataSet.Tables[inti].Rows[intj];
                                     } else {
                                         objDataRow = objDetailsRow[intj];
                                     }
                                     if (objDataRow["dml_indicator"].ToString() != "") {
+                                        object objDelMark = objDataRow["delmark"];
                                         switch (inti) {
                                             case 0:
                                                 // The delete mark is set on the caller's row and is
-                                                // not reset. After this call the caller's DataSet
-                                                // holds Y for every header row marked U. Checked
-                                                // units were all sent before this point and still
-                                                // saw the original mark. Rows with any other
-                                                // indicator go out unchanged.
+                                                // put back once the parameters are built. Rows with
+                                                // any other indicator go out unchanged.
                                                 if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = "Y"; }
                                                 this.objODBManager.OraclParameters = PCL0916A0_ServicesProfilesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = objDelMark; }
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
                                                 this.objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
@@ -575,10 +574,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                                             case 1:
                                                 // The same rule applies to detail rows. They come
                                                 // from the sorted copy, which holds the same DataRow
-                                                // objects as the caller's table, so the change also
-                                                // shows in the caller's DataSet.
+                                                // objects as the caller's table.
                                                 if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = "Y"; }
                                                 this.objODBManager.OraclParameters = PCL0916A2_ServicesProfilesServiceR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                                if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = objDelMark; }
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
                                                 this.objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
@@ -1582,7 +1581,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                 if (stringStatus != "SUCCESS") {
                     for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                         if (objDataSet.Tables[inti].Rows.Count > 0) {
-                            for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                            for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                                 if (inti == 0) {
                                     objDataRow = objDataSet.Tables[inti].Rows[intj];
                                 } else {
@@ -1629,7 +1628,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                     objCommonFunction.Exception(stringInfo, err, out stringStatus, out stringOutputResult);
                     for (int inti = 0; inti < objDataSet.Tables.Count; inti++) {
                         if (objDataSet.Tables[inti].Rows.Count > 0) {
-                            for (int intj = 0; intj < objDataSet.Tables[inti].Rows.Count; intj++) {
+                            for (int intj = 0; intj < (inti == 0 ? objDataSet.Tables[inti].Rows.Count : objDetailsRow.Length); intj++) {
                                 if (inti == 0) {
                                     objDataRow = objDataSet.Tables[inti].Rows[intj];
                                 } else {

@@ -393,10 +393,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringDataRow["dml_indicator"].ToString() != "" & stringTransact == true)
                 {
                   // For unchecked business units an update is sent with delmark Y. This change is
-                  // written into the caller's row and never reverted, so the checked units must
-                  // stay in the loop above and run first, or they would also get the delete mark.
+                  // written into the caller's row and put back once the parameters are built.
+                  object objDelMark = stringDataRow["delmark"];
                   if (stringDataRow["dml_indicator"].ToString() == "U") stringDataRow["delmark"] = "Y";
                   objODBManager.OraclParameters = PCL1111A0_TermsR2V1(stringDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                  if (stringDataRow["dml_indicator"].ToString() == "U") stringDataRow["delmark"] = objDelMark;
                   if (stringStatus != "SUCCESS") return stringStatus;
                   objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                   if (stringStatus != "SUCCESS") return stringStatus;
@@ -822,7 +823,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
           //Auto-Generate
           //Check 1st BU
           if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
+          {
             objDataRow["id"] = objCommonFunction.GenerateSequences("TERMS", "TERMS", "Y", stringInfo, out stringStatus, out stringOutputResult);
+            if (stringStatus != "SUCCESS") return null;
+          }
           oraParameters[2].Value = objDataRow["id"].ToString();
 
           oraParameters[3] = new OracleParameter("p_description", OracleDbType.Varchar2);
@@ -1148,7 +1152,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
           //Temporary used criteria for performance
           stringDataRow = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
 
-          for (intCounter = 0; intCounter <= objDataSet.Tables[0].Rows.Count - 1; intCounter++)
+          for (intCounter = 0; intCounter <= stringDataRow.Length - 1; intCounter++)
           {
             // Terms
             if (stringDataRow[intCounter]["dml_indicator"].ToString() != "" & stringTransact == true)
@@ -1200,7 +1204,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
           //Auto-Generate
           //Check 1st BU
           if ((objDataRow["dml_indicator"].ToString() == "I") && (stringInfo[1] == ConfigurationManager.AppSettings["HQ_BE_ID"].ToString()))
+          {
             objDataRow["id"] = objCommonFunction.GenerateSequences("TERMS", "TERMS", "Y", stringInfo, out stringStatus, out stringOutputResult);
+            if (stringStatus != "SUCCESS") return null;
+          }
           oraParameters[2].Value = objDataRow["id"].ToString();
 
           oraParameters[3] = new OracleParameter("p_description", OracleDbType.Varchar2);
@@ -1330,7 +1337,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
           //Temporary used criteria for performance
           stringDataRow = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
 
-          for (intCounter = 0; intCounter <= objDataSet.Tables[0].Rows.Count - 1; intCounter++)
+          for (intCounter = 0; intCounter <= stringDataRow.Length - 1; intCounter++)
           {
             // Terms
             if (stringDataRow[intCounter]["dml_indicator"].ToString() != "" & stringTransact == true)

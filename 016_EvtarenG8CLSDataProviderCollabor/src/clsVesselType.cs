@@ -74,7 +74,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				// The procedure is called with p_commit N for every row, so this Commit is the
 				// only commit for the batch. Any return before it leaves the batch uncommitted.
 				objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
-				for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+				for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 				{
 					objDataRow = objDataRowCollection[ intCount ];
 					// Rows with no indicator are unchanged and are not sent.
@@ -405,7 +405,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 					stringBusinessUnit = stringBusinessUnitCollection;
 					stringInfo[1] = stringBusinessUnit;
 
-					for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+					for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 					{
 						objDataRow = objDataRowCollection[ intCount ];
 						if(objDataRow["dml_indicator"].ToString() != "")
@@ -422,10 +422,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				//for each unchecked combo box items, update the delmark to 'Y'
 				if(stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
 				{
-					// This loop must stay after the checked one. It writes delmark Y into the
-					// caller's DataRows for U rows and never restores it, so running it first
-					// would send Y to the checked units too. Rows here are taken in table order,
-					// not in the sorted order used above.
+					// It writes delmark Y into the caller's DataRows for U rows only while the
+					// parameters are built. Rows here are taken in table order, not in the sorted
+					// order used above.
 					foreach(string stringBusinessUnitUnChecked in stringBusinessUnitsUnChecked)
 					{
 						stringBusinessUnit = stringBusinessUnitUnChecked;
@@ -436,11 +435,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 							objDataRow = objDataSet.Tables[0].Rows[intCount];
 							if(objDataRow["dml_indicator"].ToString() != "")
 							{
+								object objDelMark = objDataRow["delmark"];
 								if(objDataRow["dml_indicator"].ToString() == "U")
 									objDataRow["delmark"] = "Y";
 
 								objODBManager.OraclParameters = PCL0903A0_VesselTypeR2V1(objDataRow, stringInfo, out stringCommandText,
 									out stringStatus, out stringOutputResult);
+								if(objDataRow["dml_indicator"].ToString() == "U")
+									objDataRow["delmark"] = objDelMark;
 								if (stringStatus != "SUCCESS") return stringStatus;
 								objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
 								if (stringStatus != "SUCCESS") return stringStatus;
@@ -593,7 +595,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
 					stringInfo[1] = stringBusinessUnit;
 
-					for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+					for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 					{
 						objDataRow = objDataRowCollection[ intCount ];
 						// There is no indicator check here, so unchanged rows are sent too.
@@ -948,7 +950,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                
 				objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
 								
-					for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+					for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 					{
 						objDataRow = objDataRowCollection[ intCount ];
 						if(objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1005,7 +1007,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				objDataRowCollection = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");
                
 				objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
-				for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+				for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 				{
 					objDataRow = objDataRowCollection[ intCount ];
 					if(objDataRow["DML_INDICATOR"].ToString() != "")
@@ -1182,7 +1184,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				}
 				
 
-				for(intCount=0; intCount<objDataSet.Tables[0].Rows.Count; intCount++)
+				for(intCount=0; intCount<objDataRowCollection.Length; intCount++)
 				{
 					objDataRow = objDataRowCollection[ intCount ];
 					if(objDataRow["DML_INDICATOR"].ToString() != "")

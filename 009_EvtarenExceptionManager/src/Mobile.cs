@@ -484,13 +484,12 @@ namespace Evtaren.ExceptionManager
 					child7.InnerXml = ex.GetType().FullName.ToString();
 
 					child8 = Xtr.CreateElement("ErrorMessage");
-					// With an exception present, its message and trace go into InnerXml
-					// unflattened, so markup characters in them can make parsing fail. The catch
-					// then drops the entry.
-					child8.InnerXml = ex.Message.ToString();
+					// With an exception present, its message and trace go into InnerText,
+					// which escapes markup characters.
+					child8.InnerText = ex.Message.ToString();
 
 					child11 = Xtr.CreateElement("ErrorDescription");				
-					child11.InnerXml = ex.ToString();
+					child11.InnerText = ex.ToString();
 				}
 				else
 				{

@@ -195,8 +195,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// <summary>
         /// Returns the rows from intRecordFrom to intRecordTo, filtered by stringExpression and
         /// ordered by stringOrderBy. intTotal receives p_count and stays 0 on failure or when the
-        /// value does not parse. The finally block clears objODBManager, so this must be the last
-        /// database call made on the instance.
+        /// value does not parse.
         /// </summary>
         public DataSet PEC0102A1_GeteComUserCustomersListsR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intTotal, out string stringStatus, out string[] stringOutputResult)
         {

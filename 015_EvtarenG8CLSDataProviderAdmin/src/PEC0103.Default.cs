@@ -185,8 +185,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
         /// <summary>
         /// Returns the rows from intRecordFrom to intRecordTo, filtered by stringExpression and
         /// ordered by stringOrderBy. intTotal holds p_count, or 0 on failure or an unparsable
-        /// value. objODBManager is cleared in finally, so no further database call may follow on
-        /// this instance.
+        /// value.
         /// </summary>
         public DataSet PEC0103A1_GeteComUserRolesListsR1V1(string stringExpression, string stringOrderBy, string[] stringInfo, int intRecordFrom, int intRecordTo, out int intTotal, out string stringStatus, out string[] stringOutputResult)
         {

@@ -991,8 +991,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 System.DateTime formatDate = Convert.ToDateTime(stringDate);
                 // Reformats any date text that Convert.ToDateTime accepts into one fixed
                 // day-month-year text before it reaches Oracle. For example, a parsed 5 March 2024
-                // at 14:07:09 becomes "05-03-2024 02:07:09:PM", with a 12-hour clock and the AM/PM
-                // marker after a colon.
+                // at 14:07:09 becomes "05-03-2024 02:07:09 PM", with a 12-hour clock and the AM/PM
+                // marker after a space.
                 string DateAppendWithTime = formatDate.ToString("dd-MM-yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
                 objItemDate = new Oracle.DataAccess.Types.OracleDate(DateAppendWithTime);
 

@@ -446,8 +446,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // For an unchecked BE only U rows are turned into deletions; rows
-                                // with any other non-empty indicator are sent as they are. The Y
-                                // is put back on the caller's DataRow once the parameters are built.
+                                // with any other non-empty indicator are sent as they are. The row's
+                                // own delmark is put back once the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";

@@ -575,7 +575,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intCount];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // The "Y" is put back on the caller's DataRow once the parameters
+                                // The row's own delmark is put back once the parameters
                                 // are built. Only updated rows are marked; inserts and deletes are
                                 // sent as they are.
                                 object objDelMark = objDataRow["delmark"];

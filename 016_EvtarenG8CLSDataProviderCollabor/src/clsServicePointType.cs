@@ -293,7 +293,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // For unchecked units only update rows are sent as deleted; other
-                                // rows go as they are. The Y written here is put back once the
+                                // rows go as they are. The row's own delmark is put back once the
                                 // parameters are built.
                                 object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")

@@ -40,8 +40,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 objODBManager.OpenConnection(stringInfo, out stringStatus, out stringOutputResult);
                 if (stringStatus != "SUCCESS")
                     return stringStatus;
-                // The empty filter returns every row, so foundRows has exactly Rows.Count entries
-                // and the loop index stays in range. Sorting by DML_INDICATOR fixes the call
+                // The empty filter returns the current rows (deleted rows are left out), and the
+                // loop is bounded by foundRows.Length. Sorting by DML_INDICATOR fixes the call
                 // order: rows marked "D" go before "I", which go before "U". Rows with an empty
                 // indicator sort first and are skipped.
                 foundRows = objDataSet.Tables[0].Select("", "DML_INDICATOR ASC");

@@ -506,8 +506,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             {
                                 // Only rows flagged "U" are marked deleted in unchecked units.
                                 // Rows flagged "I" are still saved there with their own delete
-                                // mark. The "Y" on those "U" rows is put back once the
-                                // parameters are built.
+                                // mark. Those "U" rows get their own delmark back once
+                                // the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
                                 if (objDataRow["dml_indicator"].ToString() == "U")
                                     objDataRow["delmark"] = "Y";

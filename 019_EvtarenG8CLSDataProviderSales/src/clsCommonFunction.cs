@@ -1222,10 +1222,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 OracleGlobalization.SetThreadInfo(objOracleGlobalization);
 
                 DateTime dt = Convert.ToDateTime(stringDate);
-                // The text is formatted with a colon before the AM/PM marker, but the Oracle
-                // format expects a dot and fractional seconds. Any change to one of these two
-                // formats must keep the parse of the OracleDate working. For example, noon on 5
-                // March 2024 becomes "05-03-2024 12:00:00:PM".
+                // The text is built in the same layout as the Oracle format set above. Any change
+                // to one of these two formats must keep the parse of the OracleDate working. For
+                // example, noon on 5 March 2024 becomes "05-03-2024 12:00:00 PM".
                 string stringConvertedDate = dt.ToString("dd-MM-yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
                 // The value goes through OracleDate, which holds no fractional seconds, before it
                 // becomes a timestamp. Sub-second precision is therefore always dropped.

@@ -27,7 +27,7 @@ namespace Evtaren.G8.Tests
             catch (SocketException)
             {
                 Run("/usr/sbin/slapd", "-h \"ldap://localhost:3890/ ldapi:///\" -u openldap -g openldap");
-                for (int i = 0; i < 50; i++)
+                for (int i = 0; i < 300; i++)
                     try { new TcpClient("localhost", 3890).Close(); break; } catch (SocketException) { System.Threading.Thread.Sleep(100); }
             }
             Run("ldapadd", "-Y EXTERNAL -H ldapi:/// -f " + Path.Combine(stringFolder, "schema.ldif"));
@@ -41,7 +41,8 @@ namespace Evtaren.G8.Tests
             string[] stringOutputResult;
             StartDirectoryWithUser();
             clsServerSettings objSettings = new clsServerSettings(CoreTests.StringInfo("FLM0102R2V1"));
-            Assert.Equal("SUCCESS", objSettings.ValidateADLogin(ConfigurationManager.AppSettings["ADDomain"], "jdoe", out stringStatus, out stringOutputResult));
+            string stringResult = objSettings.ValidateADLogin(ConfigurationManager.AppSettings["ADDomain"], "jdoe", out stringStatus, out stringOutputResult);
+            Assert.True(stringResult == "SUCCESS", string.Join(" | ", stringOutputResult));
             objSettings.ValidateADLogin(ConfigurationManager.AppSettings["ADDomain"], "nobody", out stringStatus, out stringOutputResult);
             Assert.Equal("Invalid AD User", stringOutputResult[1]);
         }

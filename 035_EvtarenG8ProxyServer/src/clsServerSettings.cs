@@ -212,7 +212,8 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (System.ServiceModel.Security.SecurityNegotiationException ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null)
+                        objServerService.Abort();
                     WriteLog(this.stringInfo, ex);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -222,7 +223,8 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (System.ServiceModel.Security.SecurityAccessDeniedException ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null)
+                        objServerService.Abort();
                     WriteLog(this.stringInfo, ex);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -233,7 +235,8 @@ namespace Evtaren.G8Proxy.Server
                 catch (Exception ex)
                 {
                    
-                    objServerService.Abort();
+                    if (objServerService != null)
+                        objServerService.Abort();
                     WriteLog(this.stringInfo, ex);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = ex.GetType().FullName.ToString();

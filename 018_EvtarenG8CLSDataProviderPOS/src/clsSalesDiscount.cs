@@ -100,6 +100,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                         // indicator add nothing to the map.
                                         if (stringDataStatus == "SUCCESS" & objDataRow["dml_indicator"].ToString() == "I")
                                         {
+                                            stringPrimaryID = objODBManager.OraclParameters[41].Value.ToString();
                                             // Records the header's sal_disc_id, as sent by the
                                             // client, against the value held in stringPrimaryID.
                                             // Shop and item rows inserted in the same call can

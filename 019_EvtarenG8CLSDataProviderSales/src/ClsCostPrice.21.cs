@@ -33,10 +33,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             //try block
             try
             {
-                //if insert then find the last selected date from db and compare
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                //if not insert then find the last selected date from db and compare
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
-                    // On insert, the stored quotation is read first, and a non-SUCCESS status ends
+                    // On other than insert, the stored quotation is read first, and a non-SUCCESS status ends
                     // the call before any connection is opened.
                     objDataSet1 = PBL0105B1_GetPOSQtnLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["QTN_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus == "SUCCESS")

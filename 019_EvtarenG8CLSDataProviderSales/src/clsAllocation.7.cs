@@ -77,8 +77,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 
                 arrayOracleParameter[8] = new OracleParameter("p_exrate", OracleDbType.Double);
                 // The exchange rate is passed as the row's text without the blank-to-zero step
-                // used for the other numeric slots.
-                arrayOracleParameter[8].Value = objDataRow["exrate"].ToString();
+                // used for the other numeric slots. A blank value is sent as a database null.
+                if (objDataRow["exrate"].ToString() != "")
+                    arrayOracleParameter[8].Value = objDataRow["exrate"].ToString();
+                else
+                    arrayOracleParameter[8].Value = null;
                 
                 arrayOracleParameter[9] = new OracleParameter("p_load_date", OracleDbType.Date);
                 if (objDataRow["load_date"].ToString() != "")

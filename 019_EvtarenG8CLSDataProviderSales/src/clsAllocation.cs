@@ -269,11 +269,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 }
                 objOracleTransaction.Commit();
 
-                // Only the key from the last SaveData call is returned. This can be an item or
-                // detail key rather than the header's. The array has one element, although it was
+                // When a header was inserted its generated key is returned; otherwise the key from
+                // the last SaveData call is returned. The array has one element, although it was
                 // first sized three.
                 String[] stringArrPrimaryId = new String[1];
-                stringArrPrimaryId[0] = stringPrimaryID;
+                stringArrPrimaryId[0] = stringAllocationID ?? stringPrimaryID;
                 stringOutputResult = stringArrPrimaryId;
                 // The status here is the one from the last successful save.
                 return stringStatus;

@@ -202,6 +202,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

@@ -349,9 +349,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             {
                 // Only the DML_INDICATOR of the first row of "t1" is checked. An empty "t1", or a
                 // data set without it, throws here and ends in the catch block with a null result.
-                if ((bool)(objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I"))
+                if ((bool)(objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I"))
                 {
-                    // For an insert, the last stored order for this ORD_ID is loaded so that
+                    // For other than an insert, the last stored order for this ORD_ID is loaded so that
                     // UpdatedRow further down has old values to compare against. Its three tables
                     // are renamed to match the names used in the incoming data.
                     objOldData = PBL0133A1_OrdersLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["ORD_ID"].ToString(), "OUT", stringInfo, out stringStatus, out stringOutputResult);

@@ -249,10 +249,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             
             try
             {
-                // Only a header marked "I" triggers the reload and merge below; for any other
-                // indicator objDataSetOra stays null, and it is that null value that reaches
-                // UpdatedRow for rows marked "U".
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // Any header not marked "I" triggers the reload and merge below; for an insert
+                // objDataSetOra stays null.
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDataSetOra = this.PBL0105B1_GetPOSQtnLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["QTN_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus == "SUCCESS")

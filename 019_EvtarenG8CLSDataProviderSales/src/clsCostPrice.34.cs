@@ -136,9 +136,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
             try
             {
-                // An insert indicator on the first quotation row causes the last stored record to
+                // Any indicator but insert on the first quotation row causes the last stored record to
                 // be loaded before saving.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDataSetOld = PBL0105A1_GetContractLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["QTN_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus == "SUCCESS")

@@ -133,6 +133,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 stringRowId = null;
                 objDataRow = null;
                 objDataSet = null;
+                objODBManager.DisposeConnection(stringInfo);
 
             }
 
@@ -606,6 +607,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 stringRowId = null;
                 objDataRow = null;
                 objDataSet = null;
+                objODBManager.DisposeConnection(stringInfo);
 
             }
 

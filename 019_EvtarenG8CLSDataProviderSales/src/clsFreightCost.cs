@@ -53,7 +53,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
             try
             {
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDatasetPrevious = PSL0101A1_GetFreightCostsLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["FRICST_ID"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus == "SUCCESS")

@@ -214,6 +214,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 stringOracleResult = objODBManager.SaveData(stringCommandText, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS")
                                                     return stringStatus;
+                                                if (stringOracleResult != "SUCCESS")
+                                                {
+                                                    stringStatus = stringOracleResult;
+                                                    return stringStatus;
+                                                }
                                                 break;
 
                                             case 2:
@@ -237,6 +242,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 stringOracleResult = objODBManager.SaveData(stringCommandText, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS")
                                                     return stringStatus;
+                                                if (stringOracleResult != "SUCCESS")
+                                                {
+                                                    stringStatus = stringOracleResult;
+                                                    return stringStatus;
+                                                }
                                                 break;
                                         }
                                     }

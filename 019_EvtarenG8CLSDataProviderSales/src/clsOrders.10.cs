@@ -217,6 +217,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

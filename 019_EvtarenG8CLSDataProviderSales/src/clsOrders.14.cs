@@ -583,6 +583,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 IsParentEntry = true;
                                             }
 
+                                            if (stringSubmitStatus != "SUCCESS")
+                                                boolUpdateTableAcess = false;
+
                                         }
                                         break;
                                     case 1:
@@ -705,6 +708,13 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
 
                 }//table iterate
+
+                if (!boolUpdateTableAcess)
+                {
+                    stringStatus = stringSubmitStatus;
+                    return stringStatus;
+                }
+
                 #region "V1.1"
 
                 // Validation runs against the first header row of the merged set, on the same

@@ -142,9 +142,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
             try
             {
-                // The last stored record is loaded only when the header row is an insert. For an
-                // update, objDatasetLastRecord stays null when it is passed to UpdatedRow.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // The last stored record is loaded unless the header row is an insert, so that
+                // UpdatedRow has it to rebuild update rows against.
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDatasetLastRecord = PBL0133A1_OrdersLastRecordR1V21(objDataSet.Tables["t1"].Rows[0]["ORD_ID"].ToString(), "OUT", stringInfo, out stringStatus, out stringOutputResult);
 

@@ -45,9 +45,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
 			try
 			{
-				// Only the first t1 row is checked. An insert loads the order's last record so
-				// that later "U" rows can be compared against it.
-				if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+				// Only the first t1 row is checked. Any header but an insert loads the order's
+				// last record so that later "U" rows can be compared against it.
+				if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
 				{
 					objDataSetDataType = PBL0133A1_OrdersLastRecordR1V21(objDataSet.Tables["t1"].Rows[0]["ORD_ID"].ToString(), "OUT", stringInfo, out stringStatus, out stringOutputResult);
 					if (stringStatus == "SUCCESS")
@@ -140,6 +140,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 											blnFlag = true;
 											blnFlagOne = true;
 										}
+										if (stringResult != "SUCCESS") blnFlag = false;
 										break;
 
                                     case 1:
@@ -267,6 +268,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 							}
 						}
 					}
+				}
+
+				if (!blnFlag)
+				{
+					stringStatus = stringResult;
+					return stringStatus;
 				}
 
                 //R4.2 - start

@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                         for (int intJ = 0; intJ < dtbClone.Length; intJ++)
                         {
                             dtrTableRow = dtbClone[intJ];
-                            // Once a child save reports a status other than SUCCESS, every
+                            // Once a save reports a result other than SUCCESS, every
                             // remaining row and table is skipped.
                             if (dtrTableRow["dml_indicator"].ToString() != "" && booleanRowExecution)
                             {
@@ -92,6 +92,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         stringExecuteStatus = objODBManager.SaveData(stringSQL, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
+                                        if (stringExecuteStatus != "SUCCESS")
+                                            booleanRowExecution = false;
                                         if (stringExecuteStatus == "SUCCESS" && dtrTableRow["dml_indicator"].ToString() == "I")
                                         {
                                             // Maps the header's client-side ORD_ID to the key the
@@ -185,6 +187,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (!booleanRowExecution)
+                {
+                    stringStatus = stringExecuteStatus;
+                    return stringStatus;
                 }
 
                 // Validation runs only when at least one item that is not deleted was saved. An

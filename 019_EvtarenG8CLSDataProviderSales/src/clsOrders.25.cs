@@ -160,8 +160,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                         // A non-SUCCESS result from SaveData with a SUCCESS
                                                         // status stops all remaining rows and tables. Rows
                                                         // already saved stay in the transaction, and
-                                                        // execution still goes on to the approval check and
-                                                        // commit.
+                                                        // the approval check and commit are skipped:
+                                                        // the transaction is rolled back after the loop.
                                                         boolSave = false;
                                                     }
 
@@ -251,6 +251,13 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (boolSave == false)
+                {
+                    objTransaction.Rollback();
+                    stringStatus = stringTemp;
+                    return stringStatus;
                 }
 
                 // The approval check reads header values from the merged default set, so it needs

@@ -65,8 +65,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 for (int intTableCount = 0; intTableCount < objDatasetDefault.Tables.Count; intTableCount++)
                 {
                     // Once one save reports something other than "SUCCESS", boolSuccessIndicator
-                    // stops all later tables and rows. The transaction is still committed below,
-                    // with whatever was already saved.
+                    // stops all later tables and rows, and the transaction is not committed.
                     if (objDatasetDefault.Tables[intTableCount].Rows.Count > 0 && boolSuccessIndicator)
                     {
                         // Sorting on DML_INDICATOR puts "D" rows before "I" rows before "U" rows,
@@ -109,6 +108,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             boolSuccessIndicator = true;
                                             boolInserted = true;
                                         }
+                                        if (stringQuery != "SUCCESS")
+                                            boolSuccessIndicator = false;
                                         break;
                                     case 1:
                                         if (objDataRow["dml_indicator"].ToString() == "U")
@@ -190,6 +191,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                         }
                     }
                 }                
+                if (!boolSuccessIndicator)
+                {
+                    stringStatus = stringQuery;
+                    return stringStatus;
+                }
                 // The commit is reached only when no step returned early or threw an exception.
                 objOracleTransaction.Commit();
                 stringOutputResult = new string[3];

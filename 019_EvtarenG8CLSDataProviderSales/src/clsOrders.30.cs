@@ -92,13 +92,13 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                     case "t2":
                                         // Only inserted children are re-pointed, and only after a
                                         // header insert in this call. If the client ORD_ID is in
-                                        // the map, the row is given stringPrimaryID, which is the
-                                        // id from the most recent header save.
+                                        // the map, the row is given the id mapped for that
+                                        // ORD_ID.
                                         if (drwInDb["dml_indicator"].ToString() == "I" && firstRecordExist == true)
                                         {
                                             stringParentID = drwInDb["ORD_ID"].ToString();
                                             if (nvcPOSOrdersID[stringParentID] != null)
-                                                drwInDb["ORD_ID"] = stringPrimaryID;
+                                                drwInDb["ORD_ID"] = nvcPOSOrdersID[stringParentID];
                                         }
 
                                         objODBManager.OraclParameters = PBL0133A2_OrderItemR2V21(drwInDb, stringInfo, out stringSPName, out stringStatus, out stringOutputResult);
@@ -120,7 +120,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         {
                                             stringParentID = drwInDb["ORD_ID"].ToString();
                                             if (nvcPOSOrdersID[stringParentID] != null)
-                                                drwInDb["ORD_ID"] = stringPrimaryID;
+                                                drwInDb["ORD_ID"] = nvcPOSOrdersID[stringParentID];
 
                                         }
                                         objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(drwInDb, stringInfo, out stringSPName, out stringStatus, out stringOutputResult);

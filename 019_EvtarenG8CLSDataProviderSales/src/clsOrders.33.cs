@@ -59,7 +59,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 for (int intTableCount = 0; intTableCount < objDatasetDefault.Tables.Count; intTableCount++)
                 {
                     // Once any save reports a non-success result, booleanSaveStatus stays false
-                    // and all later tables and rows are skipped, but the transaction is still
+                    // and all later tables and rows are skipped, and the transaction is not
                     // committed further down.
                     if (objDatasetDefault.Tables[intTableCount].Rows.Count > 0 && booleanSaveStatus == true)
                     {
@@ -98,6 +98,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             booleanSaveStatus = true;
                                             booleanLastTableStatus = true;
                                         }
+                                        else if (stringResult != "SUCCESS") booleanSaveStatus = false;
                                         break;
 
                                     case "t2":
@@ -106,11 +107,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objDataRow["dml_indicator"].ToString() == "I" && booleanLastTableStatus == true)
                                         {
                                             stringOrderID = objDataRow["ORD_ID"].ToString();
-                                            // Here the child gets stringPrimaryID, the id of the
-                                            // most recently inserted order, not the value stored
-                                            // for its own temporary id; with several inserted
-                                            // orders every child would point at the last one.
-                                            if (objNameValueCollection[stringOrderID] != null) objDataRow["ORD_ID"] = stringPrimaryID;
+                                            // Here the child gets the generated id stored for its
+                                            // own temporary id, so with several inserted orders
+                                            // each child keeps its own parent.
+                                            if (objNameValueCollection[stringOrderID] != null) objDataRow["ORD_ID"] = objNameValueCollection[stringOrderID];
                                         }
 
 
@@ -131,7 +131,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objDataRow["dml_indicator"].ToString() == "I" && booleanLastTableStatus == true)
                                         {
                                             stringOrderID = objDataRow["ORD_ID"].ToString();
-                                            if (objNameValueCollection[stringOrderID] != null) objDataRow["ORD_ID"] = stringPrimaryID;
+                                            if (objNameValueCollection[stringOrderID] != null) objDataRow["ORD_ID"] = objNameValueCollection[stringOrderID];
                                         }
 
                                         objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(objDataRow, stringInfo, out stringSQL, out stringStatus, out stringOutputResult);
@@ -147,6 +147,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (booleanSaveStatus == false)
+                {
+                    stringStatus = stringResult;
+                    return stringStatus;
                 }
 
                 // Only the first t1 row of the caller's dataset drives the post-save step:
@@ -405,6 +411,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (booleanSaveStatus == false)
+                {
+                    stringStatus = stringResult;
+                    return stringStatus;
                 }
 
                 // This variant commits without delivery, cancellation or corporate confirmation

@@ -141,10 +141,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 // The indexer returns null for a key that was never
                                                 // added, so a child row that points at an existing
                                                 // order keeps its own ORD_ID. When the key is found,
-                                                // the row receives the key from the most recent
-                                                // header save, not the mapped value.
+                                                // the row receives the key mapped to its own
+                                                // header.
                                                 if (collOrdersPKValueCollection[orderID] != null)
-                                                    objRow["ORD_ID"] = stringPrimaryID;
+                                                    objRow["ORD_ID"] = collOrdersPKValueCollection[orderID];
                                             }
 
                                             //Order Items Manipulating Starts Here, Insert Update and delete Task Starts Here
@@ -179,7 +179,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 orderID = objRow["ORD_ID"].ToString();
 
                                                 if (collOrdersPKValueCollection[orderID] != null)
-                                                    objRow["ORD_ID"] = stringPrimaryID;
+                                                    objRow["ORD_ID"] = collOrdersPKValueCollection[orderID];
                                             }
 
                                             objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(objRow, stringInfo, out stringStoresProcedure, out stringStatus, out stringOutputResult);

@@ -40,7 +40,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 for (int i = 0; i < objDatasetDefault.Tables.Count; i++)
                 {
                     // Once valid turns false after a failed child save, the remaining rows and
-                    // tables are skipped, yet the method still goes on to the status step and the
+                    // tables are skipped, and the method returns before the status step and the
                     // commit below.
                     if (objDatasetDefault.Tables[i].Rows.Count > 0 && valid == true)
                     {
@@ -111,6 +111,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                 }
 
+                if (valid == false) { stringStatus = stringModerr; return stringStatus; }
                 // Runs only after every row has been saved on the same transaction, and it reads
                 // the first t1 row of the incoming data set rather than the merged one, so the
                 // status the caller sent decides the follow-up step. A data set with no t1 rows
@@ -424,6 +425,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                         }
                     }
                 }
+                if (valid == false) { stringStatus = stringModerr; return stringStatus; }
                 // Commits everything saved on the single transaction. Any return before this point
                 // leaves the transaction without a commit.
                 objTransaction.Commit();

@@ -66,9 +66,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 objOraclTransaction = objODBManager.objOraclConnection.BeginTransaction();
                 for (int intTableCount = 0; intTableCount < objDatasetDefault.Tables.Count; ++intTableCount)
                 {
-                    // Once a child save reports something other than "SUCCESS", blnStatus turns
-                    // false and every later table and row is skipped. The transaction is still
-                    // committed after that.
+                    // Once a save reports something other than "SUCCESS", blnStatus turns
+                    // false and every later table and row is skipped. The transaction is then
+                    // not committed.
                     if (objDatasetDefault.Tables[intTableCount].Rows.Count > 0 && blnStatus == true)
                     {
                         // Sorting ascending on the single-letter indicator puts "D" rows before
@@ -118,6 +118,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             blnStatus = true;
                                             blnStatusForOrdItm = true;
                                         }
+                                        else if (stringOrdResult != "SUCCESS")
+                                            blnStatus = false;
                                         break;
                                     case 1:
                                         if (drManip["dml_indicator"].ToString() == "U")
@@ -200,6 +202,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                 }
 
+                if (blnStatus == false)
+                {
+                    stringStatus = stringOrdResult;
+                    return stringStatus;
+                }
                 objOraclTransaction.Commit();
                 stringOutputResult = new string[3];
                 // Index 0 holds the last key returned by a header save. Index 1 is always empty
@@ -334,6 +341,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
                         }
                     }
+                }
+
+                if (blnStatus == false)
+                {
+                    stringStatus = stringOrdResult;
+                    return stringStatus;
                 }
 
                 // This delivery step runs after all rows are saved and inside the same

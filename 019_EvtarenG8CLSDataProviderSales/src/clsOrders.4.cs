@@ -443,7 +443,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             out string[] stringOutputResult)
         {
             // The out status is set to empty before the try so it is defined on every path. It is
-            // never filled from the procedure's p_status output.
+            // filled from the procedure's p_status output after a successful save.
             stringGeneratedStatus = "";
             #region Declaration and intilization of the oracle store procedure
             try
@@ -544,6 +544,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 out stringStatus, out stringOutputResult);
 				if (stringStatus != "SUCCESS")
 					return null;
+
+                if (objOracleParameter[2].Value != null && objOracleParameter[2].Value.ToString() != "null")
+                    stringGeneratedStatus = objOracleParameter[2].Value.ToString();
 
                 /*Release memory of the oracle parameter object*/
                 objOracleParameter = null;

@@ -276,9 +276,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             bool boolNewRecord = false;
             try
             {
-                // Current database rows are loaded only when the header is an insert. For updates
-                // objDatasetPreRequisite stays null when it is passed to UpdatedRow below.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // Current database rows are loaded unless the header is an insert, so that
+                // UpdatedRow below has the stored data to merge with.
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     //Get the OUT TAX for SO in scheme case
                     objDatasetPreRequisite = PBL0133A1_OrdersLastRecordR1V21(objDataSet.Tables["t1"].Rows[0]["ORD_ID"].ToString(), "OUT", stringInfo, out stringStatus, out stringOutputResult);

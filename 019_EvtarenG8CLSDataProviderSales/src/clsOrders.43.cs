@@ -22,7 +22,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             // Maps each new order's ORD_ID in the dataset to the ID the database assigned, so
             // child rows can tell whether their parent was inserted in this call.
             NameValueCollection nc = new NameValueCollection();
-            string PrimaryKey;
+            string PrimaryKey = null;
             string OracleStatement;
 
             string stringTempPrimaryID = string.Empty;
@@ -32,7 +32,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             stringOutputResult = new string[3];
 
             // Cleared when a child row's save does not report SUCCESS; no further rows or tables
-            // are processed after that, yet the loop still reaches the commit.
+            // are processed after that, and the work is rolled back instead of committed.
             bool stringWhileStatus = true;
             // Set once an order has been inserted; child rows only have their ORD_ID rewritten
             // after that.
@@ -231,6 +231,13 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (stringWhileStatus == false)
+                {
+                    objOracleTransaction.Rollback();
+                    stringStatus = PrimaryKey;
+                    return stringStatus;
                 }
 
                 //Code for recording the Un Process and Process Orders in the Customer Transaction  16/10/2010---PKLO0801

@@ -136,6 +136,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 boolStatus1 = true;
                                             }
                                         }
+                                        else
+                                        {
+                                            boolStatus = false;
+                                            stringStatus = stringOutPutCode;
+                                        }
                                         break;
 
                                     case 1:
@@ -159,11 +164,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringStatus != "SUCCESS") { return stringStatus; }
                                         stringOutPutCode = objODBManager.SaveData(stringSqlStatement, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") { return stringStatus; }
-                                        // A failed item save stops further processing. A failed
-                                        // header save does not.
+                                        // A failed item or header save stops further processing.
                                         if (stringOutPutCode != "SUCCESS")
                                         {
                                             boolStatus = false;
+                                            stringStatus = stringOutPutCode;
                                         }
                                         break;
 
@@ -188,12 +193,19 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringOutPutCode != "SUCCESS")
                                         {
                                             boolStatus = false;
+                                            stringStatus = stringOutPutCode;
                                         }
                                         break;
                                 }
                             }
                         }
                     }
+                }
+
+                if (!boolStatus)
+                {
+                    objTransaction.Rollback();
+                    return stringStatus;
                 }
 
                 objTransaction.Commit();

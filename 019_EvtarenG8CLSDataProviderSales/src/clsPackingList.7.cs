@@ -328,6 +328,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales {
                                         stringSaveStatus = objODBManager.SaveData(stringCommandType, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
+                                        if (stringSaveStatus != "SUCCESS") {
+                                            stringStatus = stringSaveStatus;
+                                            return stringStatus;
+                                        }
 
                                         if (stringSaveStatus == "SUCCESS" && objDataRow["dml_indicator"].ToString() == "I") {
                                             // The key is the row's client-side PAL_ID, not the new
@@ -372,6 +376,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales {
                                         stringSaveStatus = objODBManager.SaveData(stringCommandType, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
+                                        if (stringSaveStatus != "SUCCESS") {
+                                            stringStatus = stringSaveStatus;
+                                            return stringStatus;
+                                        }
                                         #endregion
                                         break;
                                     case 2: //t3
@@ -397,6 +405,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales {
                                         stringSaveStatus = objODBManager.SaveData(stringCommandType, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
+                                        if (stringSaveStatus != "SUCCESS") {
+                                            stringStatus = stringSaveStatus;
+                                            return stringStatus;
+                                        }
                                         #endregion
                                         break;
                                 }

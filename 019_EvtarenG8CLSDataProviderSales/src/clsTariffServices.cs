@@ -73,6 +73,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 								objODBManager.SaveData(stringArrCommandText,stringInfo,out stringStatus,out stringOutputResult);
 								if(stringStatus!="SUCCESS")
 									return stringStatus;
+								if (objDataRow["dml_indicator"].ToString() == "I")
+								{
+									stringPrimaryID=objODBManager.OraclParameters[134].Value.ToString();
+									nvcReferenceRowIdAndSerialNo.Add(objDataRow["qtn_id"].ToString(),stringPrimaryID);
+									booUpdateIndicator=true;
+								}
 								break;
 						case 1:
 								if (objDataRow["dml_indicator"].ToString() == "I" && booUpdateIndicator)

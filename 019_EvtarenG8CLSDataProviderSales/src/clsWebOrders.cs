@@ -2647,12 +2647,15 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
                                         
                                         // A cost-centre save whose result text is anything but
-                                        // SUCCESS stops all later rows and tables. The loop still
-                                        // ends normally and Commit still runs, so the header,
-                                        // lines and cost centres saved up to that point are
-                                        // committed.
+                                        // SUCCESS stops all later rows and tables. The method
+                                        // returns that result text as the status before Commit,
+                                        // so nothing saved up to that point is committed.
                                         if (stringCommandResult != "SUCCESS")
+                                        {
                                             bHeaderClear = false;
+                                            stringStatus = stringCommandResult;
+                                            return (stringStatus);
+                                        }
                                         break;
 
                                 }

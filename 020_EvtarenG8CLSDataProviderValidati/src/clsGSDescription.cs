@@ -169,7 +169,7 @@ namespace Evtaren.G8CLS.DataProvider.Validation
 
         /// <summary>
         /// Calls get_exrate with p_be_id, p_cur_id and p_date in that order and returns the rate as
-        /// text. The date sent is the server's current time at the moment of the call.
+        /// text. The date sent is stringDate, converted to an Oracle date.
         /// </summary>
         public string PKBL0201A0_GetExratesR1V1(string stringCurrency_ID, string stringDate, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
@@ -185,11 +185,11 @@ namespace Evtaren.G8CLS.DataProvider.Validation
                 objOracleParameter[2] = new OracleParameter("p_cur_id", OracleDbType.Varchar2);
                 objOracleParameter[2].Value = stringCurrency_ID;
                 objOracleParameter[3] = new OracleParameter("p_date", OracleDbType.Date);
-                // DateTime.Now.ToString() formats with the current thread culture, so
-                // ConvertToOracleDate must accept that culture's date format. If the conversion
+                // stringDate is passed as the caller gave it, so
+                // ConvertToOracleDate must accept its date format. If the conversion
                 // does not report "SUCCESS", the method returns null before any database call,
                 // leaving stringOutputResult as the converter set it.
-                objOracleParameter[3].Value = objCommonFunction.ConvertToOracleDate(DateTime.Now.ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                objOracleParameter[3].Value = objCommonFunction.ConvertToOracleDate(stringDate, stringInfo, out stringStatus, out stringOutputResult);
                 if (stringStatus != "SUCCESS")
                     return null;
 
@@ -2504,7 +2504,7 @@ namespace Evtaren.G8CLS.DataProvider.Validation
 
                 // Direction is Output, so nothing from this slot is sent. The price is read back
                 // from slot 3 after the call.
-                objOracleParameter[3] = new OracleParameter("p_unit_price", OracleDbType.Int32);
+                objOracleParameter[3] = new OracleParameter("p_unit_price", OracleDbType.Decimal);
                 objOracleParameter[3].Direction = ParameterDirection.Output;
                 objOracleParameter[3].Value = null;
 

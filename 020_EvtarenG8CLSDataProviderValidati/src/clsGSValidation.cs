@@ -1734,7 +1734,7 @@ namespace Evtaren.G8CLS.DataProvider.Validation
             {
                 objODBManager._stringCommand = "PKSE0104A1.Validate_fk";
                 objODBManager._objCommandType = CommandType.StoredProcedure;
-                OracleParameter[] objParameters = new OracleParameter[7];
+                OracleParameter[] objParameters = new OracleParameter[9];
                 objParameters[1] = new OracleParameter("p_id1", OracleDbType.Varchar2);
                 objParameters[1].Value = "ID";
                 objParameters[2] = new OracleParameter("p_id1_value", OracleDbType.Varchar2);
@@ -1745,10 +1745,14 @@ namespace Evtaren.G8CLS.DataProvider.Validation
                 objParameters[3].Value = "CTY_BE_ID";
                 objParameters[4] = new OracleParameter("p_id2_value", OracleDbType.Varchar2);
                 objParameters[4].Value = stringInfo[1];
-                objParameters[5] = new OracleParameter("p_description", OracleDbType.Varchar2);
-                objParameters[5].Value = "DESCRIPTION";
-                objParameters[6] = new OracleParameter("p_table_name", OracleDbType.Varchar2);
-                objParameters[6].Value = "COUNTRY_LOCATIONS";
+                objParameters[5] = new OracleParameter("p_id3", OracleDbType.Varchar2);
+                objParameters[5].Value = "CTY_ID";
+                objParameters[6] = new OracleParameter("p_id3_value", OracleDbType.Varchar2);
+                objParameters[6].Value = stringCountryID;
+                objParameters[7] = new OracleParameter("p_description", OracleDbType.Varchar2);
+                objParameters[7].Value = "DESCRIPTION";
+                objParameters[8] = new OracleParameter("p_table_name", OracleDbType.Varchar2);
+                objParameters[8].Value = "COUNTRY_LOCATIONS";
                 objParameters[0] = new OracleParameter("returnValue", OracleDbType.Varchar2, 255);
                 objParameters[0].Direction = ParameterDirection.ReturnValue;
                 stringResult = objODBManager.ValidationSaveData(objParameters, stringInfo, out stringStatus, out stringOutputResult);

@@ -70,7 +70,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
              }
              catch (Exception objException)
              {
-                 objBIDashBoardServiceClient.Abort();
+                 if (objBIDashBoardServiceClient != null)
+                     objBIDashBoardServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -113,7 +114,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -151,7 +153,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -189,7 +192,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -235,7 +239,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -273,7 +278,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -311,7 +317,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -349,7 +356,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -387,7 +395,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -425,7 +434,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -463,7 +473,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -501,7 +512,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -539,7 +551,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -577,7 +590,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -615,7 +629,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -653,7 +668,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -691,7 +707,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -729,7 +746,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -789,7 +807,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -999,7 +1018,8 @@ namespace Evtaren.G8CLS.Proxy.BIDashBoard
             }
             catch (Exception objException)
             {
-                objBIDashBoardServiceClient.Abort();
+                if (objBIDashBoardServiceClient != null)
+                    objBIDashBoardServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

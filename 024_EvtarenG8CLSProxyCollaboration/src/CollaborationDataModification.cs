@@ -162,7 +162,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             {
                 // Abort is used instead of Close because a faulted channel can throw from Close.
                 // Abort ends the channel without a graceful handshake.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 // This fills stringOutputResult from the exception, replacing the preallocated
@@ -858,7 +859,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -866,9 +868,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             finally
             {
-                // Unlike the manipulate and search methods, this check does not test for null
-                // first, so it relies on a client having been assigned.
-                if (this.objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                // Like the manipulate and search methods, this check tests for null first, since
+                // no client may have been assigned.
+                if (this.objCollaborationServiceClient != null && (this.objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed))
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -921,7 +923,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
            
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -929,7 +932,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed))
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -968,7 +971,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -976,7 +980,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed))
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1018,7 +1022,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1026,7 +1031,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed))
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1071,7 +1076,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1079,7 +1085,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed))
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1107,7 +1113,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1115,7 +1122,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed))
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1141,7 +1148,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1149,7 +1157,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed))
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1177,7 +1185,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1185,7 +1194,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed))
                 {
                     objCollaborationServiceClient.Close();
                 }

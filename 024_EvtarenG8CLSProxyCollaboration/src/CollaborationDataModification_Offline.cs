@@ -159,9 +159,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameterR2V1[3] = stringBusinessUnits;
                     objParameterR2V1[4] = stringBusinessUnitsUnChecked;                    
                     objParameterR2V1[5] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
-                    // The target instance is the service client, but the method comes from
-                    // objType. Invoke needs the method's declaring type to accept this target, or
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
+                    // The target instance is the service client, and the method is looked up on
+                    // the client's own type. Invoke needs the method's declaring type to accept this target, or
                     // it throws TargetException, which ends up in the catch.
                     objMethodInfo.Invoke(objCollaborationServiceClient, objParameterR2V1);
                     stringStatus = objParameterR2V1[0].ToString();
@@ -232,7 +232,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameterR2V1[3] = stringBusinessUnits;
                     objParameterR2V1[4] = stringBusinessUnitsUnChecked;                    
                     objParameterR2V1[5] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     // Unlike DataManipulateR2V1, the return value of the invoked method is kept as
                     // the result DataSet.
                     object objDataSetR3V1 = objMethodInfo.Invoke(objCollaborationServiceClient, objParameterR2V1);
@@ -298,7 +298,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameterR2V1[1] = null;
                     objParameterR2V1[2] = objDataSet;
                     objParameterR2V1[3] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     object objDataSetR3V1 = objMethodInfo.Invoke(objCollaborationServiceClient, objParameterR2V1);
                     if (objDataSetR3V1 != null)
                     {
@@ -460,7 +460,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameter[5] = intRecordFrom;
                     objParameter[6] = intRecordTo;                  
                     objParameter[7] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     object objReturnedDataset = objMethodInfo.Invoke(objCollaborationServiceClient, objParameter);
                     if (objReturnedDataset != null)
                     {
@@ -619,7 +619,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameter[2] = stringID;
                     objParameter[3] = stringID1;                   
                     objParameter[4] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     object objReturnedDataSet = objMethodInfo.Invoke(objCollaborationServiceClient, objParameter);
                     if (objReturnedDataSet != null)
                     {
@@ -696,7 +696,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameter[3] = stringID1;
                     objParameter[4] = stringID2;
                     objParameter[5] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     object objReturnedDataSet = objMethodInfo.Invoke(objCollaborationServiceClient, objParameter);
                     if (objReturnedDataSet != null)
                     {
@@ -772,8 +772,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                 if (stringMethodName != null)
                 {
                     // Slot 0 is loaded with stringInfo as input, and status and output are read
-                    // back from slots 0 and 1 after the call. The status is whatever the target
-                    // leaves in slot 0.
+                    // back from slots 1 and 2 after the call. The status is whatever the target
+                    // leaves in slot 1.
                     objParameter[0] = stringInfo;
                     objParameter[1] = null;
                     objParameter[2] = null;
@@ -784,8 +784,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     {
                         objDataSet = (DataSet)objReturnedCollaborationStructure;
                     }
-                    stringStatus = objParameter[0].ToString();
-                    stringOutputResult = (string[])objParameter[1];
+                    stringStatus = objParameter[1].ToString();
+                    stringOutputResult = (string[])objParameter[2];
 
                     return objDataSet;
 

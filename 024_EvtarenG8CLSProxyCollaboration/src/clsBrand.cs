@@ -60,7 +60,10 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // Abort rather than Close, because closing a faulted channel throws again.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                {
+                    objCollaborationServiceClient.Abort();
+                }
                 base.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
 

@@ -63,7 +63,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // A faulted channel must be aborted because closing it would throw.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
 

@@ -67,7 +67,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // Abort releases a faulted channel; Close would throw a second time.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 
@@ -113,7 +114,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception ex)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 
@@ -156,7 +158,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception ex)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 
@@ -195,7 +198,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception ex)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 // This status string carries a trailing space, unlike "FAILED" in the other
                 // customer methods.
@@ -238,7 +242,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception ex)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                    objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 // Uses the same trailing-space status and raw exception output as
                 // GetCustomersIDR1V1.

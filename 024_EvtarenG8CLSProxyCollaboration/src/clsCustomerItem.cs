@@ -59,7 +59,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // The client is aborted because Close on a faulted channel throws.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
 
@@ -103,7 +103,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // Abort before logging so the channel is released even if logging throws.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 
@@ -141,7 +141,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception ex)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
 

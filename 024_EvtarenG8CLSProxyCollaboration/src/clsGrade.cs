@@ -64,7 +64,10 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // A faulted channel can only be aborted; Close would throw inside the catch.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                {
+                    objCollaborationServiceClient.Abort();
+                }
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 

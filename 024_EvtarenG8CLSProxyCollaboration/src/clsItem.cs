@@ -65,7 +65,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // Abort, not Close, because the channel may be faulted.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 
@@ -110,7 +110,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // Abort before logging so the channel is released even if logging fails.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 
@@ -151,7 +151,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception ex)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 
@@ -192,7 +192,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // A faulted channel is aborted, since closing it would throw.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
 

@@ -66,7 +66,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // Aborts the channel because Close on a faulted channel throws.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 
@@ -110,7 +110,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception ex)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 // The log entry also reads slots 2 to 4 of the parameter array, so that array
                 // needs at least five entries.
                 base.WriteLog(stringInfo,ex);
@@ -158,7 +158,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // Abort releases a faulted channel without throwing.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 

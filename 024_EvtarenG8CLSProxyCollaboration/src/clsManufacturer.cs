@@ -55,7 +55,10 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch (Exception ex)
             {
                 // A faulted channel is aborted, since Close would throw again.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null)
+                {
+                    objCollaborationServiceClient.Abort();
+                }
                 base.WriteLog(stringInfo,ex);
                 stringStatus = "FAILED";
 

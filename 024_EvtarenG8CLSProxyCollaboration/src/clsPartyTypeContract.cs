@@ -131,9 +131,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
                 stringReturn = objCollaborationServiceClient.GetPartyContractSequenceR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
-                // The service's output result is replaced here with a fresh empty array of three,
-                // so callers never see what the service returned in it.
-                stringOutputResult = new string[3];
+                // The service's output result is kept; a fresh empty array of three is used only
+                // when the service returned none.
+                stringOutputResult = stringOutputResult ?? new string[3];
                 objCollaborationServiceClient.Close();
                 return stringReturn;
             }
@@ -183,9 +183,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
                 stringReturn = objCollaborationServiceClient.GetPartyRoleSequenceR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
-                // As in the contract method, the service's output result is discarded and replaced
-                // with an empty three-element array.
-                stringOutputResult = new string[3];
+                // As in the contract method, the service's output result is kept and an empty
+                // three-element array is used only when the service returned none.
+                stringOutputResult = stringOutputResult ?? new string[3];
                 objCollaborationServiceClient.Close();
                 return stringReturn;
             }
@@ -235,9 +235,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
                 stringReturn = objCollaborationServiceClient.GetPartySampleSequenceR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
-                // The service's output result is discarded here too, so only the status and return
-                // value carry the service's answer.
-                stringOutputResult = new string[3];
+                // The service's output result is kept here too, with an empty array of three used
+                // only when the service returned none.
+                stringOutputResult = stringOutputResult ?? new string[3];
                 objCollaborationServiceClient.Close();
                 return stringReturn;
             }

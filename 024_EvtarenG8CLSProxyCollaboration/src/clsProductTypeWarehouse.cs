@@ -119,9 +119,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
                 stringReturn = objCollaborationServiceClient.GetPartyContractSequenceR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
-                // The service's output result is dropped and replaced with an empty array of
-                // three.
-                stringOutputResult = new string[3];
+                // An empty array of three is used only when the service returns no output result.
+                stringOutputResult = stringOutputResult ?? new string[3];
                 objCollaborationServiceClient.Close();
                 return stringReturn;
             }

@@ -113,10 +113,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                // Abort is used instead of Close because a faulted WCF channel throws on Close. If
-                // the client was never created on this instance, this line throws
-                // NullReferenceException out of the catch and none of the lines below run.
-                objCollaborationServiceClient.Abort();
+                // Abort is used instead of Close because a faulted WCF channel throws on Close. It
+                // is skipped if the client was never created on this instance.
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // The trailing space is part of the value, so callers comparing against "FAILED"
                 // exactly will not match this status.
@@ -187,7 +186,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             {
                 // Aborts before logging so the faulted channel is released even if WriteLog itself
                 // throws.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Trailing space kept, matching the other supplier failures; the warehouse class
                 // uses "FAILED" without it.
@@ -270,7 +269,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
 
@@ -343,7 +342,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
 
@@ -420,7 +419,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
 
@@ -484,7 +483,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
 
@@ -545,7 +544,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
 

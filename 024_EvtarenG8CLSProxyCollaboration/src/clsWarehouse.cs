@@ -93,9 +93,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                // A never-created client makes this line throw NullReferenceException, which skips
-                // logging and the status assignment.
-                objCollaborationServiceClient.Abort();
+                // A never-created client is skipped here so logging and the status assignment
+                // still run.
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // No trailing space here, unlike the status strings in clsSupplierItem.
                 stringStatus = "FAILED";
@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -222,7 +222,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -278,7 +278,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

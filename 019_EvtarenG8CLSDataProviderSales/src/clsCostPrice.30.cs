@@ -241,9 +241,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 int intRow;
 
                 #region Merge Existing DataSet with the New DataSet in Scenario I
-                // Only the first t1 row's indicator is checked. When it is I, the last stored
+                // Only the first t1 row's indicator is checked. When it is not I, the last stored
                 // record for that QTN_ID is loaded so later U rows can be reconciled against it.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDataSetIn = PBL0105A1_GetContractLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["QTN_ID"].ToString(),
                                                                 stringInfo, out stringStatus, out stringOutputResult);

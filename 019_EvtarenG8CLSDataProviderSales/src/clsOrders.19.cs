@@ -201,11 +201,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
             try
             {
-                if(objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                if(objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
-                    // For an insert, the last stored record is loaded so that t1 to t4 get
-                    // matching schemas. Only the first t1 row's indicator decides this. If it is
-                    // not "I", objDSLastRecord stays null when UpdatedRow is called.
+                    // Unless it is an insert, the last stored record is loaded so that UpdatedRow
+                    // has it for the "U" rows. Only the first t1 row's indicator decides this. If
+                    // it is "I", objDSLastRecord stays null.
                     objDSLastRecord = PBL0133A1_OrdersLastRecordR1V21(objDataSet.Tables["t1"].Rows[0]["ORD_ID"].ToString() , "OUT" , stringInfo, out stringStatus, out stringOutputResult);
                     if (stringStatus == "SUCCESS")
                     {

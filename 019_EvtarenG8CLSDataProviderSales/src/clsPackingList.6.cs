@@ -132,12 +132,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 		//1. Data Set Definition
 		try
 		{	
-			//Untuk Transaksi Insert 20130110
+			//Untuk Transaksi selain Insert 20130110
 			//Data dari Database Save ke dataset untuk dapatkan old data
 			//Insert old data dataset debgin terakhir
-			if (objDataset.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+			if (objDataset.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
 			{
-				// Only an insert batch loads the last stored record. The tables are renamed to t1
+				// Any batch but an insert loads the last stored record. The tables are renamed to t1
 				// to t3 so UpdatedRow can find them by name, and objDatasetDefault is merged in to
 				// add its schema.
 				objDatasetPackingList = this.PLO0901A1_PackingListLastRecordR1V1(objDataset.Tables["t1"].Rows[0]["PAL_ID"].ToString(), 

@@ -60,5 +60,52 @@ namespace Evtaren.G8.Tests
             Assert.Equal("SUCCESS", objProxy.DataManipulate(objRecord.GetChanges(), out stringStatus, out stringOutputResult));
             Assert.Equal("CHANGED", objLastRecord().Tables["t1"].Rows[0]["REMARKS"]);
         }
+
+        /// <summary>An order saved (I), loaded again and saved with its header changed (U), keeps the change.</summary>
+        [Theory]
+        [InlineData("DataManipulationOrdersR2V21")]
+        [InlineData("DataManipulationOrdersR3V21")]
+        public void OrderLoadedAndChangedIsUpdated(string stringOperation)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FSL0101R1V21");
+            object[] objArguments = null;
+            Func<DataSet, object> objSave = objSet => typeof(ISalesService).GetMethod(stringOperation).Invoke(objSales, objArguments = new object[] { objSet, stringInfo, null, null });
+            DataSet objOrder = new DataSet();
+            DataTable objHeader = objOrder.Tables.Add("t1");
+            foreach (string stringColumn in new[] { "ord_id", "betrnt_id", "trans_date", "channel", "dml_indicator" })
+                objHeader.Columns.Add(stringColumn);
+            objHeader.Rows.Add("-1", "OUT", DateTime.Today.ToString("dd-MMM-yyyy"), "", "I");
+            Assert.Equal("SUCCESS", objSave(objOrder));
+            string stringID = ((string[])objArguments[3])[0];
+            DataSet objLast = objSales.GetOrdersLastRecordR1V21(stringID, "OUT", stringInfo, out stringStatus, out stringOutputResult);
+            objLast.Tables["t1"].Rows[0]["REMARKS"] = "CHANGED";
+            objLast.Tables["t1"].Rows[0]["DML_INDICATOR"] = "U";
+            Assert.Equal("SUCCESS", objSave(objLast));
+            Assert.Equal("CHANGED", objSales.GetOrdersLastRecordR1V21(stringID, "OUT", stringInfo, out stringStatus, out stringOutputResult).Tables["t1"].Rows[0]["REMARKS"]);
+        }
+
+        /// <summary>A freight cost saved (I), loaded again and saved with its header changed (U), keeps the change.</summary>
+        [Fact]
+        public void FreightCostLoadedAndChangedIsUpdated()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FSL0101R1V1");
+            DataSet objCost = new DataSet();
+            DataTable objHeader = objCost.Tables.Add("t1");
+            foreach (string stringColumn in new[] { "fricst_id", "trans_date", "subject", "dml_indicator" })
+                objHeader.Columns.Add(stringColumn);
+            objHeader.Rows.Add("-1", DateTime.Today.ToString("dd-MMM-yyyy"), "FREIGHT1", "I");
+            Assert.Equal("SUCCESS", objSales.DataManipulationFreightCostR1V1(objCost, stringInfo, out stringStatus, out stringOutputResult));
+            string stringID = objSales.ListFreightCostR1V1("SUBJECT = 'FREIGHT1'", "", 1, 10, stringInfo, out intCount, out stringStatus, out stringOutputResult).Tables[0].Rows[0]["FRICST_ID"].ToString();
+            DataSet objLast = objSales.GetFreightCostLastRecordR1V1(stringID, stringInfo, out stringStatus, out stringOutputResult);
+            objLast.Tables["t1"].Rows[0]["REMARKS"] = "CHANGED";
+            objLast.Tables["t1"].Rows[0]["DML_INDICATOR"] = "U";
+            Assert.Equal("SUCCESS", objSales.DataManipulationFreightCostR1V1(objLast, stringInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal("CHANGED", objSales.GetFreightCostLastRecordR1V1(stringID, stringInfo, out stringStatus, out stringOutputResult).Tables["t1"].Rows[0]["REMARKS"]);
+        }
     }
 }

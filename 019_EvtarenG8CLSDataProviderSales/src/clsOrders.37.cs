@@ -80,12 +80,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (dr["dml_indicator"].ToString() == "I" && status == true)
                                         {
                                             stringOldOrderid = dr["ORD_ID"].ToString();
-                                            // Child rows take the key of the most recent header
-                                            // insert held in stringPrimaryID, not the value looked
-                                            // up in the collection; the lookup only decides
-                                            // whether the rewrite happens. With one header per
-                                            // call both give the same key.
-                                            if (stringCollection[stringOldOrderid] != null) dr["ORD_ID"] = stringPrimaryID;
+                                            // Child rows take the key mapped to their own
+                                            // header.
+                                            if (stringCollection[stringOldOrderid] != null) dr["ORD_ID"] = stringCollection[stringOldOrderid];
                                         }
                                         objODBManager.OraclParameters = PBL0133A2_OrderItemR3V21(dr, stringInfo, out stringManuplationResult, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") return stringStatus;
@@ -97,7 +94,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (dr["dml_indicator"].ToString() == "I" && status == true)
                                         {
                                             stringOldOrderid = dr["ORD_ID"].ToString();
-                                            if (stringCollection[stringOldOrderid] != null) dr["ORD_ID"] = stringPrimaryID;
+                                            if (stringCollection[stringOldOrderid] != null) dr["ORD_ID"] = stringCollection[stringOldOrderid];
                                         }
                                         objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(dr, stringInfo, out stringManuplationResult, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") return stringStatus;

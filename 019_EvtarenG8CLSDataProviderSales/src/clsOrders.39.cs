@@ -297,12 +297,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (drManip["DML_INDICATOR"].ToString() == "I" && blnStatusForOrdItm == true)
                                         {
                                             stringOrdIDOld = drManip["ORD_ID"].ToString();
-                                            // Unlike the sales version, this writes the most
-                                            // recent header key rather than the mapped value. That
-                                            // is only the same value when the call contains a
-                                            // single new header.
                                             if (nvcFieldName[stringOrdIDOld] != null)
-                                                drManip["ORD_ID"] = stringPrimaryID;
+                                                drManip["ORD_ID"] = nvcFieldName[stringOrdIDOld];
                                         }
                                         objODBManager.OraclParameters = PBL0133A2_OrderItemR3V21(drManip, stringInfo, out stringQuery, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
@@ -320,7 +316,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         {
                                             stringOrdIDOld = drManip["ORD_ID"].ToString();
                                             if (nvcFieldName[stringOrdIDOld] != null)
-                                                drManip["ORD_ID"] = stringPrimaryID;
+                                                drManip["ORD_ID"] = nvcFieldName[stringOrdIDOld];
                                         }
                                         objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(drManip, stringInfo, out stringQuery, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")

@@ -158,13 +158,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             //Child rows of a newly inserted order take the order's new ID
                                             if (StatusForH0 == true)
                                             {
-                                                // Every matched child takes the most recent
-                                                // stringPrimaryID, so this holds only when the
-                                                // dataset carries a single new order; with several,
-                                                // children of earlier orders would get the last
-                                                // order's ID.
                                                 if (nc[dataRow["ORD_ID"].ToString()] != null)
-                                                    dataRow["ORD_ID"] = stringPrimaryID;
+                                                    dataRow["ORD_ID"] = nc[dataRow["ORD_ID"].ToString()];
                                             }
                                           
                                             // Insert and update rows build and save the same way;
@@ -200,7 +195,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             if (StatusForH0 == true)
                                             {
                                                 if (nc[dataRow["ORD_ID"].ToString()] != null)
-                                                    dataRow["ORD_ID"] = stringPrimaryID;
+                                                    dataRow["ORD_ID"] = nc[dataRow["ORD_ID"].ToString()];
                                             }
 
                                             objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(dataRow, stringInfo, out OracleStatement, out stringStatus,

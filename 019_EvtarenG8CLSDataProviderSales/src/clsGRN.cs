@@ -182,6 +182,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                     blnSuccess = true;
                                                     blnRollBack = true;
                                                 }
+                                                else if (stringOracleResult != "SUCCESS")
+                                                {
+                                                    stringStatus = stringOracleResult;
+                                                    return stringStatus;
+                                                }
                                                 break;
 
                                             // for detail we need to look for primary id from master insert

@@ -128,11 +128,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 // table order fixes this mapping.
                 for (int i = 0; i < objDatasetDefault.Tables.Count; i++)
                 {
-                    // blnStop starts true. It becomes false only after an item save that returns a
-                    // status of "SUCCESS" but a result that is not "SUCCESS". After that no
-                    // further row or table is sent, yet the method still reaches Commit, so rows
-                    // already written are kept. A header save with a non-SUCCESS result does not
-                    // stop the loop.
+                    // blnStop starts true. It becomes false after a header or item save that
+                    // returns a status of "SUCCESS" but a result that is not "SUCCESS". After that
+                    // no further row or table is sent, and the method returns that result as its
+                    // status without reaching Commit.
                     if (objDatasetDefault.Tables[i].Rows.Count > 0 && blnStop)
                     {
                         objOrderedRows = objDatasetDefault.Tables[i].Select("", "DML_INDICATOR ASC");
@@ -196,6 +195,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             blnStop = true;
                                             blnSuccess = true;
                                         }
+                                        else if (stringResult != "SUCCESS")
+                                            blnStop = false;
                                         break;
                                     case 1:
                                         if (objDataRow["dml_indicator"].ToString() == "U")
@@ -224,7 +225,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             // starts, which the outer loop's index order ensures.
                                             // An item whose ORDQTN_ID has no entry keeps the id it
                                             // came with. That happens when its header already
-                                            // existed or its header insert did not report SUCCESS.
+                                            // existed.
                                             if (objHashOrderID[stringID] != null)
                                                 objDataRow["ORDQTN_ID"] = objHashOrderID[stringID];
                                         }
@@ -244,8 +245,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
 
-                                        // This is the only place blnStop turns false; see the
-                                        // table loop above for what follows.
+                                        // See the table loop above for what follows.
                                         if (stringResult != "SUCCESS")
                                             blnStop = false;
                                         break;
@@ -253,6 +253,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (!blnStop)
+                {
+                    stringStatus = stringResult;
+                    return stringStatus;
                 }
 
                 ((OracleTransaction)objOraTransaction).Commit();
@@ -266,8 +272,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 stringOutputResult[0] = stringPrimaryID;
                 stringOutputResult[1] = stringMsg;
 
-                // This is the status of the last helper call. It is "SUCCESS" both when the loop
-                // finished and when blnStop cut it short.
+                // This is the status of the last helper call, "SUCCESS" once the loop has
+                // finished.
                 return stringStatus;
             }
             catch (Exception objException)

@@ -120,6 +120,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                     boolSave = true;
                                                     boolHead = true;
                                                 }
+                                                else if (stringTemp != "SUCCESS")
+                                                {
+                                                    boolSave = false;
+                                                }
                                                 break;
                                             }
                                         case 1:

@@ -86,6 +86,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             proceed = true;
                                             firstRecordExist = true;
                                         }
+                                        else if (stringSTL_ID != "SUCCESS") proceed = false;
 
                                         break;
                                     //pos_orders_items
@@ -108,8 +109,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringStatus != "SUCCESS") return stringStatus;
 
                                         // A failed child save clears proceed. All remaining rows
-                                        // and tables are then skipped, but execution still
-                                        // continues to the status processing and the commit.
+                                        // and tables are then skipped, and the method returns
+                                        // before the status processing and the commit.
                                         if (stringSTL_ID != "SUCCESS") proceed = false;
 
                                         if (drwInDb["dml_indicator"].ToString() != "D")
@@ -138,6 +139,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (!proceed)
+                {
+                    stringStatus = stringSTL_ID;
+                    return stringStatus;
                 }
 
                     // The follow-up step depends on the first t1 row of the caller's dataset, not
@@ -612,6 +619,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             proceed = true;
                                             firstRecordExist = true;
                                         }
+                                        else if (stringSTL_ID != "SUCCESS") proceed = false;
 
                                         break;
                                     case 1:
@@ -697,6 +705,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (!proceed)
+                {
+                    stringStatus = stringSTL_ID;
+                    return stringStatus;
                 }
 
                 // This method never sets the corporate SO id, so slot 1 is always the empty

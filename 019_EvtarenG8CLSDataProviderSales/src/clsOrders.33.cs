@@ -334,6 +334,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             booleanSaveStatus = true;
                                             booleanLastTableStatus = true;
                                         }
+                                        else if (stringResult != "SUCCESS") booleanSaveStatus = false;
                                         break;
 
                                     case 1:

@@ -120,6 +120,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 // ORD_ID they arrived with.
                                                 isOrderCreateExectued = true;
                                             }
+                                            else if (stringResult != "SUCCESS") IsManipulateSucess = false;
                                             break;
 
                                         //********************************************************* First InOrder Table Insert,Update & Delete Task (Table Name - xx_orders) Ends Here ***********************************
@@ -154,8 +155,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             if (stringStatus != "SUCCESS") return stringStatus;
 
                                             // A non-SUCCESS result that comes without an error
-                                            // status does not return here. It only stops the
-                                            // processing of the remaining rows and tables.
+                                            // status does not return here. It stops the
+                                            // processing of the remaining rows and tables, and
+                                            // the method returns after the loop.
                                             if (stringResult != "SUCCESS") IsManipulateSucess = false;
                                             if (objRow["dml_indicator"].ToString() != "D") isConfirmed = true;
                                             break;
@@ -198,6 +200,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
 
                         }
+                    }
+
+                    if (!IsManipulateSucess)
+                    {
+                        stringStatus = stringResult;
+                        return stringStatus;
                     }
 
                     // This reads the first header row of the incoming dataset, not the merged one.
@@ -443,6 +451,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 IsManipulateSucess = true;
                                                 isOrderCreateExectued = true;
                                             }
+                                            else if (stringResult != "SUCCESS") IsManipulateSucess = false;
 
 
                                                 //********************************************************* First InOrder Table Insert,Update & Delete Task (Table Name - xx_orders) Ends Here ***********************************
@@ -570,8 +579,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             stringResult = objODBManager.SaveData(stringStoresProcedure, stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS") return stringStatus;
 
-                                            // A failed cost-centre save stops any later rows, but
-                                            // processing still continues on to the commit below.
+                                            // A failed cost-centre save stops any later rows, and
+                                            // the commit below is skipped.
                                             if (stringResult != "SUCCESS") IsManipulateSucess = false;
                                             break;
 
@@ -588,8 +597,14 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
 
 
-                    // The commit is reached whenever no step returned an error status. Rows
-                    // skipped after a non-SUCCESS result are simply left unsaved.
+                    if (!IsManipulateSucess)
+                    {
+                        stringStatus = stringResult;
+                        return stringStatus;
+                    }
+
+                    // The commit is reached only when no step returned an error status or a
+                    // non-SUCCESS result.
                     objFileUploadTransaction.Commit();
 
                     stringOutputResult = new string[3];

@@ -39,7 +39,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
                 for (int i = 0; i < objDatasetDefault.Tables.Count; i++)
                 {
-                    // Once valid turns false after a failed child save, the remaining rows and
+                    // Once valid turns false after a failed save, the remaining rows and
                     // tables are skipped, and the method returns before the status step and the
                     // commit below.
                     if (objDatasetDefault.Tables[i].Rows.Count > 0 && valid == true)
@@ -75,6 +75,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             valid = true;
                                             status = true;
                                         }
+                                        else if (stringModerr != "SUCCESS") valid = false;
                                         break;
                                     case "t2": // Order Item Table
                                         if (dr["dml_indicator"].ToString() == "I" && status == true)
@@ -347,6 +348,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             valid = true;
                                             status = true;
                                         }
+                                        else if (stringModerr != "SUCCESS") valid = false;
 
                                         break;
 

@@ -291,6 +291,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             blnStatusForOrdItm = true;
 
                                         }
+                                        else if (stringOrdResult != "SUCCESS")
+                                            blnStatus = false;
 
                                         break;
                                     case "t2":

@@ -31,7 +31,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             // order reference.
             stringOutputResult = new string[3];
 
-            // Cleared when a child row's save does not report SUCCESS; no further rows or tables
+            // Cleared when a row's save does not report SUCCESS; no further rows or tables
             // are processed after that, and the work is rolled back instead of committed.
             bool stringWhileStatus = true;
             // Set once an order has been inserted; child rows only have their ORD_ID rewritten
@@ -151,6 +151,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             stringWhileStatus = true;
                                             StatusForH0 = true;
                                         }
+                                        else if (PrimaryKey != "SUCCESS")
+                                            stringWhileStatus = false;
                                         break;
                                     case "t2":
                                         if (dataRow["dml_indicator"].ToString() == "I")

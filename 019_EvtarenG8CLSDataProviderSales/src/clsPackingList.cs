@@ -128,6 +128,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         stringCommonFunctionStatus = objODBManager.SaveData(stringTemp, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
+                                        if (stringCommonFunctionStatus != "SUCCESS")
+                                        {
+                                            stringStatus = stringCommonFunctionStatus;
+                                            return stringStatus;
+                                        }
                                         // Only a header that was inserted and saved reports back a
                                         // generated id. Its client-side PAL_ID is mapped to that
                                         // id so that later item and detail rows can be relinked.
@@ -171,6 +176,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         stringCommonFunctionStatus = objODBManager.SaveData(stringTemp, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
+                                        if (stringCommonFunctionStatus != "SUCCESS")
+                                        {
+                                            stringStatus = stringCommonFunctionStatus;
+                                            return stringStatus;
+                                        }
                                         break;
                                     case 2: //T3
 
@@ -196,6 +206,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         stringCommonFunctionStatus = objODBManager.SaveData(stringTemp, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
+                                        if (stringCommonFunctionStatus != "SUCCESS")
+                                        {
+                                            stringStatus = stringCommonFunctionStatus;
+                                            return stringStatus;
+                                        }
                                         break;
                                 }
                             }

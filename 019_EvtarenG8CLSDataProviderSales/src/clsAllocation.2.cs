@@ -67,8 +67,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 oracleParameter[7].Value = objDataRow["batch_no"].ToString();
                 oracleParameter[8] = new OracleParameter("p_exrate", OracleDbType.Double);
                 // The exchange rate goes out as text and is not parsed here, unlike the numbers
-                // handled further down.
-                oracleParameter[8].Value = objDataRow["exrate"].ToString();
+                // handled further down. A blank value is sent as a database null.
+                if (objDataRow["exrate"].ToString() != "")
+                    oracleParameter[8].Value = objDataRow["exrate"].ToString();
+                else
+                    oracleParameter[8].Value = null;
                 oracleParameter[9] = new OracleParameter("p_load_date", OracleDbType.Date);
                 if (objDataRow["load_date"].ToString() != "")
                 {

@@ -683,10 +683,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
                 #region Returning PrimaryID
 
-                // This is the id from the last SaveData call, which belongs to the last row
-                // processed. That may be an item or detail row rather than the header.
+                // When a header was inserted its generated id is returned; otherwise the id from
+                // the last SaveData call, which may be an item or detail row rather than the header.
                 string[] stringArray = new String[1];
-                stringArray[0] = stringPrimaryID;
+                stringArray[0] = stringParentPrimaryID != "" ? stringParentPrimaryID : stringPrimaryID;
                 stringOutputResult = stringArray;
 
                 #endregion

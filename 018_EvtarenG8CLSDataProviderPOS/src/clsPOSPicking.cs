@@ -294,7 +294,10 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 objOracleParameter[7] = new OracleParameter("p_batch_no", OracleDbType.Varchar2);
                 objOracleParameter[7].Value = objDataRow["batch_no"].ToString();
                 objOracleParameter[8] = new OracleParameter("p_exrate", OracleDbType.Double);
-                objOracleParameter[8].Value = objDataRow["exrate"].ToString();
+                if (objDataRow["exrate"].ToString() != "")
+                    objOracleParameter[8].Value = objDataRow["exrate"].ToString();
+                else
+                    objOracleParameter[8].Value = null;
                 objOracleParameter[9] = new OracleParameter("p_load_date", OracleDbType.Date);
                 if (objDataRow["load_date"].ToString() != "")
                     {

@@ -458,7 +458,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 objSP0104A2[7] = new OracleParameter("p_becur_id", OracleDbType.Varchar2);
                 objSP0104A2[7].Value = objDataRow["becur_id"].ToString();
                 objSP0104A2[8] = new OracleParameter("p_exrate", OracleDbType.Double);
-                objSP0104A2[8].Value = objDataRow["exrate"].ToString();
+                if (objDataRow["exrate"].ToString() != "")
+                    objSP0104A2[8].Value = objDataRow["exrate"].ToString();
+                else
+                    objSP0104A2[8].Value = null;
                 objSP0104A2[9] = new OracleParameter("p_unit_price", OracleDbType.Double);
                 objSP0104A2[9].Value = objDataRow["unit_price"].ToString();
                 objSP0104A2[10] = new OracleParameter("p_base_uom_id", OracleDbType.Varchar2);
@@ -466,7 +469,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 objSP0104A2[11] = new OracleParameter("p_becur_id_1", OracleDbType.Varchar2);
                 objSP0104A2[11].Value = objDataRow["becur_id_1"].ToString();
                 objSP0104A2[12] = new OracleParameter("p_exrate_1", OracleDbType.Double);
-                objSP0104A2[12].Value = objDataRow["exrate_1"].ToString();
+                if (objDataRow["exrate_1"].ToString() != "")
+                    objSP0104A2[12].Value = objDataRow["exrate_1"].ToString();
+                else
+                    objSP0104A2[12].Value = null;
                 objSP0104A2[13] = new OracleParameter("p_betat_id", OracleDbType.Varchar2);
                 objSP0104A2[13].Value = objDataRow["betat_id"].ToString();
                 objSP0104A2[14] = new OracleParameter("p_unit_price_1", OracleDbType.Double);

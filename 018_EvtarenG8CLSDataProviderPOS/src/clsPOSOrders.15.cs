@@ -279,6 +279,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

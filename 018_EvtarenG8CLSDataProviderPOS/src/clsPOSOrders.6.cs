@@ -96,6 +96,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
         #endregion

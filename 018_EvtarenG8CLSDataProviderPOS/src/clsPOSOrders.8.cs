@@ -79,7 +79,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
         /// <summary>
@@ -129,7 +129,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -463,9 +463,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-                // Only this method disposes the connection in finally, so the connection is
-                // released even when a date conversion or SaveData fails. The other methods leave
-                // the connection on objODBManager as it is.
+                // The connection is released even when a date conversion or SaveData fails.
                 objODBManager.DisposeConnection(stringInfo);
             }
         }
@@ -512,7 +510,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -567,7 +565,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

@@ -1755,6 +1755,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 }
                 finally
                 {
+                    objODBManager.DisposeConnection(stringInfo);
                 }
             }
 
@@ -1911,6 +1912,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 }
                 finally
                 {
+                    objODBManager.DisposeConnection(stringInfo);
                 }
             }
 

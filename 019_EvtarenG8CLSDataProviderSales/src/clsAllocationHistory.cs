@@ -660,6 +660,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                     finally
                     {
+                        objODBManager.DisposeConnection(stringInfo);
                     }
                 }
                 #endregion
@@ -867,6 +868,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                     finally
                     {
+                        objODBManager.DisposeConnection(stringInfo);
                     }
                 }
                 #endregion

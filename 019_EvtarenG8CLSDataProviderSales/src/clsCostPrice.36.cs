@@ -393,6 +393,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

@@ -588,6 +588,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
         }
         #endregion

@@ -562,6 +562,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
             #endregion Declaration and intilization of the oracle store procedure
         }
@@ -642,6 +643,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
+                objODBManager.DisposeConnection(stringInfo);
             }
             #endregion Declaration and intilization of the oracle store procedure
         }

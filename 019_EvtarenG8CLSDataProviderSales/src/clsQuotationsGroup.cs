@@ -658,7 +658,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 return null;
             }
             finally
-            { }
+            {
+                objODBManager.DisposeConnection(stringInfo);
+            }
         }
         #endregion
 

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using Evtaren.G8CLS.BusinessLayer.Admin;
 using Evtaren.G8CLS.BusinessLayer.Collaboration;
 using Evtaren.G8CLS.BusinessLayer.POS;
 using Evtaren.G8CLS.BusinessLayer.Validation;
@@ -124,6 +125,38 @@ namespace Evtaren.G8.Tests
             Assert.Equal("validated cust", objValidation.RetrieveCustomers(stringID, stringInfo, out stringStatus, out stringOutputResult));
             Assert.Null(objValidation.RetrieveCustomers("NO-SUCH", stringInfo, out stringStatus, out stringOutputResult));
             Assert.Equal("FAILED", stringStatus);
+        }
+
+        [Fact]
+        public void NewSalesDiscountSavedWithAShopReturnsTheKeyThatReadsItBack()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FPS0940R1V1");
+            DataSet objDiscount = objPOS.POSDefaultStructure(stringInfo, out stringStatus, out stringOutputResult);
+            FormSettingsTests.AddRow(objDiscount.Tables["t1"], "DESCRIPTION", "weekend discount");
+            FormSettingsTests.AddRow(objDiscount.Tables["t2"], "BEDC_ID", "WH1");
+            Assert.Equal("SUCCESS", objPOS.DataManipulationSalesDiscountR1V1(objDiscount, stringInfo, out stringStatus, out stringOutputResult));
+            Assert.NotNull(stringOutputResult[0]);
+            DataSet objLast = objPOS.GetSalesDiscountLastRecordR1V1(stringOutputResult[0], stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("weekend discount", Assert.Single(objLast.Tables["t1"].Select())["DESCRIPTION"]);
+        }
+
+        [Fact]
+        public void ValidationRefusesACountryLocationOfAnotherCountry()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FSE0801R1V1");
+            IValidationService objValidation = HostFixture.Client<IValidationService>("ValidationService");
+            DataSet objDataSet = new DataSet();
+            DataTable objTable = objDataSet.Tables.Add("t2");
+            foreach (string stringColumn in new[] { "CTY_ID", "ID", "DESCRIPTION", "DML_INDICATOR" })
+                objTable.Columns.Add(stringColumn);
+            objTable.Rows.Add("SG", "JURONG", "Jurong", "I");
+            Assert.Equal("SUCCESS", HostFixture.Client<IAdminService>("AdminService").DataManipulationCountryLocationR1V1(objDataSet, stringInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal("Jurong", objValidation.ValidateCountryLocations("JURONG", "SG", stringInfo, out stringStatus, out stringOutputResult));
+            Assert.Null(objValidation.ValidateCountryLocations("JURONG", "MY", stringInfo, out stringStatus, out stringOutputResult));
         }
     }
 }

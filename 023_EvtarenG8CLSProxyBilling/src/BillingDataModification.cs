@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // Abort is used rather than Close because a faulted channel cannot be closed
                 // cleanly. Abort leaves the state Closed, so the finally block skips Close.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 // The log keeps the full details, and stringOutputResult gets the short user
@@ -195,7 +195,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -318,7 +318,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -363,7 +363,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -371,7 +371,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -407,7 +407,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -415,7 +415,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -442,7 +442,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -450,7 +450,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -473,7 +473,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -481,7 +481,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -501,7 +501,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -509,7 +509,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -534,7 +534,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -542,7 +542,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -566,7 +566,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -574,7 +574,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -594,7 +594,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -602,7 +602,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -657,7 +657,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -718,7 +718,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -782,7 +782,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -821,7 +821,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -829,7 +829,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             finally
             {
-                if (objBillingServiceClient.State != CommunicationState.Closed)
+                if (objBillingServiceClient != null && objBillingServiceClient.State != CommunicationState.Closed)
                 {
                     objBillingServiceClient.Close();
                 }
@@ -882,7 +882,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

@@ -90,7 +90,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // A faulted channel cannot be closed gracefully, so it is aborted rather than
                 // closed before the error is logged.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -130,7 +130,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringResult);
@@ -167,7 +167,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringResult);
@@ -204,7 +204,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringResult);
@@ -238,7 +238,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -271,7 +271,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);

@@ -83,7 +83,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (System.Exception err)
             {
                 // A channel in the faulted state throws on Close, so Abort is used here.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -120,7 +120,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringResult);
@@ -157,7 +157,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringResult);
@@ -193,7 +193,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringResult);
@@ -227,7 +227,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -262,7 +262,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);

@@ -80,7 +80,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
 			catch (System.Exception err)
 			{
 				// A faulted channel must be aborted, because a graceful Close would throw.
-				objBillingServiceClient.Abort();
+				if (objBillingServiceClient != null) objBillingServiceClient.Abort();
 				WriteLog(stringInfo, err);
 				stringStatus = "FAILED";
 				GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
 			}
 			catch (System.Exception err)
 			{
-				objBillingServiceClient.Abort();
+				if (objBillingServiceClient != null) objBillingServiceClient.Abort();
 				WriteLog(stringInfo, err);
 				stringStatus = "FAILED";
 				GetOutputResult(stringInfo, err, out stringResult);
@@ -153,7 +153,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringResult);
@@ -188,7 +188,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringResult);
@@ -223,7 +223,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
 			}
 			catch (System.Exception err)
 			{
-				objBillingServiceClient.Abort();
+				if (objBillingServiceClient != null) objBillingServiceClient.Abort();
 				WriteLog(stringInfo, err);
 				stringStatus = "FAILED";
 				GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -257,7 +257,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -291,7 +291,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
 			}
 			catch (System.Exception err)
 			{
-				objBillingServiceClient.Abort();
+				if (objBillingServiceClient != null) objBillingServiceClient.Abort();
 				WriteLog(stringInfo, err);
 				stringStatus = "FAILED";
 				GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -328,7 +328,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -365,7 +365,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);
@@ -399,7 +399,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (System.Exception err)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, err);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, err, out stringOutputResult);

@@ -71,7 +71,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
                 // Abort drops a channel that may be faulted, where Close would throw again. If the
                 // exception came from authentication, the field holds null or the previous call's
                 // client.
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, exception1);
                 stringStatus = "FAILED";
                 // Replaces the pre-sized array with the failure details, so callers can always
@@ -111,7 +111,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception exception1)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, exception1);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, exception1, out stringOutputResult);
@@ -145,7 +145,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -174,7 +174,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -206,7 +206,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -217,8 +217,8 @@ namespace Evtaren.G8CLS.Proxy.Billing
                 if (this.objBillingServiceClient != null && this.objBillingServiceClient.State != CommunicationState.Closed)
                     this.objBillingServiceClient.Close();
                 // Runs on every path: after a normal Close, Abort finds the client already closed.
-                // Throws if the client field is null.
-                this.objBillingServiceClient.Abort();
+                // Skipped if the client field is null.
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 result = null;
             }
         }
@@ -241,7 +241,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -251,7 +251,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 if (this.objBillingServiceClient != null && this.objBillingServiceClient.State != CommunicationState.Closed)
                     this.objBillingServiceClient.Close();
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 result = null;
             }
         }
@@ -273,7 +273,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -283,7 +283,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 if (this.objBillingServiceClient != null && this.objBillingServiceClient.State != CommunicationState.Closed)
                     this.objBillingServiceClient.Close();
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 result = null;
             }
         }
@@ -306,7 +306,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -337,7 +337,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -368,7 +368,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);

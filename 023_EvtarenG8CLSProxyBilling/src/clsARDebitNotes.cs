@@ -57,7 +57,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception exception1)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, exception1);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, exception1, out stringOutputResult);
@@ -97,7 +97,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // Abort rather than Close, since Close on a faulted channel throws. If
                 // authentication failed, the field may be null or hold an earlier client.
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringResult);
@@ -132,7 +132,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringResult);
@@ -164,7 +164,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringResult);
@@ -197,7 +197,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -229,7 +229,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception exception1)
             {
-                this.objBillingServiceClient.Abort();
+                if (this.objBillingServiceClient != null) this.objBillingServiceClient.Abort();
                 this.WriteLog(this.stringInfo, exception1);
                 stringStatus = "FAILED";
                 this.GetOutputResult(this.stringInfo, exception1, out stringOutputResult);

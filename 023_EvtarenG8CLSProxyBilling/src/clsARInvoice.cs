@@ -106,7 +106,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // A faulted WCF channel cannot be closed cleanly, so it is aborted. Abort also
                 // leaves it Closed, and the finally block then skips it.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 // Callers tell a client-side failure apart by this literal status together with a
                 // null return value.
@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // Aborts rather than closes, because the channel may be faulted after the
                 // exception.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringOutputResult);
@@ -204,7 +204,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -249,7 +249,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringOutputResult);
@@ -294,7 +294,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringResult);
@@ -338,7 +338,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringResult);
@@ -382,7 +382,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringResult);
@@ -426,7 +426,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringResult);
@@ -473,7 +473,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringOutputResult);
@@ -518,7 +518,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringOutputResult);
@@ -564,7 +564,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -610,7 +610,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -656,7 +656,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -704,7 +704,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -750,7 +750,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -797,7 +797,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -842,7 +842,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -886,7 +886,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -939,7 +939,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -985,7 +985,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringOutputResult);
@@ -1032,7 +1032,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1081,7 +1081,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1129,7 +1129,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringOutputResult);

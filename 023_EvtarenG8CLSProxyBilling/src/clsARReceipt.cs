@@ -87,7 +87,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringResult);
@@ -131,7 +131,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringResult);
@@ -175,7 +175,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringResult);
@@ -223,7 +223,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringOutputResult);
@@ -271,7 +271,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception exception)
             {
                 // Aborts rather than closes, because the channel may be faulted.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception,out stringOutputResult);

@@ -86,7 +86,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
                 // Abort is used instead of Close because a faulted WCF channel cannot be closed
                 // gracefully. After Abort the state is Closed, so the finally block skips its own
                 // Close.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 // GetOutputResult fills the result array from the exception, so callers read the
@@ -125,7 +125,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -193,7 +193,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -227,7 +227,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -261,7 +261,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -297,7 +297,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -334,7 +334,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -375,7 +375,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -410,7 +410,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -443,7 +443,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -477,7 +477,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -511,7 +511,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -544,7 +544,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -578,7 +578,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -611,7 +611,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -645,7 +645,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -678,7 +678,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -713,7 +713,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -747,7 +747,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

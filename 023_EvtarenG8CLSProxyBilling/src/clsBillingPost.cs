@@ -70,7 +70,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // A faulted channel has to be aborted rather than closed. Abort leaves the state
                 // Closed, so the finally block does nothing more.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -106,7 +106,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -140,7 +140,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -173,7 +173,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -208,7 +208,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -240,7 +240,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -272,7 +272,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -303,7 +303,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -334,7 +334,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception objException)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

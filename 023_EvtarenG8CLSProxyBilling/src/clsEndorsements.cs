@@ -68,7 +68,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
                 // Abort is used rather than Close because a channel that threw may be faulted, and
                 // a graceful close cannot complete on a faulted channel. After Abort the state is
                 // Closed, so the finally block skips its Close.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 // Callers detect failure by this literal status and by a null return value.
                 stringStatus = "FAILED";
@@ -114,7 +114,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -152,7 +152,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -192,7 +192,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -230,7 +230,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -268,7 +268,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -306,7 +306,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -344,7 +344,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -381,7 +381,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -419,7 +419,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -456,7 +456,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -496,7 +496,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -534,7 +534,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);

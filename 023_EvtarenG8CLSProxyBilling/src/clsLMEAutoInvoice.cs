@@ -67,7 +67,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // Abort instead of Close, because the channel may be faulted after the exception.
                 // The state then becomes Closed and the finally block does not close it again.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // Failure is signalled by this literal status together with a null return.
                 stringStatus = "FAILED";
@@ -124,7 +124,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -175,7 +175,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -224,7 +224,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -264,7 +264,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -316,7 +316,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -368,7 +368,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -409,7 +409,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -463,7 +463,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -513,7 +513,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -555,7 +555,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -611,7 +611,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -659,7 +659,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -714,7 +714,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -97,7 +97,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
                 // Abort tears the channel down without the graceful close handshake, so a faulted
                 // channel does not throw again here. Afterwards its state is Closed, so the
                 // finally block skips its own Close.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, erorLog);
                 // The status carries a trailing space. Callers comparing it to a failure value
                 // must match "FAILED " exactly, unlike the product mapping class, which uses
@@ -143,7 +143,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // As in the other calls, Abort leaves the channel Closed, so the finally block
                 // does not close it again.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, erorLog);
                 // This is the same space-padded failure status as the other petty-cash calls.
                 stringStatus = "FAILED ";
@@ -187,7 +187,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             catch (Exception erorLog)
             {
                 // Abort leaves the channel Closed, so the finally block does not close it again.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, erorLog);
                 stringStatus = "FAILED ";
                 return (null);

@@ -93,7 +93,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             {
                 // Abort skips the graceful close and leaves the state Closed, so the finally block
                 // does nothing more.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, erorLog);
                 // This status has no trailing space, unlike the petty-cash class's "FAILED ".
                 stringStatus = "FAILED";
@@ -133,7 +133,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception erorLog)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, erorLog);
                 // This is the same unpadded failure status as GetProductGLMappingSequence.
                 stringStatus = "FAILED";

@@ -85,7 +85,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
                 // Abort is used in place of Close because a faulted WCF channel throws when
                 // closed. After Abort the state is Closed, so the finally check skips its own
                 // Close.
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // On failure the status is the literal "FAILED" and the return value is null.
                 // Callers tell a transport or client failure apart from a service-reported result
@@ -132,7 +132,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -171,7 +171,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -210,7 +210,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -254,7 +254,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -296,7 +296,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -375,7 +375,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -413,7 +413,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -452,7 +452,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -492,7 +492,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -532,7 +532,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -570,7 +570,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -608,7 +608,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -647,7 +647,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -689,7 +689,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -727,7 +727,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -765,7 +765,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -807,7 +807,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // In this method the failure status has a trailing space, "FAILED ". An exact
                 // comparison with "FAILED" does not match it.
@@ -857,7 +857,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // The failure status has a trailing space here, as in the other V20 methods that
                 // fill the output array directly.
@@ -900,7 +900,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED " ;
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -938,7 +938,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED " ;
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -977,7 +977,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1015,7 +1015,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1056,7 +1056,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1096,7 +1096,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1139,7 +1139,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1177,7 +1177,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1216,7 +1216,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1254,7 +1254,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1291,7 +1291,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1333,7 +1333,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1378,7 +1378,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
             }
             catch (Exception ex)
             {
-                objBillingServiceClient.Abort();
+                if (objBillingServiceClient != null) objBillingServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();

@@ -230,7 +230,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -294,7 +294,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -355,7 +355,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -453,7 +453,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
            
             catch (InvalidOperationException objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -461,7 +461,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -544,7 +544,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (InvalidOperationException objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -552,7 +552,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -636,7 +636,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
            
             catch (InvalidOperationException objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -644,7 +644,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -710,7 +710,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (InvalidOperationException objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -718,7 +718,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -784,7 +784,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (InvalidOperationException objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -792,7 +792,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception objException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

@@ -183,7 +183,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                 // Abort runs before logging because a faulted channel cannot be closed gracefully.
                 // If GetServiceAuthentication itself threw, the field may still hold a previous
                 // client or be null.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -320,7 +320,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -487,7 +487,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (InvalidOperationException e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -496,7 +496,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -505,9 +505,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                // No null check here. If GetServiceAuthentication threw before the field was ever
-                // assigned, this line throws from finally and replaces the original exception.
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                // A client that was never assigned is skipped here.
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -642,7 +641,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (InvalidOperationException e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -651,7 +650,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -660,7 +659,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -719,7 +718,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (InvalidOperationException e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -728,7 +727,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -737,7 +736,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -852,7 +851,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             {
                 // Any exception, including a service fault, aborts the client and returns null
                 // with FAILED.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -861,7 +860,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -896,7 +895,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -905,7 +904,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -945,7 +944,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -954,7 +953,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -990,7 +989,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -999,7 +998,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1021,7 +1020,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1030,7 +1029,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1054,7 +1053,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1063,7 +1062,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1087,7 +1086,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1096,7 +1095,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }

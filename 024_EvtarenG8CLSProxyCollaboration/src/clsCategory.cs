@@ -66,7 +66,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             catch(Exception ex)
           {
               // The client is aborted and not closed, since Close on a faulted channel throws.
-              objCollaborationServiceClient.Abort();
+              if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
               base.WriteLog(stringInfo,ex);
               // This status string ends in a space, so callers comparing it exactly to "FAILED"
               // will not match it.
@@ -111,7 +111,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception ex)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 base.WriteLog(stringInfo, ex);
                 // Has the same trailing space and empty output result as the category-12 method.
                 stringStatus = "FAILED ";

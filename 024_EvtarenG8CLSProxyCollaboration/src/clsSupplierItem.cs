@@ -257,7 +257,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
 
@@ -330,7 +330,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
 
@@ -407,7 +407,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
 

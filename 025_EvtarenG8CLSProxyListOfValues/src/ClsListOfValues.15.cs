@@ -60,7 +60,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                  // placed after a general one. Abort is used rather than Close because Close
                  // throws on a faulted channel, while Abort tears the channel down locally and
                  // leaves State at Closed.
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  // "FAILED" is the only status this layer sets itself; any other status value
                  // comes from the service.
@@ -74,7 +74,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -114,7 +114,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -122,7 +122,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -167,7 +167,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -201,7 +201,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -209,7 +209,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -244,7 +244,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -252,7 +252,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -286,7 +286,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -294,7 +294,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -329,7 +329,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -337,7 +337,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -371,7 +371,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -379,7 +379,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -413,7 +413,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -421,7 +421,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -455,7 +455,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -463,7 +463,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -498,7 +498,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -506,7 +506,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -540,7 +540,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -548,7 +548,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -583,7 +583,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -591,7 +591,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -624,7 +624,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -632,7 +632,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -669,7 +669,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -677,7 +677,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -712,7 +712,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -720,7 +720,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -754,7 +754,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -762,7 +762,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -796,7 +796,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -804,7 +804,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -838,7 +838,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -846,7 +846,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -880,7 +880,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (InvalidOperationException ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -888,7 +888,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
              }
              catch (Exception ex)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, ex);
                  stringStatus = "FAILED";
                  GetOutputResult(stringInfo, ex, out stringOutputResult);

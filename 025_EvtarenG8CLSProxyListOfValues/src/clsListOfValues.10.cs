@@ -53,7 +53,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // A client whose call threw may be faulted, and Close on a faulted WCF client
                 // throws again. Abort tears the client down locally without another round trip. It
                 // also leaves the client Closed, which the finally check relies on.
-                objListOfValuesServiceClient.Abort();                
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();                
                 // The failure is logged before any out value is set. If WriteLog itself throws,
                 // that exception leaves the method and the caller gets neither a status nor a
                 // DataSet.
@@ -74,7 +74,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // This general catch must stay after the InvalidOperationException catch, because
                 // C# rejects a specific catch placed after catch (Exception). Both blocks do the
                 // same work, so every exception leaves the method with the same outputs.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -126,7 +126,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -134,7 +134,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -178,7 +178,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -186,7 +186,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -230,7 +230,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -238,7 +238,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -283,7 +283,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -291,7 +291,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -343,7 +343,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -388,7 +388,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -396,7 +396,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -438,7 +438,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -446,7 +446,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -490,7 +490,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -498,7 +498,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -540,7 +540,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -548,7 +548,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -595,7 +595,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -603,7 +603,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -647,7 +647,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -655,7 +655,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -697,7 +697,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -705,7 +705,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -749,7 +749,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -757,7 +757,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -799,7 +799,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -807,7 +807,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -851,7 +851,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -859,7 +859,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -901,7 +901,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -909,7 +909,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -953,7 +953,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -961,7 +961,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1006,7 +1006,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1014,7 +1014,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1054,7 +1054,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1062,7 +1062,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1104,7 +1104,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1112,7 +1112,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);

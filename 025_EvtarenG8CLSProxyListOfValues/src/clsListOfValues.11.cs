@@ -45,7 +45,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // while Abort tears it down at once. This handler must stay ahead of catch
                 // (Exception), since C# rejects a catch for a derived type placed after one for
                 // its base.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 // stringStatus is not set before the try, so every catch has to assign it. On
                 // success it comes only from the service.
@@ -57,7 +57,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -95,7 +95,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -103,7 +103,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -137,7 +137,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -145,7 +145,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -178,7 +178,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -186,7 +186,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -219,7 +219,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -227,7 +227,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -260,7 +260,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -268,7 +268,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -301,7 +301,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -309,7 +309,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -351,7 +351,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -361,7 +361,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -395,7 +395,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -403,7 +403,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -437,7 +437,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -445,7 +445,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -479,7 +479,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -487,7 +487,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -522,7 +522,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -530,7 +530,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -566,7 +566,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -574,7 +574,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -608,7 +608,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -616,7 +616,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -652,7 +652,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -660,7 +660,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -694,7 +694,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -702,7 +702,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -741,7 +741,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -751,7 +751,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -785,7 +785,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -793,7 +793,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -827,7 +827,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -835,7 +835,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -871,7 +871,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -879,7 +879,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -915,7 +915,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -923,7 +923,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);

@@ -54,7 +54,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // A failed call leaves the channel possibly faulted, and Close on a faulted
                 // channel throws. Abort tears it down without a handshake and moves the state to
                 // Closed, so the finally block does nothing more.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 // The service never got to assign stringStatus on this path, so it is set here to
                 // satisfy the out rule. "FAILED" is the value callers test to tell a failure from
@@ -69,7 +69,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -110,7 +110,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -162,7 +162,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -170,7 +170,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -214,7 +214,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -222,7 +222,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -267,7 +267,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -275,7 +275,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -326,7 +326,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -334,7 +334,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -381,7 +381,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -389,7 +389,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -439,7 +439,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -447,7 +447,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -488,7 +488,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -532,7 +532,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -540,7 +540,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -582,7 +582,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -590,7 +590,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -639,7 +639,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -647,7 +647,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -685,7 +685,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -693,7 +693,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -741,7 +741,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -749,7 +749,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -789,7 +789,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The calls here leave out "this.", but they resolve to the same inherited
                 // ExceptionManager members as elsewhere in the class.
                 WriteLog(stringInfo, invalidEx);
@@ -799,7 +799,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -841,7 +841,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -881,7 +881,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -889,7 +889,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -929,7 +929,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -937,7 +937,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -985,7 +985,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -993,7 +993,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1038,7 +1038,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -1046,7 +1046,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1085,7 +1085,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, invalidEx);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, invalidEx, out stringOutputResult);
@@ -1093,7 +1093,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);

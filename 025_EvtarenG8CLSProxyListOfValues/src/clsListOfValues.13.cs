@@ -59,7 +59,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Abort is used rather than Close because Close on a faulted channel throws again.
                 // After Abort the state is Closed, so the finally block skips its own Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 // Callers detect failure by this exact status text, together with a null return.
                 stringStatus = "FAILED";
@@ -72,7 +72,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // This path handles every other exception type the same way: abort, log, mark the
                 // status as failed and return null.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -113,7 +113,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -121,7 +121,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -156,7 +156,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -164,7 +164,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -199,7 +199,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -207,7 +207,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -242,7 +242,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -250,7 +250,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -285,7 +285,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -293,7 +293,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -328,7 +328,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -336,7 +336,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -371,7 +371,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -379,7 +379,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -414,7 +414,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -422,7 +422,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -457,7 +457,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -465,7 +465,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -500,7 +500,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -508,7 +508,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -544,7 +544,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -552,7 +552,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -589,7 +589,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -597,7 +597,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -633,7 +633,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -641,7 +641,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -686,7 +686,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -694,7 +694,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -735,7 +735,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -743,7 +743,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -780,7 +780,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -788,7 +788,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -825,7 +825,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -833,7 +833,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -873,7 +873,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -881,7 +881,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -918,7 +918,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -926,7 +926,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);

@@ -56,7 +56,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 				// Abort is used instead of Close because a channel that has faulted cannot be
 				// closed gracefully. Abort also moves it to Closed, so the finally block skips its
 				// own Close.
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 // stringStatus is an out parameter. If the exception happened before the service
                 // call assigned it, this line is what satisfies the compiler's definite-assignment
@@ -70,7 +70,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
 				GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -136,7 +136,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (InvalidOperationException invalidOperationException)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";				
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -144,7 +144,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -197,7 +197,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -251,7 +251,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // A single general catch handles every failure here. The client is aborted before
                 // logging, so the log entry is written after the channel has already been torn
                 // down.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -305,7 +305,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Any exception, including a failure while closing, leads here and makes the
                 // method return null.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -359,7 +359,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // On failure the partially assigned out values are overwritten. stringStatus is
                 // forced to FAILED and stringOutputResult comes from GetOutputResult.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -367,7 +367,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -419,7 +419,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (InvalidOperationException invalidOperationException)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
 				GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -427,7 +427,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -478,7 +478,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (InvalidOperationException invalidOperationException)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
 				GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -486,7 +486,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -536,7 +536,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (InvalidOperationException invalidOperationException)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
 				GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -544,7 +544,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -592,7 +592,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (InvalidOperationException invalidOperationException)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
 				GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -600,7 +600,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -653,7 +653,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			{
 				// No count is assigned on this path because this method has no count parameter.
 				// Only stringStatus and stringOutputResult are set for the caller.
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
 				GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -661,7 +661,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -711,7 +711,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (InvalidOperationException invalidOperationException)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
 				GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -719,7 +719,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -771,7 +771,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (InvalidOperationException invalidOperationException)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
 				GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -779,7 +779,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 			}
 			catch (Exception exception)
 			{
-				objListOfValuesServiceClient.Abort();
+				if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -832,7 +832,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -842,7 +842,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // On failure decimalQty is not reset here. It keeps whatever value it had when the
                 // exception was thrown, which is 0 if the service call never returned.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -894,7 +894,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -902,7 +902,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -955,7 +955,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -963,7 +963,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1016,7 +1016,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -1024,7 +1024,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1074,7 +1074,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -1082,7 +1082,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1133,7 +1133,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -1141,7 +1141,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1195,7 +1195,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // As in every method here, the channel is aborted, the error is logged, the status
                 // is set to FAILED and null is returned.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -1203,7 +1203,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);

@@ -58,7 +58,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // In WCF, Abort moves the client straight to Closed without a graceful shutdown,
                 // so the finally block does not try to Close it again.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The error is logged before the status and result array are set, so the log keeps
                 // the original exception even if building the output result fails.
                 WriteLog(stringInfo, objEx);
@@ -72,7 +72,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -123,7 +123,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // Abort leaves the client Closed, so the finally block skips Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 // The status is set after logging. Callers check for "FAILED" together with a null
                 // DataSet.
@@ -133,7 +133,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -180,7 +180,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Abort moves the channel to Closed, so the finally block does nothing more with
                 // it.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -188,7 +188,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -235,7 +235,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // After Abort the client is Closed, so the finally block does not call Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -243,7 +243,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -290,7 +290,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // After Abort the state is Closed, so the finally block leaves the client alone.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -298,7 +298,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -344,7 +344,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // Abort closes the channel at once, so the finally block skips Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -352,7 +352,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -397,7 +397,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // Once aborted, the client reports Closed, so the finally block does not close it.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -405,7 +405,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -451,7 +451,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // Abort leaves the client Closed for the finally check.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -459,7 +459,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -502,7 +502,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // After Abort the finally block sees Closed and does nothing more.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -510,7 +510,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -557,7 +557,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -565,7 +565,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -573,7 +573,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -581,7 +581,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -589,7 +589,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -597,7 +597,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -644,7 +644,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -652,7 +652,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -660,7 +660,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -668,7 +668,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -676,7 +676,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -684,7 +684,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -731,7 +731,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // Abort leaves the state Closed for the finally check.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -739,7 +739,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -783,7 +783,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // After Abort the finally block does not close the client again.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -791,7 +791,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -837,7 +837,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception objEx)
             {
                 // Abort moves the client to Closed, so the finally block skips Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -881,7 +881,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -924,7 +924,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // Abort leaves the client Closed, so the finally block skips Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -932,7 +932,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -978,7 +978,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // After Abort the state is Closed, so the finally block does not close again.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -986,7 +986,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -1030,7 +1030,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // Abort closes the channel at once, and the finally block then sees Closed.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -1038,7 +1038,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -1084,7 +1084,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException objEx)
             {
                 // After Abort the finally check skips Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -1092,7 +1092,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objEx)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);

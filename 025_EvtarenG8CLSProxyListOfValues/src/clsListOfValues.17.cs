@@ -54,7 +54,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort is used rather than Close because Close on a faulted WCF channel throws
                 // again. Abort tears the channel down at once and leaves it in the Closed state
                 // that the finally block tests for.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 // Callers tell a failure from a success by this fixed value together with the null
                 // return.
@@ -70,7 +70,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // This handler does the same work as the one above. The InvalidOperationException
                 // handler has to come first, because C# rejects a catch for a derived type placed
                 // after a catch for its base type.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -110,7 +110,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -151,7 +151,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -192,7 +192,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -200,7 +200,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -236,7 +236,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -244,7 +244,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -277,7 +277,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -285,7 +285,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -318,7 +318,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -326,7 +326,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -364,7 +364,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -372,7 +372,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -406,7 +406,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -414,7 +414,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -447,7 +447,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -455,7 +455,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -489,7 +489,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -497,7 +497,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -530,7 +530,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -538,7 +538,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -571,7 +571,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -579,7 +579,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -612,7 +612,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -620,7 +620,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -653,7 +653,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -661,7 +661,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -694,7 +694,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -702,7 +702,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -735,7 +735,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -743,7 +743,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -777,7 +777,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -785,7 +785,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -818,7 +818,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -826,7 +826,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);
@@ -860,7 +860,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidoException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidoException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidoException, out stringOutputResult);
@@ -868,7 +868,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Exception, out stringOutputResult);

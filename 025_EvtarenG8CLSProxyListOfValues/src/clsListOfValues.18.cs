@@ -46,7 +46,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // A client in a faulted state cannot be closed cleanly. Abort tears it down
                 // without another exchange with the service.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, SOAPFaultException,out stringOutputResult);
@@ -54,7 +54,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -100,7 +100,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The log and the error details receive stringInfo while it still ends in "MIG",
                 // because the name is only restored in finally.
                 WriteLog(stringInfo, SOAPFaultException);
@@ -110,7 +110,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -152,7 +152,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, SOAPFaultException, out stringOutputResult);
@@ -160,7 +160,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch(Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -195,7 +195,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, SOAPFaultException, out stringOutputResult);
@@ -203,7 +203,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch(Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -240,7 +240,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, SOAPFaultException, out stringOutputResult);
@@ -248,7 +248,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -282,7 +282,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, SOAPFaultException, out stringOutputResult);
@@ -290,7 +290,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -327,7 +327,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 // The status here is "FAILED " with a trailing space, unlike the "FAILED" set
                 // elsewhere. A caller that compares exact strings gets different values depending
@@ -338,7 +338,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -372,7 +372,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -408,7 +408,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 // The status carries a trailing space, as in the stock-take products method.
                 stringStatus = "FAILED ";
@@ -417,7 +417,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch(Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -451,7 +451,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -487,7 +487,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -521,7 +521,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -555,7 +555,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -589,7 +589,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, SOAPFaultException, out stringOutputResult);
@@ -597,7 +597,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -631,7 +631,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 // The status carries a trailing space, and the error details are filled in
                 // directly instead of through GetOutputResult.
@@ -647,7 +647,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = Ex.GetType().FullName.ToString();
@@ -683,7 +683,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 // Uses the same trailing-space status and direct error slots as the supplier
                 // return invoice method.
@@ -695,7 +695,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = Ex.GetType().FullName.ToString();
@@ -731,7 +731,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, SOAPFaultException, out stringOutputResult);
@@ -739,7 +739,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -773,7 +773,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, SOAPFaultException, out stringOutputResult);
@@ -781,7 +781,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -815,7 +815,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 // The status carries a trailing space, and the error slots are written directly in
                 // the type, message, full text order.
@@ -827,7 +827,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = Ex.GetType().FullName.ToString();
@@ -863,7 +863,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException SOAPFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, SOAPFaultException);
                 // Uses the same trailing-space status and direct type, message and full text slots
                 // as the sales order items method.
@@ -875,7 +875,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = Ex.GetType().FullName.ToString();

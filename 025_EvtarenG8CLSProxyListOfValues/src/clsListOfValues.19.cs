@@ -44,7 +44,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort is used rather than Close because after a failed call the channel may be
                 // Faulted. Close on a faulted WCF channel throws, while Abort tears it down at
                 // once.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 // The failure text here is "FAILED " with a trailing space. The methods that go
                 // through GetOutputResult mostly use "FAILED" without one, so an exact comparison
@@ -62,7 +62,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // This branch takes every other exception. It must stay after the
                 // InvalidOperationException catch, since C# rejects a general catch placed before
                 // a more specific one. Both branches do the same work.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -111,7 +111,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -121,7 +121,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -161,7 +161,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 // GetOutputResult assigns stringOutputResult through its own out parameter,
@@ -172,7 +172,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -211,7 +211,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -221,7 +221,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -263,7 +263,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -273,7 +273,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -312,7 +312,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -322,7 +322,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -361,7 +361,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -371,7 +371,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -414,7 +414,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -422,7 +422,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -458,7 +458,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -468,7 +468,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -508,7 +508,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -518,7 +518,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -558,7 +558,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -566,7 +566,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -607,7 +607,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -615,7 +615,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -656,7 +656,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -664,7 +664,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -700,7 +700,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 // The trailing space differs from the other GetOutputResult methods that set
                 // "FAILED".
@@ -710,7 +710,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -749,7 +749,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -757,7 +757,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -795,7 +795,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 // The status has no trailing space in this method.
                 stringStatus = "FAILED";
@@ -804,7 +804,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -843,7 +843,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -851,7 +851,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -890,7 +890,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -898,7 +898,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -935,7 +935,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 // The general branch below does not call GetOutputResult; it fills the three slots
                 // directly.
@@ -945,7 +945,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 // These slots hold the same type name, message and full text as in the methods

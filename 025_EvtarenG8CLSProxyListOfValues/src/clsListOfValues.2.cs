@@ -58,7 +58,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort tears the channel down without a handshake. Abort also leaves the client
                 // in the Closed state, which keeps the finally block from closing it a second
                 // time.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // Logging and the output result run after Abort, so the channel is released even
                 // if either of them throws. An exception from them is not caught by the
                 // neighbouring catch blocks and propagates after finally runs.
@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -84,7 +84,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // This block must stay below the EndpointNotFoundException and FaultException
                 // blocks, because both derive from CommunicationException. The compiler rejects a
                 // base-type catch placed ahead of a derived one.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -94,7 +94,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // All six catch blocks take the same steps, so the outcome a caller sees does not
                 // depend on which one matches.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -102,7 +102,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -113,7 +113,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // The Exception block must remain last so that the narrower blocks above it stay
                 // reachable. Any exception type not listed earlier ends up here with the same
                 // result.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -154,7 +154,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -162,7 +162,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -170,7 +170,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -178,7 +178,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -186,7 +186,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -194,7 +194,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -230,7 +230,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -238,7 +238,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -246,7 +246,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -254,7 +254,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -262,7 +262,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -270,7 +270,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -306,7 +306,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -314,7 +314,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -322,7 +322,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -330,7 +330,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -338,7 +338,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -346,7 +346,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -382,7 +382,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -390,7 +390,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -398,7 +398,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -406,7 +406,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -414,7 +414,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -422,7 +422,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -458,7 +458,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -466,7 +466,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -474,7 +474,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -482,7 +482,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -490,7 +490,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -498,7 +498,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -533,7 +533,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -541,7 +541,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -549,7 +549,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -557,7 +557,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -565,7 +565,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -573,7 +573,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -608,7 +608,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -616,7 +616,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -624,7 +624,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -632,7 +632,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -640,7 +640,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -648,7 +648,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -685,7 +685,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -693,7 +693,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -701,7 +701,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -709,7 +709,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -717,7 +717,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -725,7 +725,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -765,7 +765,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -801,7 +801,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -809,7 +809,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -846,7 +846,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -854,7 +854,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -893,7 +893,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -901,7 +901,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -936,7 +936,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -944,7 +944,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -983,7 +983,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);
@@ -991,7 +991,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception excep)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, excep);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excep, out stringOutputResult);

@@ -49,7 +49,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Abort rather than Close, because a channel in the Faulted state throws when
                 // Close is called on it.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // Logging happens after Abort, so the channel is released even if logging throws.
                 WriteLog(stringInfo, ex);
                 // The status carries a trailing space. Callers comparing it against "FAILED" need
@@ -62,7 +62,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 // Slot 0 holds the exception type, slot 1 the message and slot 2 the full text
@@ -112,7 +112,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Abort frees a channel that may be faulted, without the throw that Close would
                 // raise.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -120,7 +120,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 // Here both catch blocks fill the details through GetOutputResult, unlike the POS
@@ -165,7 +165,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
 
@@ -179,7 +179,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -228,7 +228,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // Unlike the other methods, this status has no trailing space. Code that compares
                 // status strings must accept both "FAILED" and "FAILED ".
@@ -238,7 +238,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -282,7 +282,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 // Abort is used because the channel may be faulted.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -290,7 +290,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -332,7 +332,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 // Abort is used because the channel may be faulted.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -340,7 +340,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -380,7 +380,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -388,7 +388,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -432,7 +432,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -440,7 +440,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -484,7 +484,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -492,7 +492,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -536,7 +536,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -544,7 +544,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -587,7 +587,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -595,7 +595,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -635,7 +635,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -643,7 +643,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -684,7 +684,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -692,7 +692,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -736,7 +736,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -744,7 +744,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -785,7 +785,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -793,7 +793,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -835,7 +835,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 // Abort is used because the channel may be faulted.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -843,7 +843,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -884,7 +884,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -892,7 +892,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -932,7 +932,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -940,7 +940,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -983,7 +983,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 // Abort is used because the channel may be faulted.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -991,7 +991,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1033,7 +1033,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1041,7 +1041,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -45,7 +45,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort is used instead of Close because Close on a faulted channel throws again.
                 // Abort moves the client to the Closed state, so the finally block skips its own
                 // Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 // The status has a trailing space. Callers that compare against it must use
                 // "FAILED " exactly.
@@ -55,7 +55,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -104,7 +104,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // On failure, the client is aborted first so that the finally block sees it as
                 // Closed and does not attempt another Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -112,7 +112,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -158,7 +158,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // The failure path is the same as the other methods: abort, log with stringInfo,
                 // set the status, then build the output result.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -166,7 +166,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -207,7 +207,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -215,7 +215,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -264,7 +264,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -305,7 +305,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -313,7 +313,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -354,7 +354,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -362,7 +362,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -403,7 +403,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -411,7 +411,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -450,7 +450,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -458,7 +458,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -499,7 +499,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -507,7 +507,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -547,7 +547,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -555,7 +555,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -596,7 +596,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -604,7 +604,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -645,7 +645,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -653,7 +653,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -694,7 +694,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -702,7 +702,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -742,7 +742,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -750,7 +750,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -798,7 +798,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -806,7 +806,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -865,7 +865,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -873,7 +873,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -921,7 +921,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -929,7 +929,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -972,7 +972,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidExp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -980,7 +980,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);
@@ -1023,7 +1023,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // The client is aborted on failure so that the finally block sees it as Closed and
                 // skips a further Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidExp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidExp1, out stringOutputResult);
@@ -1031,7 +1031,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exp1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exp1);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp1, out stringOutputResult);

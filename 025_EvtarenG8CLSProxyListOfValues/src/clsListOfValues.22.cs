@@ -58,7 +58,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Abort is used because a faulted channel cannot close gracefully. After Abort the
                 // state is Closed, so the finally block skips its Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // The status keeps its trailing space. Callers comparing against it must use
                 // "FAILED " exactly.
@@ -74,7 +74,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // This does the same as the InvalidOperationException handler above. The specific
                 // clause has to stay above this one, or the compiler rejects the order.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -127,7 +127,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // As in every method here, failure logs, sets "FAILED " and returns null.
                 // Close-time failures are included.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -135,7 +135,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -186,7 +186,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -194,7 +194,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -248,7 +248,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -309,7 +309,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // The client is aborted before logging, so the channel is released even if
                 // WriteLog throws.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -317,7 +317,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -368,7 +368,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -376,7 +376,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -423,7 +423,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -431,7 +431,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -482,7 +482,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -490,7 +490,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -542,7 +542,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Both catch clauses set the same status and output, so callers cannot tell the
                 // exception type from the result.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -550,7 +550,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -596,7 +596,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -604,7 +604,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -650,7 +650,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -658,7 +658,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -709,7 +709,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // After Abort the client in the field cannot be used again. The next call fetches
                 // a new one.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -717,7 +717,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -767,7 +767,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -775,7 +775,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -822,7 +822,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -830,7 +830,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -884,7 +884,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Failure handling matches the other methods: abort, log, "FAILED ", rebuilt
                 // output, null.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -892,7 +892,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -943,7 +943,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -951,7 +951,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1002,7 +1002,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1010,7 +1010,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1062,7 +1062,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1070,7 +1070,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1114,7 +1114,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1122,7 +1122,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1173,7 +1173,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1181,7 +1181,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -57,7 +57,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // error, and Close on a faulted channel throws a
                 // CommunicationObjectFaultedException from inside the handler. Abort also moves
                 // the state to Closed, which the finally check depends on.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 // The status text here carries a trailing space, while
                 // ReteriveSupplierProductsR1V21 and ApplicationWarehouseR1V21 set it without one.
@@ -70,7 +70,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -123,7 +123,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -131,7 +131,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -176,7 +176,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -184,7 +184,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -227,7 +227,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -235,7 +235,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -279,7 +279,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -287,7 +287,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -340,7 +340,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -348,7 +348,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -390,7 +390,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -398,7 +398,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -442,7 +442,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -450,7 +450,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -492,7 +492,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -500,7 +500,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -548,7 +548,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -556,7 +556,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -600,7 +600,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -608,7 +608,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -653,7 +653,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 // The status value in this method has no trailing space.
                 stringStatus = "FAILED";
@@ -662,7 +662,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -706,7 +706,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -714,7 +714,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -768,7 +768,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException objEndpointNotFoundException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objEndpointNotFoundException);
                 // The status value in this method has no trailing space, matching
                 // ReteriveSupplierProductsR1V21 and not the other methods.
@@ -778,7 +778,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException objFaultException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objFaultException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objFaultException, out stringOutputResult);
@@ -786,7 +786,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException objCommunicationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objCommunicationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objCommunicationException, out stringOutputResult);
@@ -794,7 +794,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException objNullReferenceException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objNullReferenceException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objNullReferenceException, out stringOutputResult);
@@ -802,7 +802,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -810,7 +810,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -859,7 +859,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -867,7 +867,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -911,7 +911,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -919,7 +919,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -968,7 +968,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -976,7 +976,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1020,7 +1020,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -1028,7 +1028,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1072,7 +1072,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objInvalidOperationException, out stringOutputResult);
@@ -1080,7 +1080,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception objException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

@@ -55,7 +55,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort is used rather than Close because in WCF, Close on a faulted channel
                 // throws, while Abort tears the channel down without throwing. It runs before
                 // logging, so the channel is released even if WriteLog itself throws.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 // This failure text carries a trailing space, so an exact comparison with "FAILED"
                 // does not match it. RetrieveLedgerInventoryListsR1V21 sets the text without the
@@ -69,7 +69,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);         
@@ -113,7 +113,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 // This failure text has a trailing space, as in the other methods except the
                 // ledger inventory one.
@@ -123,7 +123,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -161,7 +161,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -169,7 +169,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -205,7 +205,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -213,7 +213,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -248,7 +248,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -294,7 +294,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -302,7 +302,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -339,7 +339,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -347,7 +347,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);     
@@ -385,7 +385,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -393,7 +393,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -428,7 +428,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -436,7 +436,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -471,7 +471,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -479,7 +479,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -515,7 +515,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);        
@@ -523,7 +523,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -558,7 +558,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);     
@@ -566,7 +566,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);     
@@ -602,7 +602,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);    
@@ -610,7 +610,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);      
@@ -653,7 +653,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -661,7 +661,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -697,7 +697,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -705,7 +705,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -741,7 +741,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -749,7 +749,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -786,7 +786,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -794,7 +794,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -838,7 +838,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 // Here the failure text has no trailing space, unlike every other method in this
                 // class.
@@ -848,7 +848,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);      
@@ -886,7 +886,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -894,7 +894,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -931,7 +931,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       
@@ -939,7 +939,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (System.Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);       

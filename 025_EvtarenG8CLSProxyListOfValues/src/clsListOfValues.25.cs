@@ -57,7 +57,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // while Abort tears the channel down at once. This catch must stay above the
                 // general one, since C# rejects a catch for a derived exception type placed after
                 // a catch for its base.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The exception is logged under stringInfo before GetOutputResult turns it into
                 // the output array. That way the log entry exists even if building the output
                 // fails.
@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Every exception type not caught above is handled the same way: abort, log, mark
                 // failed, build the output and return null.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -119,7 +119,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 // Note the trailing space in the status text. It differs from "FAILED" in the
                 // allocation inventory method.
@@ -129,7 +129,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -169,7 +169,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -177,7 +177,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -215,7 +215,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -223,7 +223,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -260,7 +260,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -268,7 +268,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -306,7 +306,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -314,7 +314,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -355,7 +355,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -363,7 +363,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -403,7 +403,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -411,7 +411,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -453,7 +453,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -461,7 +461,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -498,7 +498,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -506,7 +506,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -543,7 +543,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -551,7 +551,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -603,7 +603,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -611,7 +611,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -659,7 +659,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -667,7 +667,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -704,7 +704,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -712,7 +712,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -750,7 +750,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -758,7 +758,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -798,7 +798,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -806,7 +806,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -845,7 +845,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -853,7 +853,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -894,7 +894,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -902,7 +902,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);
@@ -940,7 +940,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, invalidOperationException, out stringOutputResult);
@@ -948,7 +948,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(this.stringInfo, exception, out stringOutputResult);

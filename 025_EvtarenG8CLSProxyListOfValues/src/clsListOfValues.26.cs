@@ -79,7 +79,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Abort is used here, not Close, because the failed channel may be faulted, and
                 // Close on a faulted channel throws.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 // Callers test this text to detect failure; the trailing space is part of the
                 // value in this method.
@@ -92,7 +92,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -141,7 +141,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -149,7 +149,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -193,7 +193,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -201,7 +201,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -246,7 +246,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -254,7 +254,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -298,7 +298,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -306,7 +306,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -356,7 +356,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 // This method writes "FAILED" without the trailing space the other methods use, so
                 // a caller comparing status text exactly must match this form.
@@ -366,7 +366,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 // Same status text as the catch above, without the trailing space.
                 stringStatus = "FAILED";
@@ -408,7 +408,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -416,7 +416,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -460,7 +460,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -468,7 +468,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -512,7 +512,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -520,7 +520,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -567,7 +567,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -575,7 +575,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -620,7 +620,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -628,7 +628,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -674,7 +674,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -682,7 +682,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -726,7 +726,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -734,7 +734,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -778,7 +778,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -786,7 +786,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -831,7 +831,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -839,7 +839,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -881,7 +881,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -889,7 +889,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -936,7 +936,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -944,7 +944,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -991,7 +991,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -999,7 +999,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1042,7 +1042,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -1050,7 +1050,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1094,7 +1094,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidOperationException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidOperationException);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, invalidOperationException, out stringOutputResult);
@@ -1102,7 +1102,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);

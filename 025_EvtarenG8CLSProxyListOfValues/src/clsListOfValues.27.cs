@@ -43,7 +43,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort tears the channel down without the graceful close that could throw again
                 // on a faulted channel. It also leaves the state Closed, so finally does not try
                 // to close it.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // The trailing space is part of the failure status in every DataSet method. The
                 // export methods use "FAILED" without it, so callers that compare the text must
@@ -55,7 +55,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -102,7 +102,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -111,7 +111,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -152,7 +152,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -161,7 +161,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -202,7 +202,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -211,7 +211,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -255,7 +255,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -264,7 +264,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -305,7 +305,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -314,7 +314,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -355,7 +355,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -364,7 +364,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -404,7 +404,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -413,7 +413,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -453,7 +453,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -462,7 +462,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -502,7 +502,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -511,7 +511,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -551,7 +551,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -560,7 +560,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -601,7 +601,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -610,7 +610,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -651,7 +651,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -660,7 +660,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -701,7 +701,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -710,7 +710,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -751,7 +751,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -760,7 +760,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -802,7 +802,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -811,7 +811,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -857,7 +857,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 // After Abort the state is Closed, so the finally block skips Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 // Slot 0 holds the exception type name, slot 1 the message and slot 2 the full
@@ -870,7 +870,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             finally
             {
                 // This is the only place the export call closes the client on success.
-                if (objListOfValuesServiceClient.State != CommunicationState.Closed)
+                if (objListOfValuesServiceClient != null && objListOfValuesServiceClient.State != CommunicationState.Closed)
                 {
                     objListOfValuesServiceClient.Close();
                 }
@@ -896,7 +896,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -908,7 +908,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Closes the client after a successful export. An aborted client is already Closed
                 // and is skipped.
-                if (objListOfValuesServiceClient.State != CommunicationState.Closed)
+                if (objListOfValuesServiceClient != null && objListOfValuesServiceClient.State != CommunicationState.Closed)
                 {
                     objListOfValuesServiceClient.Close();
                 }
@@ -935,7 +935,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -946,7 +946,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             finally
             {
                 // Closes the client after a successful export. An aborted client is skipped.
-                if (objListOfValuesServiceClient.State != CommunicationState.Closed)
+                if (objListOfValuesServiceClient != null && objListOfValuesServiceClient.State != CommunicationState.Closed)
                 {
                     objListOfValuesServiceClient.Close();
                 }
@@ -982,7 +982,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -991,7 +991,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1032,7 +1032,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1041,7 +1041,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -42,7 +42,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort tears the channel down at once rather than attempting a graceful Close on
                 // a channel that may already be faulted. It also leaves the client Closed, so the
                 // finally block skips its own Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The status here has a trailing space, unlike the paged methods. Any caller
                 // comparing the status as an exact string must allow for both forms.
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED "; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
@@ -50,7 +50,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED "; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -84,13 +84,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED "; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED "; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -119,13 +119,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED "; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED "; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -155,13 +155,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED "; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED "; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -195,14 +195,14 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                // The status carries no trailing space in the paged methods.
                WriteLog(stringInfo, exInvalidOperation);stringStatus = "FAILED";GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult);return null;
             }
 
             catch (Exception exception)
              {
-                 objListOfValuesServiceClient.Abort();
+                 if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                  WriteLog(stringInfo, exception); stringStatus = "FAILED"; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
 
             }
@@ -231,13 +231,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED"; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED"; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -267,13 +267,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED"; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED"; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -301,13 +301,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED"; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED"; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -335,13 +335,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED"; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED"; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -371,13 +371,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED "; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED "; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -406,13 +406,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED "; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED "; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -454,13 +454,13 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation); stringStatus = "FAILED"; GetOutputResult(stringInfo, exInvalidOperation, out stringOutputResult); return null;
             }
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception); stringStatus = "FAILED"; GetOutputResult(stringInfo, exception, out stringOutputResult); return null;
             }
 
@@ -497,7 +497,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation);
                 stringStatus = "FAILED";
                 // Slot 0 holds the exception type name, slot 1 its message and slot 2 the full
@@ -511,7 +511,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -544,7 +544,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exInvalidOperation.GetType().FullName.ToString();
@@ -555,7 +555,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -588,7 +588,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exInvalidOperation.GetType().FullName.ToString();
@@ -599,7 +599,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();
@@ -643,7 +643,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exInvalidOperation)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exInvalidOperation);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exInvalidOperation.GetType().FullName.ToString();
@@ -653,7 +653,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exception.GetType().FullName.ToString();

@@ -45,7 +45,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Abort is used instead of Close because a faulted channel cannot be closed
                 // gracefully.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 // The status must be assigned here because the service call may have thrown before
                 // setting its out value.
@@ -56,7 +56,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -97,7 +97,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException exceptSer)
             {
                 // A faulted channel has to be aborted; Close would throw again.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -105,7 +105,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -142,7 +142,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -152,7 +152,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -193,7 +193,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -202,7 +202,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -247,7 +247,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -287,7 +287,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -334,7 +334,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -371,7 +371,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -380,7 +380,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -418,7 +418,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -427,7 +427,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -465,7 +465,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -515,7 +515,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
                 // This returns the status string rather than null.
@@ -523,7 +523,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 GetOutputResult(stringInfo, except, out stringOutputResult);
                 return stringStatus;
@@ -564,7 +564,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
                 // On failure the status string is returned in place of a date, so callers must
@@ -573,7 +573,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 GetOutputResult(stringInfo, except, out stringOutputResult);
                 return stringStatus;
@@ -613,7 +613,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
                 // On failure the return value is the status string, not a date.
@@ -621,7 +621,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 GetOutputResult(stringInfo, except, out stringOutputResult);
                 return stringStatus;
@@ -657,7 +657,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -667,7 +667,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -707,7 +707,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -716,7 +716,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -752,7 +752,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -761,7 +761,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -822,7 +822,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
                 // The status is not reassigned here, so it is whatever was assigned before the
@@ -831,7 +831,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 GetOutputResult(stringInfo, except, out stringOutputResult);
                 return false;
@@ -868,7 +868,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -877,7 +877,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -917,7 +917,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -962,7 +962,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -971,7 +971,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -1008,7 +1008,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -1017,7 +1017,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -1059,7 +1059,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
                 // On failure the status string is returned in place of the service result.
@@ -1067,7 +1067,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 GetOutputResult(stringInfo, except, out stringOutputResult);
                 return stringStatus;
@@ -1105,7 +1105,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -1114,7 +1114,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);
@@ -1172,7 +1172,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException exceptSer)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, exceptSer);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exceptSer, out stringOutputResult);
@@ -1181,7 +1181,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception except)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 this.WriteLog(stringInfo, except);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, except, out stringOutputResult);

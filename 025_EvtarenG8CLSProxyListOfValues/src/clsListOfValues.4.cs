@@ -51,7 +51,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort is used here instead of Close. Calling Close on a faulted WCF channel
                 // throws again, while Abort tears it down at once and leaves it in the Closed
                 // state, so the finally block then skips it.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The error is logged before the out values are rewritten, so the log keeps the
                 // original exception whatever GetOutputResult does.
                 WriteLog(stringInfo, exc);
@@ -68,7 +68,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // This handler matches everything not caught above. It runs the same abort, log
                 // and report steps, so no exception reaches the caller.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -127,7 +127,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -187,7 +187,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -196,7 +196,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -243,7 +243,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -252,7 +252,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -309,7 +309,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -318,7 +318,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -365,7 +365,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -374,7 +374,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -419,7 +419,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -428,7 +428,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -476,7 +476,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -485,7 +485,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -528,7 +528,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -537,7 +537,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -583,7 +583,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -592,7 +592,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -637,7 +637,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -646,7 +646,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -688,7 +688,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -730,7 +730,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -739,7 +739,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -782,7 +782,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -791,7 +791,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -834,7 +834,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -843,7 +843,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -888,7 +888,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -897,7 +897,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -942,7 +942,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -951,7 +951,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -998,7 +998,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -1016,7 +1016,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exc)
             {
                 // Other exception types are still reported through GetOutputResult.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -1061,7 +1061,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -1073,7 +1073,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -1119,7 +1119,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -1128,7 +1128,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -1188,7 +1188,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Aborting instead of closing avoids a second exception from a faulted channel and
                 // lets the finally block skip the client.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -1197,7 +1197,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exc)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";

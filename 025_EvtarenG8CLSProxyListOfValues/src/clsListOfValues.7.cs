@@ -72,7 +72,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // be Faulted, and Close on a Faulted WCF channel throws, which would replace the
                 // exception being handled. Abort tears the channel down without that handshake and
                 // leaves its State as Closed, so the finally block then skips its own Close.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The exception is logged before the outputs are set, so it is recorded even if
                 // building the messages fails.
                 WriteLog(stringInfo, e);
@@ -92,7 +92,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // This handler does the same work as the one above. InvalidOperationException,
                 // which includes ObjectDisposedException, has to be caught first because C#
                 // rejects a specific catch placed after a general one.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -151,7 +151,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -210,7 +210,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -218,7 +218,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -270,7 +270,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -278,7 +278,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -329,7 +329,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -337,7 +337,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -389,7 +389,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -397,7 +397,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -446,7 +446,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -454,7 +454,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -503,7 +503,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -511,7 +511,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -560,7 +560,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -568,7 +568,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -617,7 +617,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -625,7 +625,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -674,7 +674,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -682,7 +682,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -731,7 +731,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -739,7 +739,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -794,7 +794,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -802,7 +802,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -851,7 +851,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -859,7 +859,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -911,7 +911,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -919,7 +919,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -972,7 +972,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -980,7 +980,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -1029,7 +1029,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1037,7 +1037,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -1089,7 +1089,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1097,7 +1097,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -1151,7 +1151,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1159,7 +1159,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -1208,7 +1208,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1216,7 +1216,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);
@@ -1271,7 +1271,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1279,7 +1279,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception Ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, Ex, out stringOutputResult);

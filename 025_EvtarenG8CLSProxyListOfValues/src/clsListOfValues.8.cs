@@ -49,7 +49,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // it down without the closing exchange and leaves it Closed for the finally block.
                 // This block and the general catch below handle errors the same way, so a change
                 // to one belongs in the other.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 // Callers tell failure apart by this status together with the null return. The
                 // count keeps 0 unless the service had already answered.
@@ -61,7 +61,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -100,7 +100,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -108,7 +108,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -144,7 +144,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -152,7 +152,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -189,7 +189,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -197,7 +197,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -234,7 +234,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -242,7 +242,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -276,7 +276,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -284,7 +284,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -318,7 +318,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -326,7 +326,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -360,7 +360,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -368,7 +368,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -404,7 +404,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -412,7 +412,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -446,7 +446,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -454,7 +454,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -488,7 +488,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -496,7 +496,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -530,7 +530,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -538,7 +538,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -572,7 +572,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -580,7 +580,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -614,7 +614,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -622,7 +622,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -656,7 +656,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -664,7 +664,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -698,7 +698,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -706,7 +706,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -740,7 +740,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -748,7 +748,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -782,7 +782,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -790,7 +790,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -824,7 +824,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -832,7 +832,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -867,7 +867,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException hex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, hex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, hex, out stringOutputResult);
@@ -875,7 +875,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -915,7 +915,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Every exception, InvalidOperationException included, lands in this one catch.
                 // The outcome matches the two-catch methods: the channel is aborted, the error is
                 // logged, FAILED is set and null is returned.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

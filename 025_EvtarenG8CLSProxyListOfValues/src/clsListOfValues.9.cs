@@ -72,7 +72,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // Abort has already moved the client to the Closed state, so the finally block
                 // below will not call Close on it. The client is aborted before logging, so a
                 // logging failure cannot leave it open.
@@ -91,7 +91,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This handling matches the InvalidOperationException block above. That block must
                 // stay above this one, because C# rejects a specific catch placed after catch
                 // (Exception).
@@ -171,7 +171,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The client is already aborted and therefore Closed, so the finally block skips
                 // Close.
                 WriteLog(stringInfo, ex);
@@ -183,7 +183,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The InvalidOperationException block must stay above this one for the code to
                 // compile.
                 WriteLog(stringInfo, ex);
@@ -252,7 +252,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // After Abort the state is Closed, so the finally block leaves the client alone.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -263,7 +263,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // Keep this general handler last, below the InvalidOperationException block.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -333,7 +333,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -344,7 +344,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -413,7 +413,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The client is aborted and Closed, so the finally block skips Close.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -424,7 +424,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -491,7 +491,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -502,7 +502,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -570,7 +570,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -581,7 +581,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -648,7 +648,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -659,7 +659,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -724,7 +724,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -735,7 +735,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -804,7 +804,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -815,7 +815,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -881,7 +881,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -892,7 +892,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -964,7 +964,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -975,7 +975,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1044,7 +1044,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (EndpointNotFoundException ENFex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // EndpointNotFoundException derives from CommunicationException, so this block
                 // must stay above the CommunicationException block. C# rejects the reverse order.
                 WriteLog(stringInfo, ENFex);
@@ -1056,7 +1056,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (FaultException FEx)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // FaultException also derives from CommunicationException and must precede that
                 // block for the same reason.
                 WriteLog(stringInfo, FEx);
@@ -1068,7 +1068,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (CommunicationException CEx)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This takes the communication failures not already caught by the two blocks
                 // above.
                 WriteLog(stringInfo, CEx);
@@ -1080,7 +1080,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (NullReferenceException Nex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // After Abort the client is Closed, so the finally block will not close it again.
                 WriteLog(stringInfo, Nex);
                 stringStatus = "FAILED";
@@ -1091,7 +1091,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException InvOPex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // ObjectDisposedException derives from InvalidOperationException, so it is handled
                 // here.
                 WriteLog(stringInfo, InvOPex);
@@ -1103,7 +1103,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch, below every more specific type.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1169,7 +1169,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1180,7 +1180,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1247,7 +1247,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1258,7 +1258,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1325,7 +1325,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1336,7 +1336,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1402,7 +1402,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1413,7 +1413,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1480,7 +1480,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1491,7 +1491,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1557,7 +1557,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1568,7 +1568,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1634,7 +1634,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (InvalidOperationException ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // The aborted client is Closed, so the finally block skips it.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -1645,7 +1645,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception ex)
             {
                 //Abort the service client due to exception occurred herer
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 // This must remain the last catch.
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";

@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             {
                 // Abort tears the channel down without the graceful close handshake, which a
                 // faulted channel cannot complete.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -81,7 +81,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -124,7 +124,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -132,7 +132,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -169,7 +169,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -177,7 +177,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -211,7 +211,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -219,7 +219,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -264,7 +264,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -302,7 +302,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -310,7 +310,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -356,7 +356,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -399,7 +399,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -442,7 +442,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
 
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -524,7 +524,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -590,7 +590,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -634,7 +634,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException e1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -642,7 +642,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -650,7 +650,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -658,7 +658,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -666,7 +666,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e2)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e2);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e2, out stringOutputResult);
@@ -674,7 +674,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -711,7 +711,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -719,7 +719,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -727,7 +727,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -735,7 +735,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -743,7 +743,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -751,7 +751,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -793,7 +793,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -801,7 +801,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -809,7 +809,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -817,7 +817,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -825,7 +825,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e1)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e1);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e1, out stringOutputResult);
@@ -833,7 +833,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -876,7 +876,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -884,7 +884,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -892,7 +892,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -900,7 +900,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -908,7 +908,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e2)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e2);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e2, out stringOutputResult);
@@ -916,7 +916,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -950,7 +950,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -958,7 +958,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -966,7 +966,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -974,7 +974,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -982,7 +982,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException e2)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e2);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e2, out stringOutputResult);
@@ -990,7 +990,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception e)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);

@@ -139,7 +139,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Abort, not Close, is used after a failure because Close on a faulted channel
                 // throws again.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 // This replaces the output array with one built from the exception, so callers
@@ -229,7 +229,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (InvalidOperationException exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -239,7 +239,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
 
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -311,7 +311,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (InvalidOperationException exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -321,7 +321,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
 
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -391,7 +391,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (InvalidOperationException exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -401,7 +401,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
 
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -472,7 +472,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (InvalidOperationException exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -482,7 +482,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
 
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -554,7 +554,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (InvalidOperationException exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -564,7 +564,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
 
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -639,7 +639,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -697,7 +697,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -706,9 +706,9 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                // There is no null check here, unlike the reflective methods. The catch block also
-                // calls Abort on the client directly.
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                // As in the reflective methods, a client that was never created is skipped here and
+                // in the catch block's Abort.
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -745,7 +745,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -754,7 +754,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -794,7 +794,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -803,7 +803,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -842,7 +842,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -851,7 +851,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
 
@@ -891,7 +891,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -900,7 +900,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -925,7 +925,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -934,7 +934,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -963,7 +963,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -972,7 +972,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -997,7 +997,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1006,7 +1006,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1031,7 +1031,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1040,7 +1040,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1064,7 +1064,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1073,7 +1073,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1095,7 +1095,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1104,7 +1104,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1126,7 +1126,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1135,7 +1135,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1159,7 +1159,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1168,7 +1168,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1192,7 +1192,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1201,7 +1201,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1226,7 +1226,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1235,7 +1235,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
 
@@ -1257,7 +1257,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1266,7 +1266,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1291,7 +1291,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1300,7 +1300,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1325,7 +1325,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1334,7 +1334,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1359,7 +1359,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1368,7 +1368,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1393,7 +1393,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1402,7 +1402,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1423,7 +1423,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1432,7 +1432,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
 
@@ -1455,7 +1455,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1464,7 +1464,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
 
@@ -1486,7 +1486,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1495,7 +1495,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1520,7 +1520,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1529,7 +1529,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1554,7 +1554,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1563,7 +1563,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1585,7 +1585,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1594,7 +1594,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
 
@@ -1617,7 +1617,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1626,7 +1626,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
 
@@ -1651,7 +1651,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1660,7 +1660,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1682,7 +1682,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1691,7 +1691,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
 
@@ -1719,7 +1719,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1728,7 +1728,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1750,7 +1750,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1759,7 +1759,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1783,7 +1783,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1792,7 +1792,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1817,7 +1817,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1826,7 +1826,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1851,7 +1851,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1860,7 +1860,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1885,7 +1885,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1894,7 +1894,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }  
@@ -1919,7 +1919,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1928,7 +1928,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -1969,7 +1969,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -1978,7 +1978,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -2018,7 +2018,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2027,7 +2027,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -2052,7 +2052,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2061,7 +2061,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -2087,7 +2087,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2096,7 +2096,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -2126,7 +2126,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (InvalidOperationException exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2135,7 +2135,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2183,7 +2183,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2192,7 +2192,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
 
@@ -2218,7 +2218,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2227,7 +2227,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -2252,7 +2252,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2261,7 +2261,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -2288,7 +2288,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2297,7 +2297,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             finally
             {
-                if (objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objOperationServiceClient != null && objOperationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                     objOperationServiceClient.Close();
             }
         }
@@ -2324,7 +2324,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (InvalidOperationException exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -2333,7 +2333,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);

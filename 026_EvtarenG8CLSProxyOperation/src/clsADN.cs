@@ -86,7 +86,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Abort puts the channel into the Closed state, so the finally block does not
                 // attempt a second Close on a faulted channel.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Callers tell failure apart from success by this status and by the null return.
                 // The exception is not rethrown.
@@ -127,7 +127,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -162,7 +162,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -196,7 +196,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -244,7 +244,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -280,7 +280,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -313,7 +313,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -346,7 +346,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -386,7 +386,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -419,7 +419,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -452,7 +452,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -485,7 +485,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -518,7 +518,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -552,7 +552,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -586,7 +586,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -622,7 +622,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -657,7 +657,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -693,7 +693,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -727,7 +727,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -761,7 +761,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -799,7 +799,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -841,7 +841,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // InvalidOperationException is handled exactly like any other exception below.
                 // Both paths abort, log and return null.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -849,7 +849,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -886,7 +886,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (InvalidOperationException objException)
             {
                 // Handled identically to the general catch below.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -894,7 +894,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -927,7 +927,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -961,7 +961,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -995,7 +995,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1029,7 +1029,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1064,7 +1064,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (InvalidOperationException objException)
             {
                 // Handled identically to the general catch below.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1072,7 +1072,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1106,7 +1106,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1143,7 +1143,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception objException)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

@@ -109,7 +109,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Abort moves the channel to the Closed state without a graceful handshake.
                 // Because of that, the finally check below skips a second Close.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // Callers must check this literal to detect a client-side failure. A successful
                 // call keeps whatever status the service returned.
@@ -175,7 +175,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Aborts so that a faulted channel is not closed gracefully, which could throw
                 // again.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // Failure is reported both as this status and as a null return.
                 stringStatus = "FAILED";
@@ -235,7 +235,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // On any failure, from authentication through Close, the channel is aborted before
                 // logging.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -295,7 +295,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Same abort-then-log order as the other methods. After it, the finally block sees
                 // a Closed state and does nothing.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -353,7 +353,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // An abort always comes before the log, so the channel is released even if logging
                 // takes time.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -411,7 +411,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Aborting leaves the state Closed, so the finally block will not call Close
                 // again.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -472,7 +472,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception ex)
             {
                 // Same abort-log-fail sequence as every other wrapper.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -537,7 +537,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // A failed query returns null, not an empty DataSet, so callers must check for
                 // null.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -599,7 +599,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -635,7 +635,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -670,7 +670,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -703,7 +703,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -736,7 +736,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -770,7 +770,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -804,7 +804,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -838,7 +838,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -872,7 +872,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -907,7 +907,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -941,7 +941,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -997,7 +997,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1053,7 +1053,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1110,7 +1110,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1172,7 +1172,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1212,7 +1212,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1271,7 +1271,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1309,7 +1309,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1368,7 +1368,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1405,7 +1405,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1442,7 +1442,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1479,7 +1479,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1516,7 +1516,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1573,7 +1573,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1631,7 +1631,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1693,7 +1693,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1756,7 +1756,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1814,7 +1814,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1873,7 +1873,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1932,7 +1932,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1976,7 +1976,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2033,7 +2033,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2089,7 +2089,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2147,7 +2147,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2205,7 +2205,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2268,7 +2268,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2323,7 +2323,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2384,7 +2384,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2445,7 +2445,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2503,7 +2503,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2541,7 +2541,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2599,7 +2599,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

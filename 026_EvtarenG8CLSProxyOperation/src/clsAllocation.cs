@@ -80,7 +80,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
                 // Abort is used here rather than Close, because Close on a faulted channel can
                 // throw again. After Abort the state is Closed, so the finally block does not
                 // close it again.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo,Ex);
                 // The status must be set here because the throwing call never assigned this out
                 // parameter.
@@ -139,7 +139,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (System.InvalidOperationException Ex)
             {
                 // Abort leaves the client Closed, so the finally block skips its own Close.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo,Ex);
                 stringStatus = "FAILED";
 
@@ -150,7 +150,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception Ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo,Ex);
                 stringStatus = "FAILED";
 
@@ -203,7 +203,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Abort is used rather than Close so the finally block sees a Closed client and
                 // does nothing more.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo,Ex);
                 stringStatus = "FAILED";
 
@@ -214,7 +214,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception Ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo,Ex);
                 stringStatus = "FAILED";
 
@@ -264,7 +264,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Abort leaves the state Closed, so the finally block will not call Close on a
                 // faulted channel.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
                 // The out status is assigned here because the failed call never set it. Callers
                 // test for "FAILED" together with a null return.

@@ -76,9 +76,9 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Abort, not Close, because a faulted channel throws on Close. If
                 // GetServiceAuthentication itself throws, this may be the client from an earlier
-                // call or null. A null throws here, and WriteLog and the FAILED status are never
+                // call or null. A null is skipped, so WriteLog and the FAILED status are still
                 // reached.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // Always set before the catch returns, so callers can test for "FAILED" rather
                 // than catching exceptions.
@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -152,7 +152,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -188,7 +188,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -221,7 +221,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -258,7 +258,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -291,7 +291,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -330,7 +330,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -366,7 +366,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -61,7 +61,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -98,8 +98,8 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception ex)
             {
                 // If authentication threw before a client was assigned, this aborts the client
-                // from an earlier call, or throws on null.
-                objOperationServiceClient.Abort();
+                // from an earlier call, or is skipped on null.
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -136,7 +136,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -104,7 +104,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -180,7 +180,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -250,7 +250,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
 
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -323,7 +323,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -392,7 +392,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -462,7 +462,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -532,7 +532,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -598,7 +598,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -661,7 +661,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -724,7 +724,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -790,7 +790,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -866,7 +866,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -936,7 +936,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1007,7 +1007,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1027,7 +1027,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1098,7 +1098,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
 
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1168,7 +1168,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
 
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1232,7 +1232,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1299,7 +1299,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1369,7 +1369,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1436,7 +1436,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1507,7 +1507,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1579,7 +1579,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1649,7 +1649,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1717,7 +1717,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1794,7 +1794,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1812,7 +1812,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1885,7 +1885,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1903,7 +1903,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -1972,7 +1972,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2041,7 +2041,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2110,7 +2110,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2180,7 +2180,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2250,7 +2250,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2320,7 +2320,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2389,7 +2389,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2458,7 +2458,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2529,7 +2529,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2603,7 +2603,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2677,7 +2677,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2747,7 +2747,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2765,7 +2765,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2837,7 +2837,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2912,7 +2912,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -2934,7 +2934,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -3010,7 +3010,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -3028,7 +3028,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);
@@ -3102,7 +3102,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 //Binding should close the internal service
                 //Terminates the communication
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
 
                 //writing err
                 WriteLog(stringInfo, exc);

@@ -66,7 +66,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // If GetServiceAuthentication itself throws, the client field can still be null or
                 // hold the client from an earlier call, so Abort acts on that value.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 // Callers can test for "FAILED" to tell a local exception apart from a status sent
                 // back by the service.
@@ -103,7 +103,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception excError)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringResult);
@@ -139,7 +139,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception excError)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringOutputResult);
@@ -174,7 +174,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception excError)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringOutputResult);

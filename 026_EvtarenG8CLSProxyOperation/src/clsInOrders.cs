@@ -62,7 +62,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
                 // Abort discards the channel without a graceful close, so a faulted channel does
                 // not throw again here. It is done before logging so the channel is released even
                 // if logging fails.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 // On failure stringGeneratedStatus still holds the empty string assigned before
                 // the call.
@@ -100,7 +100,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception excError)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringOutputResult);
@@ -136,7 +136,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception excError)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringOutputResult);
@@ -172,7 +172,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception excError)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringResult);
@@ -204,7 +204,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception excError)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringResult);

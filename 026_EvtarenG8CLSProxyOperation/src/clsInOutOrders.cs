@@ -55,7 +55,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Abort comes before WriteLog so the channel is released first. If authentication
                 // failed, the field may still be null here.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringResult);
@@ -92,7 +92,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception excError)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, excError, out stringResult);

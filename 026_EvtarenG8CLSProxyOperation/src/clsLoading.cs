@@ -89,7 +89,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
                 // Abort tears the channel down without the close handshake, which Close cannot do
                 // on a faulted channel. Afterwards the state is Closed, so the finally block skips
                 // its own Close.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 // FAILED together with a null return is how callers tell a local or transport
                 // failure apart from a result reported by the service itself.
@@ -138,7 +138,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -181,7 +181,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -225,7 +225,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringResult);
@@ -264,7 +264,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringResult);
@@ -303,7 +303,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringResult);
@@ -342,7 +342,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringResult);
@@ -382,7 +382,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -424,7 +424,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -476,7 +476,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 // These two lines leave the receipt number and the quantity at their defaults.
                 stringStatus = "FAILED";
@@ -520,7 +520,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -561,7 +561,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 // The reason is not logged locally. Only the info array and the exception go to
                 // WriteLog.
@@ -606,7 +606,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -654,7 +654,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -698,7 +698,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -745,7 +745,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -790,7 +790,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 base.WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 base.GetOutputResult(stringInfo, exception, out stringOutputResult);

@@ -72,7 +72,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // If the authentication step itself throws, the field may still be null or may
                 // still hold the client from an earlier call, and that is what gets aborted here.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 // Overwrites whatever partial result the service call may have produced with the
@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -157,7 +157,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -198,7 +198,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -242,7 +242,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -281,7 +281,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -319,7 +319,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -358,7 +358,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -396,7 +396,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -434,7 +434,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -470,7 +470,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -507,7 +507,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -544,7 +544,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

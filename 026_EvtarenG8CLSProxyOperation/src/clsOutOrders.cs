@@ -57,7 +57,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -96,7 +96,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -134,7 +134,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringResult);
@@ -172,7 +172,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -211,7 +211,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception ex)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

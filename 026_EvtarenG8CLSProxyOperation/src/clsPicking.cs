@@ -106,7 +106,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // Abort rather than Close, because a channel that threw may be faulted and a
                 // graceful Close would throw again.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception exception)
             {
                 // Abort discards the channel without waiting on the remote side after the failure.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -206,7 +206,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception exception)
             {
                 // Any exception type, including timeouts and faults, ends here.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception exception)
             {
                 // The channel is discarded; the picking and loading IDs are not retried.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -308,7 +308,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
                 // A local exception also yields "FAILED", so callers cannot tell "no record" from
                 // a transport error by status alone; stringOutputResult[0] carries the exception
                 // type in the latter case.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -359,7 +359,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // After a failure the confirm may or may not have reached the service; the null
                 // return only says this call did not complete.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -404,7 +404,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -458,7 +458,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             {
                 // InvalidOperationException is caught first but handled exactly like any other
                 // exception below.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -469,7 +469,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception exception)
             {
                 // Same handling as the InvalidOperationException branch.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -521,7 +521,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (InvalidOperationException exception)
             {
                 // Same handling as the general catch that follows.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -531,7 +531,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -580,7 +580,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -622,7 +622,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -668,7 +668,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -718,7 +718,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -764,7 +764,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -810,7 +810,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -863,7 +863,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -918,7 +918,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -966,7 +966,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1017,7 +1017,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1067,7 +1067,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1112,7 +1112,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1159,7 +1159,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1205,7 +1205,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1251,7 +1251,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1297,7 +1297,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1348,7 +1348,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1395,7 +1395,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1441,7 +1441,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1487,7 +1487,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1533,7 +1533,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception exception)
             {
                 // If the call throws, stringPickingID keeps whatever value it had before the call.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1580,7 +1580,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1625,7 +1625,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1673,7 +1673,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1720,7 +1720,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1765,7 +1765,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception exception)
             {
                 // On failure stringBatchNo keeps the caller's original value.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1811,7 +1811,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1855,7 +1855,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1905,7 +1905,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -1954,7 +1954,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2011,7 +2011,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception exception)
             {
                 // On failure the product outs keep their empty and zero presets.
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2063,7 +2063,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2106,7 +2106,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2156,7 +2156,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2200,7 +2200,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2246,7 +2246,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2289,7 +2289,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2340,7 +2340,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2386,7 +2386,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2435,7 +2435,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2479,7 +2479,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2526,7 +2526,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2578,7 +2578,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2628,7 +2628,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2673,7 +2673,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2719,7 +2719,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2766,7 +2766,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message
@@ -2813,7 +2813,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             }
             catch (Exception exception)
             {
-                objOperationServiceClient.Abort();
+                if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 //Write the error log
                 WriteLog(stringInfo, exception);
                 //Retrieve the error message

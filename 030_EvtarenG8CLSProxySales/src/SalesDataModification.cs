@@ -130,7 +130,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the object
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
@@ -235,7 +235,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the object
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
@@ -332,7 +332,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the object
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
@@ -417,7 +417,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //abort the client
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exc, out stringOutputResult);
@@ -504,7 +504,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //abort the client
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exc, out stringOutputResult);
@@ -556,7 +556,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //abort the client
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exc, out stringOutputResult);
@@ -630,7 +630,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the client
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
@@ -640,10 +640,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
             finally
             {
                 //Dispose the object
-                if (objSalesServiceClient.State != CommunicationState.Closed)
+                if (objSalesServiceClient != null && objSalesServiceClient.State != CommunicationState.Closed)
                 {
-                    // The finally block has no null check. If the client was never created, this
-                    // throws out of the finally block and the exception reaches the caller.
                     objSalesServiceClient.Close();
                 }
                 strMethodName = null;
@@ -696,7 +694,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the client
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
@@ -706,7 +704,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             finally
             {
                 //Dispose the object
-                if (objSalesServiceClient.State != CommunicationState.Closed)
+                if (objSalesServiceClient != null && objSalesServiceClient.State != CommunicationState.Closed)
                 {
                     objSalesServiceClient.Close();
                 }
@@ -767,7 +765,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the client
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
@@ -777,7 +775,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             finally
             {
                 //Dispose the object
-                if (objSalesServiceClient.State != CommunicationState.Closed)
+                if (objSalesServiceClient != null && objSalesServiceClient.State != CommunicationState.Closed)
                 {
                     objSalesServiceClient.Close();
                 }
@@ -820,8 +818,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                // Abort throws if no client was created on the first call.
-                objSalesServiceClient.Abort();
+                // Abort is skipped if no client was created on the first call.
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exc, out stringOutputResult);
@@ -830,9 +828,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             finally
             {
-                // With no null check, a failure to create the client on the first call throws from
-                // this block.
-                if (objSalesServiceClient.State != CommunicationState.Closed)
+                // A failure to create the client on the first call leaves it null, which is skipped.
+                if (objSalesServiceClient != null && objSalesServiceClient.State != CommunicationState.Closed)
                 {
                     objSalesServiceClient.Close();
                 }
@@ -874,7 +871,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exc, out stringOutputResult);
@@ -883,7 +880,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             finally
             {
-                if (objSalesServiceClient.State != CommunicationState.Closed)
+                if (objSalesServiceClient != null && objSalesServiceClient.State != CommunicationState.Closed)
                 {
                     objSalesServiceClient.Close();
                 }
@@ -945,7 +942,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the client
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
@@ -955,7 +952,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             finally
             {
                 //Dispose the object
-                if (objSalesServiceClient.State != CommunicationState.Closed)
+                if (objSalesServiceClient != null && objSalesServiceClient.State != CommunicationState.Closed)
                 {
                     objSalesServiceClient.Close();
                 }
@@ -1000,7 +997,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exc, out stringOutputResult);
@@ -1009,7 +1006,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             finally
             {
-                if (objSalesServiceClient.State != CommunicationState.Closed)
+                if (objSalesServiceClient != null && objSalesServiceClient.State != CommunicationState.Closed)
                 {
                     objSalesServiceClient.Close();
                 }
@@ -1048,7 +1045,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exc, out stringOutputResult);
@@ -1057,8 +1054,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             finally
             {
-                // If no client exists, this throws from the finally block.
-                if (objSalesServiceClient.State != CommunicationState.Closed)
+                // If no client exists, this is skipped.
+                if (objSalesServiceClient != null && objSalesServiceClient.State != CommunicationState.Closed)
                 {
                     objSalesServiceClient.Close();
                 }

@@ -84,7 +84,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                 // If authentication throws before the field is assigned on the first call, the
                 // field is still null here. On later calls it holds the previous client, which is
                 // already closed.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 // Slot 0 is the exception type, slot 1 the message, and slot 2 the full text,
@@ -190,7 +190,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();
@@ -238,7 +238,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();
@@ -288,7 +288,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();
@@ -342,7 +342,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();
@@ -392,7 +392,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();

@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();                
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();                
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();
@@ -123,7 +123,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();
@@ -177,7 +177,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();
@@ -229,7 +229,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();

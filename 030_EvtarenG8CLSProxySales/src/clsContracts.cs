@@ -113,7 +113,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                 // Abort rather than Close, because a channel that threw may be faulted, and Close
                 // would throw again. After Abort the state is Closed, so the finally block skips
                 // its own close.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // The error is logged before the status and detail array are set. The caller only
                 // ever sees the summarised form.
                 WriteLog(stringInfo, objException);
@@ -173,7 +173,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             {
                 // Aborted rather than closed, because the channel may be faulted after an
                 // exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -215,7 +215,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort discards a possibly faulted channel without throwing again.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -255,7 +255,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort keeps a faulted channel from throwing again during cleanup.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 // On failure the null initial value is replaced with the error class, message and
@@ -298,7 +298,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // A faulted channel is aborted rather than closed.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -339,7 +339,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort is used because Close on a faulted channel would throw again.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -377,7 +377,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // The channel is discarded with Abort when the call throws.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -415,7 +415,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Aborted instead of closed on any exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -454,7 +454,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Aborts the possibly faulted channel.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -490,7 +490,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort avoids a second exception from closing a faulted channel.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -533,7 +533,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Discards the channel after a failure.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -574,7 +574,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort on failure because the channel may be faulted.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -630,7 +630,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // The channel is aborted instead of closed after an exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -675,7 +675,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Aborts the faulted channel.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -719,7 +719,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort rather than Close after a failure.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -763,7 +763,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Discards a possibly faulted channel.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -808,7 +808,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort after an exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -854,7 +854,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Aborts the channel on failure.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -900,7 +900,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort after an exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -947,7 +947,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // The faulted channel is aborted.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -995,7 +995,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Aborts the channel on failure.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1041,7 +1041,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort after an exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1079,7 +1079,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Aborts the faulted channel.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1116,7 +1116,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort after an exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1154,7 +1154,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Aborts the channel on failure.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1193,7 +1193,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort after an exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1230,7 +1230,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Aborts the faulted channel.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1266,7 +1266,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort after an exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

@@ -96,7 +96,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (InvalidOperationException objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Trailing space kept. Callers comparing the status must allow for it.
                 stringStatus = "FAILED ";
@@ -110,7 +110,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // A faulted channel is aborted instead of closed.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -156,7 +156,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception objException)
             {
                 // Abort after an exception.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Trailing space, matching the other method in this class.
                 stringStatus = "FAILED ";

@@ -81,9 +81,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 // If the authentication call throws before the client is assigned, the field is
-                // null on a first call and Abort raises a NullReferenceException from the catch
-                // block.
-                objSalesServiceClient.Abort();
+                // null on a first call and Abort is skipped.
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 // "FAILED" is the status callers see for any local exception; the three result
@@ -137,7 +136,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             {
                 // Same rule as the freight number call: a throw during authentication leaves the
                 // field null, or still holding a client from an earlier call.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 // Callers must check the status, because the returned number is null on failure.

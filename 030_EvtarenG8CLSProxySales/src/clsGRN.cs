@@ -75,7 +75,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             {
                 // Abort closes the channel at once without waiting for a graceful shutdown, which
                 // a faulted channel may not allow.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -127,7 +127,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 // Only the status and the null return mark the failure; the caller gets no
@@ -174,7 +174,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -220,7 +220,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -265,7 +265,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -315,7 +315,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 // The catch fills all three result slots inline, in the order type, message, full
@@ -361,7 +361,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";

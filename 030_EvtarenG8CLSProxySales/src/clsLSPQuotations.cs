@@ -78,8 +78,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                // A null client at this point would throw from the catch and skip logging.
-                objSalesServiceClient.Abort();
+                // A null client at this point is skipped, so logging still runs.
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -128,7 +128,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -179,7 +179,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -228,7 +228,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -286,7 +286,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -334,7 +334,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";

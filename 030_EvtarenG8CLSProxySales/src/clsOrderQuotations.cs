@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 // No result details are set here: the caller sees the array as three nulls.
@@ -121,7 +121,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -170,7 +170,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -227,7 +227,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";
@@ -276,7 +276,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
 
                 stringStatus = "FAILED";

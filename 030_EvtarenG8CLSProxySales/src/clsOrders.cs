@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                 // A faulted WCF channel cannot be closed gracefully, so Abort tears it down at
                 // once. Abort leaves the state Closed, so the finally block does not try to close
                 // it again.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Callers detect failure by this exact text together with a null return.
                 stringStatus = "FAILED";
@@ -170,7 +170,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 
@@ -214,7 +214,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -259,7 +259,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 
@@ -305,7 +305,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -349,7 +349,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -391,7 +391,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -433,7 +433,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -476,7 +476,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -524,7 +524,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -564,7 +564,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -607,7 +607,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -648,7 +648,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -691,7 +691,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Unlike most methods here, the failure branch does not write the exception into
                 // stringOutputResult. If the failure happened before the service assigned it, the
@@ -735,7 +735,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Same reporting rule as GetOrderSequenceR1V1: status "FAILED" and a null number,
                 // with no exception text in stringOutputResult.
@@ -775,7 +775,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Status "FAILED" and a null return. stringOutputResult carries no exception text
                 // on this path.
@@ -815,7 +815,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Status "FAILED" and a null return. stringOutputResult carries no exception text
                 // on this path.
@@ -854,7 +854,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -896,7 +896,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -938,7 +938,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -980,7 +980,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1026,7 +1026,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1070,7 +1070,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1113,7 +1113,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1155,7 +1155,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1197,7 +1197,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1242,7 +1242,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1282,7 +1282,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (EndpointNotFoundException objCNFException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objCNFException);
                 stringStatus = "FAILED";
 
@@ -1294,7 +1294,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (System.ServiceModel.FaultException objFException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objFException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objFException.GetType().FullName.ToString();
@@ -1304,7 +1304,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (System.ServiceModel.CommunicationException objCException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objCException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objCException.GetType().FullName.ToString();
@@ -1315,7 +1315,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (System.NullReferenceException objNException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objNException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objNException.GetType().FullName.ToString();
@@ -1325,7 +1325,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (System.InvalidOperationException objIException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objIException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objIException.GetType().FullName.ToString();
@@ -1336,7 +1336,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1378,7 +1378,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1417,7 +1417,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1466,7 +1466,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1511,7 +1511,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1560,7 +1560,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1603,7 +1603,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objInvalidOperationException.GetType().FullName.ToString();
@@ -1613,7 +1613,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 
                 //Service is down, hence UNABLE TO POST
@@ -1657,7 +1657,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1697,7 +1697,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // The status here carries a trailing space: "FAILED ". An exact comparison with
                 // "FAILED" does not match it, so compare after trimming.
@@ -1737,7 +1737,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1785,7 +1785,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -1829,7 +1829,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1871,7 +1871,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objInvalidOperationException.GetType().FullName.ToString();
@@ -1881,7 +1881,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1927,7 +1927,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1969,7 +1969,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2017,7 +2017,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  // Trailing space: this method reports "FAILED ", so compare after trimming.
                  stringStatus = "FAILED ";
@@ -2064,7 +2064,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception objException)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -2112,7 +2112,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  // Trailing space: this method reports "FAILED ", so compare after trimming.
                  stringStatus = "FAILED ";
@@ -2159,7 +2159,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  // Trailing space: this method reports "FAILED ", so compare after trimming.
                  stringStatus = "FAILED ";
@@ -2205,7 +2205,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
                  
@@ -2255,7 +2255,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  // Trailing space: this method reports "FAILED ", so compare after trimming.
                  stringStatus = "FAILED ";
@@ -2307,7 +2307,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2351,7 +2351,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
                  stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -2397,7 +2397,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2441,7 +2441,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2485,7 +2485,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2535,7 +2535,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  // Trailing space: this method reports "FAILED ", so compare after trimming.
                  stringStatus = "FAILED ";
@@ -2584,7 +2584,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2634,7 +2634,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2678,7 +2678,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2723,7 +2723,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
                  stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -2765,7 +2765,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2809,7 +2809,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2853,7 +2853,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2897,7 +2897,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 
@@ -2941,7 +2941,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
              }
              catch (Exception objException)
              {
-                 objSalesServiceClient.Abort();
+                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                  WriteLog(stringInfo, objException);
                  stringStatus = "FAILED";
 

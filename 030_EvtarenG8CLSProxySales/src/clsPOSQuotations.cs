@@ -76,7 +76,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                 {
                     // Abort leaves the client Closed, so the finally block does not try to close
                     // it again.
-                    objSalesServiceClient.Abort();
+                    if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                     WriteLog(stringInfo, exc);
                     // Trailing space in the failure status; callers must compare against it
                     // exactly.
@@ -124,7 +124,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                 }
                 catch (Exception exc)
                 {
-                    objSalesServiceClient.Abort();
+                    if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                     WriteLog(stringInfo, exc);
                     stringStatus = "FAILED ";
                     stringOutputResult[0] = exc.GetType().FullName.ToString();

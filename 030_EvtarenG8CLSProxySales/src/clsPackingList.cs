@@ -89,7 +89,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                      // A channel that has faulted cannot be closed cleanly, so it is aborted.
                      // Abort leaves the client in the Closed state, which makes the close check in
                      // the finally block skip it.
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      // The status text here carries a trailing space, so callers comparing against
                      // it must match it exactly.
@@ -132,7 +132,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      // Trailing space in the status, as in the other sequence methods.
                      stringStatus = "FAILED ";
@@ -170,7 +170,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      return (string)null;
@@ -207,7 +207,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      return (string)null;
@@ -245,7 +245,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      // No trailing space here, unlike most other failure statuses in this class.
                      stringStatus = "FAILED";
@@ -289,7 +289,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (System.InvalidOperationException exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      // Error details are stored as slot 0 = the full exception type name, slot 1 =
@@ -302,7 +302,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -347,7 +347,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -389,7 +389,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -437,7 +437,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (System.InvalidOperationException exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -447,7 +447,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -491,7 +491,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (System.InvalidOperationException exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      // Status without a trailing space; details come from GetOutputResult, as in
                      // GetPackingsCartonSequence.
@@ -501,7 +501,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED";
                      GetOutputResult(stringInfo, exc, out stringOutputResult);
@@ -545,7 +545,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -593,7 +593,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -644,7 +644,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -700,7 +700,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -744,7 +744,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -789,7 +789,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -832,7 +832,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -869,7 +869,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
                  }
                  catch (Exception exc)
                  {
-                     objSalesServiceClient.Abort();
+                     if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                      WriteLog(stringInfo, exc);
                      stringStatus = "FAILED ";
                      stringOutputResult[0] = exc.GetType().FullName.ToString();

@@ -78,7 +78,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
                 // Unlike the packing and quotation wrappers, the status has no trailing space.
                 stringStatus = "FAILED";
@@ -125,7 +125,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -165,7 +165,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -176,7 +176,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             finally
             {
                 // This is the only path that closes the client after a successful import.
-                if (objSalesServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objSalesServiceClient != null && objSalesServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objSalesServiceClient.Close();
                 }
@@ -207,7 +207,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -247,7 +247,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception exc)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exc.GetType().FullName.ToString();

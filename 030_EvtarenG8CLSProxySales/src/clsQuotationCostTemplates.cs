@@ -67,9 +67,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception ex)
             {
                 // Abort is used instead of Close because Close on a faulted channel throws again.
-                // If the client was never created, this line throws a NullReferenceException from
-                // inside the catch block.
-                objSalesServiceClient.Abort();
+                // If the client was never created, Abort is skipped.
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 // Fills the three-element error array from the exception, so callers read the same
@@ -109,7 +108,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -156,7 +155,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
 
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
@@ -210,7 +209,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
 

@@ -58,7 +58,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -100,7 +100,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
 
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
@@ -137,7 +137,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

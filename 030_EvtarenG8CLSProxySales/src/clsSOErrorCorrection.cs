@@ -72,7 +72,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (InvalidOperationException ex)
             {
                 // This handler and the general Exception handler below do exactly the same work.
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
                 //Assign FAILED constant to status parameter
@@ -92,7 +92,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
                 //Assign FAILED constant to status parameter
@@ -144,7 +144,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
 
@@ -201,7 +201,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (InvalidOperationException ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
                 //Assign FAILED constant to status parameter
@@ -216,7 +216,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
                 //Assign FAILED constant to status parameter
@@ -269,7 +269,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
 
@@ -322,7 +322,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
 
@@ -377,7 +377,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (InvalidOperationException ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
                 //Assign FAILED constant to status parameter
@@ -392,7 +392,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 // catch exception and store the error log
                 WriteLog(stringInfo, ex);
                 //Assign FAILED constant to status parameter

@@ -53,7 +53,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -88,7 +88,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -126,7 +126,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -164,7 +164,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -200,7 +200,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -62,7 +62,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // The failure status here has a trailing space ("FAILED "), so callers comparing
                 // exactly against "FAILED" will not match it.

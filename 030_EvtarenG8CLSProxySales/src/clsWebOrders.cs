@@ -85,9 +85,9 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 // If GetServiceAuthentication throws on the first call, objSalesServiceClient is
-                // still null here and Abort throws a NullReferenceException. On later calls it
-                // holds the client from the previous call.
-                objSalesServiceClient.Abort();
+                // still null here and Abort is skipped. On later calls it holds the client from the
+                // previous call.
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 // Callers check for this literal to detect a client-side failure.
                 stringStatus = "FAILED";
@@ -150,7 +150,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the object
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 // Callers compare the status against "FAILED".
@@ -201,9 +201,9 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
 
-                // If the client was never created on the first call, Abort throws before the log
-                // is written.
-                objSalesServiceClient.Abort();
+                // If the client was never created on the first call, Abort is skipped and the log
+                // is still written.
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = exc.GetType().FullName.ToString();
@@ -253,7 +253,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the object
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 stringStatus = "FAILED";
@@ -306,7 +306,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception exc)
             {
                 //Abort the object
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
                 // This status has a trailing space, so it does not match "FAILED" in an exact

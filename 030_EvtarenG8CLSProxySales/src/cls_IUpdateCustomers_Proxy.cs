@@ -65,7 +65,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             }
             catch (Exception ex)
             {
-                objSalesServiceClient.Abort();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // Has the same trailing space as in the credit terms class.
                 stringStatus = "FAILED ";
@@ -119,8 +119,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception ex)
             {
                 // On the offline path this field may be null, or may hold a client from an earlier
-                // call, so the Abort can throw or touch that other client.
-                objSalesServiceClient.Abort();
+                // call, so the Abort is skipped or touches that other client.
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort();
 
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";

@@ -114,7 +114,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Abort rather than Close: a channel left faulted by an exception throws on Close,
                 // while Abort tears it down without a round trip.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -200,7 +200,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException I_ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, I_ex);
 
                 stringStatus = "FAILED";
@@ -210,7 +210,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -289,7 +289,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException I_ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, I_ex);
 
                 stringStatus = "FAILED";
@@ -299,7 +299,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -376,7 +376,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException I_ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, I_ex);
 
                 stringStatus = "FAILED";
@@ -387,7 +387,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -465,7 +465,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException I_ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, I_ex);
 
                 stringStatus = "FAILED";
@@ -475,7 +475,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -554,7 +554,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException I_ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, I_ex);
 
                 stringStatus = "FAILED";
@@ -564,7 +564,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -635,7 +635,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException I_ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, I_ex);
 
                 stringStatus = "FAILED";
@@ -645,7 +645,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -716,7 +716,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException I_ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, I_ex);
 
                 stringStatus = "FAILED";
@@ -726,7 +726,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -766,7 +766,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException I_ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, I_ex);
 
                 stringStatus = "FAILED";
@@ -776,7 +776,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -829,7 +829,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -839,9 +839,8 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                // No null check here, so this relies on the client having been created before any
-                // exception.
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                // A client that was never created is skipped here.
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
 
                 stringMethodName = null;
             }
@@ -880,7 +879,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -890,7 +889,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
 
                 stringMethodName = null;
             }
@@ -929,7 +928,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -939,7 +938,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
 
                 stringMethodName = null;
             }
@@ -983,7 +982,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -994,7 +993,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
                 stringMethodName = null;
             }
         }
@@ -1021,7 +1020,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -1031,7 +1030,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
             }
         }
 
@@ -1071,7 +1070,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -1081,7 +1080,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
 
                 stringMethodName = null;
             }
@@ -1109,7 +1108,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -1118,7 +1117,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
 
                 objDataSet = null;
             }
@@ -1145,7 +1144,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -1154,7 +1153,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
 
                 objDataSet = null;
             }
@@ -1183,7 +1182,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -1192,7 +1191,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
 
                 objDataSet = null;
             }
@@ -1219,7 +1218,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -1228,7 +1227,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
 
                 objDataSet = null;
             }
@@ -1257,7 +1256,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception Ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, Ex);
 
                 stringStatus = "FAILED";
@@ -1266,7 +1265,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             finally
             {
-                if (objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
+                if (objWMSServiceClient != null && objWMSServiceClient.State != CommunicationState.Closed) { objWMSServiceClient.Close(); }
                 objDataSet = null;
             }
         }

@@ -86,7 +86,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			{
 				// Abort tears the channel down without waiting. Afterwards its state is Closed, so
 				// finally does not call Close on it again.
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				// "FAILED" is the only status this wrapper sets itself. Any other status comes
@@ -101,7 +101,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (Exception objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -150,7 +150,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (System.InvalidOperationException objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -161,7 +161,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (Exception objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -206,7 +206,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (System.InvalidOperationException objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -217,7 +217,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (Exception objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -264,7 +264,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED";
@@ -275,7 +275,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED";
@@ -322,7 +322,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (System.InvalidOperationException objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -333,7 +333,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (Exception objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -380,7 +380,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (System.InvalidOperationException objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -391,7 +391,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (Exception objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -437,7 +437,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (System.InvalidOperationException objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -448,7 +448,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 			}
 			catch (Exception objException)
 			{
-				objWMSServiceClient.Abort();
+				if (objWMSServiceClient != null) objWMSServiceClient.Abort();
 				WriteLog(stringInfo, objException);
 				
 				stringStatus = "FAILED";
@@ -528,7 +528,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
 
                 // Slot 0 holds the type name, slot 1 the message and slot 2 the full exception
@@ -541,7 +541,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED";

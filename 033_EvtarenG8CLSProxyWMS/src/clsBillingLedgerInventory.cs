@@ -64,7 +64,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // If GetServiceAuthentication itself threw, objWMSServiceClient may be null or
                 // left from an earlier call, and Abort then acts on that object.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED");
                 this.GetOutputResult(stringInfo, objException, out stringOutputResult);

@@ -75,7 +75,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Abort rather than Close after a fault, since Close on a faulted channel throws
                 // again.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED");
                 // Replaces any partial result from the service with a message built from the

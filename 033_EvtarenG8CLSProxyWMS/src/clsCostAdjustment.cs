@@ -51,7 +51,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 // The failure status here has a trailing space, "FAILED ", so callers that compare
                 // it to "FAILED" exactly will not match.
@@ -88,7 +88,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 // On a fault only the status is set; stringOutputResult keeps its empty entries,
                 // so the user sees no message.
@@ -123,7 +123,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 return null;
@@ -155,7 +155,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 return null;
@@ -187,7 +187,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 return null;
@@ -219,7 +219,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 stringOutputResult[0] = objException.GetType().FullName.ToString();

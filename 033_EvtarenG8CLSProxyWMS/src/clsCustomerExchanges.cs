@@ -56,7 +56,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 this.GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -89,7 +89,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 // GetOutputResult always assigns the out array, which the compiler needs here
@@ -123,7 +123,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 this.GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -155,7 +155,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 this.GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -192,7 +192,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 }
                 catch (InvalidOperationException objException)
                 {
-                    objWMSServiceClient.Abort();
+                    if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                     WriteLog(stringInfo, objException);
                     stringStatus = "FAILED ";
                     // This list puts the raw exception message in slot 1 instead of a severity,
@@ -204,7 +204,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 }
                 catch (Exception objException)
                 {
-                    objWMSServiceClient.Abort();
+                    if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                     WriteLog(stringInfo, objException);
                     stringStatus = "FAILED ";
                     stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -240,7 +240,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 }
                 catch (InvalidOperationException objException)
                 {
-                    objWMSServiceClient.Abort();
+                    if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                     WriteLog(stringInfo, objException);
                     stringStatus = "FAILED ";
                     this.GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -248,7 +248,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 }
                 catch (Exception objException)
                 {
-                    objWMSServiceClient.Abort();
+                    if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                     WriteLog(stringInfo, objException);
                     stringStatus = "FAILED ";
                     stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -288,7 +288,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 }
                 catch (Exception objException)
                 {
-                    objWMSServiceClient.Abort();
+                    if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                     WriteLog(stringInfo, objException);
                     stringStatus = "FAILED ";
                     this.GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -321,7 +321,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objException);
                 stringStatus = ("FAILED ");
                 this.GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -364,7 +364,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, objException, out stringOutputResult);

@@ -89,7 +89,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Abort rather than Close, because a faulted channel cannot close gracefully.
                 // Abort also leaves the state Closed, so the finally block skips its own Close.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // On failure the caller gets status "FAILED", a null result, and the three slots
                 // filled as: exception type name, message, full exception text.
@@ -100,7 +100,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
            catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -153,7 +153,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -162,7 +162,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -212,7 +212,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -221,7 +221,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -274,7 +274,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -283,7 +283,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -344,7 +344,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -396,7 +396,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -405,7 +405,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -460,7 +460,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -469,7 +469,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();

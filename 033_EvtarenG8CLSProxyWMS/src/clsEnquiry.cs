@@ -98,7 +98,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 // rejects a specific catch that follows a catch already covering it. Abort is used
                 // rather than Close because Close on a faulted channel throws again, while Abort
                 // tears the channel down at once and leaves State at Closed for the finally guard.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 // FAILED is the only status this class sets itself. On success the status is
                 // whatever the service wrote to its out parameter, so callers must compare against
@@ -114,7 +114,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 // Catches everything the InvalidOperationException handler above did not,
                 // including communication faults and timeouts raised by the service call, and
                 // aborts the channel for the same reason as that handler.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 // The three slots are filled by hand here rather than through GetOutputResult.
@@ -179,7 +179,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -187,7 +187,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 // Slot 0 is the full type name, slot 1 the message, slot 2 the full ToString text
@@ -236,7 +236,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -244,7 +244,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -289,7 +289,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -337,7 +337,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -345,7 +345,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -385,7 +385,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -393,7 +393,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -435,7 +435,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -443,7 +443,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -489,7 +489,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -497,7 +497,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -543,7 +543,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -551,7 +551,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -592,7 +592,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -600,7 +600,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -641,7 +641,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -649,7 +649,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -689,7 +689,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -697,7 +697,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -737,7 +737,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -781,7 +781,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -820,7 +820,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -861,7 +861,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -904,7 +904,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -950,7 +950,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -996,7 +996,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1044,7 +1044,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1052,7 +1052,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1100,7 +1100,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1108,7 +1108,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1154,7 +1154,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1202,7 +1202,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1210,7 +1210,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1256,7 +1256,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1264,7 +1264,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1311,7 +1311,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1319,7 +1319,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1367,7 +1367,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1375,7 +1375,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1421,7 +1421,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1429,7 +1429,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1477,7 +1477,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1485,7 +1485,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1532,7 +1532,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1540,7 +1540,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1587,7 +1587,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1634,7 +1634,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1642,7 +1642,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1688,7 +1688,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1735,7 +1735,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1783,7 +1783,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1791,7 +1791,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1839,7 +1839,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -1847,7 +1847,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1896,7 +1896,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1947,7 +1947,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1998,7 +1998,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2006,7 +2006,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2053,7 +2053,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2061,7 +2061,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2108,7 +2108,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2116,7 +2116,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2163,7 +2163,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2171,7 +2171,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2218,7 +2218,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2226,7 +2226,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2273,7 +2273,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2281,7 +2281,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2328,7 +2328,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2336,7 +2336,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2382,7 +2382,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2390,7 +2390,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2443,7 +2443,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2451,7 +2451,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2498,7 +2498,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2506,7 +2506,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2553,7 +2553,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2561,7 +2561,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2609,7 +2609,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2617,7 +2617,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2664,7 +2664,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2672,7 +2672,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2719,7 +2719,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2727,7 +2727,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2774,7 +2774,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2782,7 +2782,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -2834,7 +2834,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException faultEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, faultEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, faultEx, out stringOutputResult);
@@ -2842,7 +2842,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

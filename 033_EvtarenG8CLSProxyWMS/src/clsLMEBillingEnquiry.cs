@@ -54,7 +54,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Abort rather than Close, so a faulted channel does not throw a second time
                 // inside the handler.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -93,7 +93,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 // The status is assigned here because this path never reaches the service's out
                 // parameter.

@@ -77,7 +77,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Abort rather than Close, because Close on a faulted channel throws again; after
                 // Abort the state is Closed and the finally block skips it.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 // The service's own status is lost on this path; callers only see "FAILED" and a
                 // null DataSet.
@@ -118,7 +118,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -126,7 +126,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);

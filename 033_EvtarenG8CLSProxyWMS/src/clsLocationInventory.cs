@@ -57,7 +57,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (InvalidOperationException ex)
             {
                 // Abort is used because Close would throw again on a faulted channel.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 // Error slots hold the exception type name, then the message, then the full text
@@ -69,7 +69,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -120,7 +120,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Same handling as the general handler; the error details are filled in by hand
                 // rather than by GetOutputResult.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -130,7 +130,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -168,7 +168,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 // Here the three error slots are filled by the base class helper rather than
@@ -178,7 +178,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -217,7 +217,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 // Type name, message and full text, in that order, as in the other handlers of
@@ -229,7 +229,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();

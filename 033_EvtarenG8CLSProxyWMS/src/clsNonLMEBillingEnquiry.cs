@@ -56,7 +56,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Abort avoids a second exception from closing a faulted channel; it leaves the
                 // state Closed for the finally check.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -91,7 +91,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 // Failure status is set locally because the service's out values were not
                 // received.

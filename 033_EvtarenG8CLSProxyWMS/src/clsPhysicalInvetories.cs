@@ -64,7 +64,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception ex)
             {
                 // Abort instead of Close, because Close would throw again on a faulted channel.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -108,7 +108,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 // Overrides the default "SUCCESS" set above, since the service's status was not
                 // received.
@@ -150,7 +150,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -191,7 +191,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -234,7 +234,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);
@@ -271,7 +271,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Same failure handling as the other methods: abort, log, "FAILED", then the error
                 // slots via GetOutputResult.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(this.stringInfo, ex, out stringOutputResult);

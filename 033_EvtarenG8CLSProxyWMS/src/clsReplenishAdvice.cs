@@ -57,9 +57,9 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                // Throws NullReferenceException if authentication failed on this instance's first
-                // call, because the field is still null.
-                objWMSServiceClient.Abort();
+                // Skipped if authentication failed on this instance's first call, because the field
+                // is still null.
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // This status has a trailing space, unlike the "FAILED" used in clsRelease.
                 // Callers comparing with an exact string see different values from the two
@@ -100,7 +100,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -136,7 +136,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;

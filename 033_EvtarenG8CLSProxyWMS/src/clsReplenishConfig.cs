@@ -74,8 +74,8 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 //open proxy page to access data
                 objAuthentication = new Authentication();
                 // GetServiceAuthentication returns null when it fails. The call on the next line
-                // then throws, and Abort in the catch below throws again on the null client. That
-                // second exception leaves the method, and the finally block skips the null client.
+                // then throws, and the catch below skips Abort on the null client and reports
+                // FAILED; the finally block skips the null client too.
                 objWMSServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
 
                 // The out values are filled from the service reply. On success the array is the
@@ -93,7 +93,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Abort rather than Close: after a fault, Close could throw again or wait on the
                 // broken channel.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // Callers compare against this exact text, trailing space included. The sales
                 // enquiry classes use "FAILED" without the space.
@@ -138,7 +138,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -178,7 +178,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -219,7 +219,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 // Error details go in three slots: type name, message, then the full ToString
@@ -265,7 +265,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 // GetOutputResult comes from ExceptionManager and replaces the out array with its
@@ -311,7 +311,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -352,7 +352,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -360,7 +360,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -404,7 +404,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -447,7 +447,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -488,7 +488,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -533,7 +533,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -541,7 +541,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);               
@@ -583,7 +583,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -626,7 +626,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();

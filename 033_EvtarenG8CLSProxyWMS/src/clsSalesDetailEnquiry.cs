@@ -83,9 +83,8 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                // If the client is null because authentication failed, Abort throws a
-                // NullReferenceException, and that exception leaves the method.
-                objWMSServiceClient.Abort();
+                // If the client is null because authentication failed, Abort is skipped.
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -96,7 +95,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -141,7 +140,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -152,7 +151,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -196,7 +195,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -207,7 +206,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -251,7 +250,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -262,7 +261,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -307,7 +306,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -318,7 +317,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -363,7 +362,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -374,7 +373,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();

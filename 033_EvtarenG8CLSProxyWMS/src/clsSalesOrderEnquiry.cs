@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // "FAILED" without the trailing space used by clsReplenishConfig.
                 stringStatus = "FAILED";
@@ -85,7 +85,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();

@@ -81,9 +81,9 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception objException)
             {
                 // Abort rather than Close after a failure, because a faulted WCF channel throws
-                // from Close. If GetServiceAuthentication itself threw, this dereferences whatever
-                // client the field still holds from an earlier call, or null on the first call.
-                objWMSServiceClient.Abort();
+                // from Close. If GetServiceAuthentication itself threw, this aborts whatever client
+                // the field still holds from an earlier call, or is skipped on the first call.
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // Callers check for the literal "FAILED" together with a null return value to
                 // detect a client-side or transport failure, as distinct from a status reported by
@@ -127,7 +127,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Same failure handling as in ConfirmAdjustment: abort, log, set the status to
                 // "FAILED", build the output from the exception and return null.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -163,7 +163,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -197,7 +197,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringResult);
@@ -241,7 +241,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -280,7 +280,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -324,7 +324,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -365,7 +365,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objException)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);

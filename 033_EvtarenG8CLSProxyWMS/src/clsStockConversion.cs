@@ -94,7 +94,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 // Abort, not Close, is used after a failure, because Close on a faulted WCF
                 // channel throws. Abort also leaves the state as Closed, so the finally block does
                 // not close it again.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 
                 WriteLog(stringInfo, ex);
 
@@ -148,7 +148,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -198,7 +198,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 
                 WriteLog(stringInfo, ex);
 
@@ -243,7 +243,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
 
                 stringStatus = "FAILED";
@@ -289,7 +289,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
 
                 stringStatus = "FAILED";
@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
 
                 stringStatus = "FAILED";
@@ -377,7 +377,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
 
                 stringStatus = "FAILED";
@@ -419,7 +419,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
 
                 stringStatus = "FAILED";
@@ -465,7 +465,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -513,7 +513,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -570,7 +570,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -615,7 +615,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -663,7 +663,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -730,7 +730,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -793,7 +793,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -840,7 +840,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -884,7 +884,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -929,7 +929,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -974,7 +974,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1020,7 +1020,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1064,7 +1064,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1108,7 +1108,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1151,7 +1151,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1195,7 +1195,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1253,7 +1253,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1296,7 +1296,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1339,7 +1339,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 
@@ -1382,7 +1382,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception ex)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 //Write Log 
                 WriteLog(stringInfo, ex);
 

@@ -92,9 +92,8 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 objAuthentication = new Authentication();
                 // The client is created inside the try block. If authentication throws, the field
-                // is still null on the first call and Abort in the catch block throws
-                // NullReferenceException. On later calls the field still holds the previous call's
-                // client.
+                // is still null on the first call and Abort in the catch block is skipped. On later
+                // calls the field still holds the previous call's client.
                 objWMSServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
                 stringReturnValue = objWMSServiceClient.ConfirmStockCountingR1V1(out stringStatus, out stringOutputResult, stringID, stringProcessStatus, stringInfo);
                 // Closing explicitly before returning means the finally block finds the state
@@ -106,7 +105,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // A faulted WCF channel throws on Close, so Abort is used here to tear it down
                 // without throwing.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 // The trailing space is part of the failure status. Callers comparing against
                 // "FAILED" with no space will not match.
@@ -150,7 +149,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objErr.GetType().FullName.ToString();
@@ -186,7 +185,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objErr.GetType().FullName.ToString();
@@ -221,7 +220,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objErr.GetType().FullName.ToString();
@@ -257,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objErr.GetType().FullName.ToString();
@@ -293,7 +292,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 return null;
@@ -326,7 +325,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 return null;
@@ -358,7 +357,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 return null;
@@ -391,7 +390,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -425,7 +424,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -459,7 +458,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -496,7 +495,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objErr.GetType().FullName.ToString();
@@ -531,7 +530,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objErr.GetType().FullName.ToString();
@@ -567,7 +566,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 // Unlike most methods in this class, the failure status here has no trailing
                 // space.
@@ -603,7 +602,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -633,7 +632,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -663,7 +662,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -693,7 +692,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -723,7 +722,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -756,7 +755,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -786,7 +785,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -821,7 +820,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -855,7 +854,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -889,7 +888,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);
@@ -922,7 +921,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objErr.GetType().FullName.ToString();
@@ -958,7 +957,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objErr, out stringOutputResult);

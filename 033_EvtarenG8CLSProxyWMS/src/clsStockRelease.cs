@@ -69,7 +69,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED";
                 return null;
@@ -102,9 +102,9 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                // Abort throws if authentication failed on the first call, because the client
+                // Abort is skipped if authentication failed on the first call, because the client
                 // field is still null at that point.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED";
                 return null;
@@ -133,7 +133,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED";
                 return null;
@@ -162,7 +162,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objErr)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 WriteLog(stringInfo, objErr);
                 stringStatus = "FAILED";
                 return null;

@@ -79,7 +79,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 // Abort rather than Close, because Close on a faulted channel throws again. If the
                 // failure came from GetServiceAuthentication, the field may still be null or may
                 // hold the client from an earlier call.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringResult);
@@ -126,7 +126,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception e)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -166,7 +166,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception e)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringResult);
@@ -207,7 +207,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringResult);

@@ -73,7 +73,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 // Abort is used because Close on a faulted channel would throw again inside the
                 // handler. If authentication failed, the field may still hold the previous call's
                 // client or be null.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -116,7 +116,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception e)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -157,7 +157,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception e)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -199,7 +199,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringResult);
@@ -239,7 +239,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringResult);
@@ -279,7 +279,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringResult);
@@ -322,7 +322,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringResult);
@@ -362,7 +362,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringResult);
@@ -405,7 +405,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception e)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -445,7 +445,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception e)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -485,7 +485,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception e)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -530,7 +530,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (InvalidOperationException io_e)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, io_e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, io_e, out stringOutputResult);
@@ -540,7 +540,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -586,7 +586,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -629,7 +629,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -672,7 +672,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -716,7 +716,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -760,7 +760,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -803,7 +803,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -847,7 +847,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -890,7 +890,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -933,7 +933,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -976,7 +976,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1020,7 +1020,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1068,7 +1068,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             catch (Exception e)
             {
 
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 this.GetOutputResult(stringInfo, e, out stringOutputResult);

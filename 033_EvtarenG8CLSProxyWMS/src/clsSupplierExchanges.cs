@@ -90,7 +90,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
                 // Abort tears the channel down without the close handshake. A client in the
                 // faulted state cannot be closed gracefully. After Abort the state is Closed, so
                 // the finally block does nothing more.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 // The status text includes a trailing space. A caller comparing against it must
                 // match it exactly or trim it.
@@ -135,7 +135,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -174,7 +174,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -212,7 +212,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -250,7 +250,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -287,7 +287,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -326,7 +326,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -367,7 +367,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);

@@ -79,7 +79,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // A faulted channel cannot be closed gracefully. Abort also moves it to Closed, so
                 // the finally block skips its own close.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -117,7 +117,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -155,7 +155,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 return null;
@@ -192,7 +192,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -241,7 +241,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (System.InvalidOperationException InvalidOpertationExc)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, InvalidOpertationExc);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, InvalidOpertationExc, out stringOutputResult);
@@ -249,7 +249,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 // Other exceptions fill the slots directly. Slot 0 holds the full type name, slot
@@ -292,7 +292,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -337,7 +337,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -378,7 +378,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -418,7 +418,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);

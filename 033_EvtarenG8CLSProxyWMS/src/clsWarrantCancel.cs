@@ -79,7 +79,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // Abort is used because a faulted channel cannot be closed. The resulting Closed
                 // state stops the finally block from closing it again.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -120,7 +120,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringResult);
@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringResult);
@@ -198,7 +198,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringResult);
@@ -237,7 +237,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringResult);
@@ -276,7 +276,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringResult);
@@ -315,7 +315,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringResult);
@@ -354,7 +354,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringResult);
@@ -393,7 +393,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringResult);
@@ -437,7 +437,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             }
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -476,7 +476,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);
@@ -517,7 +517,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
 
             catch (Exception objEx)
             {
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);

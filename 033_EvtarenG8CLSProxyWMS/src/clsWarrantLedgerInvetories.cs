@@ -83,7 +83,7 @@ namespace Evtaren.G8CLS.Proxy.WMS
             {
                 // A faulted client cannot be closed, so it is aborted. The finally block then sees
                 // Closed and does nothing.
-                objWMSServiceClient.Abort();
+                if (objWMSServiceClient != null) objWMSServiceClient.Abort();
                 this.WriteLog(stringInfo, objEx);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objEx, out stringOutputResult);

@@ -81,7 +81,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort rather than Close is used here because a faulted channel throws when
                 // closed.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 // The result slots hold the exception type name, the message and the full text, in
@@ -119,7 +119,7 @@ namespace Evtaren.G8Proxy.Server
 
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -153,7 +153,7 @@ namespace Evtaren.G8Proxy.Server
 
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -187,7 +187,7 @@ namespace Evtaren.G8Proxy.Server
 
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -220,7 +220,7 @@ namespace Evtaren.G8Proxy.Server
 
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();

@@ -94,7 +94,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort leaves the client Closed, so the finally block skips Close on a faulted
                 // channel.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 // The trailing space makes this differ from the initial "FAILED" in an exact
                 // comparison.
@@ -151,7 +151,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();

@@ -97,7 +97,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort instead of Close, since Close on a faulted channel throws. Abort leaves
                 // the state Closed, so the finally block does nothing more.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 // The trailing space sets this apart from the initial "FAILED" in an exact
                 // comparison.
@@ -145,7 +145,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -197,7 +197,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -232,7 +232,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -275,7 +275,7 @@ namespace Evtaren.G8Proxy.Server
             catch (Exception ex)
             {
                 // Abort leaves the client Closed, so the finally block skips Close.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -319,7 +319,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort leaves the client Closed, so the finally block skips Close on the faulted
                 // channel.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();

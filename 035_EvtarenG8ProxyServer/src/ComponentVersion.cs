@@ -67,7 +67,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -100,7 +100,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -133,7 +133,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -165,7 +165,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -203,7 +203,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 // The detail array holds the exception type name, its message and its full text

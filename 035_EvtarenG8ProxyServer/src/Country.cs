@@ -107,7 +107,7 @@ namespace Evtaren.G8Proxy.Server
             catch (Exception Ex)
             {
                 // An aborted client ends in the Closed state, so the finally block skips Close.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 // The trailing space makes this value differ from "FAILED".
                 stringStatus = "FAILED ";
@@ -147,7 +147,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -194,7 +194,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -240,7 +240,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -283,7 +283,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -326,7 +326,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -365,7 +365,7 @@ namespace Evtaren.G8Proxy.Server
             catch (Exception Ex)
             {
                 // After Abort the state is Closed, so the finally block does not call Close.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();

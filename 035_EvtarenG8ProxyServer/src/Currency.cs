@@ -105,7 +105,7 @@ namespace Evtaren.G8Proxy.Server
             catch (Exception Ex)
             {
                 // Abort moves the client to Closed, which makes the finally block skip Close.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 // This value has a trailing space and does not equal "FAILED".
                 stringStatus = "FAILED ";
@@ -140,7 +140,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -183,7 +183,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -223,7 +223,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -259,7 +259,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();
@@ -307,7 +307,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception Ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, Ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = Ex.GetType().FullName.ToString();

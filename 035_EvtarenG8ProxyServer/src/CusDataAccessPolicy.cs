@@ -101,7 +101,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort the client service if any exception occurs
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 // Abort above is used instead of Close because closing a faulted channel throws
@@ -161,7 +161,7 @@ namespace Evtaren.G8Proxy.Server {
             catch (Exception objException)
             {
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
@@ -219,7 +219,7 @@ namespace Evtaren.G8Proxy.Server {
             catch (Exception objException)
             {
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
@@ -274,7 +274,7 @@ namespace Evtaren.G8Proxy.Server {
             catch (Exception objException)
             {
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
@@ -330,7 +330,7 @@ namespace Evtaren.G8Proxy.Server {
             catch (Exception objException)
             {
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";

@@ -89,7 +89,7 @@ namespace Evtaren.G8Proxy.Server
                 // Abort is used instead of Close because a client that threw may be Faulted, where
                 // Close itself throws. After Abort the state is Closed, so the finally block does
                 // nothing more.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 // The trailing space marks the exception path. The untouched default has no space,
@@ -133,7 +133,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -173,7 +173,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -209,7 +209,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -246,7 +246,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -283,7 +283,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -318,7 +318,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -357,7 +357,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -396,7 +396,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -436,7 +436,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -475,7 +475,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";

@@ -55,7 +55,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 // The details are the exception type name, its message and its full text, in that

@@ -82,7 +82,7 @@ namespace Evtaren.G8Proxy.Server
 			{
 				// Abort is used rather than Close because Close on a faulted channel throws again.
 				// After Abort the state is Closed, so the finally block skips Close.
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				// This status has a trailing space, while the preset one does not. A caller
 				// comparing exactly sees two different failure strings.
@@ -118,7 +118,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -150,7 +150,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -180,7 +180,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -209,7 +209,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -280,7 +280,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -309,7 +309,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -338,7 +338,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -407,7 +407,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -436,7 +436,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -465,7 +465,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -534,7 +534,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -564,7 +564,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -633,7 +633,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -663,7 +663,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -692,7 +692,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -722,7 +722,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -790,7 +790,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -820,7 +820,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -849,7 +849,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -917,7 +917,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -948,7 +948,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();
@@ -977,7 +977,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			catch (Exception ex)
 			{
-				this.objServerService.Abort();
+				if (this.objServerService != null) this.objServerService.Abort();
 				base.WriteLog(stringInfo, ex);
 				stringStatus = "FAILED ";
 				stringResult[0] = ex.GetType().FullName.ToString();

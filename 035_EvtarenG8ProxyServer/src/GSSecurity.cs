@@ -61,7 +61,7 @@ namespace Evtaren.G8Proxy.Server {
                 return boolIsSaved;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -91,7 +91,7 @@ namespace Evtaren.G8Proxy.Server {
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -120,7 +120,7 @@ namespace Evtaren.G8Proxy.Server {
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -151,7 +151,7 @@ namespace Evtaren.G8Proxy.Server {
                 return stringName;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -177,7 +177,7 @@ namespace Evtaren.G8Proxy.Server {
                 return objServerService.NumberOfUser(out stringStatus, out stringResult, stringInfo);
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -205,7 +205,7 @@ namespace Evtaren.G8Proxy.Server {
                     objServerService.UpdateGateWayStatusSyncR1V1(out stringStatus, out stringResult, stringInfo);
                 }
                 catch (Exception e) {
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, e);
                     stringStatus = "FAILED ";
                     stringResult[0] = e.GetType().FullName.ToString();
@@ -246,7 +246,7 @@ namespace Evtaren.G8Proxy.Server {
                     return null;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -283,7 +283,7 @@ namespace Evtaren.G8Proxy.Server {
                     return null;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -319,7 +319,7 @@ namespace Evtaren.G8Proxy.Server {
                     return null;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -355,7 +355,7 @@ namespace Evtaren.G8Proxy.Server {
                     return null;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -394,7 +394,7 @@ namespace Evtaren.G8Proxy.Server {
                     return null;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -441,7 +441,7 @@ namespace Evtaren.G8Proxy.Server {
                     return null;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -484,7 +484,7 @@ namespace Evtaren.G8Proxy.Server {
                     return null;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringResult[0] = e.GetType().FullName.ToString();
@@ -515,7 +515,7 @@ namespace Evtaren.G8Proxy.Server {
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = e.GetType().FullName.ToString();

@@ -77,7 +77,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort rather than Close, because closing a faulted channel throws; after Abort
                 // the state is Closed, so the finally block skips Close.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 // The trailing space makes this differ from the preset "FAILED", so callers
                 // comparing the status exactly will not match it.
@@ -122,7 +122,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -153,7 +153,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();

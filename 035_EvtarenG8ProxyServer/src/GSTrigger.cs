@@ -93,7 +93,7 @@ namespace Evtaren.G8Proxy.Server
                 // Abort is used rather than Close because a client whose call threw can be
                 // Faulted, and Close throws in that state. Abort also leaves the client Closed, so
                 // the finally block skips Close.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 // The trailing space sets this value apart from the initial "FAILED". Callers can
@@ -137,7 +137,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -178,7 +178,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -217,7 +217,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -256,7 +256,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -297,7 +297,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -336,7 +336,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";

@@ -61,7 +61,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 // Local exceptions fill the detail array as type name, then message, then the full
@@ -94,7 +94,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -124,7 +124,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -158,7 +158,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";

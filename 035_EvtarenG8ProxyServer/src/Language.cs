@@ -80,7 +80,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort is used instead of Close because a client that threw may be Faulted. Abort
                 // also leaves it Closed, so the finally block skips Close.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 // The trailing space distinguishes a thrown exception from the untouched default
@@ -120,7 +120,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -160,7 +160,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -201,7 +201,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -240,7 +240,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -280,7 +280,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception e)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";

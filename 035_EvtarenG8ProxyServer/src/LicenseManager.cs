@@ -110,7 +110,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort the client service if any exception occurs
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 // Abort above avoids the second exception that Close would throw on a faulted
@@ -168,7 +168,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort the client service if any exception occurs
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 // The type name, message and full text of the exception go into slots 0 to 2.
@@ -217,7 +217,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort the client service if any exception occurs
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 // The same three-slot exception layout is used as in the other Edit overload.
@@ -263,7 +263,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region catch
             catch (Exception objException){
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
@@ -307,7 +307,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort the client service if any exception occurs
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
@@ -351,7 +351,7 @@ namespace Evtaren.G8Proxy.Server {
             catch (Exception objException)
             {
                 ///To Abort the client service if any exception occurs
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";

@@ -98,7 +98,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort the client service if any exception occurs
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 // Abort above is used because Close throws on a faulted channel. The trailing
@@ -148,7 +148,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region catch
             catch (Exception objException){
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
@@ -195,7 +195,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
@@ -244,7 +244,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";

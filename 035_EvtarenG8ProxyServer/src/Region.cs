@@ -76,7 +76,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort, not Close, because a faulted channel throws on Close; afterwards the
                 // state is Closed and the finally block skips it.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 // The trailing space sets an exception caught here apart from the preset "FAILED".
                 stringStatus = "FAILED ";
@@ -122,7 +122,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -156,7 +156,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -190,7 +190,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();

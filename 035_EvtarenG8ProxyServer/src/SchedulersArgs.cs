@@ -99,7 +99,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort rather than Close, since Close on a faulted channel throws. Abort leaves
                 // the state Closed, so the finally block does not close it again.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 // This status has a trailing space, unlike the initial "FAILED", so an exact
                 // comparison with "FAILED" does not match it.
@@ -158,7 +158,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -200,7 +200,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();

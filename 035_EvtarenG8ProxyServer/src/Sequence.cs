@@ -64,7 +64,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -96,7 +96,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -126,7 +126,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";

@@ -59,7 +59,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 // On a local exception the details are the type name, the message and the full
@@ -97,7 +97,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -131,7 +131,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -165,7 +165,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";

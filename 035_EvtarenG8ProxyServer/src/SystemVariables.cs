@@ -73,7 +73,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort, not Close, since a faulted channel throws on Close; the state then reads
                 // Closed and the finally block skips it.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 // The trailing space sets this apart from the preset "FAILED".
                 stringStatus = "FAILED ";
@@ -108,7 +108,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -142,7 +142,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -189,7 +189,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -221,7 +221,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();

@@ -97,7 +97,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region Catch
             catch (Exception objException){
                 ///To Abort the client service if any exception occurs
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 // Abort above replaces Close because closing a faulted channel throws. The
@@ -149,7 +149,7 @@ namespace Evtaren.G8Proxy.Server {
                     #region catch
             catch (Exception objException){
                 ///To Abort The Service
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 ///To Write Exception log
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";

@@ -102,7 +102,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort, not Close, for a failed channel. The state becomes Closed, so the finally
                 // block skips Close.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 // The trailing space in "FAILED " marks a local failure, distinct from the default
                 // "FAILED".
@@ -153,7 +153,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -203,7 +203,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 this.WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 stringResult[0] = ex.GetType().FullName.ToString();

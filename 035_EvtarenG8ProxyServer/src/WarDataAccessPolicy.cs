@@ -122,7 +122,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // Abort leaves the client Closed, so the finally block skips Close for a
                     // failed call.
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     // Note the trailing space: this value is not equal to the preset "FAILED"
                     // under ordinal comparison.
@@ -173,7 +173,7 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (Exception Ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     stringStatus = "FAILED ";
                     stringResult[0] = Ex.GetType().FullName.ToString();
@@ -225,7 +225,7 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (Exception Ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     stringStatus = "FAILED ";
                     stringResult[0] = Ex.GetType().FullName.ToString();
@@ -270,7 +270,7 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (Exception Ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     stringStatus = "FAILED ";
                     stringResult[0] = Ex.GetType().FullName.ToString();
@@ -318,7 +318,7 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (Exception Ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     stringStatus = "FAILED ";
                     stringResult[0] = Ex.GetType().FullName.ToString();

@@ -109,7 +109,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // After Abort the state is Closed, so the finally block does not call Close
                     // again.
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     // The trailing space makes this value differ from the "FAILED" preset.
                     stringStatus = "FAILED ";
@@ -157,7 +157,7 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (Exception Ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     stringStatus = "FAILED ";
                     stringResult[0] = Ex.GetType().FullName.ToString();
@@ -207,7 +207,7 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (Exception Ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     stringStatus = "FAILED ";
                     stringResult[0] = Ex.GetType().FullName.ToString();
@@ -251,7 +251,7 @@ namespace Evtaren.G8Proxy.Server
                 }
                 catch (Exception Ex)
                 {
-                    objServerService.Abort();
+                    if (objServerService != null) objServerService.Abort();
                     WriteLog(stringInfo, Ex);
                     stringStatus = "FAILED ";
                     stringResult[0] = Ex.GetType().FullName.ToString();

@@ -135,7 +135,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // Abort moves the channel to Closed, so the state check in the finally block skips
                 // a second Close on the error path.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);   
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -145,7 +145,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityAccessDeniedException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);   
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -155,7 +155,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);   
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -274,7 +274,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityNegotiationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -284,7 +284,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityAccessDeniedException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -294,7 +294,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -331,7 +331,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityNegotiationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -341,7 +341,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityAccessDeniedException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -351,7 +351,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -396,7 +396,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             { 
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -406,7 +406,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             { 
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -416,7 +416,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             { 
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -426,7 +426,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             { 
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -436,7 +436,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             { 
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -446,7 +446,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -490,7 +490,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -500,7 +500,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -510,7 +510,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -520,7 +520,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -530,7 +530,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -540,7 +540,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -571,7 +571,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -581,7 +581,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -591,7 +591,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -601,7 +601,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -611,7 +611,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -621,7 +621,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -667,7 +667,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -677,7 +677,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -687,7 +687,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -697,7 +697,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -707,7 +707,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -717,7 +717,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -757,7 +757,7 @@ namespace Evtaren.G8Proxy.Server
             
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -795,7 +795,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -805,7 +805,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -815,7 +815,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -825,7 +825,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -835,7 +835,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -845,7 +845,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -883,7 +883,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -971,7 +971,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -981,7 +981,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -991,7 +991,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1001,7 +1001,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1011,7 +1011,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1021,7 +1021,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1067,7 +1067,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1077,7 +1077,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1087,7 +1087,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1097,7 +1097,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             { 
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1107,7 +1107,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1117,7 +1117,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1237,7 +1237,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1247,7 +1247,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1257,7 +1257,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1267,7 +1267,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1277,7 +1277,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1287,7 +1287,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1331,7 +1331,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1341,7 +1341,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1351,7 +1351,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1361,7 +1361,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1371,7 +1371,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1381,7 +1381,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1414,7 +1414,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1424,7 +1424,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1434,7 +1434,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1444,7 +1444,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1454,7 +1454,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1464,7 +1464,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1506,7 +1506,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1541,7 +1541,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1584,7 +1584,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1619,7 +1619,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1629,7 +1629,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1639,7 +1639,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1674,7 +1674,7 @@ namespace Evtaren.G8Proxy.Server
 
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1708,7 +1708,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1718,7 +1718,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1728,7 +1728,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1760,7 +1760,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1770,7 +1770,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1780,7 +1780,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1799,7 +1799,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1809,7 +1809,7 @@ namespace Evtaren.G8Proxy.Server
             } 
             catch (Exception ex)
              {
-                 objServerService.Abort();
+                 if (objServerService != null) objServerService.Abort();
                  WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1843,7 +1843,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1853,7 +1853,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1863,7 +1863,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1882,7 +1882,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1892,7 +1892,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1925,7 +1925,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1958,7 +1958,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch(Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -1987,7 +1987,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch(Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2017,7 +2017,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 // The failure details are filled by GetOutputResult rather than by the three
@@ -2048,7 +2048,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringResult[0] = ex.GetType().FullName.ToString();
@@ -2080,7 +2080,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2090,7 +2090,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2100,7 +2100,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2110,7 +2110,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2120,7 +2120,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2130,7 +2130,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2163,7 +2163,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2173,7 +2173,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2183,7 +2183,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2193,7 +2193,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2203,7 +2203,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.InvalidOperationException ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2213,7 +2213,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2248,7 +2248,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
@@ -2282,7 +2282,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception ex)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();

@@ -181,7 +181,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityNegotiationException objException)
             {
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -192,7 +192,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityAccessDeniedException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -203,7 +203,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -233,7 +233,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityNegotiationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -244,7 +244,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.Security.SecurityAccessDeniedException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -255,7 +255,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -442,7 +442,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -453,7 +453,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -464,7 +464,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -475,7 +475,7 @@ namespace Evtaren.G8Proxy.Server
             } 
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -486,7 +486,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -497,7 +497,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -608,7 +608,7 @@ namespace Evtaren.G8Proxy.Server
 
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -639,7 +639,7 @@ namespace Evtaren.G8Proxy.Server
 
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -650,7 +650,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -661,7 +661,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -672,7 +672,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -683,7 +683,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -694,7 +694,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -726,7 +726,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -781,7 +781,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -792,7 +792,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -803,7 +803,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -814,7 +814,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -825,7 +825,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -836,7 +836,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1021,7 +1021,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1032,7 +1032,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1043,7 +1043,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1054,7 +1054,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1065,7 +1065,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1076,7 +1076,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1180,7 +1180,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1191,7 +1191,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1202,7 +1202,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1213,7 +1213,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1224,7 +1224,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1235,7 +1235,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1293,7 +1293,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1349,7 +1349,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1378,7 +1378,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1407,7 +1407,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1438,7 +1438,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1449,7 +1449,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1461,7 +1461,7 @@ namespace Evtaren.G8Proxy.Server
             catch (System.ServiceModel.CommunicationException objException)
             {
 
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1472,7 +1472,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1483,7 +1483,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1494,7 +1494,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1525,7 +1525,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1536,7 +1536,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1547,7 +1547,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1558,7 +1558,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1569,7 +1569,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1580,7 +1580,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1613,7 +1613,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1646,7 +1646,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1672,7 +1672,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1698,7 +1698,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -1721,7 +1721,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringResult[0] = objException.GetType().FullName.ToString();
@@ -1752,7 +1752,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1763,7 +1763,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1774,7 +1774,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1785,7 +1785,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1796,7 +1796,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1807,7 +1807,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1838,7 +1838,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.EndpointNotFoundException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1849,7 +1849,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.FaultException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1860,7 +1860,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.ServiceModel.CommunicationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1871,7 +1871,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (NullReferenceException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1882,7 +1882,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (InvalidOperationException objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1893,7 +1893,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1924,7 +1924,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -1954,7 +1954,7 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();

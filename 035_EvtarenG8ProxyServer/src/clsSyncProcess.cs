@@ -76,7 +76,7 @@ namespace Evtaren.G8Proxy.Server
             catch (Exception e) {       
                 // Abort rather than Close after an exception, because Close on a faulted channel
                 // throws again.
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = e.GetType().FullName.ToString();
@@ -166,7 +166,7 @@ namespace Evtaren.G8Proxy.Server
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = e.GetType().FullName.ToString();
@@ -196,7 +196,7 @@ namespace Evtaren.G8Proxy.Server
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = e.GetType().FullName.ToString();
@@ -226,7 +226,7 @@ namespace Evtaren.G8Proxy.Server
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = e.GetType().FullName.ToString();
@@ -254,7 +254,7 @@ namespace Evtaren.G8Proxy.Server
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = e.GetType().FullName.ToString();
@@ -273,7 +273,7 @@ namespace Evtaren.G8Proxy.Server
         }
         /// <summary>
         /// The client is created inside the try, so if creation fails Abort is called on the
-        /// previous call's client, or on null if there was none.
+        /// previous call's client, or skipped if there was none.
         /// </summary>
         public string DataManipulationSequences(out string stringStatus, out string[] stringOutputResult) {
             string objDataTable = string.Empty;
@@ -285,7 +285,7 @@ namespace Evtaren.G8Proxy.Server
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort();
+                if (objServerService != null) objServerService.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = e.GetType().FullName.ToString();
@@ -311,7 +311,7 @@ namespace Evtaren.G8Proxy.Server
                 return objDataTable;
             }
             catch (Exception e) {
-                objServerService.Abort(); 
+                if (objServerService != null) objServerService.Abort(); 
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = e.GetType().FullName.ToString();

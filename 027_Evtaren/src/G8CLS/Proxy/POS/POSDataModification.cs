@@ -129,7 +129,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 // This status carries a trailing space, so it differs from the "FAILED" set when
                 // the configuration key is missing.
@@ -622,7 +622,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (InvalidOperationException e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -630,7 +630,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -713,7 +713,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (InvalidOperationException e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -721,7 +721,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -801,7 +801,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (InvalidOperationException e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -809,7 +809,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -979,7 +979,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (InvalidOperationException e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -987,7 +987,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1062,7 +1062,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (InvalidOperationException e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1070,7 +1070,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
 
@@ -1135,7 +1135,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (InvalidOperationException e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1143,7 +1143,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1192,7 +1192,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1238,7 +1238,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1274,7 +1274,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);

@@ -289,7 +289,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             {
                 // Abort rather than Close after a failure, since closing a faulted channel can
                 // throw again inside the catch.
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
 
                 stringStatus = "FAILED ";
@@ -301,7 +301,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objException)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -379,7 +379,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
 
                 stringStatus = "FAILED ";
@@ -391,7 +391,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objException)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
 
                 WriteLog(stringInfo, objException);
 
@@ -615,7 +615,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (InvalidOperationException objInvalidOperationException)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
 
                 stringStatus = "FAILED ";
@@ -627,7 +627,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objException)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
 
                 stringStatus = "FAILED ";
@@ -644,7 +644,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             {
                 // This close runs on every path, after the success-path Close or after Abort in a
                 // catch; an already-closed client is skipped.
-                if (!(objPOSServiceClient.State == CommunicationState.Closed)) objPOSServiceClient.Close();
+                if (objPOSServiceClient != null && !(objPOSServiceClient.State == CommunicationState.Closed)) objPOSServiceClient.Close();
 
                 stringMethodInfoName = null;
                 objData = null;
@@ -725,7 +725,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objException)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -735,7 +735,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             {
                 // Runs on all paths, after Abort in the catch or with the client still open after
                 // a successful export.
-                if (objPOSServiceClient.State != CommunicationState.Closed) objPOSServiceClient.Close();
+                if (objPOSServiceClient != null && objPOSServiceClient.State != CommunicationState.Closed) objPOSServiceClient.Close();
             }
         }
 
@@ -767,7 +767,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objException)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objException, out stringOutputResult);
@@ -775,7 +775,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             finally
             {
-                if (objPOSServiceClient.State != CommunicationState.Closed) objPOSServiceClient.Close();
+                if (objPOSServiceClient != null && objPOSServiceClient.State != CommunicationState.Closed) objPOSServiceClient.Close();
 
             }
         }
@@ -804,7 +804,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objException)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
 
@@ -814,7 +814,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             finally
             {
-                if (objPOSServiceClient.State != CommunicationState.Closed) objPOSServiceClient.Close();
+                if (objPOSServiceClient != null && objPOSServiceClient.State != CommunicationState.Closed) objPOSServiceClient.Close();
                
             }
         }

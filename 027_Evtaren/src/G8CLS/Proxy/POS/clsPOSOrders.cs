@@ -94,8 +94,8 @@ namespace Evtaren.G8CLS.Proxy.POS
             {
                 // This runs before the log is written; in offline mode, or if authentication
                 // failed before any call, the field can be null or left from an earlier call. A
-                // NullReferenceException here skips the logging and escapes the method.
-                objPOSServiceClient.Abort();
+                // null field is skipped, so the logging and the FAILED status still follow.
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 // The failure status carries a trailing space, "FAILED ", so callers comparing on
                 // it must use the same text or trim it.
@@ -138,7 +138,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 return null;
@@ -177,7 +177,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 return null;
@@ -216,7 +216,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 // Overwrites the output array with the classified message, so the caller gets a
@@ -260,7 +260,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -301,7 +301,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -342,7 +342,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -383,7 +383,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -433,7 +433,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -481,7 +481,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -537,7 +537,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -588,7 +588,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -638,7 +638,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -683,7 +683,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -770,7 +770,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 return null;
@@ -805,7 +805,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 return null;
@@ -845,7 +845,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 // This method writes "FAILED" without the trailing space, which differs from the
                 // "FAILED " used elsewhere.
@@ -891,7 +891,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -938,7 +938,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -982,7 +982,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -1017,7 +1017,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);
@@ -1053,7 +1053,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, objex, out stringOutputResult);

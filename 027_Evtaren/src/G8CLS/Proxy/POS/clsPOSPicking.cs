@@ -66,7 +66,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             {
                 // Abort rather than Close, because Close on a faulted channel would throw again
                 // inside the handler.
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
                 stringStatus = "FAILED ";
                 WriteLog(stringInfo, ex);
@@ -98,7 +98,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception ex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
@@ -142,7 +142,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 GetOutputResult(stringInfo, e, out stringOutputResult);
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
@@ -178,7 +178,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception ex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
@@ -217,7 +217,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception ex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -263,7 +263,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception ex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 // Filled inline instead of through GetOutputResult: slot 0 is the exception type
@@ -310,7 +310,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception ex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -356,7 +356,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception ex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -389,7 +389,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception ex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -423,7 +423,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception ex)
             {
-                objPOSServiceClient.Abort();
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -86,7 +86,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                 // Abort, not Close, is used after a failure because a faulted channel cannot close
                 // gracefully. Abort also leaves the state Closed, so the finally block does
                 // nothing more.
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 // This replaces any partial output from the service with the failure details built
@@ -129,7 +129,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -167,7 +167,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -202,7 +202,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -237,7 +237,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -271,7 +271,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -305,7 +305,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -340,7 +340,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -374,7 +374,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -413,7 +413,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -450,7 +450,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -485,7 +485,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 return null;
@@ -521,7 +521,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -555,7 +555,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -587,7 +587,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 return null;
@@ -619,7 +619,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -654,7 +654,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -686,7 +686,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 return null;
@@ -725,7 +725,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -760,7 +760,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -798,7 +798,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -833,7 +833,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -841,7 +841,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -877,7 +877,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -915,7 +915,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -952,7 +952,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -987,7 +987,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1021,7 +1021,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1056,7 +1056,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1093,7 +1093,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1129,7 +1129,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1164,7 +1164,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1198,7 +1198,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -1233,7 +1233,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);

@@ -134,7 +134,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             {
                 // Abort rather than Close is used on failure, because Close can block or throw on
                 // a faulted channel.
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 // The output result array is rebuilt from the exception, replacing the empty
@@ -217,7 +217,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -225,7 +225,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -291,7 +291,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -299,7 +299,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -364,7 +364,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -372,7 +372,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -438,7 +438,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -446,7 +446,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -513,7 +513,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -521,7 +521,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -585,7 +585,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
 	        }
 	        catch (Exception ex)
 	        {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -631,7 +631,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -641,7 +641,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             {
                 // On the success path the client is still open at this point, so the Close here is
                 // the one that actually runs.
-                if (objPurchaseServiceClient.State != CommunicationState.Closed)
+                if (objPurchaseServiceClient != null && objPurchaseServiceClient.State != CommunicationState.Closed)
                 {
                     objPurchaseServiceClient.Close();
                 }
@@ -678,7 +678,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -686,7 +686,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             finally
             {
-                if (objPurchaseServiceClient.State != CommunicationState.Closed)
+                if (objPurchaseServiceClient != null && objPurchaseServiceClient.State != CommunicationState.Closed)
                 {
                     objPurchaseServiceClient.Close();
                 }
@@ -721,7 +721,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception ex)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -729,7 +729,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             finally
             {
-                if (objPurchaseServiceClient.State != CommunicationState.Closed)
+                if (objPurchaseServiceClient != null && objPurchaseServiceClient.State != CommunicationState.Closed)
                 {
                     objPurchaseServiceClient.Close();
                 }

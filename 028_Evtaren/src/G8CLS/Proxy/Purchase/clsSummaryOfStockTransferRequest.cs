@@ -88,7 +88,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             {
                 // Abort rather than Close, because a client that has faulted cannot be closed
                 // gracefully. Abort also leaves the state Closed, so finally skips it.
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 // The trailing space is part of the value. Callers that compare against this
                 // status must match "FAILED " exactly.
@@ -156,7 +156,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException exp)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -167,7 +167,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception exp)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -223,7 +223,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException exp)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -235,7 +235,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception exp)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -281,7 +281,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception exp)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -336,7 +336,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
              }
              catch (Exception exp)
              {
-                 objPurchaseServiceClient.Abort();
+                 if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                  WriteLog(stringInfo, exp);
                  stringStatus = "FAILED ";
                  stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -382,7 +382,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
              }
              catch (Exception exp)
              {
-                 objPurchaseServiceClient.Abort();
+                 if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                  WriteLog(stringInfo, exp);
                  stringStatus = "FAILED ";
                  stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -427,7 +427,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
              }
              catch (Exception exp)
              {
-                 objPurchaseServiceClient.Abort();
+                 if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                  WriteLog(stringInfo, exp);
                  stringStatus = "FAILED ";
                  stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -474,7 +474,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
              }
              catch (InvalidOperationException exp)
              {
-                 objPurchaseServiceClient.Abort();
+                 if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                  WriteLog(stringInfo, exp);
                  stringStatus = "FAILED ";
                  stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -486,7 +486,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
              }
              catch (Exception exp)
              {
-                 objPurchaseServiceClient.Abort();
+                 if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                  WriteLog(stringInfo, exp);
                  stringStatus = "FAILED ";
                  stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -540,7 +540,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
              }
              catch (InvalidOperationException exp)
              {
-                 objPurchaseServiceClient.Abort();
+                 if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                  WriteLog(stringInfo, exp);
                  stringStatus = "FAILED ";
                  stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -551,7 +551,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
              }
              catch (Exception exp)
              {
-                 objPurchaseServiceClient.Abort();
+                 if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                  WriteLog(stringInfo, exp);
                  stringStatus = "FAILED ";
                  stringOutputResult[0] = exp.GetType().FullName.ToString();

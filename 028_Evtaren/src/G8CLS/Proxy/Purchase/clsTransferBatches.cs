@@ -82,7 +82,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             {
                 // Abort drops a faulted channel immediately and sets its state to Closed, so
                 // finally does not try to close it again.
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 // Callers that compare the status must include the trailing space.
                 stringStatus = "FAILED ";
@@ -136,7 +136,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (InvalidOperationException exp)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -145,7 +145,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             }
             catch (Exception exp)
             {
-                objPurchaseServiceClient.Abort();
+                if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                 WriteLog(stringInfo, exp);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -195,7 +195,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
               }
               catch (InvalidOperationException exp)
               {
-                  objPurchaseServiceClient.Abort();
+                  if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                   WriteLog(stringInfo, exp);
                   stringStatus = "FAILED ";
                   GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -204,7 +204,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
               }
               catch (Exception exp)
               {
-                  objPurchaseServiceClient.Abort();
+                  if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                   WriteLog(stringInfo, exp);
                   stringStatus = "FAILED ";
                   GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -254,7 +254,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (InvalidOperationException exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -263,7 +263,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -312,7 +312,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (InvalidOperationException exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -321,7 +321,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -369,7 +369,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (InvalidOperationException exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -378,7 +378,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -424,7 +424,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (InvalidOperationException exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -433,7 +433,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -480,7 +480,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (InvalidOperationException exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -489,7 +489,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -524,7 +524,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (InvalidOperationException exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -533,7 +533,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -567,7 +567,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (InvalidOperationException exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -576,7 +576,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -619,7 +619,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);
@@ -662,7 +662,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                }
                catch (Exception exp)
                {
-                   objPurchaseServiceClient.Abort();
+                   if (objPurchaseServiceClient != null) objPurchaseServiceClient.Abort();
                    WriteLog(stringInfo, exp);
                    stringStatus = "FAILED ";
                    GetOutputResult(stringInfo, exp, out stringOutputResult);

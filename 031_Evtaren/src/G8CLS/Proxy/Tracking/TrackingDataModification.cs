@@ -110,8 +110,8 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             catch(InvalidOperationException objInvalidOper)
             {
                 // If authentication returned null or threw before the client was assigned, the
-                // client can be null here and Abort throws out of the catch.
-                objMelroMex.Abort();
+                // client can be null here and Abort is skipped.
+                if (objMelroMex != null) objMelroMex.Abort();
                 WriteLog(stringInfo, objInvalidOper);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOper, out stringOutputResult);
@@ -119,7 +119,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
 			catch(Exception objInnerException)
 			{
-                objMelroMex.Abort();
+                if (objMelroMex != null) objMelroMex.Abort();
                 WriteLog(stringInfo, objInnerException);
 				stringStatus = "FAILED";
 				GetOutputResult(stringInfo, objInnerException,out stringOutputResult);
@@ -134,8 +134,8 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 {
                     objMelroMex.Close();
                 }
-                // Abort runs even after a successful Close, and it throws when the client is null.
-                objMelroMex.Abort();
+                // Abort runs even after a successful Close, and is skipped when the client is null.
+                if (objMelroMex != null) objMelroMex.Abort();
                 sMethod = null;
                 objParameters = null;
                 objDataSet = null;
@@ -206,7 +206,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (InvalidOperationException objInvalidOper)
             {
-                objMelroMex.Abort();
+                if (objMelroMex != null) objMelroMex.Abort();
                 WriteLog(stringInfo, objInvalidOper);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOper, out stringOutputResult);
@@ -214,7 +214,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objInnerException)
             {
-                objMelroMex.Abort();
+                if (objMelroMex != null) objMelroMex.Abort();
                 WriteLog(stringInfo, objInnerException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInnerException, out stringOutputResult);
@@ -293,7 +293,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (InvalidOperationException objInvalidOper)
             {
-                objMelroMex.Abort();
+                if (objMelroMex != null) objMelroMex.Abort();
                 WriteLog(stringInfo, objInvalidOper);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOper, out stringOutputResult);
@@ -301,7 +301,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objInnerException)
             {
-                objMelroMex.Abort();
+                if (objMelroMex != null) objMelroMex.Abort();
                 WriteLog(stringInfo, objInnerException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInnerException, out stringOutputResult);
@@ -372,7 +372,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (InvalidOperationException objInvalidOper)
             {
-                objMelroMex.Abort();
+                if (objMelroMex != null) objMelroMex.Abort();
                 WriteLog(stringInfo, objInvalidOper);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOper, out stringOutputResult);
@@ -380,7 +380,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objInnerException)
             {
-                objMelroMex.Abort();
+                if (objMelroMex != null) objMelroMex.Abort();
                 WriteLog(stringInfo, objInnerException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInnerException, out stringOutputResult);

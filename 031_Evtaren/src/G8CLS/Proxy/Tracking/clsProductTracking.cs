@@ -83,7 +83,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     // Abort is used rather than Close because Close on a faulted channel throws
                     // again. Abort always ends in the Closed state, so the finally block does not
                     // touch it afterwards.
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     // Slot order is the full type name, then the message, then the full exception
@@ -95,7 +95,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -139,7 +139,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -149,7 +149,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -188,7 +188,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -198,7 +198,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -237,7 +237,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -247,7 +247,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -286,7 +286,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -296,7 +296,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -345,7 +345,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    objMelroMex.Abort();
+                    if (objMelroMex != null) objMelroMex.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();

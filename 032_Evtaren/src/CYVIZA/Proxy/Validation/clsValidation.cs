@@ -106,7 +106,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
                 // throws again when closed. Abort tears it down without waiting on the remote
                 // side. Both Abort and Close leave the state Closed, so the finally block leaves
                 // this client alone afterwards.
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 // Callers detect failure through this status together with a null return. On
                 // success the status comes from the service.
@@ -151,7 +151,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -188,7 +188,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -225,7 +225,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -262,7 +262,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -300,7 +300,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -337,7 +337,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -375,7 +375,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -412,7 +412,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -450,7 +450,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -487,7 +487,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -524,7 +524,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -561,7 +561,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -600,7 +600,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -638,7 +638,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -676,7 +676,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -713,7 +713,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -750,7 +750,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -787,7 +787,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -825,7 +825,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -862,7 +862,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -899,7 +899,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -936,7 +936,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -973,7 +973,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1010,7 +1010,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1047,7 +1047,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1084,7 +1084,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1121,7 +1121,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1158,7 +1158,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1196,7 +1196,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1233,7 +1233,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1270,7 +1270,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1308,7 +1308,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1345,7 +1345,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1382,7 +1382,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1419,7 +1419,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1458,7 +1458,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1496,7 +1496,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1534,7 +1534,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1572,7 +1572,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1610,7 +1610,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1648,7 +1648,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1743,7 +1743,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1781,7 +1781,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1818,7 +1818,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1855,7 +1855,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1892,7 +1892,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1930,7 +1930,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -1967,7 +1967,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2005,7 +2005,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2043,7 +2043,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2082,7 +2082,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2120,7 +2120,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2171,7 +2171,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2209,7 +2209,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2247,7 +2247,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2285,7 +2285,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2322,7 +2322,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2361,7 +2361,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2398,7 +2398,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2437,7 +2437,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2474,7 +2474,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2513,7 +2513,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2552,7 +2552,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2603,7 +2603,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2644,7 +2644,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2682,7 +2682,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2728,7 +2728,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2768,7 +2768,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2808,7 +2808,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2851,7 +2851,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2903,7 +2903,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2941,7 +2941,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -2987,7 +2987,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3031,7 +3031,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3076,7 +3076,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3114,7 +3114,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3152,7 +3152,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3190,7 +3190,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3229,7 +3229,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3268,7 +3268,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3307,7 +3307,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3352,7 +3352,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3391,7 +3391,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3431,7 +3431,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);
@@ -3477,7 +3477,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED ";
                 // These slots are filled in place rather than through GetOutputResult. Slot 0
@@ -3526,7 +3526,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
-                objValidationServiceClient.Abort();
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);

@@ -129,7 +129,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             {
                 // Abort rather than Close, since Close on a faulted channel throws again; Abort
                 // also leaves the state Closed, so finally does not close it again.
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 // The trailing space is part of the status value; callers comparing against
                 // "FAILED" must allow for it.
@@ -143,7 +143,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -187,7 +187,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -197,7 +197,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -238,7 +238,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -248,7 +248,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -286,7 +286,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -296,7 +296,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -336,7 +336,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (EndpointNotFoundException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -346,7 +346,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (FaultException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -356,7 +356,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (CommunicationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -366,7 +366,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (NullReferenceException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -376,7 +376,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -386,7 +386,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -430,7 +430,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (EndpointNotFoundException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -440,7 +440,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (FaultException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -450,7 +450,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (CommunicationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -460,7 +460,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (NullReferenceException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -470,7 +470,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -480,7 +480,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -560,7 +560,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (EndpointNotFoundException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -570,7 +570,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (FaultException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -580,7 +580,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (CommunicationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -590,7 +590,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (NullReferenceException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -600,7 +600,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -610,7 +610,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -649,7 +649,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -659,7 +659,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -699,7 +699,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -709,7 +709,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -754,7 +754,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (InvalidOperationException objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -764,7 +764,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception objException)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED ";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();

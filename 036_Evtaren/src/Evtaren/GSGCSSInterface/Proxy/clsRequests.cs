@@ -97,7 +97,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             catch (Exception ex)
             {
                 // A faulted channel throws on Close, so it is aborted instead.
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 // The trailing space is part of the status text, and any comparison by callers
                 // must include it.
@@ -141,7 +141,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -175,7 +175,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -208,7 +208,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -241,7 +241,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -274,7 +274,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -307,7 +307,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -338,7 +338,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -368,7 +368,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -401,7 +401,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -437,7 +437,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return null;
@@ -471,7 +471,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 // On failure the result stays false, the same as for a rejected address, so
@@ -505,7 +505,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             }
             catch (Exception ex)
             {
-                objGCSSInterfaceServiceClient.Abort();
+                if (objGCSSInterfaceServiceClient != null) objGCSSInterfaceServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED ";
                 return stringFileName;

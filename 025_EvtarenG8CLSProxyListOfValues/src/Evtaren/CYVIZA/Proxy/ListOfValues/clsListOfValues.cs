@@ -45,7 +45,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
                 // Abort is used instead of Close because a faulted WCF channel can throw again on
                 // Close. Abort also leaves the client in the Closed state, so the finally block
                 // does not touch it.
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 // stringStatus is not assigned before the try block. The compiler accepts this
                 // because every path either receives it from the service out parameter or sets it
@@ -57,7 +57,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -92,7 +92,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -101,7 +101,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -137,7 +137,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -146,7 +146,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -178,7 +178,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -187,7 +187,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -221,7 +221,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -230,7 +230,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -262,7 +262,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -271,7 +271,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -310,7 +310,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (Exception exception)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -343,7 +343,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -352,7 +352,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -384,7 +384,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -393,7 +393,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -429,7 +429,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -438,7 +438,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -470,7 +470,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -479,7 +479,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -511,7 +511,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -520,7 +520,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -553,7 +553,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -562,7 +562,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -603,7 +603,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -612,7 +612,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -663,7 +663,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (EndpointNotFoundException ex)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex, out stringOutputResult);
@@ -671,7 +671,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (FaultException ex2)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex2);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex2, out stringOutputResult);
@@ -679,7 +679,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (CommunicationException ex3)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex3);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex3, out stringOutputResult);
@@ -687,7 +687,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (NullReferenceException ex4)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, ex4);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, ex4, out stringOutputResult);
@@ -695,7 +695,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -704,7 +704,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -753,7 +753,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -762,7 +762,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -815,7 +815,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -824,7 +824,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -858,7 +858,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -867,7 +867,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -901,7 +901,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -910,7 +910,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);
@@ -944,7 +944,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             }
             catch (InvalidOperationException invalidException)
             {
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, invalidException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, invalidException, out stringOutputResult);
@@ -953,7 +953,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             catch (Exception exception)
             {
 
-                objListOfValuesServiceClient.Abort();
+                if (objListOfValuesServiceClient != null) objListOfValuesServiceClient.Abort();
                 WriteLog(stringInfo, exception);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, exception, out stringOutputResult);

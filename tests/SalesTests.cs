@@ -63,6 +63,7 @@ namespace Evtaren.G8.Tests
 
         /// <summary>An order saved (I), loaded again and saved with its header changed (U), keeps the change.</summary>
         [Theory]
+        [InlineData("DataManipulationOrdersR1V1")]
         [InlineData("DataManipulationOrdersR2V21")]
         [InlineData("DataManipulationOrdersR3V21")]
         public void OrderLoadedAndChangedIsUpdated(string stringOperation)

@@ -50,9 +50,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             try
             {
                 #region Commit DataSet
-                // Only the first row of t1 decides whether this is a new order. The latest stored
-                // record is then loaded to serve as the base for merging.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // Only the first row of t1 decides whether this is a new order. Unless it is, the
+                // latest stored record is loaded to serve as the base for merging.
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDsDefault = PBL0133A1_OrdersLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["ORD_ID"].ToString(), "OUT",
                                                                    stringInfo, out stringStatus, out stringOutputResult);
@@ -110,7 +110,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objRow["dml_indicator"].ToString() == "U")
                                         {
                                             // objDsDefault is loaded only when the first t1 row is
-                                            // "I", and is null otherwise.
+                                            // not "I", and is null otherwise.
                                             objCommonFunction.UpdatedRow(objDataSet, objDsDefault, ref objRow, "t1", "ORD_ID", stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS") { return stringStatus; }
                                         }

@@ -130,12 +130,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objDRSuggestions["dml_indicator"].ToString() == "I" && boolOrdersPrimaryKeyExist == true)
                                         {
                                             stringParentIdKey = objDRSuggestions["ORD_ID"].ToString();
-                                            // Here the child gets stringPrimaryID, which is the
-                                            // key from the most recent header insert, and not the
-                                            // mapped value. With one header per call the two are
-                                            // the same.
                                             if (objNameValue[stringParentIdKey] != null)
-                                                objDRSuggestions["ORD_ID"] = stringPrimaryID;
+                                                objDRSuggestions["ORD_ID"] = objNameValue[stringParentIdKey];
                                         }
                                         objODBManager.OraclParameters = PBL0133A2_OrderItemR3V21(objDRSuggestions, stringInfo, out stringProcedure, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
@@ -159,7 +155,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         {
                                             stringParentIdKey = objDRSuggestions["ORD_ID"].ToString();
                                             if (objNameValue[stringParentIdKey] != null)
-                                                objDRSuggestions["ORD_ID"] = stringPrimaryID;
+                                                objDRSuggestions["ORD_ID"] = objNameValue[stringParentIdKey];
                                         }
                                         objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(objDRSuggestions, stringInfo, out stringProcedure, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
@@ -362,10 +358,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objDRSuggestions["dml_indicator"].ToString() == "I" && boolOrdersPrimaryKeyExist == true)
                                         {
                                             stringParentIdKey = objDRSuggestions["ORD_ID"].ToString();
-                                            // Unlike the POS path, this looks up the mapped key
-                                            // for the row's own client ORD_ID. A child whose
-                                            // parent was not inserted in this call keeps its
-                                            // original ORD_ID.
+                                            // This looks up the mapped key for the row's own
+                                            // client ORD_ID. A child whose parent was not
+                                            // inserted in this call keeps its original ORD_ID.
                                             if (objNameValue[stringParentIdKey] != null)
                                                 objDRSuggestions["ORD_ID"] = objNameValue[stringParentIdKey];
                                         }

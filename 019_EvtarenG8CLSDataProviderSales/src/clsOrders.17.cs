@@ -169,9 +169,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 //Transaction Header table
                 for (int i = 0; i < objDatasetDefault.Tables.Count; i++)
                 {
-                    // After any item, payment or cost-centre save returns something other than
-                    // "SUCCESS", booleanOut becomes false. All later rows and tables are then
-                    // skipped, and the code still goes on to the approval check and the commit.
+                    // After any header, item, payment or cost-centre save returns something other
+                    // than "SUCCESS", booleanOut becomes false. All later rows and tables are then
+                    // skipped, and the method returns before the approval check and the commit.
                     if (objDatasetDefault.Tables[i].Rows.Count > 0 && booleanOut)
                     {
                         // Sorting on DML_INDICATOR gives the order "D", then "I", then "U", so
@@ -213,6 +213,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 booleanOut = true;
                                                 booleanHeaderPID = true;
                                             }
+                                        }
+                                        else
+                                        {
+                                            stringReturnValue = stringReturnNumbers;
+                                            booleanOut = false;
                                         }
                                         break;
                                     case 1:
@@ -284,6 +289,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (!booleanOut)
+                {
+                    stringStatus = stringReturnValue;
+                    return stringStatus;
                 }
 
                 //----Apprvoal -Order Approval Validation

@@ -241,8 +241,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 for (int i = 0; i < objDatasetDefault.Tables.Count; i++)
                 {
                     // Once any save has returned a result other than "SUCCESS", blnResult stays
-                    // false. Every remaining table and row is then skipped, but the code still
-                    // goes on to the approval step and the commit.
+                    // false. Every remaining table and row is then skipped, and the method returns
+                    // before the approval step and the commit.
                     if (objDatasetDefault.Tables[i].Rows.Count > 0 && blnResult)
                     {
                         // Sorting by DML_INDICATOR ascending runs the rows as "D", then "I", then
@@ -287,6 +287,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             blnResult = true;
                                             blnNewRecord = true;
                                         }                                        
+                                        else if (stringResult != "SUCCESS")
+                                            blnResult = false;
 
                                         break;
 
@@ -390,6 +392,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (!blnResult)
+                {
+                    stringStatus = stringResult;
+                    return stringStatus;
                 }
 
                 // The approval check uses only the first order row. It runs inside the same

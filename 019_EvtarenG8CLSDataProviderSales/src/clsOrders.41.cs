@@ -123,6 +123,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             boolModified = true;
                                             boolOrdersPrimaryKeyExist = true;
                                         }
+                                        else if (stringResult != "SUCCESS")
+                                            boolModified = false;
                                         break;
                                     #endregion
                                     #region PBL0133 POS Orders Manipulation OrderItem
@@ -140,8 +142,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
                                         // A non-success result from the save is not treated as an
-                                        // error return. It stops further processing, but the code
-                                        // still goes on to the confirm, cancel and commit steps.
+                                        // error return. It stops further processing, and the method
+                                        // returns after the loop, before the confirm, cancel and
+                                        // commit steps.
                                         if (stringResult != "SUCCESS")
                                             boolModified = false;
 
@@ -175,6 +178,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                 }
                 #endregion
+                if (boolModified == false)
+                {
+                    stringStatus = stringResult;
+                    return stringStatus;
+                }
 
 
                 //Confirm or cancel the store order
@@ -345,6 +353,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             boolModified = true;
                                             boolOrdersPrimaryKeyExist = true;
                                         }
+                                        else if (stringResult != "SUCCESS")
+                                            boolModified = false;
                                         break;
                                     #endregion
                                     #region PBL0133 POS Orders Manipulation OrderItem
@@ -434,6 +444,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                 }
                 #endregion
+                if (boolModified == false)
+                {
+                    stringStatus = stringResult;
+                    return stringStatus;
+                }
                 // This path does no confirm or cancel and no document-number lookup, so slot 1 of
                 // the output is always an empty string.
                 objOraclTran.Commit();

@@ -212,6 +212,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
                                     if (stringStatus != "SUCCESS")
                                         return stringStatus;
+                                    if (stringResult != "SUCCESS")
+                                    {
+                                        stringStatus = stringResult;
+                                        return stringStatus;
+                                    }
 
                                     //For Autonumber DML "I"
                                     if (stringResult == "SUCCESS" && objCurrentRow["dml_indicator"].ToString() == "I")
@@ -259,6 +264,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
                                     if (stringStatus != "SUCCESS")
                                         return stringStatus;
+                                    if (stringResult != "SUCCESS")
+                                    {
+                                        stringStatus = stringResult;
+                                        return stringStatus;
+                                    }
 
                                     break;
                             	case 2:
@@ -289,6 +299,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
 
                                     if (stringStatus != "SUCCESS")
                                         return stringStatus;
+                                    if (stringResult != "SUCCESS")
+                                    {
+                                        stringStatus = stringResult;
+                                        return stringStatus;
+                                    }
 
                                     break;
 								}

@@ -30,8 +30,8 @@ namespace Evtaren.G8CLS.Proxy.POS
 
         private MethodInfo objMethodInfo;
         /// <summary>
-        /// Every reflective lookup resolves the configured method name against POSService,
-        /// including the calls that invoke on the service client.
+        /// The local calls resolve the configured method name against POSService; the calls that
+        /// invoke on the service client look it up on the client's own type.
         /// </summary>
         private Type objType;
 
@@ -260,7 +260,7 @@ namespace Evtaren.G8CLS.Proxy.POS
                     objData[5] = stringFromDate;
                     objData[6] = stringToDate;
 
-                    objMethodInfo = objType.GetMethod(stringMethodInfo);
+                    objMethodInfo = objPOSServiceClient.GetType().GetMethod(stringMethodInfo);
 
                     objDataSet = objMethodInfo.Invoke(objPOSServiceClient, objData);
 
@@ -352,7 +352,7 @@ namespace Evtaren.G8CLS.Proxy.POS
                     objData[6] = intRecordTo;
                     objData[7] = stringInfo;
 
-                    objMethodInfo = objType.GetMethod(stringMethodInfo);
+                    objMethodInfo = objPOSServiceClient.GetType().GetMethod(stringMethodInfo);
 
                     objDataSet = objMethodInfo.Invoke(objPOSServiceClient, objData);
 
@@ -591,7 +591,7 @@ namespace Evtaren.G8CLS.Proxy.POS
                     objData[4] = stringID2;
                     objData[5] = stringInfo;
 
-                    objMethodInfo = objType.GetMethod(stringMethodInfoName);
+                    objMethodInfo = objPOSServiceClient.GetType().GetMethod(stringMethodInfoName);
 
                     objDataSetObject = objMethodInfo.Invoke(objPOSServiceClient, objData);
 

@@ -87,7 +87,7 @@ namespace Evtaren.G8.Tests
             Assert.Equal("CHANGED", objSales.GetOrdersLastRecordR1V21(stringID, "OUT", stringInfo, out stringStatus, out stringOutputResult).Tables["t1"].Rows[0]["REMARKS"]);
         }
 
-        /// <summary>A freight cost saved (I), loaded again and saved with its header changed (U), keeps the change.</summary>
+        /// <summary>A freight cost saved (I) with an item, loaded again and saved with its header and item changed (U), keeps the changes.</summary>
         [Fact]
         public void FreightCostLoadedAndChangedIsUpdated()
         {
@@ -100,13 +100,21 @@ namespace Evtaren.G8.Tests
             foreach (string stringColumn in new[] { "fricst_id", "trans_date", "subject", "dml_indicator" })
                 objHeader.Columns.Add(stringColumn);
             objHeader.Rows.Add("-1", DateTime.Today.ToString("dd-MMM-yyyy"), "FREIGHT1", "I");
+            DataTable objItem = objCost.Tables.Add("t2");
+            foreach (string stringColumn in new[] { "fricst_id", "remarks", "dml_indicator" })
+                objItem.Columns.Add(stringColumn);
+            objItem.Rows.Add("-1", "ITEM1", "I");
             Assert.Equal("SUCCESS", objSales.DataManipulationFreightCostR1V1(objCost, stringInfo, out stringStatus, out stringOutputResult));
             string stringID = objSales.ListFreightCostR1V1("SUBJECT = 'FREIGHT1'", "", 1, 10, stringInfo, out intCount, out stringStatus, out stringOutputResult).Tables[0].Rows[0]["FRICST_ID"].ToString();
             DataSet objLast = objSales.GetFreightCostLastRecordR1V1(stringID, stringInfo, out stringStatus, out stringOutputResult);
             objLast.Tables["t1"].Rows[0]["REMARKS"] = "CHANGED";
             objLast.Tables["t1"].Rows[0]["DML_INDICATOR"] = "U";
+            objLast.Tables["t2"].Rows[0]["REMARKS"] = "CHANGED";
+            objLast.Tables["t2"].Rows[0]["DML_INDICATOR"] = "U";
             Assert.Equal("SUCCESS", objSales.DataManipulationFreightCostR1V1(objLast, stringInfo, out stringStatus, out stringOutputResult));
-            Assert.Equal("CHANGED", objSales.GetFreightCostLastRecordR1V1(stringID, stringInfo, out stringStatus, out stringOutputResult).Tables["t1"].Rows[0]["REMARKS"]);
+            objLast = objSales.GetFreightCostLastRecordR1V1(stringID, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal("CHANGED", objLast.Tables["t1"].Rows[0]["REMARKS"]);
+            Assert.Equal("CHANGED", objLast.Tables["t2"].Rows[0]["REMARKS"]);
         }
     }
 }

@@ -182,6 +182,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                     blnSuccess = true;
                                                     blnRollBack = true;
                                                 }
+                                                else if (stringOracleResult != "SUCCESS")
+                                                {
+                                                    stringStatus = stringOracleResult;
+                                                    return stringStatus;
+                                                }
                                                 break;
 
                                             // for detail we need to look for primary id from master insert
@@ -214,6 +219,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 stringOracleResult = objODBManager.SaveData(stringCommandText, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS")
                                                     return stringStatus;
+                                                if (stringOracleResult != "SUCCESS")
+                                                {
+                                                    stringStatus = stringOracleResult;
+                                                    return stringStatus;
+                                                }
                                                 break;
 
                                             case 2:
@@ -237,6 +247,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 stringOracleResult = objODBManager.SaveData(stringCommandText, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS")
                                                     return stringStatus;
+                                                if (stringOracleResult != "SUCCESS")
+                                                {
+                                                    stringStatus = stringOracleResult;
+                                                    return stringStatus;
+                                                }
                                                 break;
                                         }
                                     }

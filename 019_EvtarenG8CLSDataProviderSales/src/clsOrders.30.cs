@@ -86,19 +86,20 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             proceed = true;
                                             firstRecordExist = true;
                                         }
+                                        else if (stringSTL_ID != "SUCCESS") proceed = false;
 
                                         break;
                                     //pos_orders_items
                                     case "t2":
                                         // Only inserted children are re-pointed, and only after a
                                         // header insert in this call. If the client ORD_ID is in
-                                        // the map, the row is given stringPrimaryID, which is the
-                                        // id from the most recent header save.
+                                        // the map, the row is given the id mapped for that
+                                        // ORD_ID.
                                         if (drwInDb["dml_indicator"].ToString() == "I" && firstRecordExist == true)
                                         {
                                             stringParentID = drwInDb["ORD_ID"].ToString();
                                             if (nvcPOSOrdersID[stringParentID] != null)
-                                                drwInDb["ORD_ID"] = stringPrimaryID;
+                                                drwInDb["ORD_ID"] = nvcPOSOrdersID[stringParentID];
                                         }
 
                                         objODBManager.OraclParameters = PBL0133A2_OrderItemR2V21(drwInDb, stringInfo, out stringSPName, out stringStatus, out stringOutputResult);
@@ -108,8 +109,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringStatus != "SUCCESS") return stringStatus;
 
                                         // A failed child save clears proceed. All remaining rows
-                                        // and tables are then skipped, but execution still
-                                        // continues to the status processing and the commit.
+                                        // and tables are then skipped, and the method returns
+                                        // before the status processing and the commit.
                                         if (stringSTL_ID != "SUCCESS") proceed = false;
 
                                         if (drwInDb["dml_indicator"].ToString() != "D")
@@ -120,7 +121,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         {
                                             stringParentID = drwInDb["ORD_ID"].ToString();
                                             if (nvcPOSOrdersID[stringParentID] != null)
-                                                drwInDb["ORD_ID"] = stringPrimaryID;
+                                                drwInDb["ORD_ID"] = nvcPOSOrdersID[stringParentID];
 
                                         }
                                         objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(drwInDb, stringInfo, out stringSPName, out stringStatus, out stringOutputResult);
@@ -138,6 +139,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (!proceed)
+                {
+                    stringStatus = stringSTL_ID;
+                    return stringStatus;
                 }
 
                     // The follow-up step depends on the first t1 row of the caller's dataset, not
@@ -612,6 +619,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             proceed = true;
                                             firstRecordExist = true;
                                         }
+                                        else if (stringSTL_ID != "SUCCESS") proceed = false;
 
                                         break;
                                     case 1:
@@ -697,6 +705,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (!proceed)
+                {
+                    stringStatus = stringSTL_ID;
+                    return stringStatus;
                 }
 
                 // This method never sets the corporate SO id, so slot 1 is always the empty

@@ -39,8 +39,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 objTransaction = objODBManager.objOraclConnection.BeginTransaction();
                 for (int i = 0; i < objDatasetDefault.Tables.Count; i++)
                 {
-                    // Once valid turns false after a failed child save, the remaining rows and
-                    // tables are skipped, yet the method still goes on to the status step and the
+                    // Once valid turns false after a failed save, the remaining rows and
+                    // tables are skipped, and the method returns before the status step and the
                     // commit below.
                     if (objDatasetDefault.Tables[i].Rows.Count > 0 && valid == true)
                     {
@@ -75,17 +75,15 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             valid = true;
                                             status = true;
                                         }
+                                        else if (stringModerr != "SUCCESS") valid = false;
                                         break;
                                     case "t2": // Order Item Table
                                         if (dr["dml_indicator"].ToString() == "I" && status == true)
                                         {
                                             stringOldOrderid = dr["ORD_ID"].ToString();
-                                            // Child rows take the key of the most recent header
-                                            // insert held in stringPrimaryID, not the value looked
-                                            // up in the collection; the lookup only decides
-                                            // whether the rewrite happens. With one header per
-                                            // call both give the same key.
-                                            if (stringCollection[stringOldOrderid] != null) dr["ORD_ID"] = stringPrimaryID;
+                                            // Child rows take the key mapped to their own
+                                            // header.
+                                            if (stringCollection[stringOldOrderid] != null) dr["ORD_ID"] = stringCollection[stringOldOrderid];
                                         }
                                         objODBManager.OraclParameters = PBL0133A2_OrderItemR3V21(dr, stringInfo, out stringManuplationResult, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") return stringStatus;
@@ -97,7 +95,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (dr["dml_indicator"].ToString() == "I" && status == true)
                                         {
                                             stringOldOrderid = dr["ORD_ID"].ToString();
-                                            if (stringCollection[stringOldOrderid] != null) dr["ORD_ID"] = stringPrimaryID;
+                                            if (stringCollection[stringOldOrderid] != null) dr["ORD_ID"] = stringCollection[stringOldOrderid];
                                         }
                                         objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(dr, stringInfo, out stringManuplationResult, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") return stringStatus;
@@ -111,6 +109,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                 }
 
+                if (valid == false) { stringStatus = stringModerr; return stringStatus; }
                 // Runs only after every row has been saved on the same transaction, and it reads
                 // the first t1 row of the incoming data set rather than the merged one, so the
                 // status the caller sent decides the follow-up step. A data set with no t1 rows
@@ -349,6 +348,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             valid = true;
                                             status = true;
                                         }
+                                        else if (stringModerr != "SUCCESS") valid = false;
 
                                         break;
 
@@ -424,6 +424,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                         }
                     }
                 }
+                if (valid == false) { stringStatus = stringModerr; return stringStatus; }
                 // Commits everything saved on the single transaction. Any return before this point
                 // leaves the transaction without a commit.
                 objTransaction.Commit();

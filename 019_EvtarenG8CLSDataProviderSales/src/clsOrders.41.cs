@@ -123,6 +123,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             boolModified = true;
                                             boolOrdersPrimaryKeyExist = true;
                                         }
+                                        else if (stringResult != "SUCCESS")
+                                            boolModified = false;
                                         break;
                                     #endregion
                                     #region PBL0133 POS Orders Manipulation OrderItem
@@ -130,12 +132,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objDRSuggestions["dml_indicator"].ToString() == "I" && boolOrdersPrimaryKeyExist == true)
                                         {
                                             stringParentIdKey = objDRSuggestions["ORD_ID"].ToString();
-                                            // Here the child gets stringPrimaryID, which is the
-                                            // key from the most recent header insert, and not the
-                                            // mapped value. With one header per call the two are
-                                            // the same.
                                             if (objNameValue[stringParentIdKey] != null)
-                                                objDRSuggestions["ORD_ID"] = stringPrimaryID;
+                                                objDRSuggestions["ORD_ID"] = objNameValue[stringParentIdKey];
                                         }
                                         objODBManager.OraclParameters = PBL0133A2_OrderItemR3V21(objDRSuggestions, stringInfo, out stringProcedure, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
@@ -144,8 +142,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
                                         // A non-success result from the save is not treated as an
-                                        // error return. It stops further processing, but the code
-                                        // still goes on to the confirm, cancel and commit steps.
+                                        // error return. It stops further processing, and the method
+                                        // returns after the loop, before the confirm, cancel and
+                                        // commit steps.
                                         if (stringResult != "SUCCESS")
                                             boolModified = false;
 
@@ -159,7 +158,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         {
                                             stringParentIdKey = objDRSuggestions["ORD_ID"].ToString();
                                             if (objNameValue[stringParentIdKey] != null)
-                                                objDRSuggestions["ORD_ID"] = stringPrimaryID;
+                                                objDRSuggestions["ORD_ID"] = objNameValue[stringParentIdKey];
                                         }
                                         objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(objDRSuggestions, stringInfo, out stringProcedure, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS")
@@ -179,6 +178,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                 }
                 #endregion
+                if (boolModified == false)
+                {
+                    stringStatus = stringResult;
+                    return stringStatus;
+                }
 
 
                 //Confirm or cancel the store order
@@ -276,9 +280,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             bool boolNewRecord = false;
             try
             {
-                // Current database rows are loaded only when the header is an insert. For updates
-                // objDatasetPreRequisite stays null when it is passed to UpdatedRow below.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // Current database rows are loaded unless the header is an insert, so that
+                // UpdatedRow below has the stored data to merge with.
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     //Get the OUT TAX for SO in scheme case
                     objDatasetPreRequisite = PBL0133A1_OrdersLastRecordR1V21(objDataSet.Tables["t1"].Rows[0]["ORD_ID"].ToString(), "OUT", stringInfo, out stringStatus, out stringOutputResult);
@@ -349,6 +353,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             boolModified = true;
                                             boolOrdersPrimaryKeyExist = true;
                                         }
+                                        else if (stringResult != "SUCCESS")
+                                            boolModified = false;
                                         break;
                                     #endregion
                                     #region PBL0133 POS Orders Manipulation OrderItem
@@ -362,10 +368,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objDRSuggestions["dml_indicator"].ToString() == "I" && boolOrdersPrimaryKeyExist == true)
                                         {
                                             stringParentIdKey = objDRSuggestions["ORD_ID"].ToString();
-                                            // Unlike the POS path, this looks up the mapped key
-                                            // for the row's own client ORD_ID. A child whose
-                                            // parent was not inserted in this call keeps its
-                                            // original ORD_ID.
+                                            // This looks up the mapped key for the row's own
+                                            // client ORD_ID. A child whose parent was not
+                                            // inserted in this call keeps its original ORD_ID.
                                             if (objNameValue[stringParentIdKey] != null)
                                                 objDRSuggestions["ORD_ID"] = objNameValue[stringParentIdKey];
                                         }
@@ -439,6 +444,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                 }
                 #endregion
+                if (boolModified == false)
+                {
+                    stringStatus = stringResult;
+                    return stringStatus;
+                }
                 // This path does no confirm or cancel and no document-number lookup, so slot 1 of
                 // the output is always an empty string.
                 objOraclTran.Commit();

@@ -22,7 +22,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             // Maps each new order's ORD_ID in the dataset to the ID the database assigned, so
             // child rows can tell whether their parent was inserted in this call.
             NameValueCollection nc = new NameValueCollection();
-            string PrimaryKey;
+            string PrimaryKey = null;
             string OracleStatement;
 
             string stringTempPrimaryID = string.Empty;
@@ -31,8 +31,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             // order reference.
             stringOutputResult = new string[3];
 
-            // Cleared when a child row's save does not report SUCCESS; no further rows or tables
-            // are processed after that, yet the loop still reaches the commit.
+            // Cleared when a row's save does not report SUCCESS; no further rows or tables
+            // are processed after that, and the work is rolled back instead of committed.
             bool stringWhileStatus = true;
             // Set once an order has been inserted; child rows only have their ORD_ID rewritten
             // after that.
@@ -151,6 +151,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             stringWhileStatus = true;
                                             StatusForH0 = true;
                                         }
+                                        else if (PrimaryKey != "SUCCESS")
+                                            stringWhileStatus = false;
                                         break;
                                     case "t2":
                                         if (dataRow["dml_indicator"].ToString() == "I")
@@ -158,13 +160,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             //Child rows of a newly inserted order take the order's new ID
                                             if (StatusForH0 == true)
                                             {
-                                                // Every matched child takes the most recent
-                                                // stringPrimaryID, so this holds only when the
-                                                // dataset carries a single new order; with several,
-                                                // children of earlier orders would get the last
-                                                // order's ID.
                                                 if (nc[dataRow["ORD_ID"].ToString()] != null)
-                                                    dataRow["ORD_ID"] = stringPrimaryID;
+                                                    dataRow["ORD_ID"] = nc[dataRow["ORD_ID"].ToString()];
                                             }
                                           
                                             // Insert and update rows build and save the same way;
@@ -200,7 +197,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             if (StatusForH0 == true)
                                             {
                                                 if (nc[dataRow["ORD_ID"].ToString()] != null)
-                                                    dataRow["ORD_ID"] = stringPrimaryID;
+                                                    dataRow["ORD_ID"] = nc[dataRow["ORD_ID"].ToString()];
                                             }
 
                                             objODBManager.OraclParameters = PBL0133A4_OrderPaymentDetails(dataRow, stringInfo, out OracleStatement, out stringStatus,
@@ -231,6 +228,13 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                             }
                         }
                     }
+                }
+
+                if (stringWhileStatus == false)
+                {
+                    objOracleTransaction.Rollback();
+                    stringStatus = PrimaryKey;
+                    return stringStatus;
                 }
 
                 //Code for recording the Un Process and Process Orders in the Customer Transaction  16/10/2010---PKLO0801

@@ -50,9 +50,9 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             try
             {
                 #region Commit DataSet
-                // Only the first row of t1 decides whether this is a new order. The latest stored
-                // record is then loaded to serve as the base for merging.
-                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() == "I")
+                // Only the first row of t1 decides whether this is a new order. Unless it is, the
+                // latest stored record is loaded to serve as the base for merging.
+                if (objDataSet.Tables["t1"].Rows[0]["DML_INDICATOR"].ToString() != "I")
                 {
                     objDsDefault = PBL0133A1_OrdersLastRecordR1V1(objDataSet.Tables["t1"].Rows[0]["ORD_ID"].ToString(), "OUT",
                                                                    stringInfo, out stringStatus, out stringOutputResult);
@@ -110,7 +110,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objRow["dml_indicator"].ToString() == "U")
                                         {
                                             // objDsDefault is loaded only when the first t1 row is
-                                            // "I", and is null otherwise.
+                                            // not "I", and is null otherwise.
                                             objCommonFunction.UpdatedRow(objDataSet, objDsDefault, ref objRow, "t1", "ORD_ID", stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS") { return stringStatus; }
                                         }
@@ -136,6 +136,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                                 boolStatus1 = true;
                                             }
                                         }
+                                        else
+                                        {
+                                            boolStatus = false;
+                                            stringStatus = stringOutPutCode;
+                                        }
                                         break;
 
                                     case 1:
@@ -159,11 +164,11 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringStatus != "SUCCESS") { return stringStatus; }
                                         stringOutPutCode = objODBManager.SaveData(stringSqlStatement, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") { return stringStatus; }
-                                        // A failed item save stops further processing. A failed
-                                        // header save does not.
+                                        // A failed item or header save stops further processing.
                                         if (stringOutPutCode != "SUCCESS")
                                         {
                                             boolStatus = false;
+                                            stringStatus = stringOutPutCode;
                                         }
                                         break;
 
@@ -188,12 +193,19 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (stringOutPutCode != "SUCCESS")
                                         {
                                             boolStatus = false;
+                                            stringStatus = stringOutPutCode;
                                         }
                                         break;
                                 }
                             }
                         }
                     }
+                }
+
+                if (!boolStatus)
+                {
+                    objTransaction.Rollback();
+                    return stringStatus;
                 }
 
                 objTransaction.Commit();

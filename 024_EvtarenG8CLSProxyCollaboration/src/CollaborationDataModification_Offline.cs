@@ -159,9 +159,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameterR2V1[3] = stringBusinessUnits;
                     objParameterR2V1[4] = stringBusinessUnitsUnChecked;                    
                     objParameterR2V1[5] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
-                    // The target instance is the service client, but the method comes from
-                    // objType. Invoke needs the method's declaring type to accept this target, or
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
+                    // The target instance is the service client, and the method is looked up on
+                    // the client's own type. Invoke needs the method's declaring type to accept this target, or
                     // it throws TargetException, which ends up in the catch.
                     objMethodInfo.Invoke(objCollaborationServiceClient, objParameterR2V1);
                     stringStatus = objParameterR2V1[0].ToString();
@@ -183,7 +183,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                 // Abort runs before logging because a faulted channel cannot be closed gracefully.
                 // If GetServiceAuthentication itself threw, the field may still hold a previous
                 // client or be null.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -232,7 +232,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameterR2V1[3] = stringBusinessUnits;
                     objParameterR2V1[4] = stringBusinessUnitsUnChecked;                    
                     objParameterR2V1[5] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     // Unlike DataManipulateR2V1, the return value of the invoked method is kept as
                     // the result DataSet.
                     object objDataSetR3V1 = objMethodInfo.Invoke(objCollaborationServiceClient, objParameterR2V1);
@@ -256,7 +256,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -298,7 +298,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameterR2V1[1] = null;
                     objParameterR2V1[2] = objDataSet;
                     objParameterR2V1[3] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     object objDataSetR3V1 = objMethodInfo.Invoke(objCollaborationServiceClient, objParameterR2V1);
                     if (objDataSetR3V1 != null)
                     {
@@ -320,7 +320,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -460,7 +460,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameter[5] = intRecordFrom;
                     objParameter[6] = intRecordTo;                  
                     objParameter[7] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     object objReturnedDataset = objMethodInfo.Invoke(objCollaborationServiceClient, objParameter);
                     if (objReturnedDataset != null)
                     {
@@ -487,7 +487,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (InvalidOperationException e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -496,7 +496,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -505,9 +505,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                // No null check here. If GetServiceAuthentication threw before the field was ever
-                // assigned, this line throws from finally and replaces the original exception.
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                // A client that was never assigned is skipped here.
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -619,7 +618,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameter[2] = stringID;
                     objParameter[3] = stringID1;                   
                     objParameter[4] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     object objReturnedDataSet = objMethodInfo.Invoke(objCollaborationServiceClient, objParameter);
                     if (objReturnedDataSet != null)
                     {
@@ -642,7 +641,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (InvalidOperationException e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -651,7 +650,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -660,7 +659,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -696,7 +695,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     objParameter[3] = stringID1;
                     objParameter[4] = stringID2;
                     objParameter[5] = stringInfo;
-                    objMethodInfo = objType.GetMethod(stringMethodName);
+                    objMethodInfo = objCollaborationServiceClient.GetType().GetMethod(stringMethodName);
                     object objReturnedDataSet = objMethodInfo.Invoke(objCollaborationServiceClient, objParameter);
                     if (objReturnedDataSet != null)
                     {
@@ -719,7 +718,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (InvalidOperationException e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -728,7 +727,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -737,7 +736,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -772,8 +771,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                 if (stringMethodName != null)
                 {
                     // Slot 0 is loaded with stringInfo as input, and status and output are read
-                    // back from slots 0 and 1 after the call. The status is whatever the target
-                    // leaves in slot 0.
+                    // back from slots 1 and 2 after the call. The status is whatever the target
+                    // leaves in slot 1.
                     objParameter[0] = stringInfo;
                     objParameter[1] = null;
                     objParameter[2] = null;
@@ -784,8 +783,8 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
                     {
                         objDataSet = (DataSet)objReturnedCollaborationStructure;
                     }
-                    stringStatus = objParameter[0].ToString();
-                    stringOutputResult = (string[])objParameter[1];
+                    stringStatus = objParameter[1].ToString();
+                    stringOutputResult = (string[])objParameter[2];
 
                     return objDataSet;
 
@@ -852,7 +851,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             {
                 // Any exception, including a service fault, aborts the client and returns null
                 // with FAILED.
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -861,7 +860,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -896,7 +895,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -905,7 +904,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -945,7 +944,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -954,7 +953,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -990,7 +989,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -999,7 +998,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1021,7 +1020,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1030,7 +1029,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1054,7 +1053,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1063,7 +1062,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }
@@ -1087,7 +1086,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
             }
             catch (Exception e)
             {
-                objCollaborationServiceClient.Abort();
+                if (objCollaborationServiceClient != null) objCollaborationServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -1096,7 +1095,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration
 
             finally
             {
-                if (objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
+                if (objCollaborationServiceClient != null && objCollaborationServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
                     objCollaborationServiceClient.Close();
                 }

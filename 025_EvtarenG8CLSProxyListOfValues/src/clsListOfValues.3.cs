@@ -1144,11 +1144,18 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
             stringVersionInfo = null;
             try
             {
-                using (System.IO.StreamWriter file = System.IO.File.AppendText("C:\\Evtaren\\Server\\Logs\\GS_TEMP3.txt"))
+                try
                 {
-                    file.WriteLine("stringInfo[stringInfo.Length - 1] " + stringInfo[stringInfo.Length - 1]);
-                    file.WriteLine("Time" + DateTime.Now.ToString());
-                    file.Close();
+                    using (System.IO.StreamWriter file = System.IO.File.AppendText("C:\\Evtaren\\Server\\Logs\\GS_TEMP3.txt"))
+                    {
+                        file.WriteLine("stringInfo[stringInfo.Length - 1] " + stringInfo[stringInfo.Length - 1]);
+                        file.WriteLine("Time" + DateTime.Now.ToString());
+                        file.Close();
+                    }
+                }
+                catch (IOException)
+                {
+                    // The trace is a debug aid: a missing log folder or a locked file does not stop the lookup.
                 }
                 // "Y" in the last element of stringInfo selects the offline class, which returns
                 // only the name and no version details.

@@ -1575,19 +1575,25 @@ namespace Evtaren.G8.DbManager
                 string stringColumnValue = stringOutputResult[intIndex].Split(new string[] { "]]" }, StringSplitOptions.RemoveEmptyEntries)[0];
                 string stringSplitColumn = stringColumnValue.Split(new string[] { "[[" }, StringSplitOptions.RemoveEmptyEntries)[1];
 
-                // This trace write is inside the outer try. If the file cannot be opened, the
-                // substitution below is skipped.
-                System.IO.StreamWriter writetext = System.IO.File.AppendText("C:\\Evtaren\\Server\\Logs\\GS_TEMP3.txt");
+                // The trace is a debug aid: a missing log folder or a locked file does not skip the
+                // substitution below.
                 try
                 {
-                    writetext.WriteLine("stringSplitColumn " + stringSplitColumn);
-                    writetext.WriteLine("Time" + System.DateTime.Now.ToString());
-                    writetext.Close();
+                    System.IO.StreamWriter writetext = System.IO.File.AppendText("C:\\Evtaren\\Server\\Logs\\GS_TEMP3.txt");
+                    try
+                    {
+                        writetext.WriteLine("stringSplitColumn " + stringSplitColumn);
+                        writetext.WriteLine("Time" + System.DateTime.Now.ToString());
+                        writetext.Close();
+                    }
+                    finally
+                    {
+                        if (writetext != null)
+                            ((IDisposable)writetext).Dispose();
+                    }
                 }
-                finally
+                catch (System.IO.IOException)
                 {
-                    if (writetext != null)
-                        ((IDisposable)writetext).Dispose();
                 }
 
                 // A comma in the token names several parameters, as in [[P_A,P_B]].

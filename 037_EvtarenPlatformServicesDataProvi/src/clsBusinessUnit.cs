@@ -85,9 +85,16 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // Progress markers: "1" is written before the connection opens and "2" after the
                 // transaction begins. A log that shows "1" without "2" means opening the
                 // connection or beginning the transaction failed.
-                using (StreamWriter writer2 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
+                // A marker that can't be written (no log folder, a locked file) does not stop the save.
+                try
                 {
-                    writer2.WriteLine("1");
+                    using (StreamWriter writer2 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
+                    {
+                        writer2.WriteLine("1");
+                    }
+                }
+                catch (IOException)
+                {
                 }
 
 
@@ -98,9 +105,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 {
                     OracleTransaction objOracleTransaction =objODBManager.objOraclConnection.BeginTransaction();
 
-                    using (StreamWriter writer6 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
+                    try
                     {
-                        writer6.WriteLine("2");
+                        using (StreamWriter writer6 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
+                        {
+                            writer6.WriteLine("2");
+                        }
+                    }
+                    catch (IOException)
+                    {
                     }
                     for (int index = 0; index < objDataTable.Rows.Count; index++)
                     {
@@ -144,9 +157,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // The stack trace is written to the log before Exceptions fills the out values.
                 // The method then returns null, and callers must read stringStatus rather than the
                 // return value.
-                using (StreamWriter writer10 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
+                try
                 {
-                    writer10.WriteLine(e.StackTrace);
+                    using (StreamWriter writer10 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
+                    {
+                        writer10.WriteLine(e.StackTrace);
+                    }
+                }
+                catch (IOException)
+                {
                 }
 
                 objCommonFunction.Exceptions(stringInfo, e, out stringStatus, out stringOutputResult);

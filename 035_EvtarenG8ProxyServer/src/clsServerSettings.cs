@@ -1790,7 +1790,8 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort();                WriteLog(this.stringInfo, ex);
+                if (objServerService != null) objServerService.Abort();
+                WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
                 stringOutputResult[1] = ex.Message.ToString();
@@ -1873,7 +1874,8 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (System.NullReferenceException ex)
             {
-                objServerService.Abort(); WriteLog(this.stringInfo, ex);
+                if (objServerService != null) objServerService.Abort();
+                WriteLog(this.stringInfo, ex);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
                 stringOutputResult[1] = ex.Message.ToString();

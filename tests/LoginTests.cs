@@ -103,6 +103,19 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void TheLoginWindowGetsTheApplicationOnAMachineWithoutTheTraceFolder()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringVersionInfo;
+            string stringLogs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "C:", "Evtaren", "Server", "Logs");
+            if (Directory.Exists(stringLogs))
+                Directory.Delete(stringLogs, true);
+            Assert.Equal("Evtaren POS", new clsListOfValues(Info("FLM0102R2V1", null)).ReteriveServerApplicationNameR2V1(out stringVersionInfo, out stringStatus, out stringOutputResult));
+            Assert.Equal("SUCCESS", stringStatus);
+        }
+
+        [Fact]
         public void ApplicationSettingsAreRefusedWithoutALicenceAndBuiltFromTheRecordsBehindTheCheck()
         {
             string stringStatus;

@@ -85,17 +85,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // Progress markers: "1" is written before the connection opens and "2" after the
                 // transaction begins. A log that shows "1" without "2" means opening the
                 // connection or beginning the transaction failed.
-                // A marker that can't be written (no log folder, a locked file) does not stop the save.
-                try
-                {
-                    using (StreamWriter writer2 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
-                    {
-                        writer2.WriteLine("1");
-                    }
-                }
-                catch (IOException)
-                {
-                }
+                WriteProgress("1");
 
 
                 // OpenConnection overwrites both out values. If it does not report SUCCESS, no
@@ -105,16 +95,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 {
                     OracleTransaction objOracleTransaction =objODBManager.objOraclConnection.BeginTransaction();
 
-                    try
-                    {
-                        using (StreamWriter writer6 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
-                        {
-                            writer6.WriteLine("2");
-                        }
-                    }
-                    catch (IOException)
-                    {
-                    }
+                    WriteProgress("2");
                     for (int index = 0; index < objDataTable.Rows.Count; index++)
                     {
 
@@ -157,16 +138,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // The stack trace is written to the log before Exceptions fills the out values.
                 // The method then returns null, and callers must read stringStatus rather than the
                 // return value.
-                try
-                {
-                    using (StreamWriter writer10 = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
-                    {
-                        writer10.WriteLine(e.StackTrace);
-                    }
-                }
-                catch (IOException)
-                {
-                }
+                WriteProgress(e.StackTrace);
 
                 objCommonFunction.Exceptions(stringInfo, e, out stringStatus, out stringOutputResult);
                 e = null;
@@ -186,6 +158,24 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             }
         }
         #endregion BusinessUnitManipulationR1V1(DataTable objdataTable, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
+
+        /// <summary>
+        /// Appends one line to the progress log. A line that can't be written (no log folder, a
+        /// locked file) is skipped, so it does not stop the save.
+        /// </summary>
+        private static void WriteProgress(string stringLine)
+        {
+            try
+            {
+                using (StreamWriter writer = File.AppendText("C:\\Evtaren\\Server\\Logs\\1.txt"))
+                {
+                    writer.WriteLine(stringLine);
+                }
+            }
+            catch (IOException)
+            {
+            }
+        }
         //************************************************************************************************        
 
         /*

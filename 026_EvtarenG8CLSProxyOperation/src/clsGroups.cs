@@ -65,7 +65,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception excError)
             {
                 // If GetServiceAuthentication itself throws, the client field can still be null or
-                // hold the client from an earlier call, so Abort acts on that value.
+                // hold the client from an earlier call, so Abort acts on that value when it is set.
                 if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, excError);
                 // Callers can test for "FAILED" to tell a local exception apart from a status sent

@@ -71,7 +71,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
             catch (Exception ex)
             {
                 // If the authentication step itself throws, the field may still be null or may
-                // still hold the client from an earlier call, and that is what gets aborted here.
+                // still hold the client from an earlier call; a held client is what gets aborted here.
                 if (objOperationServiceClient != null) objOperationServiceClient.Abort();
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";

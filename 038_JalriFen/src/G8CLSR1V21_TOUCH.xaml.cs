@@ -584,7 +584,7 @@ namespace JalriFen
             }
             catch (Exception ex)
             {
-                objFileTransferService.Abort();
+                if (objFileTransferService != null) objFileTransferService.Abort();
                 MessageBox.Show(ex.Message);
                 boolclose = true;
                 objFileTransferService = null;
@@ -690,7 +690,7 @@ namespace JalriFen
             }
             catch (Exception ex)
             {
-                objFileTransferService.Abort();
+                if (objFileTransferService != null) objFileTransferService.Abort();
                 MessageBox.Show(ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
                 objFileTransferService = null;
             }

@@ -116,6 +116,27 @@ namespace Evtaren.G8.Tests
                 Assert.Equal("FAILED", stringStatus.Trim());
                 Assert.EndsWith("Exception", stringOutputResult[0]);
             }
+            // A Protocol that names no endpoint: the proxy's client is never built, and its catch still answers FAILED.
+            string stringConfig = Path.Combine(Path.GetTempPath(), "NoProtocol.config");
+            File.WriteAllText(stringConfig, File.ReadAllText(typeof(StandInTests).Assembly.Location + ".config").Replace("key=\"Protocol\" value=\"BasicHttp\"", "key=\"Protocol\" value=\"None\""));
+            AppDomain objDomain = AppDomain.CreateDomain("NoProtocol", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = stringConfig });
+            try
+            {
+                objDomain.DoCallBack(CallOperation);
+                Assert.Equal("FAILED", objDomain.GetData("Status"));
+            }
+            finally
+            {
+                AppDomain.Unload(objDomain);
+            }
+        }
+
+        private static void CallOperation()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            Call("Operation", out stringStatus, out stringOutputResult);
+            AppDomain.CurrentDomain.SetData("Status", stringStatus);
         }
 
         [Fact]

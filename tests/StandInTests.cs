@@ -124,6 +124,7 @@ namespace Evtaren.G8.Tests
             {
                 objDomain.DoCallBack(CallOperation);
                 Assert.Equal("FAILED", objDomain.GetData("Status"));
+                Assert.Equal("System.NullReferenceException", objDomain.GetData("Exception"));
             }
             finally
             {
@@ -137,6 +138,7 @@ namespace Evtaren.G8.Tests
             string[] stringOutputResult;
             Call("Operation", out stringStatus, out stringOutputResult);
             AppDomain.CurrentDomain.SetData("Status", stringStatus);
+            AppDomain.CurrentDomain.SetData("Exception", stringOutputResult[0]);
         }
 
         [Fact]

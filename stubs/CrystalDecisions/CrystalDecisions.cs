@@ -1,5 +1,5 @@
 // Stand-in for the SAP Crystal Reports runtime (CrystalDecisions.CrystalReports.Engine, CrystalDecisions.Shared), which can't be had here:
-// only what 029 clsReportingCommonFunction calls. Load checks the file; PrintToPrinter records the job (no printer here).
+// only what 029 clsReportingCommonFunction calls. Load checks the file; PrintToPrinter records the job (no printer here); Close and Dispose drop the loaded file.
 using System.Collections.Generic;
 using System.IO;
 namespace CrystalDecisions.Shared { public enum PaperSize { DefaultPaperSize } }
@@ -13,5 +13,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public PrintOptions PrintOptions { get; } = new PrintOptions();
         public void Load(string filename) { if (!File.Exists(filename)) throw new FileNotFoundException(filename); stringFile = filename; }
         public void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN) { lock (Printed) Printed.Add(PrintOptions.PrinterName + "|" + stringFile + "|" + nCopies); }
+        public void Close() { stringFile = null; }
+        public void Dispose() { Close(); }
     }
 }

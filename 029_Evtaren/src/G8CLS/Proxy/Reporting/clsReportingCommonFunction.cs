@@ -43,10 +43,10 @@ namespace Evtaren.G8CLS.Proxy.Reporting
         public string OpenCrystalReports(string stringSource, string stringPrinterName, string[] stringInfo, out string stringStatus, ref string[] stringOutputResult)
         {
             stringStatus = "SUCCESS";
+            ReportDocument crystalReportsDocument = null;
 
             try
             {
-                ReportDocument crystalReportsDocument;
                 crystalReportsDocument = new ReportDocument();
 
                 crystalReportsDocument.Load(stringSource);
@@ -118,6 +118,11 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
+                if (crystalReportsDocument != null)
+                {
+                    crystalReportsDocument.Close();
+                    crystalReportsDocument.Dispose();
+                }
                 // Runs on every exit path and closes the service client only if one was set and is
                 // not already closed.
                 if (objReportservice != null && objReportservice.State != System.ServiceModel.CommunicationState.Closed) objReportservice.Close();

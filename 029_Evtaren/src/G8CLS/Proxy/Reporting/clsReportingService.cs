@@ -91,7 +91,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             {
                 // The helpers may already have closed the client. The state check avoids a second
                 // Close on a closed channel.
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -134,7 +136,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -218,15 +222,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                     // The format key is compared upper-cased. An unrecognised key saves the file
                     // but launches nothing, and the method still reports success.
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("Acrobat.exe", stringFullFilePath);
+                        Process.Start("Acrobat.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     // Closes the service client before returning. The finally block then skips it
                     // because the state is already Closed.
                     objReportservice.Close();
@@ -306,7 +310,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -453,7 +459,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -605,7 +613,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -779,7 +789,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -826,7 +838,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -871,7 +885,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -911,7 +927,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -949,7 +967,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1106,7 +1126,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1153,7 +1175,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1193,7 +1217,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1228,9 +1254,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             {
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
-                // The catch writes into stringOutputResult directly instead of using
-                // GetOutputResult. If the service set the array to null, this assignment throws
-                // out of the catch.
+                // The catch writes into a fresh stringOutputResult directly instead of using
+                // GetOutputResult, since the service may have set the array to null.
+                stringOutputResult = new string[3];
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
                 stringOutputResult[1] = ex.Message.ToString();
                 stringOutputResult[2] = ex.ToString();
@@ -1238,7 +1264,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1293,7 +1321,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1320,7 +1350,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }

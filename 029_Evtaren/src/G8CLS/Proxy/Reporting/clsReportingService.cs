@@ -251,15 +251,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringFullFilePath);
+                        Process.Start("AcroRd32.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     // Reached only when the retry's Process.Start did not throw, so the file
                     // counts as opened.
                     boolAdobeOpen = true;
@@ -379,15 +379,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                         objFileStream.Close();
                     }
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("Acrobat.exe", stringFullFilePath);
+                        Process.Start("Acrobat.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "CRYSTALREPORT")
                     {
                         objReportingCommonFunction = new clsReportingCommonFunction();
@@ -405,15 +405,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringFullFilePath);
+                        Process.Start("AcroRd32.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     boolAdobeOpen = true;
                 }
                 catch (Exception exsa)
@@ -532,15 +532,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                         objFileStream.Close();
                     }
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("Acrobat.exe", stringFullFilePath);
+                        Process.Start("Acrobat.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "CRYSTALREPORT")
                     {
                         objReportingCommonFunction = new clsReportingCommonFunction();
@@ -559,15 +559,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringFullFilePath);
+                        Process.Start("AcroRd32.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     boolAdobeOpen = true;
                 }
                 catch (Exception exsa)
@@ -670,17 +670,17 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 }
 
                 if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                    Process.Start("Acrobat.exe", stringFullFilePath);
+                    Process.Start("Acrobat.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                    Process.Start("wordpad.exe", stringFullFilePath);
+                    Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                    Process.Start("WINWORD.exe", stringFullFilePath);
+                    Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "REPORTING TOOL")
-                    Process.Start("EXCEL.exe", stringFullFilePath);
+                    Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                    Process.Start("EXCEL.exe", stringFullFilePath);
+                    Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                    Process.Start("EXCEL.exe", stringFullFilePath);
+                    Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
 
                 objReportservice.Close();
                 stringStatus = "SUCCESS";
@@ -719,15 +719,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringFullFilePath);
+                        Process.Start("AcroRd32.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     boolAdobeOpen = true;
                 }
                 catch (Exception exsa)
@@ -1021,7 +1021,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 }
 
                 // Always Excel here, whatever stringReportSettings holds.
-                Process.Start("EXCEL.exe", stringPath);
+                Process.Start("EXCEL.exe", "\"" + stringPath + "\"");
 
                 objReportservice.Close();
                 stringStatus = "SUCCESS";
@@ -1058,15 +1058,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringPath);
+                        Process.Start("AcroRd32.exe", "\"" + stringPath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringPath);
+                        Process.Start("wordpad.exe", "\"" + stringPath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringPath);
+                        Process.Start("WINWORD.exe", "\"" + stringPath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringPath);
+                        Process.Start("EXCEL.exe", "\"" + stringPath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringPath);
+                        Process.Start("EXCEL.exe", "\"" + stringPath + "\"");
                     boolAdobeOpen = true;
                 }
                 catch (Exception exs)

@@ -201,13 +201,15 @@ namespace Evtaren.G8CLS.Proxy.POS
                         {
                             foreach (DataTable objTables in objDataSet_Last.Tables)
                             {
-                                // Every table is sent as an insert. If DML_INDICATOR already
-                                // exists, each row is set to "I". A newly added column takes "I"
-                                // as its default for rows added later.
+                                // Every table is sent as an insert: each row is set to "I",
+                                // and a newly added column also takes "I" as its default for
+                                // rows added later.
                                 if (!objTables.Columns.Contains("DML_INDICATOR"))
                                 {
                                     objTables.Columns.Add("DML_INDICATOR");
                                     objTables.Columns["DML_INDICATOR"].DefaultValue = "I";
+                                    foreach (DataRow objDataRow_Temp in objTables.Rows)
+                                        objDataRow_Temp["DML_INDICATOR"] = "I";
                                 }
                                 else
                                 {
@@ -228,6 +230,8 @@ namespace Evtaren.G8CLS.Proxy.POS
                             {
                                 objDataSet_Last.Tables[0].Columns.Add("CONFIRM_FLAG");
                                 objDataSet_Last.Tables[0].Columns["CONFIRM_FLAG"].DefaultValue = "Y";
+                                foreach (DataRow objDataRow_Temp in objDataSet_Last.Tables[0].Rows)
+                                    objDataRow_Temp["CONFIRM_FLAG"] = "Y";
 
                             }
                             else
@@ -297,6 +301,8 @@ namespace Evtaren.G8CLS.Proxy.POS
                                 objPOSServiceClient.DataManipulationPOSOrdersR1V21_Test(out stringStatus, out stringOutputResult,
                                                                                           objDataSet_Last, stringInfo);
 
+                                objPOSServiceClient.Close();
+
                                 if (stringStatus == "SUCCESS")
                                 {
                                     // A fresh authenticated client is obtained for each service
@@ -305,6 +311,7 @@ namespace Evtaren.G8CLS.Proxy.POS
 
                                     DataSet objDataSet_X = objPOSServiceClient.GetPOSOrdersLastRecordR1V1(out stringStatus, out stringOutputResult,
                                                                                                             objDataRow["PORD_ID"].ToString(), null, stringInfo);
+                                    objPOSServiceClient.Close();
                                     // A non-SUCCESS re-read stops the whole sync. Later orders and
                                     // the second pass are not processed.
                                     if (stringStatus != "SUCCESS")
@@ -414,6 +421,7 @@ namespace Evtaren.G8CLS.Proxy.POS
                         // A client is created for each order, and each service call below obtains
                         // another one.
                         objPOSServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                        objPOSServiceClient.Close();
 
                         objDataSet_Last = LastRecord1(objDataRow["PORD_ID"].ToString(), null, out stringStatus, out stringOutputResult);
 
@@ -442,6 +450,8 @@ namespace Evtaren.G8CLS.Proxy.POS
                                 objPOSServiceClient.DataManipulationPOSOrdersR1V21_Test(out stringStatus, out stringOutputResult,
                                                                                        objDataSet_Last, stringInfo);
 
+                                objPOSServiceClient.Close();
+
                                 // Relations are removed and constraints switched off so t2 can be
                                 // cloned and a row imported into a standalone DataTable.
                                 objDataTable_Temp = new DataTable();
@@ -457,14 +467,17 @@ namespace Evtaren.G8CLS.Proxy.POS
 
                                 objPOSServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
 
-                                // This status replaces the one from the save above, so the
-                                // COMPLETED step depends only on this call.
-                                objPOSServiceClient.ProcessPosOrderToCusretR1V1(out stringStatus, out stringOutputResult, objDataSet_X, stringInfo);
+                                // This call runs only when the save above succeeded, and its
+                                // status then decides the COMPLETED step.
+                                if (stringStatus == "SUCCESS")
+                                    objPOSServiceClient.ProcessPosOrderToCusretR1V1(out stringStatus, out stringOutputResult, objDataSet_X, stringInfo);
+                                objPOSServiceClient.Close();
                             }
                             else if (objDataRow["PROCESS_STATUS"].ToString() == "CANCELLED")
                             {
                                 objPOSServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
                                 objPOSServiceClient.CancelPOSOrderR1V1(out stringStatus, out stringOutputResult, objDataRow["PORD_ID"].ToString(), stringInfo);
+                                objPOSServiceClient.Close();
                             }
 
 
@@ -491,7 +504,7 @@ namespace Evtaren.G8CLS.Proxy.POS
                     }
                 }
 
-                // This closes only the last client created in the loop.
+                // Each client of the loop is closed after its call; this Close skips a closed one.
                 if (objPOSServiceClient != null)
                     objPOSServiceClient.Close();
 
@@ -905,6 +918,11 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             finally
             {
+                if (objPOSServiceClient != null && objPOSServiceClient.State == CommunicationState.Faulted)
+                    objPOSServiceClient.Abort();
+                if (!(objPOSServiceClient == null || objPOSServiceClient.State == CommunicationState.Closed))
+                    objPOSServiceClient.Close();
+
                 stringToken = null;
                 objObject = null;
                 objDataSet = null;

@@ -233,7 +233,7 @@ namespace Evtaren.G8CLS.Proxy.POS
 
             // In this remote variant, the out slots for count, status and output come first, at 0
             // to 2, before the inputs. This order differs from the local SearchList.
-            object[] objData = new object[7];
+            object[] objData = new object[9];
             intRecordCount = 0;
 
             stringOutputResult = new string[3];
@@ -254,11 +254,11 @@ namespace Evtaren.G8CLS.Proxy.POS
                     objData[1] = null;
                     objData[2] = null;
                     objData[3] = stringExpression;
-                    objData[4] = intRecordFrom;
-                    objData[5] = intRecordTo;
-                    objData[6] = stringInfo;
-                    objData[5] = stringFromDate;
-                    objData[6] = stringToDate;
+                    objData[4] = stringFromDate;
+                    objData[5] = stringToDate;
+                    objData[6] = intRecordFrom;
+                    objData[7] = intRecordTo;
+                    objData[8] = stringInfo;
 
                     objMethodInfo = objPOSServiceClient.GetType().GetMethod(stringMethodInfo);
 

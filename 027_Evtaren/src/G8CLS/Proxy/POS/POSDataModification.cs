@@ -664,7 +664,7 @@ namespace Evtaren.G8CLS.Proxy.POS
         }
 
         /// <summary>
-        /// Invokes the configured "Search" method with date bounds, using a seven-slot argument
+        /// Invokes the configured "Search" method with date bounds, using a nine-slot argument
         /// array.
         /// </summary>
         public DataSet SearchList1(string stringExpression, string stringFromDate, string stringToDate,
@@ -672,7 +672,7 @@ namespace Evtaren.G8CLS.Proxy.POS
                                             out string stringStatus, out string[] stringOutputResult)
         {
             DataSet objDataSet = null;
-            object[] objObject = new object[7];
+            object[] objObject = new object[9];
             intRecordCount = 0;
 
             stringOutputResult = new string[3];
@@ -694,13 +694,11 @@ namespace Evtaren.G8CLS.Proxy.POS
                     objObject[1] = null;
                     objObject[2] = null;
                     objObject[3] = stringExpression;
-                    objObject[4] = intRecordFrom;
-                    objObject[5] = intRecordTo;
-                    objObject[6] = stringInfo;
-                    // Slots 5 and 6 end up holding the date strings, replacing the record bounds
-                    // and stringInfo set just above.
-                    objObject[5] = stringFromDate;
-                    objObject[6] = stringToDate;
+                    objObject[4] = stringFromDate;
+                    objObject[5] = stringToDate;
+                    objObject[6] = intRecordFrom;
+                    objObject[7] = intRecordTo;
+                    objObject[8] = stringInfo;
 
                     objMethodInfo = objType.GetMethod(stringToken);
                     objReturnValue = objMethodInfo.Invoke(objPOSServiceClient, objObject);

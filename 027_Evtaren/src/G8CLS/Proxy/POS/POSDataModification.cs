@@ -373,6 +373,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);
@@ -515,6 +516,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception e)
             {
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, e);
                 stringStatus = "FAILED ";
                 GetOutputResult(stringInfo, e, out stringOutputResult);

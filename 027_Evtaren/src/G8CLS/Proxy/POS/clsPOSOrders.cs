@@ -713,8 +713,8 @@ namespace Evtaren.G8CLS.Proxy.POS
         /// <param name="stringWarehouse"></param>
         public string GetPOSOrderWarehouseSequenceR1V1(string stringWarehouse, string stringType, out string stringStatus, out string[] stringOutputResult)
         {
-            // This method's catch has no Abort, unlike the others; a faulted client reaches the
-            // Close in finally instead.
+            // This method's catch aborts the client only when one is set, since the offline
+            // branch does not create one.
             string stringOrderWarehouseseq = null;
             stringOutputResult = new string[3];
 
@@ -736,6 +736,7 @@ namespace Evtaren.G8CLS.Proxy.POS
             }
             catch (Exception objex)
             {
+                if (objPOSServiceClient != null) objPOSServiceClient.Abort();
                 WriteLog(stringInfo, objex);
                 stringStatus = "FAILED ";
                 return null;

@@ -139,7 +139,7 @@ namespace Evtaren.G8CLS.Proxy.Sales
             catch (Exception x)
             {
 
-                objSalesServiceClient.Abort ();
+                if (objSalesServiceClient != null) objSalesServiceClient.Abort ();
                 WriteLog(stringInfo, x);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = x.GetType().FullName.ToString();

@@ -125,6 +125,7 @@ namespace Evtaren.G8.Tests
                 objDomain.DoCallBack(CallOperation);
                 Assert.Equal("FAILED", objDomain.GetData("Status"));
                 Assert.Equal("System.NullReferenceException", objDomain.GetData("Exception"));
+                Assert.Equal("FAILED", objDomain.GetData("SalesStatus"));
             }
             finally
             {
@@ -139,6 +140,9 @@ namespace Evtaren.G8.Tests
             Call("Operation", out stringStatus, out stringOutputResult);
             AppDomain.CurrentDomain.SetData("Status", stringStatus);
             AppDomain.CurrentDomain.SetData("Exception", stringOutputResult[0]);
+            // A served proxy too: the Sales allocation summary, whose catch met the never-built client as well.
+            new Evtaren.G8CLS.Proxy.Sales.clsAllocation(CoreTests.StringInfo("FSL0250R1V1")).AllocationProcessSummaryOutOrdersR1V14(objDataSet, "", "", "", "", out stringStatus, out stringOutputResult);
+            AppDomain.CurrentDomain.SetData("SalesStatus", stringStatus);
         }
 
         [Fact]

@@ -91,7 +91,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             {
                 // The helpers may already have closed the client. The state check avoids a second
                 // Close on a closed channel.
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -134,7 +136,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -218,15 +222,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                     // The format key is compared upper-cased. An unrecognised key saves the file
                     // but launches nothing, and the method still reports success.
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("Acrobat.exe", stringFullFilePath);
+                        Process.Start("Acrobat.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     // Closes the service client before returning. The finally block then skips it
                     // because the state is already Closed.
                     objReportservice.Close();
@@ -247,15 +251,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringFullFilePath);
+                        Process.Start("AcroRd32.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     // Reached only when the retry's Process.Start did not throw, so the file
                     // counts as opened.
                     boolAdobeOpen = true;
@@ -306,7 +310,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -373,15 +379,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                         objFileStream.Close();
                     }
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("Acrobat.exe", stringFullFilePath);
+                        Process.Start("Acrobat.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "CRYSTALREPORT")
                     {
                         objReportingCommonFunction = new clsReportingCommonFunction();
@@ -399,15 +405,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringFullFilePath);
+                        Process.Start("AcroRd32.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     boolAdobeOpen = true;
                 }
                 catch (Exception exsa)
@@ -453,7 +459,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -524,15 +532,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                         objFileStream.Close();
                     }
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("Acrobat.exe", stringFullFilePath);
+                        Process.Start("Acrobat.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "CRYSTALREPORT")
                     {
                         objReportingCommonFunction = new clsReportingCommonFunction();
@@ -551,15 +559,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringFullFilePath);
+                        Process.Start("AcroRd32.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     boolAdobeOpen = true;
                 }
                 catch (Exception exsa)
@@ -605,7 +613,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -660,17 +670,17 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 }
 
                 if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                    Process.Start("Acrobat.exe", stringFullFilePath);
+                    Process.Start("Acrobat.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                    Process.Start("wordpad.exe", stringFullFilePath);
+                    Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                    Process.Start("WINWORD.exe", stringFullFilePath);
+                    Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "REPORTING TOOL")
-                    Process.Start("EXCEL.exe", stringFullFilePath);
+                    Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                    Process.Start("EXCEL.exe", stringFullFilePath);
+                    Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                 else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                    Process.Start("EXCEL.exe", stringFullFilePath);
+                    Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
 
                 objReportservice.Close();
                 stringStatus = "SUCCESS";
@@ -709,15 +719,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringFullFilePath);
+                        Process.Start("AcroRd32.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringFullFilePath);
+                        Process.Start("wordpad.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringFullFilePath);
+                        Process.Start("WINWORD.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringFullFilePath);
+                        Process.Start("EXCEL.exe", "\"" + stringFullFilePath + "\"");
                     boolAdobeOpen = true;
                 }
                 catch (Exception exsa)
@@ -779,7 +789,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -826,7 +838,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -871,7 +885,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -911,7 +927,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -949,7 +967,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1001,7 +1021,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 }
 
                 // Always Excel here, whatever stringReportSettings holds.
-                Process.Start("EXCEL.exe", stringPath);
+                Process.Start("EXCEL.exe", "\"" + stringPath + "\"");
 
                 objReportservice.Close();
                 stringStatus = "SUCCESS";
@@ -1038,15 +1058,15 @@ namespace Evtaren.G8CLS.Proxy.Reporting
                 try
                 {
                     if (stringReportSettings[8].ToUpper() == "PORTALBLEDOCFORMAT")
-                        Process.Start("AcroRd32.exe", stringPath);
+                        Process.Start("AcroRd32.exe", "\"" + stringPath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "RICHTEXT")
-                        Process.Start("wordpad.exe", stringPath);
+                        Process.Start("wordpad.exe", "\"" + stringPath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "WORDFORWINDOW")
-                        Process.Start("WINWORD.exe", stringPath);
+                        Process.Start("WINWORD.exe", "\"" + stringPath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCEL")
-                        Process.Start("EXCEL.exe", stringPath);
+                        Process.Start("EXCEL.exe", "\"" + stringPath + "\"");
                     else if (stringReportSettings[8].ToUpper() == "EXCELRECORD")
-                        Process.Start("EXCEL.exe", stringPath);
+                        Process.Start("EXCEL.exe", "\"" + stringPath + "\"");
                     boolAdobeOpen = true;
                 }
                 catch (Exception exs)
@@ -1106,7 +1126,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1153,7 +1175,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1193,7 +1217,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1228,9 +1254,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             {
                 WriteLog(stringInfo, ex);
                 stringStatus = "FAILED";
-                // The catch writes into stringOutputResult directly instead of using
-                // GetOutputResult. If the service set the array to null, this assignment throws
-                // out of the catch.
+                // The catch writes into a fresh stringOutputResult directly instead of using
+                // GetOutputResult, since the service may have set the array to null.
+                stringOutputResult = new string[3];
                 stringOutputResult[0] = ex.GetType().FullName.ToString();
                 stringOutputResult[1] = ex.Message.ToString();
                 stringOutputResult[2] = ex.ToString();
@@ -1238,7 +1264,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1293,7 +1321,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }
@@ -1320,7 +1350,9 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
+                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
+                    objReportservice.Abort();
+                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
                     objReportservice.Close();
             }
         }

@@ -208,14 +208,9 @@ namespace Evtaren.G8CLS.Proxy.POS
                                 {
                                     objTables.Columns.Add("DML_INDICATOR");
                                     objTables.Columns["DML_INDICATOR"].DefaultValue = "I";
-                                    foreach (DataRow objDataRow_Temp in objTables.Rows)
-                                        objDataRow_Temp["DML_INDICATOR"] = "I";
                                 }
-                                else
-                                {
-                                    foreach (DataRow objDataRow_Temp in objTables.Rows)
-                                        objDataRow_Temp["DML_INDICATOR"] = "I";
-                                }
+                                foreach (DataRow objDataRow_Temp in objTables.Rows)
+                                    objDataRow_Temp["DML_INDICATOR"] = "I";
                             }
 
 
@@ -224,21 +219,16 @@ namespace Evtaren.G8CLS.Proxy.POS
                             // again before the local save.
                             objDataSet_Last.Tables[0].Rows[0]["REFERENCE_2"] = objDataSet_Last.Tables[0].Rows[0]["PORD_ID"].ToString();
 
-                            // The header is sent with CONFIRM_FLAG "Y", following the same
-                            // add-or-overwrite rule as DML_INDICATOR.
+                            // The header is sent with CONFIRM_FLAG "Y", following the same rule as
+                            // DML_INDICATOR.
                             if (!objDataSet_Last.Tables[0].Columns.Contains("CONFIRM_FLAG"))
                             {
                                 objDataSet_Last.Tables[0].Columns.Add("CONFIRM_FLAG");
                                 objDataSet_Last.Tables[0].Columns["CONFIRM_FLAG"].DefaultValue = "Y";
-                                foreach (DataRow objDataRow_Temp in objDataSet_Last.Tables[0].Rows)
-                                    objDataRow_Temp["CONFIRM_FLAG"] = "Y";
 
                             }
-                            else
-                            {
-                                foreach (DataRow objDataRow_Temp in objDataSet_Last.Tables[0].Rows)
-                                    objDataRow_Temp["CONFIRM_FLAG"] = "Y";
-                            }
+                            foreach (DataRow objDataRow_Temp in objDataSet_Last.Tables[0].Rows)
+                                objDataRow_Temp["CONFIRM_FLAG"] = "Y";
 
 
 

@@ -18,6 +18,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objCredential;
         #endregion
 
         #region "Constructor and Class Destructor"
@@ -34,9 +35,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // For protocols other than BasicHttp, entries 5 and 6 of the service info
                     // array are the user name and password, so the array needs seven entries.
-                    NetworkCredential objCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCredential;
+                    objCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -48,6 +47,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~BusinessOrganization()
         {
+        }
+
+        private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objClient = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objCredential;
+            }
+            return objClient;
         }
         #endregion
 
@@ -61,7 +71,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolReturn = objServerService.DataManipulationBusinessOrganizationR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
 
                 return boolReturn;
@@ -101,9 +111,10 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // The service returns only the result array here, with no status or return value.
                 objServerService.UpdateGateWayStatusBusinessOrganizationR1V1(out stringResult, stringBusinessOrgId, stringInfo);
+                if (string.IsNullOrEmpty(stringResult[0])) stringStatus = "SUCCESS";
             }
             catch (Exception ex)
             {
@@ -133,7 +144,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.ListBusinessOrganizationR1V1(out stringStatus, out stringResult, stringDelmark, stringInfo);
 
                 // Null when the call throws; callers must check before reading rows.

@@ -29,6 +29,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         /// <summary>
         /// Reads the "Protocol" app setting and keeps the caller's service info, passed unchanged
@@ -48,9 +49,7 @@ namespace Evtaren.G8Proxy.Server
                 // the service info then needs at least seven entries.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -61,6 +60,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~BusinessUnit()
         {
+        }
+
+        private ServerServiceClient CreateClient()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
         #region Save
         /// <summary>
@@ -88,7 +98,7 @@ namespace Evtaren.G8Proxy.Server
                 // Each call builds a new client because a closed WCF client cannot be reopened.
                 // Only the latest client sits in the field, so calls on one instance must not
                 // overlap.
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blnReturn = objServerService.DataManipulationBusinessUnitsR1V1(out stringStatus, out stringResult,
                                                                            objDataTableToSave, stringInfo);
                 return blnReturn;
@@ -137,7 +147,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // The service returns only the result array for this operation; stringStatus is
                 // never written by it.
                 objServerService.UpdateGateWayStatusBusinessUnitsR1V1(out stringResult,
@@ -188,7 +198,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objBusinessUnit = objServerService.ListBusinessUnitsR1V1(out intTotal, out stringStatus, out stringResult,
                                                                         stringExpression,
                                                                         stringShorting,
@@ -225,7 +235,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 // A fresh client per call, as a closed client cannot be reused.
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objBusinessUnit = objServerService.ListBusinessUnitsR1V2(out stringStatus, out stringResult,
                                                                         stringInfo);
                 return objBusinessUnit;
@@ -264,7 +274,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 strReturn = objServerService.GetIDBusinessUnitsR1V1(out stringStatus,
                                                                     out stringResult,
                                                                     stringBusinessUnitName,
@@ -307,7 +317,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 strReturn = objServerService.GetDescriptionBusinessUnitsR1V1(out stringStatus,
                                                                     out stringResult,
                                                                     stringBusinessUnitId,

@@ -53,6 +53,24 @@ namespace Evtaren.G8Proxy.Server
           }
       }
 
+        /// <summary>
+        /// Closes the current client after a call. If closing fails, the client is aborted and
+        /// the error is logged instead of being thrown.
+        /// </summary>
+        private void CloseServerService()
+        {
+            if (objServerService == null || objServerService.State == CommunicationState.Closed) return;
+            try
+            {
+                objServerService.Close();
+            }
+            catch (Exception objException)
+            {
+                objServerService.Abort();
+                WriteLog(stringInfo, objException);
+            }
+        }
+
       ~ServerComponents()
       {
 
@@ -119,7 +137,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // This closes the client gracefully after a successful call. It is skipped when
                 // the catch has already aborted the client.
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -152,7 +170,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -189,7 +207,7 @@ namespace Evtaren.G8Proxy.Server
         }
         finally
         {
-            if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+            CloseServerService();
         }
       }
 
@@ -221,7 +239,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -254,7 +272,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -286,7 +304,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -318,7 +336,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -350,7 +368,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -390,6 +408,24 @@ namespace Evtaren.G8Proxy.Server
             }
             catch (Exception objException)
             {
+                WriteLog(stringInfo, objException);
+            }
+        }
+
+        /// <summary>
+        /// Closes the current client after a call. If closing fails, the client is aborted and
+        /// the error is logged instead of being thrown.
+        /// </summary>
+        private void CloseServerService()
+        {
+            if (objServerService == null || objServerService.State == CommunicationState.Closed) return;
+            try
+            {
+                objServerService.Close();
+            }
+            catch (Exception objException)
+            {
+                objServerService.Abort();
                 WriteLog(stringInfo, objException);
             }
         }
@@ -445,7 +481,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -479,7 +515,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -511,7 +547,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -544,7 +580,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -577,7 +613,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed) objServerService.Close();
+                CloseServerService();
             }
         }
 

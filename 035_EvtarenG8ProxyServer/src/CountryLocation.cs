@@ -51,6 +51,8 @@ namespace Evtaren.G8Proxy.Server {
                 stringProtocolConfig = ConfigurationManager.AppSettings["Protocol"].ToString() + "Binding_IServerService";
                 ///To Initialize The class level UserInfo Array
                 stringInfo = stringServiceInfo;
+                ///To create the Server Service Client with the configured end point
+                objServerService = new ServerServiceClient(stringProtocolConfig);
                 ///To Authenticate if the Protocol is Not BasicHttp
                 if (stringProtocol != "BasicHttp"){
                     ///To create Networkcredential with UserName and Password coming from UserInfo Array

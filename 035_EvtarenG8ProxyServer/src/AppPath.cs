@@ -30,6 +30,7 @@ namespace Evtaren.G8Proxy.Server
         /// </summary>
         Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objCredential;
 
         public AppPath(string[] stringServiceInfo)
         {
@@ -49,10 +50,7 @@ namespace Evtaren.G8Proxy.Server
                     // index 6 the password.
                     var credential = new NetworkCredential(stringInfo[5], stringInfo[6]);
 
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel =
-                        TokenImpersonationLevel.Impersonation;
-
-                    objServerService.ClientCredentials.Windows.ClientCredential = credential;
+                    objCredential = credential;
 
                 }
 
@@ -68,6 +66,18 @@ namespace Evtaren.G8Proxy.Server
 
         ~AppPath()
         {
+        }
+
+        private Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            var client = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objCredential != null)
+            {
+                client.ClientCredentials.Windows.AllowedImpersonationLevel =
+                    TokenImpersonationLevel.Impersonation;
+                client.ClientCredentials.Windows.ClientCredential = objCredential;
+            }
+            return client;
         }
 
         /// <summary>
@@ -87,7 +97,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
 
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // Returns the path string as the service sends it; null only on local failure.
                 stringReturn = objServerService.GetApplicationPathR1V1(out stringStatus, out stringResult, stringInfo);
@@ -133,7 +143,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
 
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // Returns the path string as the service sends it; null only on local failure.
                 stringReturn = objServerService.GetLogPathR1V1(out stringStatus, out stringResult, stringInfo);
@@ -177,7 +187,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
 
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // The value is transformed by the service, not locally. A local failure returns
                 // null, so null means the call itself failed.
@@ -222,7 +232,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
 
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // The value is transformed by the service, not locally. A local failure returns
                 // null, so null means the call itself failed.
@@ -264,7 +274,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // The form ID is forwarded unchanged. The result is a DataSet, so it may carry
                 // more than one table.
@@ -303,7 +313,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
 
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 DataTable objDataTable = objServerService.ListDirectoryInfoAppPathR1V1(out stringStatus, out stringResult, stringInfo);
 

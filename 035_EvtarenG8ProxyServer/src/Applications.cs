@@ -18,6 +18,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objCredential;
         #endregion
 
         #region === CONTRUCTOR ===
@@ -41,8 +42,7 @@ namespace Evtaren.G8Proxy.Server
                     // Elements 5 and 6 of the caller info are used as the user name and password,
                     // in that order.
                     NetworkCredential Cred = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = Cred;
+                    objCredential = Cred;
                 }
             }
             catch (Exception e)
@@ -54,6 +54,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~Applications()
         {
+        }
+
+        private GSServerService.ServerServiceClient CreateClient()
+        {
+            GSServerService.ServerServiceClient objClient = new GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objCredential;
+            }
+            return objClient;
         }
         #endregion
 
@@ -72,7 +83,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // A new client is created per call and stored in the shared field, so concurrent
                 // calls on one instance overwrite each other's client.
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blnResult = objServerService.DataManipulationApplicationsR2V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 return blnResult;
             }
@@ -112,7 +123,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blnResult = objServerService.DataManipulationApplicationsR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 return blnResult;
             }
@@ -146,7 +157,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable dtbResult = objServerService.ListApplicationsR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);
                 return dtbResult;
             }
@@ -180,7 +191,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringApplicationId = objServerService.GetIDApplicationsR1V1(out stringStatus, out stringResult, stringAppName, stringDelmark, stringInfo);
                 return stringApplicationId;
             }
@@ -213,7 +224,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringApplicationName = objServerService.GetDescriptionApplicationsR1V1(out stringStatus, out stringResult, stringApplicationId, stringDelmark, stringInfo);
                 return stringApplicationName;
             }

@@ -29,6 +29,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         /// <summary>
         /// Reads the "Protocol" app setting and keeps the caller's service info for every later
@@ -47,9 +48,7 @@ namespace Evtaren.G8Proxy.Server
                 // the array then needs at least seven entries.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -86,6 +85,11 @@ namespace Evtaren.G8Proxy.Server
                 // A closed WCF client cannot be reopened, so each call builds a new one. The
                 // shared field means calls on one instance must not overlap.
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                if (objNetworkCredential != null)
+                {
+                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                }
                 blnReturn = objServerService.DataManipulationApprovalR1V1(out stringStatus, out stringResult,
                                                                            objDataTableToSave, stringInfo);
                 return blnReturn;
@@ -143,6 +147,11 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                if (objNetworkCredential != null)
+                {
+                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                }
                 DataTable objApproval = objServerService.ListApprovalR1V1(out intTotal, out stringStatus, out stringResult,
                                                                            stringExpression,
                                                                            stringSort,

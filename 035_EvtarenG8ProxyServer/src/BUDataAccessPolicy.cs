@@ -33,6 +33,7 @@ namespace Evtaren.G8Proxy.Server
         /// </summary>
         Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential networkCredential;
 
         public BUDataAccessPolicy(string[] stringServiceInfo)
         {
@@ -51,10 +52,7 @@ namespace Evtaren.G8Proxy.Server
                     // index 6 the password.
                     var credential = new NetworkCredential(stringInfo[5], stringInfo[6]);
 
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel =
-                        TokenImpersonationLevel.Impersonation;
-
-                    objServerService.ClientCredentials.Windows.ClientCredential = credential;
+                    networkCredential = credential;
                 }
 
             }
@@ -68,6 +66,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~BUDataAccessPolicy()
         {
+        }
+
+        private void ApplyCredential(Server.GSServerService.ServerServiceClient client)
+        {
+            if (networkCredential == null)
+                return;
+
+            client.ClientCredentials.Windows.AllowedImpersonationLevel =
+                TokenImpersonationLevel.Impersonation;
+
+            client.ClientCredentials.Windows.ClientCredential = networkCredential;
         }
 
         /// <summary>
@@ -89,6 +98,7 @@ namespace Evtaren.G8Proxy.Server
               
 
                 objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                ApplyCredential(objServerService);
 
                 // The whole table is sent in one call, and the service decides what each row does.
                 blResult = objServerService.DataManipulationBUDataAccessPolicyR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
@@ -142,6 +152,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                ApplyCredential(objServerService);
 
                 // stringShort goes in the sort position of the service call. intFrom and intTo are
                 // forwarded unchanged, and intTotal comes from the service.
@@ -193,6 +204,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                ApplyCredential(objServerService);
 
                 // Same paging contract as SearchBunit; the filters are business unit ID, name and
                 // expression.
@@ -241,6 +253,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                ApplyCredential(objServerService);
 
                 // List of values for business units. There is no sort argument here, so the order
                 // is whatever the service returns.

@@ -30,6 +30,7 @@ namespace Evtaren.G8Proxy.Server
                 if (stringProtocol != "BasicHttp")
                 {
                     NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
+                    objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
                     objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
                     objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
                 }
@@ -61,6 +62,11 @@ namespace Evtaren.G8Proxy.Server
                 // A new client is made for each call, because a faulted or closed WCF channel
                 // cannot be reused.
                 objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                if (stringProtocol != "BasicHttp")
+                {
+                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
+                }
                 bolIsSaved = objServerService.CreateNewComponentVersionR1V1(out stringStatus, out stringResult, stringComponentId, stringObjectId, 
                                 stringLanguageId, stringArgument1, stringArgument2, stringArgument3, stringCreatedAt, stringCreatedBy, stringModifiedBy, stringModifiedAt, stringInfo);
                 return bolIsSaved;
@@ -94,6 +100,11 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                if (stringProtocol != "BasicHttp")
+                {
+                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
+                }
                 bolIsSaved = objServerService.EditComponentVersionR1V1(out stringStatus, out stringResult, stringComponentId, stringObjectId,
                                 stringLanguageId, stringArgument1, stringArgument2, stringArgument3, stringModifiedBy, stringModifiedAt, stringInfo);
                 return bolIsSaved;
@@ -127,6 +138,11 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                if (stringProtocol != "BasicHttp")
+                {
+                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
+                }
                 bolIsSaved = objServerService.DeleteComponentVersionR1V1(out stringStatus, out stringResult, stringComponentId, stringObjectId,
                                 stringLanguageId, stringModifiedBy, stringModifiedAt, stringInfo);
                 return bolIsSaved;
@@ -160,6 +176,11 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                if (stringProtocol != "BasicHttp")
+                {
+                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
+                }
                 System.Data.DataTable objDataTableOutPut = objServerService.ListComponentVersion2R1V1(out stringStatus, out stringResult, stringDelmark, stringInfo);
                 return objDataTableOutPut;
             }
@@ -193,6 +214,11 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                if (stringProtocol != "BasicHttp")
+                {
+                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
+                }
                 System.Data.DataTable objDataTableOutPut = objServerService.ListFirstRecordComponentVersionR1V1
                                         (out stringStatus, out stringResult, stringComponentId, stringObjectID, stringLanguageID, stringInfo);
                 // The row is read only on an exact "SUCCESS" status. Any other status returns null

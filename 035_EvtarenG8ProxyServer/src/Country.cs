@@ -38,6 +38,11 @@ namespace Evtaren.G8Proxy.Server
         /// Sent with every request and passed to WriteLog.
         /// </summary>
         string[] stringInfo;
+
+        /// <summary>
+        /// Windows credential applied to each new client when the protocol is not "BasicHttp".
+        /// </summary>
+        NetworkCredential objNetworkCredential;
         #region Constructor
         /// <summary>
         /// Constructor
@@ -58,9 +63,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // Requires stringServiceInfo to have at least seven elements. Index 5 is the
                     // user name and index 6 the password.
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
 
             }
@@ -79,6 +82,15 @@ namespace Evtaren.G8Proxy.Server
         ~Country()
         {}
         #endregion
+
+        private void SetCredentials()
+        {
+            if (objNetworkCredential != null)
+            {
+                objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+        }
         /// <summary>
         /// Saves a Country.
         /// </summary>
@@ -100,6 +112,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 //Initializes connection
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                SetCredentials();
                 blnIns = objServerService.DataManipulationCountrysR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 // If Close in the finally block throws, that exception replaces this return value.
                 return blnIns;
@@ -140,6 +153,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 //Initializes connection
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                SetCredentials();
                 // Fetches the whole country list in one call, with no paging, filter or total.
                 DataTable objDataTableToReturn = objServerService.ListCountryMasterR1V1(out stringStatus, out stringResult, stringInfo);
 
@@ -186,6 +200,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 //Initializes connection
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                SetCredentials();
                 // Bounds and sort text go to the service as given. intTotal comes back from the
                 // service.
                 DataTable objDataTableToReturn = objServerService.ListCountrys1R1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);
@@ -232,6 +247,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 //Initializes connection
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                SetCredentials();
                 // Region and country name together identify the country. The delete mark is
                 // forwarded as given.
                 stringID = objServerService.GetIDCountrysR1V1(out stringStatus,out stringResult,stringRegionId,stringCountryName, stringDelmark, stringInfo);
@@ -276,6 +292,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 //Initializes connection
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                SetCredentials();
                 // Looks up by region and country ID. The two-argument overload below omits the
                 // region.
                 stringDescription = objServerService.GetDescriptionCountrys1R1V1(out stringStatus,out stringResult,stringRegionId,stringCountryID, stringDelmark, stringInfo);
@@ -320,6 +337,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 //Initializes connection
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                SetCredentials();
                 // Takes no region and looks up by country ID and delete mark only.
                 stringDescription = objServerService.GetDescriptionCountrys2R1V1(out stringStatus, out stringResult,  stringCountryId, stringDelmark,stringInfo);
                 return stringDescription;
@@ -358,6 +376,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 //Initializes connection
                 objServerService = new ServerServiceClient(stringProtocolConfig);
+                SetCredentials();
                 // stringStatus is not an argument here, so it keeps the value set above unless the
                 // catch block runs.
                 objServerService.UpdateGateWayStatusCountrysR1V1(out stringResult, stringCountryId,stringInfo);

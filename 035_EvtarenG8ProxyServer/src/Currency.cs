@@ -34,6 +34,11 @@ namespace Evtaren.G8Proxy.Server
         ServerServiceClient objServerService;
 
         /// <summary>
+        /// Windows credential applied to each new client. Null when the protocol is "BasicHttp".
+        /// </summary>
+        NetworkCredential objNetworkCredential;
+
+        /// <summary>
         /// Forwarded with every service call and to WriteLog.
         /// </summary>
         string[] stringInfo;
@@ -57,9 +62,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // Reads indexes 5 and 6 as user name and password, so the array needs at least
                     // seven elements.
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
 
             }
@@ -78,6 +81,20 @@ namespace Evtaren.G8Proxy.Server
         ~Currency()
         { }
         #endregion
+
+        /// <summary>
+        /// Creates a client for the configured endpoint, with Windows credentials when set.
+        /// </summary>
+        private ServerServiceClient CreateServerService()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
         /// <summary>
         /// Saves a Currency.
         /// </summary>
@@ -96,7 +113,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 //Initializes connection
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateServerService();
                 blnIns = objServerService.DataManipulationCurrencyR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 // If Close in the finally block throws, the caller receives that exception instead
                 // of this value.
@@ -135,7 +152,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 //Initializes connection
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateServerService();
                 objServerService.UpdateGateWayStatusCurrencyR1V1(out stringResult, stringSequenceId, stringInfo);
             }
             catch (Exception Ex)
@@ -175,7 +192,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 //Initializes connection
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateServerService();
                 // The name and delete mark are forwarded unchanged.
                 stringID = objServerService.GetIDCurrencyR1V1(out stringStatus, out stringResult, stringCurrencyName, stringDelmark, stringInfo);
 
@@ -217,7 +234,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 //Initializes connection
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateServerService();
                 stringDescription = objServerService.GetDescriptionCurrency1R1V1(out stringStatus, out stringResult, stringCurrencyID, stringDelmark, stringInfo);
                 return stringDescription;
             }
@@ -253,7 +270,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 //Initializes connection
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateServerService();
                 stringValue = objServerService.GetCurrencyValueCurrency1R1V1(out stringStatus, out stringResult, stringCurrencyID, stringDelmark, strignColumnName, stringInfo);
                 return stringValue;
             }
@@ -298,7 +315,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 //Initializes connection
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateServerService();
                 // Paging bounds and sort text pass through as given. intTotal is set by the
                 // service.
                 DataTable objDataTableToReturn = objServerService.ListCurrencyR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);

@@ -309,9 +309,8 @@ namespace Evtaren.G8CLS.Proxy.Sales
                 if (objSalesServiceClient != null) objSalesServiceClient.Abort();
                 //write log
                 base.WriteLog(stringInfo, exc);
-                // This status has a trailing space, so it does not match "FAILED" in an exact
-                // comparison.
-                stringStatus = "FAILED ";
+                // Callers compare the status against "FAILED".
+                stringStatus = "FAILED";
                 // Unlike the sibling methods, the output array is filled by the base class helper
                 // here.
                 GetOutputResult(stringInfo, exc, out stringOutputResult);

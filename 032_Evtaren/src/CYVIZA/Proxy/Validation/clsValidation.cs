@@ -1706,6 +1706,7 @@ namespace Evtaren.G8CLS.Proxy.Validation
             }
             catch (Exception EX)
             {
+                if (objValidationServiceClient != null) objValidationServiceClient.Abort();
                 WriteLog(stringInfo, EX);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, EX, out stringOutputResult);

@@ -31,6 +31,7 @@ namespace Evtaren.G8Proxy.Server {
         /// are needed.
         /// </summary>
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         /// <summary>
         /// Creates a new instance of the CusDataAccessPolicy class
@@ -48,11 +49,7 @@ namespace Evtaren.G8Proxy.Server {
                 ///To Authenticate if the Protocol is Not BasicHttp
                 if (stringProtocol != "BasicHttp"){
                     ///To create Networkcredential with UserName and Password coming from UserInfo Array
-                    NetworkCredential networkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    ///To set the AllowedImpersonationLevel to Impersenonation Mode
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    ///To set the ClientCredential to Windows NetworkCredential
-                    objServerService.ClientCredentials.Windows.ClientCredential = networkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
                 ///To Catch Exception if any Exception Occur in the Try Block
@@ -71,6 +68,15 @@ namespace Evtaren.G8Proxy.Server {
         ~CusDataAccessPolicy() {
         }
         #endregion
+
+        private ServerServiceClient CreateClient(){
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null){
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
 
         #region Save Function CusDataAccessPolicy
         /// <summary>
@@ -91,7 +97,7 @@ namespace Evtaren.G8Proxy.Server {
             try{
                 //************ Saving the bulk User Data
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke DataManipulationCusDataAccessPolicyR1V1 Function of Service Client with Required Arguments
                 boolReturn = objServerService.DataManipulationCusDataAccessPolicyR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 ///To return boolReturn
@@ -150,7 +156,7 @@ namespace Evtaren.G8Proxy.Server {
             try
             {
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke ListCusDataAccessPolicyR1V1 Function of Service Client with Required Arguments
                 DataTable objDataTable = objServerService.ListCusDataAccessPolicyR1V1(out intTotal, out stringStatus, out stringResult, stringUserID, stringAppID, stringBUID, stringExpression, stringShort, intFrom, intTo, stringInfo);
                 ///To return objDataTable
@@ -208,7 +214,7 @@ namespace Evtaren.G8Proxy.Server {
             try
             {
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke ListCustomerDAPR1V1 Function of Service Client with Required Arguments
                 DataTable objDataTable = objServerService.ListCustomerDAPR1V1(out intTotal, out stringStatus, out stringResult, stringCustomerID, stringCustomerName, stringAppID, stringBUID, stringExpression, stringShort, intFrom, intTo, stringInfo);
                 ///To return objDataTable
@@ -263,7 +269,7 @@ namespace Evtaren.G8Proxy.Server {
             try
             {
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke ListCusDataAccessPolicyLOV Function of Service Client with Required Arguments
                 DataTable objDataTable = objServerService.ListCusDataAccessPolicyLOV(out intTotal, out stringStatus, out stringResult, stringExpression, intFrom, intTo, stringInfo);
                 ///To return objDataTable
@@ -319,7 +325,7 @@ namespace Evtaren.G8Proxy.Server {
             try
             {
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke ListCustomerR1V1 Function of Service Client with Required Arguments
                 DataTable objDataTable = objServerService.ListCustomerR1V1(out intTotal, out stringStatus, out stringResult, stringAppID, stringBUID, stringExpression, stringShort, intFrom, intTo, stringInfo);
                 ///To return objDataTable

@@ -25,6 +25,7 @@ namespace Evtaren.G8Proxy.Server
 
         ServerServiceClient objServerService;
         string[] stringInfo;
+        private System.Net.NetworkCredential objNetworkCredential;
         public CustomDateFormat(string[] stringServiceInfo)
         {
             try
@@ -40,9 +41,7 @@ namespace Evtaren.G8Proxy.Server
                 if (stringProtocol != "BasicHttp")
                 {
                     //Define credentials for request to service...
-                    System.Net.NetworkCredential objCreds = new System.Net.NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCreds;
+                    objNetworkCredential = new System.Net.NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception e)
@@ -59,6 +58,17 @@ namespace Evtaren.G8Proxy.Server
         ~CustomDateFormat()
         {
 
+        }
+
+        private ServerServiceClient CreateClient()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
 
 
@@ -79,7 +89,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blSucced = objServerService.CreateNewCustomDateFormatR1V1(out stringStatus, out stringResult, stringID, stringShortDatePattern, stringTimePattern, stringDateSeparator, stringTimeSeparator, stringAMSymbol, stringPMSymbol, stringCreatedAt, stringCreatedBy, stringModifiedBy, stringModifiedAt, stringInfo);
 
                 return blSucced;
@@ -126,7 +136,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blSucced = objServerService.EditCustomDateFormatR1V1(out stringStatus, out stringResult, stringID, stringShortDatePattern, stringTimePattern, stringDateSeparator, stringTimeSeparator, stringAMSymbol, stringPMSymbol, stringModifiedBy, stringModifiedAt, stringInfo);
 
                 return blSucced;
@@ -166,7 +176,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blSucced = objServerService.DeleteCustomDateFormatR1V1(out stringStatus, out stringResult, stringID, stringModifiedBy, stringModifiedAt, stringInfo);
 
                 return blSucced;
@@ -202,7 +212,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blSucced = objServerService.ActivateDeletedCustomDateFormatR1V1(out stringStatus, out stringResult, stringID, stringModifiedBy, stringModifiedAt, stringInfo);
 
                 return blSucced;
@@ -241,7 +251,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objServerService.UpdateGateWayStatusCustomDateFormatR1V1(out stringResult, stringRegionID, stringInfo);
             }
             catch (Exception e)
@@ -277,7 +287,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringItem = objServerService.ListCustomDateFormat1R1V1(out stringStatus, out stringResult, stringID, stringDelmark, stringInfo);
                 return stringItem;
             }
@@ -311,7 +321,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListCustomDateFormat2R1V1(out stringStatus, out stringResult, stringDelMark, stringInfo);
 
                 return objDataTable;
@@ -350,7 +360,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringID = objServerService.GetIDCustomDateFormatR1V1(out stringStatus, out stringResult, stringShortDatePattern, stringTimePattern, stringDelmark, stringInfo);
 
                 return stringID;
@@ -389,7 +399,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringDescription = objServerService.GetDescriptionCustomDateFormatR1V1(out stringStatus, out stringResult, stringID, stringDelmark, stringInfo);
 
                 return stringDescription;
@@ -429,7 +439,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blSucced = objServerService.CheckGatewayStatusCustomDateFormatR1V1(out stringStatus, out stringResult, stringID, stringDelmark, stringInfo);
 
                 return blSucced;
@@ -468,7 +478,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringSequenceId = objServerService.GetSequenceIDCustomDateFormatR1V1(out stringStatus, out stringResult, stringInfo);
 
                 return stringSequenceId;

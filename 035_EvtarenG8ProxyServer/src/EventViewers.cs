@@ -14,6 +14,7 @@ namespace Evtaren.G8Proxy.Server
         string stringProtocol, stringProtocolConfig;
         GSServerService.ServerServiceClient objServerService;        
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         public EventViewers(string[] stringServiceInfo)
         {
@@ -26,9 +27,7 @@ namespace Evtaren.G8Proxy.Server
                 // array then needs seven entries.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch(Exception objException)
@@ -41,6 +40,17 @@ namespace Evtaren.G8Proxy.Server
  
         }
 
+        private GSServerService.ServerServiceClient CreateClient()
+        {
+            GSServerService.ServerServiceClient objClient = new GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
         public string Search(string stringDate, out string stringStatus, out string[] stringResult)
         {
             stringResult = new string[3];
@@ -49,7 +59,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // A fresh client is created per call, since a faulted WCF channel cannot be
                 // reused.
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 string stringContent = objServerService.ListEventViewerR1V1(out stringStatus, out stringResult, stringDate, stringInfo);
                 return stringContent;
             }

@@ -38,6 +38,7 @@ namespace Evtaren.G8Proxy.Server
         /// WriteLog. Only the reference is stored, so later changes by the caller show through.
         /// </summary>
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         public GSImpersonativeSettings(string[] stringServiceInfo)
         {
@@ -60,15 +61,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // stringInfo must hold at least seven entries here: index 5 is the user name
                     // and index 6 the password.
-                    var credential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-
-                    // Impersonation lets the service act as this identity on its own machine but
-                    // not pass it on to further machines.
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel =
-                        TokenImpersonationLevel.Impersonation;
-
-                    objServerService.ClientCredentials.Windows.ClientCredential = credential;
-
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
                
 
@@ -84,6 +77,19 @@ namespace Evtaren.G8Proxy.Server
 
         ~GSImpersonativeSettings()
         {
+        }
+
+        private Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            Server.GSServerService.ServerServiceClient objClient = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                // Impersonation lets the service act as this identity on its own machine but
+                // not pass it on to further machines.
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
 
 
@@ -112,7 +118,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // A new client for every call, because a WCF client cannot be reopened once it is
                 // closed or aborted.
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // Status, result and the bool come back from the service unchanged on this path.
                 blResult = objServerService.CreateNewGSSystemsR1V1(out stringStatus, out stringResult, stringUserId, stringPassword, stringCreatedAt, stringCreatedBy, stringModifiedBy, stringModifiedAt, stringInfo);
                 return blResult;
@@ -163,7 +169,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 // Fresh client per call, as in CreateNew.
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 blResult = objServerService.EditGSSystemsR1V1(out stringStatus, out stringResult, stringUserId, stringPassword, stringModifiedBy, stringModifiedAt, stringInfo);
                 return blResult;
@@ -207,7 +213,7 @@ namespace Evtaren.G8Proxy.Server
             {
 
                 // Fresh client per call, as in CreateNew.
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 blResult = objServerService.DeleteGSSystemsR1V1(out stringStatus, out stringResult, stringUserId, stringModifiedBy, stringModifiedAt, stringInfo);
 
@@ -251,7 +257,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
 
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // Restores a deleted GSSystems record through the service; the outs and the return
                 // are passed through as in Delete.
@@ -292,7 +298,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                     objServerService.UpdateGateWayStatusGSSystemsR1V1(out stringResult, stringUserId, stringInfo);
             }
             catch (Exception ex)
@@ -331,7 +337,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // Returns the service string as is. A local failure returns null instead.
                 stringReturn = objServerService.ListGSSystems2R1V1(out stringStatus, out stringResult, stringUserId, stringPassword, stringDelmark, stringInfo);
@@ -373,7 +379,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 DataTable objDataTable = objServerService.ListGSSystems1R1V1(out stringStatus, out stringResult, stringDelmark, stringInfo);
 
@@ -412,7 +418,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 var objTable = objServerService.ListFirstRecordGSSystemsR1V1(out stringStatus, out stringResult, stringDelMark, stringInfo);
 
@@ -462,7 +468,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // Returns the service string as is; null only on local failure.
                 stringReturn = objServerService.GetIDGSSystemsR1V1(out stringStatus, out stringResult, stringPassword, stringDelmark, stringInfo);
@@ -505,7 +511,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // Returns the service string as is; null only on local failure.
                 stringReturn = objServerService.GetDescriptionGSSystemsR1V1(out stringStatus, out stringResult, stringUserId, stringDelmark, stringInfo);

@@ -19,10 +19,11 @@ namespace Evtaren.G8Proxy.Server {
         string stringProtocolConfig;
         Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         /// <summary>
-        /// This constructor has the same setup as clsSyncProcess, including the credential step
-        /// that runs while objServerService is still null.
+        /// This constructor has the same setup as clsSyncProcess: it only stores the credential,
+        /// which CreateClient applies to each new client.
         /// </summary>
         public GSSecurity(String[] stringServiceInfo) {
             try {
@@ -30,11 +31,7 @@ namespace Evtaren.G8Proxy.Server {
                 stringProtocolConfig = ConfigurationManager.AppSettings["Protocol"].ToString() + "Binding_IServerService";
                 stringInfo = stringServiceInfo;
                 if (stringProtocol != "BasicHttp") {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel =
-                                                        TokenImpersonationLevel.Impersonation;
-
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception e) {
@@ -42,6 +39,15 @@ namespace Evtaren.G8Proxy.Server {
             }
         }
         ~GSSecurity() { }
+
+        private ServerServiceClient CreateClient() {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null) {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
 
         /// <summary>
         /// boolIsSaved starts true but is always overwritten by the service result or replaced by
@@ -55,7 +61,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
 
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolIsSaved = objServerService.DataManipulationGSSecurityR1V1(out stringStatus, out stringResult,
                                         objDataTableToSave, stringInfo);
                 return boolIsSaved;
@@ -85,7 +91,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             intTotal = 0;
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListGSSecurity1R1V1(out intTotal, out stringStatus, out stringResult,
                                         stringExpression, stringSort, intFrom, intTo, stringInfo);
                 return objDataTable;
@@ -114,7 +120,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             intTotal = 0;
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ExportListR1V1(out intTotal, out stringStatus, out stringResult,
                                         stringExpression, stringSort, intFrom, intTo, stringInfo);
                 return objDataTable;
@@ -145,7 +151,7 @@ namespace Evtaren.G8Proxy.Server {
             stringResult = new string[3];
             stringStatus = "FAILED";
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringName = objServerService.GetNameGSSecurityR1V1(out stringStatus, out stringResult,
                         stringUserId, stringAccountEnabled, stringInfo);
                 return stringName;
@@ -173,7 +179,7 @@ namespace Evtaren.G8Proxy.Server {
             stringResult = new string[3];
             stringStatus = "FAILED";
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 return objServerService.NumberOfUser(out stringStatus, out stringResult, stringInfo);
             }
             catch (Exception e) {
@@ -201,7 +207,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             try {
                 try {
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     objServerService.UpdateGateWayStatusSyncR1V1(out stringStatus, out stringResult, stringInfo);
                 }
                 catch (Exception e) {
@@ -237,7 +243,7 @@ namespace Evtaren.G8Proxy.Server {
             intTotalRecord = 0;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataSet = objServerService.GetRepotingToolsTableNameList(out intTotalRecord, out stringStatus, out stringResult,
                     stringApplication, stringCondition, intRecordFrom, intRecordTo, stringInfo);
                 if (stringStatus == "SUCCESS" && objDataSet.Tables.Count > 0)
@@ -274,7 +280,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataSet = objServerService.GetRepotingToolsColumnNameList(out stringStatus, out stringResult, stringApplication,
                     stringTableName, stringInfo);
                 if (stringStatus == "SUCCESS" && objDataSet.Tables.Count > 0)
@@ -310,7 +316,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataSet = objServerService.LoadPackagesNames(out stringStatus, out stringResult, stringApplication,
                     stringCondition, stringInfo);
                 if (stringStatus == "SUCCESS" && objDataSet.Tables.Count > 0)
@@ -346,7 +352,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataSet = objServerService.LoadFunctionssNames(out stringStatus, out stringResult, stringApplication,
                     stringObjectName, stringInfo);
                 if (stringStatus == "SUCCESS" && objDataSet.Tables.Count > 0)
@@ -385,7 +391,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataSet = objServerService.LoadArgumentsNames(out stringStatus, out stringResult, stringApplication,
                     stringReportID, stringPackageName, stringObjectName, stringInfo);
                 if (stringStatus == "SUCCESS" && objDataSet.Tables.Count > 0)
@@ -421,7 +427,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataSet = objServerService.GenerateDocumentStructure(out stringStatus, out stringResult, objDataTableAgu,
                     stringApplicationID, stringReportID, stringPackageName, stringInfo);
                 if (stringStatus == "SUCCESS" && objDataSet.Tables.Count > 0)
@@ -467,7 +473,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataSet = objServerService.GenerateBIStructure(out stringStatus, out stringResult, objDataTableAgu,
                     stringApplicationID, stringReportID, stringPackageName, stringInfo);
                 if (stringStatus == "SUCCESS" && objDataSet.Tables.Count > 0)
@@ -508,7 +514,7 @@ namespace Evtaren.G8Proxy.Server {
         public string DataManipulationSignaturesR1V1(DataSet objDataSet, out string stringStatus, out string[] stringOutputResult) {
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 string objDataTable = objServerService.DataManipulationSignaturesR1V1(
                                                         out stringStatus, out stringOutputResult, objDataSet, stringInfo);
                 objServerService.Close();

@@ -19,6 +19,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         #endregion
         #region "Constructor and Class Destructor"
         public GSTimeZone(string[] stringServiceInfo)
@@ -35,9 +36,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // With any protocol other than BasicHttp the service info array needs at least
                     // seven entries, since entries 5 and 6 become the user name and password.
-                    NetworkCredential objCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -50,6 +49,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~GSTimeZone()
         {
+        }
+
+        private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objClient = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
         #endregion
         #region "Datamanagement - Save"
@@ -69,7 +79,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolReturn = objServerService.DataManipulationTimeZoneR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 return boolReturn;
             }
@@ -115,7 +125,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListGSTimeZoneR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);
 
                 return objDataTable;
@@ -146,7 +156,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringDescription = objServerService.GetDescriptionGSTimeZoneR1V1(out stringStatus, out stringResult, stringCurrencyID, stringDelmark, stringInfo);
 
                 return stringDescription;

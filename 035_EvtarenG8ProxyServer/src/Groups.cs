@@ -15,6 +15,7 @@ namespace Evtaren.G8Proxy.Server
         string stringProtocol, stringProtocolConfig;
         GSServerService.ServerServiceClient objServerService;
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         public Groups(string[] stringServiceInfo)
         {
@@ -29,9 +30,7 @@ namespace Evtaren.G8Proxy.Server
                 // NetworkCredential, so at least seven entries are needed.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception objException)
@@ -45,6 +44,17 @@ namespace Evtaren.G8Proxy.Server
         {
         }
 
+        private GSServerService.ServerServiceClient CreateClient()
+        {
+            GSServerService.ServerServiceClient objClient = new GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
         public bool Save(System.Data.DataTable objDataTableToSave, out string stringStatus, out string[] stringResult)
         {
             bool bolIsSaved = true;
@@ -54,7 +64,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // The field holds only the client of the latest call, so calls on one instance
                 // must not overlap.
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 bolIsSaved = objServerService.DataManipulationGroupsR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 // The service's status and details reach the caller as returned.
                 return bolIsSaved;
@@ -88,7 +98,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 System.Data.DataTable objDataTableOutPut = objServerService.ListGroups1R1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringShorting, intFrom, intTo, stringInfo);
                 return objDataTableOutPut;
             }
@@ -118,7 +128,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringID = objServerService.GetIDGroupsR1V1(out stringStatus, out stringResult, stringGroupName, stringDelmark, stringInfo);
                 return stringID;
             }
@@ -152,7 +162,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringID = objServerService.GetDescriptionGroupsR1V1(out stringStatus, out stringResult, stringGroupID, stringDelmark, stringInfo);
                 return stringID;
             }

@@ -24,6 +24,7 @@ namespace Evtaren.G8Proxy.Server
 
         ServerServiceClient objServerService;
         string[] stringInfo;
+        private System.Net.NetworkCredential objNetworkCredential;
         public Language(string[] stringServiceInfo) 
         {
             try
@@ -39,9 +40,7 @@ namespace Evtaren.G8Proxy.Server
                 if (stringProtocol != "BasicHttp")
                 {
                     //Define credentials for request to service...
-                    System.Net.NetworkCredential objCreds = new System.Net.NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCreds;
+                    objNetworkCredential = new System.Net.NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception e)
@@ -55,6 +54,17 @@ namespace Evtaren.G8Proxy.Server
         ~Language()
         {
             
+        }
+
+        private ServerServiceClient CreateClient()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
 
 
@@ -71,7 +81,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blSucced = objServerService.DataManipulationLanguagesR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
 
                 return blSucced;
@@ -113,7 +123,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListLanguages1R1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);
 
                 return objDataTable;
@@ -153,7 +163,7 @@ namespace Evtaren.G8Proxy.Server
             DataTable objDataTable = null;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.ListFirstRecordLanguagesR1V1(out stringStatus, out stringResult, stringDelmark, stringInfo);
 
                 return objDataTable;
@@ -194,7 +204,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringId = objServerService.GetIDLanguagesR1V1(out stringStatus, out stringResult, stringLanguageName, stringDelmark, stringInfo);
 
                 return stringId;
@@ -233,7 +243,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringLanguageName = objServerService.GetDescriptionLanguages1R1V1(out stringStatus, out stringResult, stringLanguageId, stringDelmark, stringInfo);
 
                 return stringLanguageName;
@@ -273,7 +283,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringLanguageFontName = objServerService.GetLanguageFontNameLanguagesR1V1(out stringStatus, out stringResult, stringLanguageId, stringDelmark, stringInfo);
 
                 return stringLanguageFontName;

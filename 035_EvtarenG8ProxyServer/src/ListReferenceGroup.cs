@@ -31,6 +31,7 @@ namespace Evtaren.G8Proxy.Server {
         /// BasicHttp.
         /// </summary>
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         /// <summary>
         /// Creates a new instance of the ListReferenceGroup class
@@ -48,11 +49,7 @@ namespace Evtaren.G8Proxy.Server {
                 ///To Authenticate if the Protocol is Not BasicHttp
                 if (stringProtocol != "BasicHttp"){
                     ///To create Networkcredential with UserName and Password coming from UserInfo Array
-                    NetworkCredential networkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    ///To set the AllowedImpersonationLevel to Impersenonation Mode
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    ///To set the ClientCredential to Windows NetworkCredential
-                    objServerService.ClientCredentials.Windows.ClientCredential = networkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
                 ///To Catch Exception if any Exception Occur in the Try Block
@@ -72,6 +69,15 @@ namespace Evtaren.G8Proxy.Server {
         }
         #endregion
 
+        private ServerServiceClient CreateClient(){
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null){
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
         #region Save Function ListReferenceGroup
         /// <summary>
         /// To save the given ListReferenceGroup to the database without any transaction
@@ -88,7 +94,7 @@ namespace Evtaren.G8Proxy.Server {
             try{
                 //************ Saving the bulk User Data
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke DataManipulationListReferenceGroupsR1V1 Function of Service Client with Required Arguments
                 boolReturn = objServerService.DataManipulationListReferenceGroupsR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 ///To return boolReturn
@@ -138,7 +144,7 @@ namespace Evtaren.G8Proxy.Server {
             intTotal = 0;
             try{
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke ListListReferenceGroups1R1V1 Function of Service Client with Required Arguments
                 DataTable objDataTable = objServerService.ListListReferenceGroups1R1V1(out intTotal, out  stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);
                 ///To return objDataTable
@@ -187,7 +193,7 @@ namespace Evtaren.G8Proxy.Server {
             // Both the group name and stringDelmark go to the service as given.
             try{
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 /////To Invoke GetIDListReferenceGroupsR1V1 of service Client with Required Arguments
                 stringIDListReferenceGroup = objServerService.GetIDListReferenceGroupsR1V1(out stringStatus, out stringResult, stringGroupName, stringDelmark, stringInfo);
             }
@@ -236,7 +242,7 @@ namespace Evtaren.G8Proxy.Server {
             stringStatus = "FAILED";
             try{
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 /////To Invoke GetDescriptionListReferenceGroupsR1V1 of service Client with Required Arguments
                 stringDescriptionListReferenceGroups = objServerService.GetDescriptionListReferenceGroupsR1V1(out stringStatus, out stringResult, stringGroupID, stringDelmark, stringInfo);
             }

@@ -19,6 +19,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         #endregion
         #region "Constructor and Class Destructor"
         public Region(string[] stringServiceInfo)
@@ -34,9 +35,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // Outside BasicHttp, entries 5 and 6 of the service info array are used as
                     // user name and password, so the array needs seven entries.
-                    NetworkCredential objCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -48,6 +47,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~Region()
         {
+        }
+
+        private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objClient = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
         #endregion
         #region "Datamanagement - Save"
@@ -67,7 +77,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolSave = objServerService.DataManipulationRegionR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
 
                 return boolSave;
@@ -115,7 +125,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.ListRegion1R1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);
 
                 return objDataTable;
@@ -149,7 +159,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringID = objServerService.GetIDRegionR1V1(out stringStatus, out stringResult, stringRegionName, stringDelmark, stringInfo);
 
                 return stringID;
@@ -183,7 +193,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringDescription = objServerService.GetDescriptionRegionR1V1(out stringStatus, out stringResult, stringRegionID, stringDelmark, stringInfo);
 
                 return stringDescription;

@@ -19,6 +19,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         #endregion
         #region "Constructor and Class Destructor"
         public Report(string[] stringServiceInfo)
@@ -35,9 +36,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // Protocols other than BasicHttp read entries 5 and 6 of the service info
                     // array as user name and password, so the array needs at least seven entries.
-                    NetworkCredential objCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -50,6 +49,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~Report()
         {
+        }
+
+        private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objClient = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
         #endregion
         #region "Datamanagement - Save"
@@ -69,7 +79,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolReturn = objServerService.DataManipulationReportR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 return boolReturn;
             }
@@ -107,7 +117,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolResult = objServerService.DeleteReportR1V1(out stringStatus, out stringResult, stringComponentId, stringReportID, stringModifiedBy, stringModifiedAt, stringInfo);
 
                 return boolResult;
@@ -142,7 +152,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // Takes the same arguments as Delete, so a caller can reverse a delete with the
                 // values it already holds.
                 boolResult = objServerService.ActivateDeletedReportR1V1(out stringStatus, out stringResult, stringComponentId, stringReportID, stringModifiedBy, stringModifiedAt, stringInfo);
@@ -178,7 +188,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // This service call returns only the result array and no status.
                 objServerService.UpdateGateWayStatusReportR1V1(out stringResult, stringComponentId, stringReportID, stringInfo);
             }
@@ -209,7 +219,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // Returns null, not an empty table, when the call throws; callers must check
                 // before reading rows.
                 DataTable objDataTable = objServerService.ListReport1R1V1(out stringStatus, out stringResult, stringComponentId, stringInfo);
@@ -244,7 +254,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // Null when the call throws; otherwise whatever string the service returns.
                 stringXMLString = objServerService.ListReport2R1V1(out stringStatus, out stringResult, stringComponentId, stringReportID, stringDelmark, stringInfo);
 
@@ -280,7 +290,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringDescription = objServerService.GetDescriptionReportR1V1(out stringStatus, out stringResult, stringComponentId, stringId, stringDelmark, stringInfo);
 
                 return stringDescription;

@@ -29,6 +29,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         /// <summary>
         /// Reads the "Protocol" app setting and keeps the caller's service info, which is passed
@@ -49,9 +50,7 @@ namespace Evtaren.G8Proxy.Server
                 // the service info then needs at least seven entries.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -62,6 +61,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~SchedulersArgs()
         {
+        }
+
+        private ServerServiceClient CreateClient()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
         #region Save
         /// <summary>
@@ -90,7 +100,7 @@ namespace Evtaren.G8Proxy.Server
                 // A new client is made for each call because a closed WCF client cannot be
                 // reopened. The field holds only the latest client, so calls on one instance must
                 // not overlap.
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blnReturn = objServerService.DataManipulationSchedulerArgR1V1(out stringStatus, out stringResult,
                                                                               objDataTableToSave, stringInfo);
                 return blnReturn;
@@ -149,7 +159,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objSchedulerArg = objServerService.ListSchedulerArgR1V1(out intTotal, out stringStatus, out stringResult,
                                                                                   stringExpression,
                                                                                   stringSort,
@@ -190,7 +200,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 strReturn = objServerService.GetDescriptionSchedulerArgR1V1(out stringStatus,
                                                                             out stringResult,
                                                                             stringApplicationId,

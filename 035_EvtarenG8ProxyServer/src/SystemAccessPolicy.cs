@@ -15,6 +15,7 @@ namespace Evtaren.G8Proxy.Server
         string stringProtocol, stringProtocolConfig;
         GSServerService.ServerServiceClient objServerService;
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         public SystemAccessPolicy(string[] stringServiceInfo)
         {
@@ -29,9 +30,7 @@ namespace Evtaren.G8Proxy.Server
                 // so the array then needs at least seven entries.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception objException)
@@ -43,6 +42,16 @@ namespace Evtaren.G8Proxy.Server
         ~SystemAccessPolicy()
         {
         }
+        private GSServerService.ServerServiceClient CreateClient()
+        {
+            GSServerService.ServerServiceClient objClient = new GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
         public bool Save(System.Data.DataTable objDataTableToSave, out string stringStatus, out string[] stringResult)
         {
             bool bolIsSaved = true;
@@ -52,7 +61,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // A fresh client is created per call, since a faulted or closed WCF channel cannot
                 // be reused.
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 bolIsSaved = objServerService.DataManipulationSystemAccessPolicyR1V1
                     (out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 return bolIsSaved;
@@ -90,7 +99,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 System.Data.DataTable objDataTableOutPut = objServerService.ListSystemAccessPolicy1R1V1
                     (out intTotal, out stringStatus, out stringResult, stringGroupId, stringServiceId, stringExpression, stringSort, intFrom, intTo, stringInfo);
                 return objDataTableOutPut;
@@ -124,7 +133,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 bolIsSaved = objServerService.DataManipulationSystemAccessPolicyR2V1
                     (out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 return bolIsSaved;
@@ -158,7 +167,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 System.Data.DataTable objDataTableOutPut = objServerService.ListSystemAccessPolicyR2V1
                     (out intTotal, out stringStatus, out stringResult, stringGroupId, stringServiceId, stringExpression, stringSort, intFrom, intTo, stringInfo);
                 return objDataTableOutPut;

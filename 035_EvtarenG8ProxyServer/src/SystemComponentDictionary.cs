@@ -15,6 +15,7 @@ namespace Evtaren.G8Proxy.Server
         string stringProtocol, stringProtocolConfig;
         GSServerService.ServerServiceClient objServerService;        
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         public SystemComponentDictionary(string[] stringServiceInfo)
         {
@@ -29,9 +30,7 @@ namespace Evtaren.G8Proxy.Server
                 // seven entries are needed.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch(Exception objException)
@@ -43,6 +42,17 @@ namespace Evtaren.G8Proxy.Server
         }
         ~SystemComponentDictionary(){
  
+        }
+
+        private GSServerService.ServerServiceClient CreateClient()
+        {
+            GSServerService.ServerServiceClient objClient = new GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
         /// <summary>
         /// The table is saved within one language and component, and both are sent along with it.
@@ -57,7 +67,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // A new client is created per call, because a faulted or closed WCF channel cannot
                 // be reused.
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 bolIsSaved = objServerService.DataManipulationComponentDictionaryR1V1
                     (out stringStatus, out stringResult, objDataTableToSave, stringLanguageId, stringComponent, stringInfo);
                 return bolIsSaved;
@@ -91,7 +101,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 System.Data.DataTable objDataTableOutPut = objServerService.ListComponentDictionaryR1V1
                     (out intTotal, out stringStatus, out stringResult, stringLanguageId, stringComponent, stringExpression, stringSort, intFrom, intTo, stringInfo);
                 return objDataTableOutPut;
@@ -125,7 +135,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringDesc = objServerService.GetLevelDescriptionR1V1
                     (out stringStatus, out stringResult, stringComponent, stringKey, stringInfo);
                 return stringDesc;

@@ -18,6 +18,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         #endregion
 
         #region "Constructor and Class Destructor"
@@ -34,9 +35,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // Here the service info array needs at least seven entries, because entries 5
                     // and 6 are the user name and password.
-                    NetworkCredential objCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -49,6 +48,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~SystemVariables()
         {
+        }
+
+        private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objClient = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
         #endregion
 
@@ -64,7 +74,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolReturn = objServerService.DataManipulationApplicationVariablesR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
 
                 return boolReturn;
@@ -101,7 +111,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolReturn = objServerService.DataManipulationApplicationVariablesR2V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
 
                 return boolReturn;
@@ -131,7 +141,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListApplicationVariables1R1V1(out stringStatus, out stringResult, stringInfo);
                 
                 // The client is closed here inside the try, so an exception thrown by Close itself
@@ -178,7 +188,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListApplicationVariablesR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);
                 
                 // As in the parameterless overload, an exception from this Close sends the method
@@ -212,7 +222,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // Null when the call throws; the status tells that apart from a null returned by
                 // the service.
                 stringLanguage = objServerService.GetLanguageSystemVariablesR1V1(out stringStatus, out stringResult, stringInfo);

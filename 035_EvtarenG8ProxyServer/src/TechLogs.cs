@@ -31,6 +31,7 @@ namespace Evtaren.G8Proxy.Server {
         /// BasicHttp.
         /// </summary>
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         /// <summary>
         /// Creates a new instance of the TechLogs class
@@ -47,11 +48,7 @@ namespace Evtaren.G8Proxy.Server {
                 ///To Authenticate if the Protocol is Not BasicHttp
                 if (stringProtocol != "BasicHttp"){
                     ///To create Networkcredential with UserName and Password coming from UserInfo Array
-                    NetworkCredential networkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    ///To set the AllowedImpersonationLevel to Impersenonation Mode
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    ///To set the ClientCredential to Windows NetworkCredential
-                    objServerService.ClientCredentials.Windows.ClientCredential = networkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
                 ///To Catch Exception if any Exception Occur in the Try Block
@@ -71,6 +68,15 @@ namespace Evtaren.G8Proxy.Server {
         }
         #endregion
 
+        private ServerServiceClient CreateClient(){
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null){
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
         #region Save Function TechLogs
         /// <summary>
         /// To save the given TechLogs to the database without any transaction
@@ -87,7 +93,7 @@ namespace Evtaren.G8Proxy.Server {
             try{
                 //************ Saving the bulk User Data
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke DataManipulationTechLogR1V1 Function of Service Client with Required Arguments
                 boolReturn = objServerService.DataManipulationTechLogR1V1(out stringStatus, out stringResult, stringComponentID, objDataTableToSave, stringInfo);
                 ///To return boolReturn
@@ -139,7 +145,7 @@ namespace Evtaren.G8Proxy.Server {
             intTotal = 0;
             try{
                 //----Create Service Client Object with EndPoint Configuration
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 ///To Invoke ListTechLogR1V1 Function of Service Client with Required Arguments
                 DataTable objDataTable = objServerService.ListTechLogR1V1(out intTotal, out  stringStatus, out stringResult, stringComponentID, stringExpression, stringSort, intFrom, intTo, stringInfo);
                 ///To return objDataTable

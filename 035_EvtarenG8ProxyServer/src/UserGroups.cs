@@ -34,6 +34,7 @@ namespace Evtaren.G8Proxy.Server
         /// </summary>
         Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         public UserGroups(string[] stringServiceInfo)
         {
@@ -52,12 +53,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // stringInfo needs at least seven entries here: index 5 is the user name and
                     // index 6 the password.
-                    var credential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel =
-                        TokenImpersonationLevel.Impersonation;
-
-                    objServerService.ClientCredentials.Windows.ClientCredential = credential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
 
             }
@@ -71,6 +67,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~UserGroups()
         {
+        }
+
+        private Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            Server.GSServerService.ServerServiceClient objClient = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
 
         /// <summary>
@@ -91,7 +98,7 @@ namespace Evtaren.G8Proxy.Server
             {
              
 
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // The whole table is sent in one call, and the service decides what each row does.
                 blResult = objServerService.DataManipulationUserGroupsR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
@@ -143,7 +150,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // The row range and sort text are forwarded unchanged. intTotal is set by the
                 // service, not counted from the returned rows.
@@ -192,7 +199,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // Same paging contract as Search; the filters are group ID, group name and the
                 // fast-search expression.

@@ -40,12 +40,13 @@ namespace Evtaren.G8Proxy.Server
             /// Passed unchanged to every service call and to WriteLog.
             /// </summary>
             string[] stringInfo;
+            private NetworkCredential objNetworkCredential;
             #region Constructor
             /// <summary>
             /// Constructor
             /// </summary>
             /// <param name="stringServiceInfo"></param>
-            /// <remarks>This reads the protocol settings and sets impersonation level to communicate with the server service</remarks>
+            /// <remarks>This reads the protocol settings and the credentials each new client uses to communicate with the server service</remarks>
             public WarDataAccessPolicy(string[] stringServiceInfo)
             {
                 // Any failure below is logged and swallowed, so construction never throws. Fields
@@ -64,9 +65,7 @@ namespace Evtaren.G8Proxy.Server
                     {
                         // Elements 5 and 6 are the user name and password. An array shorter than
                         // seven throws IndexOutOfRangeException, which the catch below handles.
-                        NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                        objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                        objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                        objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                     }
 
                 }
@@ -89,6 +88,17 @@ namespace Evtaren.G8Proxy.Server
             ~WarDataAccessPolicy()
             {}
             #endregion
+
+            private ServerServiceClient CreateClient()
+            {
+                ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+                if (objNetworkCredential != null)
+                {
+                    objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                }
+                return objClient;
+            }
             #region Public Methods
 
             
@@ -112,7 +122,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     blnIns = objServerService.DataManipulationWarDataAccessPolicyR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                     // The finally block still runs after this return. An exception from Close
                     // there is not caught and reaches the caller instead of this value.
@@ -164,7 +174,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     // Paging bounds, search text and sort text pass through unchanged. intTotal
                     // comes from the service.
                     DataTable objDataTableToReturn = objServerService.ListWarDataAccessPolicyR1V1(out intTotal, out stringStatus, out stringResult, stringUserID, stringAppID, stringBUID, stringExpression, stringShort, intFrom, intTo, stringInfo);
@@ -217,7 +227,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     // Same flow as Search, with warehouse code and name narrowing the list.
                     DataTable objDataTableToReturn = objServerService.ListWarehouseDAPR1V1(out intTotal, out stringStatus, out stringResult, stringWarehouseID, stringWarehouseName, stringAppID, stringBUID, stringExpression, stringShort, intFrom, intTo, stringInfo);
 
@@ -261,7 +271,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     // List-of-values lookup, which takes no sort, user, application or
                     // business-unit arguments.
                     DataTable objDataTableToReturn = objServerService.ListWarDataAccessPolicyLOV(out intTotal, out stringStatus, out stringResult, stringExpression, intFrom, intTo, stringInfo);
@@ -310,7 +320,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     // Lists warehouses through the same per-call client and error handling.
                     DataTable objDataTableToReturn = objServerService.ListWarehouseR1V1(out intTotal, out stringStatus, out stringResult, stringAppID, stringBUID, stringExpression, stringShort, intFrom, intTo, stringInfo);
 

@@ -41,12 +41,13 @@ namespace Evtaren.G8Proxy.Server
             /// unless the protocol is "BasicHttp".
             /// </summary>
             string[] stringInfo;
+            private NetworkCredential objNetworkCredential;
             #region Constructor
                 /// <summary>
                 /// Constructor
                 /// </summary>
                 /// <param name="stringServiceInfo"></param>
-                /// <remarks>This reads the protocol settings and sets impersonation level to communicate with the server service</remarks>
+                /// <remarks>This reads the protocol settings and the credentials each new client uses to communicate with the server service</remarks>
                 public clsApplicationAccessPolicy(string[] stringServiceInfo)
                 {
                     // Errors are logged and swallowed. The object is still created, holding
@@ -60,9 +61,7 @@ namespace Evtaren.G8Proxy.Server
                         if (stringProtocol != "BasicHttp")
                         {
                             // Index 5 is the user name and index 6 the password.
-                            NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                            objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                            objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                            objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                         }
                     }
                     catch (Exception Ex)
@@ -80,6 +79,17 @@ namespace Evtaren.G8Proxy.Server
             ~clsApplicationAccessPolicy()
             {}
             #endregion
+
+            private ServerServiceClient CreateClient()
+            {
+                ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+                if (objNetworkCredential != null)
+                {
+                    objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                    objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                }
+                return objClient;
+            }
             #region Public Methods
 
             /// <summary>
@@ -99,7 +109,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     blnIns = objServerService.DataManipulationApplicationAccessPolicyR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                     // Close in the finally block runs after this. If Close throws, the caller gets
                     // that exception rather than this result.
@@ -148,7 +158,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     // Filtered by user. Paging and sort values pass through unchanged, and the
                     // service sets intTotal.
                     DataTable objDataTableToReturn = objServerService.ListApplicationAccessPolicyR1V1(out intTotal, out stringStatus, out stringResult, stringUserID, stringExpression, stringShort, intFrom, intTo, stringInfo);
@@ -199,7 +209,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     // Filters by application ID and application type before paging.
                     DataTable objDataTableToReturn = objServerService.ListApplicationDAPR1V1(out intTotal, out stringStatus, out stringResult, stringApplicationID, stringApplicationType, stringExpression, stringShort, intFrom, intTo, stringInfo);
 
@@ -243,7 +253,7 @@ namespace Evtaren.G8Proxy.Server
                 try
                 {
                     //Initializes connection
-                    objServerService = new ServerServiceClient(stringProtocolConfig);
+                    objServerService = CreateClient();
                     // No sort argument is passed, so the order is whatever the service returns.
                     DataTable objDataTableToReturn = objServerService.ListApplicationAccessPolicyLOV(out intTotal, out stringStatus, out stringResult, stringExpression, intFrom, intTo, stringInfo);
 

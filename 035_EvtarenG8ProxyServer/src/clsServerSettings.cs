@@ -45,6 +45,7 @@ namespace Evtaren.G8Proxy.Server
         /// elements 0, 2, 5 and 6 are also read by index in this class.
         /// </summary>
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         
         #endregion
 
@@ -75,9 +76,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // Elements 5 and 6 of the service info supply the user name and password for
                     // the Windows credential.
-                    NetworkCredential credential = new NetworkCredential(this.stringInfo[5].ToString(),this.stringInfo[6].ToString());
-                    this.objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-                    this.objServerService.ClientCredentials.Windows.ClientCredential = credential;
+                    this.objNetworkCredential = new NetworkCredential(this.stringInfo[5].ToString(),this.stringInfo[6].ToString());
                 }
 
                 // This runs only when every step above succeeds. If the try fails earlier, objType
@@ -96,6 +95,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~clsServerSettings()
         {
+        }
+
+        private ServerServiceClient CreateClient()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(this.stringProtocolConfig);
+            if (this.objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = this.objNetworkCredential;
+            }
+            return objClient;
         }
 
         /// <summary>
@@ -121,7 +131,7 @@ namespace Evtaren.G8Proxy.Server
                     return stringResult;
                 }
 
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 stringResult = objServerService.ValidateLogin(out stringStatus, out stringOutputResult, stringUserID, stringPassword, this.stringInfo);
                 
                 // A null result skips this Close. The finally block then closes the channel,
@@ -262,7 +272,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 // The proxy's argument order puts the out parameters first, unlike this wrapper's
                 // signature.
                 stringResult = objServerService.ValidateServerLogin(out stringStatus, out stringOutputResult, stringUserID, stringPassword, stringApplication, this.stringInfo);
@@ -320,7 +330,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 stringResult = objServerService.ChangePassword(out stringStatus, out stringOutputResult, stringUserID, stringNewPassword, this.stringInfo);
 
                 // A null result is left for the finally block to close.
@@ -385,7 +395,7 @@ namespace Evtaren.G8Proxy.Server
                     return blnResult;
                 }
 
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 blnResult = objServerService.VerifyConnection(out stringStatus, out stringOutputResult,this.stringInfo);
 
                 // If Close throws after a successful call, the catch returns the service's value
@@ -480,7 +490,7 @@ namespace Evtaren.G8Proxy.Server
                     return blnResult;
                 }
 
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 blnResult = objServerService.CloseConnection(out stringStatus, out stringOutputResult, this.stringInfo);
 
                 // This is the only Close on the success path of this method.
@@ -562,7 +572,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 objResult = objServerService.ApplicationSettings_804(out stringStatus, out stringOutputResult, stringApplicationType, stringComponents, this.stringInfo);
                 
                 objServerService.Close();
@@ -658,7 +668,7 @@ namespace Evtaren.G8Proxy.Server
                     objResult = objServer.ApplicationSettings_805(stringApplicationType, stringComponents, out stringStatus, out stringOutputResult);
                     return objResult;
                 }
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 objResult = objServerService.ApplicationSettings_805(out stringStatus, out stringOutputResult, stringApplicationType, stringComponents, this.stringInfo);
 
                 objServerService.Close();
@@ -747,7 +757,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 objResult = objServerService.ReportApplicationSettings_804(out stringStatus, out stringOutputResult, stringApplicationType, this.stringInfo);
 
                 objServerService.Close();
@@ -786,7 +796,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 objResult = objServerService.MobileApplicationSettings_804(out stringStatus, out stringOutputResult, stringApplicationType, this.stringInfo);
 
                 objServerService.Close();
@@ -873,7 +883,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 // Takes no arguments besides the service info.
                 objResult = objServerService.DocumentReportAccessPolicyR2V1(out stringStatus, out stringOutputResult, this.stringInfo);
 
@@ -919,7 +929,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                objServerService = CreateClient();
 
                 // The operation name comes from configuration, keyed by "ApplicationMasters" plus
                 // element 0 of the service info. For example, if element 0 is "X", the key read is
@@ -1058,7 +1068,7 @@ namespace Evtaren.G8Proxy.Server
                     arrResult = objServer.GeUIRelatedTablesR2V1(stringModuleName, stringFormID, out stringStatus, out stringOutputResult);
                     return arrResult;
                 }
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 arrResult = objServerService.GetUIrelatedTablesR2V1(out stringStatus, out stringOutputResult, stringModuleName, stringFormID, this.stringInfo);
 
                 objServerService.Close();
@@ -1151,7 +1161,7 @@ namespace Evtaren.G8Proxy.Server
                     dtResult = objServer.GetSecuritySettings(stringComponents, out stringStatus, out stringOutputResult);
                     return dtResult;
                 }
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 dtResult = objServerService.GetSecuritySettings(out stringStatus, out stringOutputResult, stringComponents, this.stringInfo);
 
                 objServerService.Close();
@@ -1228,7 +1238,7 @@ namespace Evtaren.G8Proxy.Server
             
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 DataTable dtResult = objServerService.GetServiceName(out stringStatus, out stringOutputResult, stringModuleName, this.stringInfo);
 
                 objServerService.Close();
@@ -1321,7 +1331,7 @@ namespace Evtaren.G8Proxy.Server
                 else
                 {
 
-                    this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                    this.objServerService = CreateClient();
                     dtResult = objServerService.GetBusinessUnits(out stringStatus, out stringOutputResult, this.stringInfo);
 
                     objServerService.Close();
@@ -1405,7 +1415,7 @@ namespace Evtaren.G8Proxy.Server
             
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 DataTable dtResult = objServerService.GetDateTimeFormat(out stringStatus, out stringOutputResult, stringID, this.stringInfo);
 
                 objServerService.Close();
@@ -1497,7 +1507,7 @@ namespace Evtaren.G8Proxy.Server
                     strResult = objServer.GetTransactionConfiguration(componentID, out stringStatus, out stringOutputResult);
                     return strResult;
                 }
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 strResult = objServerService.TransactionConfiguration(out stringStatus, out stringOutputResult, componentID, this.stringInfo);
 
                 objServerService.Close();
@@ -1532,7 +1542,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 strResult = objServerService.TransactionConfigurationR1V1(out stringStatus, out stringOutputResult, componentID, this.stringInfo);
 
                 objServerService.Close();
@@ -1575,7 +1585,7 @@ namespace Evtaren.G8Proxy.Server
                 }
                 else
                 {
-                    this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                    this.objServerService = CreateClient();
                     stringResult = objServerService.GetErrorMessage(out stringStatus, out stringOutputResult, langId, msgId, this.stringInfo);
                     
                     objServerService.Close();
@@ -1610,7 +1620,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 strResult = objServerService.GetGSFrameWorkVersion(out stringStatus, out stringOutputResult,this.stringInfo);
 
                 objServerService.Close();
@@ -1664,7 +1674,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 strResult = objServerService.GetGSServerVersion(out stringStatus, out stringOutputResult, this.stringInfo);
 
                 objServerService.Close();
@@ -1699,7 +1709,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 strResult = objServerService.GetFrameWorkVersion(out stringStatus, out stringOutputResult, stringBaseNo, this.stringInfo);
 
                 objServerService.Close();
@@ -1752,7 +1762,7 @@ namespace Evtaren.G8Proxy.Server
           stringOutputResult = new string[3];
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 string stringResult = objServerService.SetUserSettingsR2V1(out stringStatus, out stringOutputResult, stringModuleName, objDataset, stringNode1,stringNode2,stringNode3,stringNode4, this.stringInfo);
 
                 objServerService.Close();
@@ -1835,7 +1845,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 string stringResult = objServerService.SetUserSettingR2V1(out stringStatus, out stringOutputResult, stringModuleName, objDataset, stringNodes, this.stringInfo);
 
                 objServerService.Close();
@@ -1918,7 +1928,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                 this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                 this.objServerService = CreateClient();
                 string stringResult=objServerService.SetLOVUserSettingR2V1(out stringStatus, out stringOutputResult, objDataTable, stringNodes, this.stringInfo);
 
                 objServerService.Close();
@@ -1951,7 +1961,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                objServerService = CreateClient();
                 // The service receives null for both filter arguments. The wrapper's user and
                 // customer parameters are not forwarded.
                 DataSet ds = objServerService.ListUserCustomer(out stringStatus,out stringOutputResult, null,null, stringInfo);
@@ -1980,7 +1990,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                objServerService = CreateClient();
                 // The service receives "%" for both filter arguments. The wrapper's user and
                 // warehouse parameters are not forwarded.
                 DataSet ds = objServerService.ListUserWarehouse(out stringStatus, out stringOutputResult,"%","%",stringInfo);
@@ -2012,7 +2022,7 @@ namespace Evtaren.G8Proxy.Server
             intRecordCount = 0;
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 DataTable dtData = objServerService.SearchMessagesR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringLangID, stringExpression, stringOrderBy, intRecordFrom, intRecordTo, this.stringInfo);
                 objServerService.Close();
                 return dtData;
@@ -2042,7 +2052,7 @@ namespace Evtaren.G8Proxy.Server
             int recordCount = 0;
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 DataTable dtResult = objServerService.ListUserGroupsR1V1(out recordCount, out stringStatus, out stringResult, this.stringInfo[2].ToString(), stringExpression, null, 1, 2, this.stringInfo);
 
                 // There is no Close in the try. The finally block closes the channel on success.
@@ -2073,7 +2083,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 string stringResult = objServerService.DataManipulationSignaturesR1V1(out stringStatus, out stringOutputResult, objDataset, this.stringInfo);
                 
                 objServerService.Close();
@@ -2156,7 +2166,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 DataSet[] arrResult = objServerService.GetUIrelatedTablesR3V1(out stringStatus, out stringOutputResult, stringModuleName, stringFormID, this.stringInfo);
 
                 objServerService.Close();
@@ -2241,7 +2251,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 strResult = objServerService.GetSyncStatus(out stringStatus, out stringOutputResult, this.stringInfo);
 
                 objServerService.Close();
@@ -2275,7 +2285,7 @@ namespace Evtaren.G8Proxy.Server
             bool blnResult=false;
             try
             {
-                this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+                this.objServerService = CreateClient();
                 blnResult = objServerService.UpdateSyncStatus(out stringStatus, out stringOutputResult, stringServiceStatus,stringProcess, this.stringInfo);
 
                 objServerService.Close();

@@ -19,6 +19,7 @@ namespace Evtaren.G8Proxy.Server
         Type objType;
         MethodInfo objMethodInfo;
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         #endregion
 
         #region Constructor
@@ -31,9 +32,7 @@ namespace Evtaren.G8Proxy.Server
                 stringInfo = stringServiceInfo;
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetWorkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetWorkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
                 objType = typeof(ServerServiceClient);
             }
@@ -50,6 +49,17 @@ namespace Evtaren.G8Proxy.Server
 
         }
         #endregion
+
+        private ServerServiceClient CreateClient()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
 
         //to validate login
         public string ValidateLogin(string stringUserID, string stringPassword, out string stringStatus, out string[] stringOutputResult)
@@ -174,7 +184,7 @@ namespace Evtaren.G8Proxy.Server
             string stringValidateUser;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringValidateUser = objServerService.ValidateServerLogin(out stringStatus, out stringOutputResult, stringUserID, stringPassword, stringApplication, stringInfo);
                 if (stringValidateUser != null) objServerService.Close();
                 return stringValidateUser;
@@ -226,7 +236,7 @@ namespace Evtaren.G8Proxy.Server
             string stringValidateUser;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringValidateUser = objServerService.ChangePassword(out stringStatus, out stringOutputResult, stringUserID, stringNewPassword, stringInfo);
                 if (stringValidateUser != null) objServerService.Close();
                 return stringValidateUser;
@@ -434,7 +444,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataSet = objServerService.ApplicationSettings_804(out stringStatus, out stringOutputResult, stringApplicationType, stringComponents, stringInfo);
                 objServerService.Close();
                 return objDataSet;
@@ -599,7 +609,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
 
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataSet = objServerService.ReportApplicationSettings_804(out stringStatus, out stringOutputResult, stringApplicationType, stringInfo);
                 objServerService.Close();
                 return objDataSet;
@@ -631,7 +641,7 @@ namespace Evtaren.G8Proxy.Server
             DataSet objDataSet;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataSet = objServerService.MobileApplicationSettings_804(out stringStatus, out stringOutputResult, stringApplicationType, stringInfo);
                 objServerService.Close();
                 return objDataSet;
@@ -719,7 +729,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataSet = objServerService.DocumentReportAccessPolicyR2V1(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataSet;
@@ -754,7 +764,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
               
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringMethodName = ConfigurationManager.AppSettings["ApplicationMasters" + stringInfo[0]].ToString();
                 if (stringMethodName != null)
                 {
@@ -1014,7 +1024,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 //Call webservice plan method.
 
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.GetServiceName(out stringStatus, out stringOutputResult, stringModuleName, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -1173,7 +1183,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 //Call webservice plan method.
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.GetDateTimeFormat(out stringStatus, out stringOutputResult, stringID, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -1286,7 +1296,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 strOutput = objServerService.TransactionConfigurationR1V1(out stringStatus, out stringOutputResult, componentID, stringInfo);
                 objServerService.Close();
                 return strOutput;
@@ -1342,7 +1352,7 @@ namespace Evtaren.G8Proxy.Server
             string[] stringGSFrameWorkVersion = null;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringGSFrameWorkVersion = objServerService.GetGSFrameWorkVersion(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return stringGSFrameWorkVersion;
@@ -1371,7 +1381,7 @@ namespace Evtaren.G8Proxy.Server
             string[] stringGSServerVersion = null;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringGSServerVersion = objServerService.GetGSServerVersion(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return stringGSServerVersion;
@@ -1400,7 +1410,7 @@ namespace Evtaren.G8Proxy.Server
             string[] stringGSServerVersion = null;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringGSServerVersion = objServerService.GetFrameWorkVersion(out stringStatus, out stringOutputResult, stringBaseNo, stringInfo);
                 objServerService.Close();
                 return stringGSServerVersion;
@@ -1430,7 +1440,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
 
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 string stringReturn = objServerService.SetUserSettingsR2V1(out stringStatus, out stringOutputResult, stringModuleName, objDataset, stringNode1, stringNode2, stringNode3,stringNode4, stringInfo);
                 objServerService.Close();
                 return stringReturn;
@@ -1517,7 +1527,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 string stringReturn = objServerService.SetUserSettingR2V1(out stringStatus, out stringOutputResult, stringModuleName, objDataset, stringNodes, stringInfo);
                 objServerService.Close();
                 return stringReturn;
@@ -1605,7 +1615,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 string stringReturn = objServerService.SetLOVUserSettingR2V1(out stringStatus, out stringOutputResult, objDataTable, stringNodes, stringInfo);
                 objServerService.Close();
                 return stringReturn;
@@ -1638,7 +1648,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataset = objServerService.ListUserCustomer(out stringStatus, out stringOutputResult, null, null, stringInfo);
                 objServerService.Close();
                 return objDataset;
@@ -1664,7 +1674,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet objDataSet = objServerService.ListUserWarehouse(out stringStatus, out stringOutputResult, "%", "%", stringInfo);
                 objServerService.Close();
                 return objDataSet;
@@ -1690,7 +1700,7 @@ namespace Evtaren.G8Proxy.Server
             intRecordCount = 0;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.SearchMessagesR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringLangID, stringExpression, stringOrderBy, intRecordFrom, intRecordTo, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -1715,7 +1725,7 @@ namespace Evtaren.G8Proxy.Server
             int intRows = 0;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListUserGroupsR1V1(out intRows, out stringStatus, out stringResult, stringInfo[2], stringExpression, null, 1, 2, stringInfo);
                 return objDataTable;
             }
@@ -1744,7 +1754,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 string stringReturn = objServerService.DataManipulationSignaturesR1V1(out stringStatus, out stringOutputResult, objDataset, stringInfo);
                 objServerService.Close();
                 return stringReturn;
@@ -1829,7 +1839,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataSet[] objDataSet = objServerService.GetUIrelatedTablesR3V1(out stringStatus, out stringOutputResult, stringModuleName, stringFormID, stringInfo);
                 objServerService.Close();
                 return objDataSet;
@@ -1917,7 +1927,7 @@ namespace Evtaren.G8Proxy.Server
             stringOutputResult = new string[3];
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringSyncStatus = objServerService.GetSyncStatus(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return stringSyncStatus;
@@ -1947,7 +1957,7 @@ namespace Evtaren.G8Proxy.Server
             bool boolSuccess = false;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolSuccess = objServerService.UpdateSyncStatus(out stringStatus, out stringOutputResult, stringServiceStatus, stringProcess, stringInfo);
                 objServerService.Close();
                 return boolSuccess;

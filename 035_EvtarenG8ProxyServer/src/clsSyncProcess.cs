@@ -21,6 +21,7 @@ namespace Evtaren.G8Proxy.Server
         string stringProtocolConfig;
         Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         
         /// <summary>
         /// The constructor reads the "Protocol" app setting, so a missing key throws here and only
@@ -40,14 +41,7 @@ namespace Evtaren.G8Proxy.Server
                 // entries.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    // objServerService has not been assigned at this point, so this line throws a
-                    // NullReferenceException that the catch below logs, and no credentials are
-                    // ever set on the clients created later in the methods.
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel =
-                                                        TokenImpersonationLevel.Impersonation;
-
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception e) {
@@ -56,6 +50,16 @@ namespace Evtaren.G8Proxy.Server
         }
 
         ~clsSyncProcess() { }
+
+        private ServerServiceClient CreateClient() {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
 
         /// <summary>
         /// Returns the server's result string, or null on any exception. On failure
@@ -68,7 +72,7 @@ namespace Evtaren.G8Proxy.Server
             // replaces it with the array returned by the service.
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.DataManipulationBusinessUnitR1V1(out stringStatus, out stringOutputResult, stringInfo);                
                 objServerService.Close();
                 return objDataTable;
@@ -106,7 +110,7 @@ namespace Evtaren.G8Proxy.Server
             string objDataTable = string.Empty;
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.DataManipulationRegions(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -132,7 +136,7 @@ namespace Evtaren.G8Proxy.Server
             string objDataTable = string.Empty;
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.DeleteRegions(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -160,7 +164,7 @@ namespace Evtaren.G8Proxy.Server
             string objDataTable = string.Empty;
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.DataManipulationCountries( out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -190,7 +194,7 @@ namespace Evtaren.G8Proxy.Server
             string objDataTable = string.Empty;
             stringOutputResult = new string[3];
             try {
-               objServerService = new ServerServiceClient(stringProtocolConfig);
+               objServerService = CreateClient();
                 objDataTable = objServerService.DeleteCountries( out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -220,7 +224,7 @@ namespace Evtaren.G8Proxy.Server
             string objDataTable = string.Empty;
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.DataManipulationCurrencies(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -248,7 +252,7 @@ namespace Evtaren.G8Proxy.Server
             string objDataTable = string.Empty;
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.DeleteCurrencies(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -279,7 +283,7 @@ namespace Evtaren.G8Proxy.Server
             string objDataTable = string.Empty;
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.DataManipulationSequences(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataTable;
@@ -305,7 +309,7 @@ namespace Evtaren.G8Proxy.Server
             string objDataTable = string.Empty;
             stringOutputResult = new string[3];
             try {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.DeleteSequences(out stringStatus, out stringOutputResult, stringInfo);
                 objServerService.Close();
                 return objDataTable;

@@ -19,6 +19,7 @@ namespace Evtaren.G8Proxy.Server
         private string stringProtocolConfig;
         private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objServerService;
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         #endregion
         #region "Constructor and Class Destructor"
         public clsSystemMessages(string[] stringServiceInfo)
@@ -34,9 +35,7 @@ namespace Evtaren.G8Proxy.Server
                 {
                     // Protocols other than BasicHttp take entries 5 and 6 of the service info
                     // array as user name and password, so the array needs seven entries.
-                    NetworkCredential objCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -48,6 +47,17 @@ namespace Evtaren.G8Proxy.Server
 
         ~clsSystemMessages()
         {
+        }
+
+        private Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient CreateClient()
+        {
+            Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient objClient = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
         }
         #endregion
         #region "Datamanagement - Save"
@@ -66,7 +76,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 boolReturn = objServerService.DataManipulationMessagesR1V1(out stringStatus, out stringResult, objDataTableToSave, stringLanguage, stringInfo);
 
                 return boolReturn;
@@ -114,7 +124,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 objDataTable = objServerService.SearchMessagesR1V1(out intTotal, out stringStatus, out stringResult, stringLanguageId, stringExpression, stringSort, intFrom, intTo, stringInfo);
 
                 return objDataTable;
@@ -150,7 +160,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 // This is the service's language check result; false also comes back when the call
                 // throws, so read stringStatus to tell the two apart.
                 boolResult = objServerService.VerifyLanguage(out stringStatus, out stringResult, stringLanguageId, stringInfo);
@@ -186,7 +196,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new Evtaren.G8Proxy.Server.GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringDescription = objServerService.GetMessagesDescriptionR1V1(out stringStatus, out stringResult, stringId, stringDelmark, stringInfo);
 
                 return stringDescription;

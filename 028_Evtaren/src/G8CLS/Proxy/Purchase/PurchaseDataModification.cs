@@ -28,6 +28,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
         /// and indexes 5 and 6 are used as a user name and password.
         /// </summary>
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential = null;
 
         /// <summary>
         /// Constructor to initialize the binding
@@ -45,9 +46,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                 {
                     // Entries 5 and 6 of the service info become the network user name and
                     // password, so the array needs at least seven entries on this path.
-                    NetworkCredential networkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objPurchaseServiceClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-                    objPurchaseServiceClient.ClientCredentials.Windows.ClientCredential = networkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }  
                 // The client type is captured once here and reused by every reflected call. If the
                 // constructor fails before this line, objType stays null and later calls end in
@@ -75,6 +74,17 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             objMethodInfo = null;
         }
 
+        private Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService.PurchaseServiceClient CreateClient()
+        {
+            Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService.PurchaseServiceClient objClient = objAuthentication.GetServiceAuthentication(stringInfo);
+            if (objClient != null && objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
         /// <summary>
         /// Implementation of DataManipulate through proxy
         /// </summary>
@@ -88,7 +98,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
                 objAuthentication = new Authentication();
                 // A new authenticated client is created per call and stored in the shared field.
                 // Concurrent calls on one instance would overwrite each other's client.
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 // The lookup key is the prefix plus stringInfo[8]. For example, a suffix of "V2"
                 // reads the "ManipulateV2" setting.
                 stringManipulation = System.Configuration.ConfigurationManager.AppSettings["Manipulate" + stringInfo[8]].ToString();
@@ -170,7 +180,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try
             {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringSearch = System.Configuration.ConfigurationManager.AppSettings["Search" + stringInfo[8]].ToString();
 
                 if (stringSearch != null)
@@ -258,7 +268,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try
             {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringLastRecord = System.Configuration.ConfigurationManager.AppSettings["LastRecord" + stringInfo[8]].ToString();
 
                 if (stringLastRecord != null)
@@ -332,7 +342,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try
             {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringLastRecord = System.Configuration.ConfigurationManager.AppSettings["LastRecord" + stringInfo[8]].ToString();
 
                 if (stringLastRecord != null)
@@ -405,7 +415,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try
             {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringLastRecord = System.Configuration.ConfigurationManager.AppSettings["LastRecord" + stringInfo[8]].ToString();
 
                 if (stringLastRecord != null)
@@ -479,7 +489,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try
             {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringLastRecord = System.Configuration.ConfigurationManager.AppSettings["LastRecord" + stringInfo[8]].ToString();
 
                 if (stringLastRecord != null)
@@ -554,7 +564,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try 
 	        {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringDefault = System.Configuration.ConfigurationManager.AppSettings["DefaultPurchase" + stringInfo[0]].ToString();
 
                 if (stringDefault != null)
@@ -612,7 +622,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try
             {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringSearch = System.Configuration.ConfigurationManager.AppSettings["Search" + stringInfo[8]].ToString();
 
                 if (stringSearch != null)
@@ -659,7 +669,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try
             {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringSearch = System.Configuration.ConfigurationManager.AppSettings["LastRecord" + stringInfo[8]].ToString();
 
                 if (stringSearch != null)
@@ -704,7 +714,7 @@ namespace Evtaren.G8CLS.Proxy.Purchase
             try
             {
                 objAuthentication = new Authentication();
-                objPurchaseServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                objPurchaseServiceClient = CreateClient();
                 stringSearch = System.Configuration.ConfigurationManager.AppSettings["Search" + stringInfo[8]].ToString();
 
                 if (stringSearch != null)

@@ -46,6 +46,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
         /// reads slot 0 as the setting suffix.
         /// </summary>
         private string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
         #endregion
 
         #region Constructor & Destructor
@@ -68,9 +69,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
                 // need at least seven entries in stringServiceInfo.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objGCSSInterfaceServiceClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objGCSSInterfaceServiceClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
 
                 // Cached for the reflection lookup in ApplicationMasters.
@@ -96,6 +95,17 @@ namespace Evtaren.GSGCSSInterface.Proxy
         }
         #endregion
 
+        private GCSSInterfaceServiceClient CreateClient()
+        {
+            GCSSInterfaceServiceClient objClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
         #region Method
         /// <summary>
         /// Paged request search; intRecordFrom and intRecordTo are passed through unchanged, so
@@ -113,7 +123,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             {
                 // A fresh client per call, because a client that has been closed or aborted cannot
                 // be reopened.
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 // On success the service's own status and result array replace the local ones, so
                 // the array length then depends on the service.
@@ -178,7 +188,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 objDataSet = objGCSSInterfaceServiceClient.ReteriveRequestDetailR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringID, stringInfo, stringExpression, intRecordFrom, intRecordTo);
 
@@ -228,7 +238,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 objDataSet = objGCSSInterfaceServiceClient.ReteriveCustomerR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, intRecordFrom, intRecordTo);
 
@@ -276,7 +286,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             stringOutputResult = new string[3];
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 string stringValue = objGCSSInterfaceServiceClient.ReteriveUsersDesignationEmailR1V1(out stringStatus, out stringOutputResult, stringUserID, stringInfo);             
 
@@ -326,7 +336,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 objDataSet = objGCSSInterfaceServiceClient.LOVSearch(out intTotalRecord, out stringStatus, out stringOutputResult, stringColumnName, stringTableName, stringCondition, intRecordFrom, intRecordTo, stringInfo);
 
@@ -420,7 +430,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 objDataTable = objGCSSInterfaceServiceClient.ListReferenceSearch1(out intTotalRecord, out stringStatus, out stringOutputResult, stringGroupID, intRecordFrom, intRecordTo, stringInfo);
 
@@ -516,7 +526,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 // The setting key is "ApplicationMasters" followed by stringInfo[0]; a value X
                 // selects the key "ApplicationMastersX". A missing key makes ToString throw, which
@@ -639,7 +649,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             DataSet objDataSet;
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 objDataSet = objGCSSInterfaceServiceClient.ReteriveServerUsersDefaultR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
@@ -689,7 +699,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 objDataSet = objGCSSInterfaceServiceClient.ReteriveServerUsersDefaultR2V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, intRecordFrom, intRecordTo);
 
@@ -742,7 +752,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 // The whole file travels in one reply, so its size is bounded by the binding's
                 // message limits in configuration.

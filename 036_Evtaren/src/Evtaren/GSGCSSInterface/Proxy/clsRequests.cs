@@ -23,6 +23,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
         string stringProtocolConfig;
         private GCSSInterfaceServiceClient objGCSSInterfaceServiceClient;
         string[] stringInfo;
+        private NetworkCredential objNetworkCredential;
 
         # region "All Function"
 
@@ -49,9 +50,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
                 // protocol other than BasicHttp, the array therefore needs at least seven entries.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objGCSSInterfaceServiceClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objGCSSInterfaceServiceClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception ex)
@@ -70,6 +69,17 @@ namespace Evtaren.GSGCSSInterface.Proxy
             objGCSSInterfaceServiceClient = null;
         }
 
+        private GCSSInterfaceServiceClient CreateClient()
+        {
+            GCSSInterfaceServiceClient objClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
         #endregion
 
         #region " Get Record "
@@ -85,7 +95,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             stringOutputResult = new string[3];
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 stringSequence = objGCSSInterfaceServiceClient.GetRequestsSequenceR1V1(out stringStatus, out stringOutputResult, stringCustomer, stringInfo);
 
@@ -131,7 +141,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 stringSequence = objGCSSInterfaceServiceClient.GetRequestsDatailsSequenceR1V1(out stringStatus, out stringOutputResult , stringInfo);
 
@@ -165,7 +175,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 stringSequence = objGCSSInterfaceServiceClient.GetRequestsMailDatailsSequenceR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
@@ -198,7 +208,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 stringSequence = objGCSSInterfaceServiceClient.GetRequestsAttachSequenceR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
@@ -231,7 +241,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 stringSequence = objGCSSInterfaceServiceClient.GetRequestsRouteSequenceR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
@@ -264,7 +274,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 stringSequence = objGCSSInterfaceServiceClient.GetRequestsConversationSequenceR1V1(out stringStatus, out stringOutputResult, stringInfo);
 
@@ -295,7 +305,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             stringOutputResult = new string[3];
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 // The string the operation returns is not kept. This method returns the status
                 // text instead, or null after a failure.
@@ -326,7 +336,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             stringOutputResult = new string[3];
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 // As in GetRequestEmailDetails, the caller gets the status text, not the
                 // operation's return value.
@@ -357,7 +367,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             stringOutputResult = new string[3];
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 // The caller gets the status text here too, not the operation's return value.
                 objGCSSInterfaceServiceClient.RequestRoutingManipulationsR1V1(out stringStatus, out stringOutputResult, stringID, stringEnggAssigned, stringEnggName, stringInfo);
@@ -391,7 +401,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
 
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 objDataset = objGCSSInterfaceServiceClient.RequestConversationsLastRecordR1V1(out stringStatus, out stringOutputResult, stringID, stringInfo);
 
@@ -425,7 +435,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             stringOutputResult = new string[3];
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 // No request id is sent. The table passed by ref is replaced by the one the
                 // service returns.
@@ -461,7 +471,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             stringErrorEmailID = "";
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 blnResult =objGCSSInterfaceServiceClient.ValidateGCSSEmailIds(out stringOutEmailID, out stringErrorEmailID, out stringStatus, out stringOutputResult, stringEmailID, stringInfo);
 
@@ -495,7 +505,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             string stringFileName = "";
             try
             {
-                objGCSSInterfaceServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
+                objGCSSInterfaceServiceClient = CreateClient();
 
                 stringFileName = objGCSSInterfaceServiceClient.ExportSearchToExcel(out stringStatus, out stringOutputResult, stringFunctionName, stringValue, stringOrderBy,stringExportName, objUserSettingsDataSet, stringInfo);
 

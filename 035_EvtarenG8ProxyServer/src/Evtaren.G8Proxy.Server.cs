@@ -17,6 +17,7 @@ namespace Evtaren.G8Proxy.Server
 		private string stringProtocolConfig;
 		private ServerServiceClient objServerService;
 		private string[] stringInfo;
+		private System.Net.NetworkCredential objNetworkCredential;
 
 		/// <summary>
 		/// Reads the binding choice from the Protocol app setting. Any exception here is logged and
@@ -41,10 +42,7 @@ namespace Evtaren.G8Proxy.Server
 					// Elements 5 and 6 become the user name and password, so the array needs at
 					// least seven entries here. A shorter array raises IndexOutOfRangeException,
 					// which the catch logs.
-					System.Net.NetworkCredential objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
-					this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
-					objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-					objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+					this.objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
 
 				}
 			}
@@ -55,6 +53,35 @@ namespace Evtaren.G8Proxy.Server
 		}
 
 		~SystemServices() { }
+
+		private ServerServiceClient CreateClient()
+		{
+			ServerServiceClient objClient = new ServerServiceClient(this.stringProtocolConfig);
+			if (this.objNetworkCredential != null)
+			{
+				objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+				objClient.ClientCredentials.Windows.ClientCredential = this.objNetworkCredential;
+			}
+			return objClient;
+		}
+
+		/// <summary>
+		/// Closes the current client after a call. If closing fails, the client is aborted and
+		/// the error is logged instead of being thrown.
+		/// </summary>
+		private void CloseServerService()
+		{
+			if (this.objServerService == null || this.objServerService.State == System.ServiceModel.CommunicationState.Closed) return;
+			try
+			{
+				this.objServerService.Close();
+			}
+			catch (Exception objException)
+			{
+				this.objServerService.Abort();
+				base.WriteLog(stringInfo, objException);
+			}
+		}
 
 		/// <summary>
 		/// Sends the table to the server for data manipulation and returns the server's flag. On
@@ -71,7 +98,7 @@ namespace Evtaren.G8Proxy.Server
 			{
 				// A new client is built for every call because a client that has been closed or
 				// aborted cannot be opened again.
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				// The server fills stringStatus and stringResult, which replace the preset values
 				// when the call returns.
 				boolRowEffected = this.objServerService.DataManipulationSystemServicesR1V1(out stringStatus, out stringResult, objDataTableToSave, this.stringInfo);
@@ -98,7 +125,7 @@ namespace Evtaren.G8Proxy.Server
 			{
 				// Runs after both the return and the catch. The state test keeps an aborted or
 				// already closed client from being closed a second time.
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -111,7 +138,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				boolRowEffected = this.objServerService.DataManipulationSystemServicesR2V1(out stringStatus, out stringResult, objDataTableToSave, this.stringInfo);
 				return boolRowEffected;
 
@@ -128,7 +155,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -144,7 +171,7 @@ namespace Evtaren.G8Proxy.Server
 			intTotal = 0;
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				DataTable objDataTable = this.objServerService.ListSystemServicesR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, this.stringInfo);
 				return objDataTable;
 			}
@@ -160,7 +187,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -174,7 +201,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				stringReply = this.objServerService.GetIDSystemServicesR1V1(out stringStatus, out stringResult, serviceDescription, stringDelmark, this.stringInfo);
 				return stringReply;
 			}
@@ -190,7 +217,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -203,7 +230,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				stringReply = this.objServerService.GetDescriptionSystemServicesR1V1(out stringStatus, out stringResult, serviceId, stringDelmark, this.stringInfo);
 				return stringReply;
 			}
@@ -219,7 +246,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 	}
@@ -234,6 +261,7 @@ namespace Evtaren.G8Proxy.Server
 		private string stringProtocolConfig;
 		private ServerServiceClient objServerService;
 		private string[] stringInfo;
+		private System.Net.NetworkCredential objNetworkCredential;
 
 		/// <summary>
 		/// Same setup as the other proxies. The Protocol setting picks the endpoint, and
@@ -248,9 +276,7 @@ namespace Evtaren.G8Proxy.Server
 				this.stringInfo = stringServiceInfo;
 				if (this.stringProtocol != "BasicHttp")
 				{
-					System.Net.NetworkCredential objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
-					objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-					objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+					this.objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
 
 				}
 			}
@@ -261,6 +287,35 @@ namespace Evtaren.G8Proxy.Server
 		}
 
 		~AuditTrails() { }
+
+		private ServerServiceClient CreateClient()
+		{
+			ServerServiceClient objClient = new ServerServiceClient(this.stringProtocolConfig);
+			if (this.objNetworkCredential != null)
+			{
+				objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+				objClient.ClientCredentials.Windows.ClientCredential = this.objNetworkCredential;
+			}
+			return objClient;
+		}
+
+		/// <summary>
+		/// Closes the current client after a call. If closing fails, the client is aborted and
+		/// the error is logged instead of being thrown.
+		/// </summary>
+		private void CloseServerService()
+		{
+			if (this.objServerService == null || this.objServerService.State == System.ServiceModel.CommunicationState.Closed) return;
+			try
+			{
+				this.objServerService.Close();
+			}
+			catch (Exception objException)
+			{
+				this.objServerService.Abort();
+				base.WriteLog(stringInfo, objException);
+			}
+		}
 
 		/// <summary>
 		/// Saves audit trail rows. It returns false and fills stringResult from the exception when
@@ -273,7 +328,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				boolRowEffected = this.objServerService.DataManipulationAuditTrailR1V1(out stringStatus, out stringResult, objDataTableToSave, this.stringInfo);
 				return boolRowEffected;
 
@@ -290,7 +345,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -303,7 +358,7 @@ namespace Evtaren.G8Proxy.Server
 			intTotal = 0;
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				DataTable objDataTable = this.objServerService.ListAuditTrailR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, this.stringInfo);
 				return objDataTable;
 			}
@@ -319,7 +374,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -332,7 +387,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				stringReply = this.objServerService.GetDescriptionAuditTrailR1V1(out stringStatus, out stringResult, stringFormId, stringLevelId, stringAction, stringDelmark, this.stringInfo);
 				return stringReply;
 			}
@@ -348,7 +403,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 	}
@@ -362,6 +417,7 @@ namespace Evtaren.G8Proxy.Server
 		private string stringProtocolConfig;
 		private ServerServiceClient objServerService;
 		private string[] stringInfo;
+		private System.Net.NetworkCredential objNetworkCredential;
 
 		/// <summary>
 		/// Needs the Protocol app setting. Credentials come from entries 5 and 6 of the info array
@@ -376,9 +432,7 @@ namespace Evtaren.G8Proxy.Server
 				this.stringInfo = stringServiceInfo;
 				if (this.stringProtocol != "BasicHttp")
 				{
-					System.Net.NetworkCredential objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
-					objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-					objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+					this.objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
 
 				}
 			}
@@ -390,6 +444,35 @@ namespace Evtaren.G8Proxy.Server
 
 		~Schedulers() { }
 
+		private ServerServiceClient CreateClient()
+		{
+			ServerServiceClient objClient = new ServerServiceClient(this.stringProtocolConfig);
+			if (this.objNetworkCredential != null)
+			{
+				objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+				objClient.ClientCredentials.Windows.ClientCredential = this.objNetworkCredential;
+			}
+			return objClient;
+		}
+
+		/// <summary>
+		/// Closes the current client after a call. If closing fails, the client is aborted and
+		/// the error is logged instead of being thrown.
+		/// </summary>
+		private void CloseServerService()
+		{
+			if (this.objServerService == null || this.objServerService.State == System.ServiceModel.CommunicationState.Closed) return;
+			try
+			{
+				this.objServerService.Close();
+			}
+			catch (Exception objException)
+			{
+				this.objServerService.Abort();
+				base.WriteLog(stringInfo, objException);
+			}
+		}
+
 		/// <summary>
 		/// Saves scheduler rows. Failure gives false and the three-slot error array.
 		/// </summary>
@@ -400,7 +483,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				boolRowEffected = this.objServerService.DataManipulationSchedulerR1V1(out stringStatus, out stringResult, objDataTableToSave, this.stringInfo);
 				return boolRowEffected;
 
@@ -417,7 +500,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -430,7 +513,7 @@ namespace Evtaren.G8Proxy.Server
 			intTotal = 0;
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				DataTable objDataTable = this.objServerService.ListSchedulerR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, this.stringInfo);
 				return objDataTable;
 			}
@@ -446,7 +529,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -459,7 +542,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				stringReply = this.objServerService.GetDescriptionSchedulerR1V1(out stringStatus, out stringResult, stringApplicationId, stringDelmark, this.stringInfo);
 				return stringReply;
 			}
@@ -475,7 +558,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 	}
@@ -489,6 +572,7 @@ namespace Evtaren.G8Proxy.Server
 		private string stringProtocolConfig;
 		private ServerServiceClient objServerService;
 		private string[] stringInfo;
+		private System.Net.NetworkCredential objNetworkCredential;
 
 		/// <summary>
 		/// Same constructor behaviour as the other proxies. A failure leaves the instance usable
@@ -503,9 +587,7 @@ namespace Evtaren.G8Proxy.Server
 				this.stringInfo = stringServiceInfo;
 				if (this.stringProtocol != "BasicHttp")
 				{
-					System.Net.NetworkCredential objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
-					objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-					objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+					this.objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
 
 				}
 			}
@@ -517,6 +599,35 @@ namespace Evtaren.G8Proxy.Server
 
 		~Dictionaries() { }
 
+		private ServerServiceClient CreateClient()
+		{
+			ServerServiceClient objClient = new ServerServiceClient(this.stringProtocolConfig);
+			if (this.objNetworkCredential != null)
+			{
+				objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+				objClient.ClientCredentials.Windows.ClientCredential = this.objNetworkCredential;
+			}
+			return objClient;
+		}
+
+		/// <summary>
+		/// Closes the current client after a call. If closing fails, the client is aborted and
+		/// the error is logged instead of being thrown.
+		/// </summary>
+		private void CloseServerService()
+		{
+			if (this.objServerService == null || this.objServerService.State == System.ServiceModel.CommunicationState.Closed) return;
+			try
+			{
+				this.objServerService.Close();
+			}
+			catch (Exception objException)
+			{
+				this.objServerService.Abort();
+				base.WriteLog(stringInfo, objException);
+			}
+		}
+
 		/// <summary>
 		/// The language ID travels with the table, so rows are saved for that language only.
 		/// </summary>
@@ -527,7 +638,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				boolRowEffected = this.objServerService.DataManipulationDictionariesR1V1(out stringStatus, out stringResult, objDataTableToSave, stringLanguageId, this.stringInfo);
 				return boolRowEffected;
 
@@ -544,7 +655,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 
@@ -558,7 +669,7 @@ namespace Evtaren.G8Proxy.Server
 			intTotal = 0;
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				DataTable objDataTable = this.objServerService.ListDictionariesR1V1(out intTotal, out stringStatus, out stringResult, stringLanguageId, stringExpression, stringSort, intFrom, intTo, this.stringInfo);
 				return objDataTable;
 			}
@@ -574,7 +685,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 	}
@@ -588,6 +699,7 @@ namespace Evtaren.G8Proxy.Server
 		private string stringProtocolConfig;
 		private ServerServiceClient objServerService;
 		private string[] stringInfo;
+		private System.Net.NetworkCredential objNetworkCredential;
 
 		/// <summary>
 		/// Reads Protocol once here. Each call still builds its own client from the stored endpoint
@@ -602,9 +714,7 @@ namespace Evtaren.G8Proxy.Server
 				this.stringInfo = stringServiceInfo;
 				if (this.stringProtocol != "BasicHttp")
 				{
-					System.Net.NetworkCredential objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
-					objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-					objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+					this.objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
 
 				}
 			}
@@ -616,6 +726,35 @@ namespace Evtaren.G8Proxy.Server
 
 		~Reference() { }
 
+		private ServerServiceClient CreateClient()
+		{
+			ServerServiceClient objClient = new ServerServiceClient(this.stringProtocolConfig);
+			if (this.objNetworkCredential != null)
+			{
+				objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+				objClient.ClientCredentials.Windows.ClientCredential = this.objNetworkCredential;
+			}
+			return objClient;
+		}
+
+		/// <summary>
+		/// Closes the current client after a call. If closing fails, the client is aborted and
+		/// the error is logged instead of being thrown.
+		/// </summary>
+		private void CloseServerService()
+		{
+			if (this.objServerService == null || this.objServerService.State == System.ServiceModel.CommunicationState.Closed) return;
+			try
+			{
+				this.objServerService.Close();
+			}
+			catch (Exception objException)
+			{
+				this.objServerService.Abort();
+				base.WriteLog(stringInfo, objException);
+			}
+		}
+
 		/// <summary>
 		/// Saves reference rows. It returns false when the server call throws.
 		/// </summary>
@@ -626,7 +765,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				boolRowEffected = this.objServerService.DataManipulationReferenceR1V1(out stringStatus, out stringResult, objDataTableToSave, this.stringInfo);
 				return boolRowEffected;
 
@@ -643,7 +782,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -657,7 +796,7 @@ namespace Evtaren.G8Proxy.Server
 			intTotal = 0;
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				DataTable objDataTable = this.objServerService.ListReference1R1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, this.stringInfo);
 				return objDataTable;
 			}
@@ -673,7 +812,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -686,7 +825,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				stringReply = this.objServerService.GetIDReferenceR1V1(out stringStatus, out stringResult, stringGroupId, stringRefferenceId, stringDelmark, this.stringInfo);
 				return stringReply;
 			}
@@ -702,7 +841,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -715,7 +854,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				stringReply = this.objServerService.GetDescriptionReferenceR1V1(out stringStatus, out stringResult, stringGroupID, stringRefferenceId, stringDelmark, this.stringInfo);
 				return stringReply;
 
@@ -732,7 +871,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 	}
@@ -746,6 +885,7 @@ namespace Evtaren.G8Proxy.Server
 		private string stringProtocolConfig;
 		private ServerServiceClient objServerService;
 		private string[] stringInfo;
+		private System.Net.NetworkCredential objNetworkCredential;
 
 		/// <summary>
 		/// Endpoint name and credentials are set up exactly as in the other proxies.
@@ -759,9 +899,7 @@ namespace Evtaren.G8Proxy.Server
 				this.stringInfo = stringServiceInfo;
 				if (this.stringProtocol != "BasicHttp")
 				{
-					System.Net.NetworkCredential objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
-					objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-					objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+					this.objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
 
 				}
 			}
@@ -773,6 +911,35 @@ namespace Evtaren.G8Proxy.Server
 
 		~Documents() { }
 
+		private ServerServiceClient CreateClient()
+		{
+			ServerServiceClient objClient = new ServerServiceClient(this.stringProtocolConfig);
+			if (this.objNetworkCredential != null)
+			{
+				objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+				objClient.ClientCredentials.Windows.ClientCredential = this.objNetworkCredential;
+			}
+			return objClient;
+		}
+
+		/// <summary>
+		/// Closes the current client after a call. If closing fails, the client is aborted and
+		/// the error is logged instead of being thrown.
+		/// </summary>
+		private void CloseServerService()
+		{
+			if (this.objServerService == null || this.objServerService.State == System.ServiceModel.CommunicationState.Closed) return;
+			try
+			{
+				this.objServerService.Close();
+			}
+			catch (Exception objException)
+			{
+				this.objServerService.Abort();
+				base.WriteLog(stringInfo, objException);
+			}
+		}
+
 		/// <summary>
 		/// Saves document rows. The server's flag is returned unchanged on success.
 		/// </summary>
@@ -783,7 +950,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				boolRowEffected = this.objServerService.DataManipulationDocumentsR1V1(out stringStatus, out stringResult, objDataTableToSave, this.stringInfo);
 				return boolRowEffected;
 
@@ -800,7 +967,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 
@@ -814,7 +981,7 @@ namespace Evtaren.G8Proxy.Server
 			intTotal = 0;
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				DataTable objDataTable = this.objServerService.ListDocumentsR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, this.stringInfo);
 				return objDataTable;
 			}
@@ -830,7 +997,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -843,7 +1010,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				stringReply = this.objServerService.GetIDDocumentsR1V1(out stringStatus, out stringResult, stringDocumentType, stringDelmark, this.stringInfo);
 				return stringReply;
 			}
@@ -859,7 +1026,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 	}
@@ -873,6 +1040,7 @@ namespace Evtaren.G8Proxy.Server
 		private string stringProtocolConfig;
 		private ServerServiceClient objServerService;
 		private string[] stringInfo;
+		private System.Net.NetworkCredential objNetworkCredential;
 
 		/// <summary>
 		/// Constructor errors are logged and not rethrown, as in the other proxies.
@@ -886,9 +1054,7 @@ namespace Evtaren.G8Proxy.Server
 				this.stringInfo = stringServiceInfo;
 				if (this.stringProtocol != "BasicHttp")
 				{
-					System.Net.NetworkCredential objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
-					objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-					objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+					this.objNetworkCredential = new System.Net.NetworkCredential(this.stringInfo[5], this.stringInfo[6]);
 
 				}
 			}
@@ -900,6 +1066,35 @@ namespace Evtaren.G8Proxy.Server
 
 		~LOVUserSettings() { }
 
+		private ServerServiceClient CreateClient()
+		{
+			ServerServiceClient objClient = new ServerServiceClient(this.stringProtocolConfig);
+			if (this.objNetworkCredential != null)
+			{
+				objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+				objClient.ClientCredentials.Windows.ClientCredential = this.objNetworkCredential;
+			}
+			return objClient;
+		}
+
+		/// <summary>
+		/// Closes the current client after a call. If closing fails, the client is aborted and
+		/// the error is logged instead of being thrown.
+		/// </summary>
+		private void CloseServerService()
+		{
+			if (this.objServerService == null || this.objServerService.State == System.ServiceModel.CommunicationState.Closed) return;
+			try
+			{
+				this.objServerService.Close();
+			}
+			catch (Exception objException)
+			{
+				this.objServerService.Abort();
+				base.WriteLog(stringInfo, objException);
+			}
+		}
+
 		/// <summary>
 		/// The table name comes before the rows and is passed to the server as is.
 		/// </summary>
@@ -910,7 +1105,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				boolRowEffected = this.objServerService.DataManipulationLOVUserSettingsR1V1(out stringStatus, out stringResult, stringTableName, objDataTableToSave, this.stringInfo);
 				return boolRowEffected;
 
@@ -927,7 +1122,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 
@@ -942,7 +1137,7 @@ namespace Evtaren.G8Proxy.Server
 			intTotal = 0;
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				DataTable objDataTable = this.objServerService.ListLOVUserSettingsR1V1(out intTotal, out stringStatus, out stringResult, stringTableName, stringExpression, stringSort, intFrom, intTo, this.stringInfo);
 				return objDataTable;
 			}
@@ -958,7 +1153,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 		/// <summary>
@@ -971,7 +1166,7 @@ namespace Evtaren.G8Proxy.Server
 			stringStatus = "FAILED";
 			try
 			{
-				this.objServerService = new ServerServiceClient(this.stringProtocolConfig);
+				this.objServerService = this.CreateClient();
 				DataTable objDataTableReply = this.objServerService.LOVTableNamesR1V1(out stringStatus, out stringResult, this.stringInfo);
 				return objDataTableReply;
 			}
@@ -987,7 +1182,7 @@ namespace Evtaren.G8Proxy.Server
 			}
 			finally
 			{
-				if (this.objServerService != null && this.objServerService.State != System.ServiceModel.CommunicationState.Closed) this.objServerService.Close();
+				this.CloseServerService();
 			}
 		}
 	}

@@ -27,6 +27,7 @@ namespace Evtaren.G8Proxy.Server
 
         ServerServiceClient objServerService;
         string[] stringInfo;
+        System.Net.NetworkCredential objNetworkCredential;
 
 
         public GSTrigger(string[] stringServiceInfo)
@@ -45,9 +46,7 @@ namespace Evtaren.G8Proxy.Server
                 if (stringProtocol != "BasicHttp")
                 {
                     //Define credentials for request to service...
-                    System.Net.NetworkCredential objCreds = new System.Net.NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objCreds;
+                    objNetworkCredential = new System.Net.NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception e)
@@ -64,6 +63,35 @@ namespace Evtaren.G8Proxy.Server
         ~GSTrigger()
         {
 
+        }
+
+        private ServerServiceClient CreateClient()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = System.Security.Principal.TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
+        /// <summary>
+        /// Closes the current client after a call. If closing fails, the client is aborted and
+        /// the error is logged instead of being thrown.
+        /// </summary>
+        private void CloseServerService()
+        {
+            if (objServerService == null || objServerService.State == CommunicationState.Closed) return;
+            try
+            {
+                objServerService.Close();
+            }
+            catch (Exception objException)
+            {
+                objServerService.Abort();
+                WriteLog(stringInfo, objException);
+            }
         }
 
 
@@ -83,7 +111,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blSucced = objServerService.DataManipulationTriggerComponentR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
 
                 return blSucced;
@@ -112,8 +140,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // This runs on every path. The state check keeps an aborted client from being
                 // closed a second time.
-                if (objServerService != null && objServerService.State != CommunicationState.Closed)
-                    objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -130,7 +157,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 blSucced = objServerService.DataManipulationTriggerR1V1(out stringStatus, out stringResult, objDataTableToSave, stringComponentID, stringInfo);
 
                 return blSucced;
@@ -149,8 +176,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed)
-                    objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -171,7 +197,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListTriggerComponentR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringShorting, intFrom, intTo, stringInfo);
 
                 return objDataTable;
@@ -190,8 +216,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed)
-                    objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -210,7 +235,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringDescription = objServerService.GetComponentDescriptionR1V1(out stringStatus, out stringResult, stringComponentID, stringInfo);
 
                 return stringDescription;
@@ -229,8 +254,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed)
-                    objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -249,7 +273,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 DataTable objDataTable = objServerService.ListTriggerR1V1(out intTotal, out stringStatus, out stringResult, stringComponent, stringExpression, stringShorting, intFrom, intTo, stringInfo);
 
                 return objDataTable;
@@ -268,8 +292,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed)
-                    objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -290,7 +313,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringID = objServerService.GetIDGsTriggerR1V1(out stringStatus, out stringResult, stringComponentID, stringTriggerName, stringDelmark, stringInfo);
 
                 return stringID;
@@ -309,8 +332,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed)
-                    objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -329,7 +351,7 @@ namespace Evtaren.G8Proxy.Server
 
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringDescription = objServerService.GetDescriptionGsTriggerR1V1(out stringStatus, out stringResult, stringComponentID, stringTriggerId, stringDelmark, stringInfo);
 
                 return stringDescription;
@@ -348,8 +370,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed)
-                    objServerService.Close();
+                CloseServerService();
             }
         }
 

@@ -15,6 +15,7 @@ namespace Evtaren.G8Proxy.Server
         string stringProtocol, stringProtocolConfig;
         GSServerService.ServerServiceClient objServerService;
         string[] stringInfo;
+        NetworkCredential objNetworkCredential;
 
         public Sequence(string[] stringServiceInfo)
         {
@@ -30,9 +31,7 @@ namespace Evtaren.G8Proxy.Server
                 // password, so the array then needs at least seven entries.
                 if (stringProtocol != "BasicHttp")
                 {
-                    NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+                    objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                 }
             }
             catch (Exception objException)
@@ -47,6 +46,35 @@ namespace Evtaren.G8Proxy.Server
         {
         }
 
+        private GSServerService.ServerServiceClient CreateClient()
+        {
+            GSServerService.ServerServiceClient objClient = new GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
+
+        /// <summary>
+        /// Closes the current client after a call. If closing fails, the client is aborted and
+        /// the error is logged instead of being thrown.
+        /// </summary>
+        private void CloseServerService()
+        {
+            if (objServerService == null || objServerService.State == CommunicationState.Closed) return;
+            try
+            {
+                objServerService.Close();
+            }
+            catch (Exception objException)
+            {
+                objServerService.Abort();
+                WriteLog(stringInfo, objException);
+            }
+        }
+
         public bool Save(System.Data.DataTable objDataTableToSave, out string stringStatus, out string[] stringResult)
         {
             bool bolIsSaved = true;
@@ -58,7 +86,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // A fresh client is created for each call, since a faulted or closed WCF channel
                 // cannot be reused.
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 bolIsSaved = objServerService.DataManipulationSequenceR1V1(out stringStatus, out stringResult, objDataTableToSave, stringInfo);
                 return bolIsSaved;
             }
@@ -78,8 +106,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // After Abort the state is already Closed, so Close runs only for a call that did
                 // not throw.
-                if (!(objServerService == null || objServerService.State == CommunicationState.Closed))
-                    objServerService.Close();                
+                CloseServerService();
             }
         }
 
@@ -90,7 +117,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 System.Data.DataTable objDataTableOutPut = objServerService.ListSequenceR1V1(out intTotal, out stringStatus, out stringResult, stringExpression, stringSort, intFrom, intTo, stringInfo);
                 return objDataTableOutPut;
             }
@@ -108,8 +135,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (!(objServerService == null || objServerService.State == CommunicationState.Closed))
-                    objServerService.Close();
+                CloseServerService();
             }
         }
 
@@ -120,7 +146,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
+                objServerService = CreateClient();
                 stringID = objServerService.GetIDSequenceR1V1(out stringStatus, out stringResult, stringSequenceID, stringDelmark, stringInfo);
                 return stringID;
             }
@@ -138,8 +164,7 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (!(objServerService == null || objServerService.State == CommunicationState.Closed))
-                    objServerService.Close();
+                CloseServerService();
                 
             }
         }

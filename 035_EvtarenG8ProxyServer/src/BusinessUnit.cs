@@ -152,6 +152,7 @@ namespace Evtaren.G8Proxy.Server
                 // never written by it.
                 objServerService.UpdateGateWayStatusBusinessUnitsR1V1(out stringResult,
                                                                            stringBusinessUnitId, stringInfo);
+                if (string.IsNullOrEmpty(stringResult[0])) stringStatus = "SUCCESS";
             }
             catch (Exception ex)
             {

@@ -377,9 +377,9 @@ namespace Evtaren.G8Proxy.Server
                 //Initializes connection
                 objServerService = new ServerServiceClient(stringProtocolConfig);
                 SetCredentials();
-                // stringStatus is not an argument here, so it keeps the value set above unless the
-                // catch block runs.
+                // stringStatus is not an argument here; it is SUCCESS when stringResult holds no error.
                 objServerService.UpdateGateWayStatusCountrysR1V1(out stringResult, stringCountryId,stringInfo);
+                if (string.IsNullOrEmpty(stringResult[0])) stringStatus = "SUCCESS";
             }
             catch (Exception Ex)
             {

@@ -142,7 +142,7 @@ namespace Evtaren.G8Proxy.Server
 
         /// <summary>
         /// The method returns nothing and only stringResult is filled by the service. stringStatus
-        /// keeps its preset unless the catch block runs.
+        /// is SUCCESS when stringResult holds no error.
         /// </summary>
         public void UpdateGateWayStatus(string stringSequenceId, out string stringStatus, out string[] stringResult)
         {
@@ -154,6 +154,7 @@ namespace Evtaren.G8Proxy.Server
                 //Initializes connection
                 objServerService = CreateServerService();
                 objServerService.UpdateGateWayStatusCurrencyR1V1(out stringResult, stringSequenceId, stringInfo);
+                if (string.IsNullOrEmpty(stringResult[0])) stringStatus = "SUCCESS";
             }
             catch (Exception Ex)
             {

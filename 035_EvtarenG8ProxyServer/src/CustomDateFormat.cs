@@ -239,8 +239,8 @@ namespace Evtaren.G8Proxy.Server
 
 
         /// <summary>
-        /// The service operation returns only stringResult and no status, so stringStatus stays
-        /// "FAILED" after a successful call. Only the exception path changes it to "FAILED " with a
+        /// The service operation returns only stringResult and no status, so stringStatus is set to
+        /// "SUCCESS" when stringResult holds no error. The exception path changes it to "FAILED " with a
         /// trailing space. The method returns nothing, so callers learn of an exception only
         /// through stringStatus, stringResult and the log.
         /// </summary>
@@ -253,6 +253,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 objServerService = CreateClient();
                 objServerService.UpdateGateWayStatusCustomDateFormatR1V1(out stringResult, stringRegionID, stringInfo);
+                if (string.IsNullOrEmpty(stringResult[0])) stringStatus = "SUCCESS";
             }
             catch (Exception e)
             {

@@ -291,8 +291,8 @@ namespace Evtaren.G8Proxy.Server
         /// <param name="stringResult">Return SQL Status</param>
         public void UpdateGateWayStatus(string stringUserId, out string stringStatus, out string[] stringResult)
         {
-            // The service call returns no status, so stringStatus stays "FAILED" even after
-            // success. Only stringResult carries the outcome.
+            // The service call returns no status, so stringStatus is set to "SUCCESS" when
+            // stringResult holds no error.
             stringResult = new string[3];
             stringStatus = "FAILED";
 
@@ -300,6 +300,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 objServerService = CreateClient();
                     objServerService.UpdateGateWayStatusGSSystemsR1V1(out stringResult, stringUserId, stringInfo);
+                    if (string.IsNullOrEmpty(stringResult[0])) stringStatus = "SUCCESS";
             }
             catch (Exception ex)
             {

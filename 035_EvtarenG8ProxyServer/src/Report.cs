@@ -191,6 +191,7 @@ namespace Evtaren.G8Proxy.Server
                 objServerService = CreateClient();
                 // This service call returns only the result array and no status.
                 objServerService.UpdateGateWayStatusReportR1V1(out stringResult, stringComponentId, stringReportID, stringInfo);
+                if (string.IsNullOrEmpty(stringResult[0])) stringStatus = "SUCCESS";
             }
             catch (Exception ex)
             {

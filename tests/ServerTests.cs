@@ -43,6 +43,9 @@ namespace Evtaren.G8.Tests
             Assert.True(objServer.DataManipulationBusinessUnitsR1V1(Records("BusinessUnits", "bu_id,bu_name,short_name,address,cityCode,zipCode,telephoneNo1,telephoneNo2,fax1,fax2,email,website,contactPerson,regNo,taxNo,startDate,endDate,currency,country,ref_1,ref_2,ref_3,ref_no,ref_date,createdBy,createdAt,modifiedBy,modifiedAt,delmark,DML_Indicator",
                 new object[] { "BU1", "Head office", "HO", "", "", "", "", "", "", "", "", "", "", "", "", stringNow, stringNow, "EUR", "DE", "", "", "", "1", stringNow, "ADMIN", "PC1", "ADMIN", "PC1", "N", "I" }), stringInfo, out stringStatus, out stringOutputResult));
             Assert.Equal("Head office", Assert.Single(objServer.ListBusinessUnitsR1V1("", "", 1, 10, stringInfo, out intTotal, out stringStatus, out stringOutputResult).Select())["bu_name"]);
+            // The proxy's gateway update: the operation sends back only the result array, and an update that went through is SUCCESS.
+            new Evtaren.G8Proxy.Server.BusinessUnit(stringInfo).UpdateGateWayStatus("BU1", out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
         }
 
         [Fact]

@@ -126,6 +126,7 @@ namespace Evtaren.G8.Tests
                 Assert.Equal("FAILED", objDomain.GetData("Status"));
                 Assert.Equal("System.NullReferenceException", objDomain.GetData("Exception"));
                 Assert.Equal("FAILED", objDomain.GetData("SalesStatus"));
+                Assert.Equal("FAILED", objDomain.GetData("WebOrderStatus"));
             }
             finally
             {
@@ -143,6 +144,9 @@ namespace Evtaren.G8.Tests
             // A served proxy too: the Sales allocation summary, whose catch met the never-built client as well.
             new Evtaren.G8CLS.Proxy.Sales.clsAllocation(CoreTests.StringInfo("FSL0250R1V1")).AllocationProcessSummaryOutOrdersR1V14(objDataSet, "", "", "", "", out stringStatus, out stringOutputResult);
             AppDomain.CurrentDomain.SetData("SalesStatus", stringStatus);
+            // Cancelling a web order reports the same FAILED that callers compare against.
+            new Evtaren.G8CLS.Proxy.Sales.clsWebOrders(CoreTests.StringInfo("FSL0250R1V1")).CancelWebOrdersR1V1("W1", out stringStatus, out stringOutputResult);
+            AppDomain.CurrentDomain.SetData("WebOrderStatus", stringStatus);
         }
 
         [Fact]

@@ -60,6 +60,17 @@ namespace Evtaren.G8Proxy.Server
         ~Approval()
         {
         }
+
+        private ServerServiceClient CreateClient()
+        {
+            ServerServiceClient objClient = new ServerServiceClient(stringProtocolConfig);
+            if (objNetworkCredential != null)
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
+            }
+            return objClient;
+        }
         #region Save
         /// <summary>
         /// This procedure will "Save" the current account\record 
@@ -84,12 +95,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // A closed WCF client cannot be reopened, so each call builds a new one. The
                 // shared field means calls on one instance must not overlap.
-                objServerService = new ServerServiceClient(stringProtocolConfig);
-                if (objNetworkCredential != null)
-                {
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
-                }
+                objServerService = CreateClient();
                 blnReturn = objServerService.DataManipulationApprovalR1V1(out stringStatus, out stringResult,
                                                                            objDataTableToSave, stringInfo);
                 return blnReturn;
@@ -146,12 +152,7 @@ namespace Evtaren.G8Proxy.Server
             intTotal = 0;
             try
             {
-                objServerService = new ServerServiceClient(stringProtocolConfig);
-                if (objNetworkCredential != null)
-                {
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
-                }
+                objServerService = CreateClient();
                 DataTable objApproval = objServerService.ListApprovalR1V1(out intTotal, out stringStatus, out stringResult,
                                                                            stringExpression,
                                                                            stringSort,

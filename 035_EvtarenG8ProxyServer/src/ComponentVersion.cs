@@ -46,6 +46,17 @@ namespace Evtaren.G8Proxy.Server
  
         }
 
+        private GSServerService.ServerServiceClient CreateClient()
+        {
+            GSServerService.ServerServiceClient objClient = new GSServerService.ServerServiceClient(stringProtocolConfig);
+            if (stringProtocol != "BasicHttp")
+            {
+                objClient.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
+                objClient.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
+            }
+            return objClient;
+        }
+
         public bool CreateNew(string stringComponentId, string stringObjectId, string stringLanguageId,
                     string stringArgument1, string stringArgument2, string stringArgument3, string stringCreatedAt, string stringCreatedBy, string stringModifiedBy, string stringModifiedAt,
                     out string stringStatus, out string[] stringResult)
@@ -61,12 +72,7 @@ namespace Evtaren.G8Proxy.Server
             {
                 // A new client is made for each call, because a faulted or closed WCF channel
                 // cannot be reused.
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
-                if (stringProtocol != "BasicHttp")
-                {
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                }
+                objServerService = CreateClient();
                 bolIsSaved = objServerService.CreateNewComponentVersionR1V1(out stringStatus, out stringResult, stringComponentId, stringObjectId, 
                                 stringLanguageId, stringArgument1, stringArgument2, stringArgument3, stringCreatedAt, stringCreatedBy, stringModifiedBy, stringModifiedAt, stringInfo);
                 return bolIsSaved;
@@ -99,12 +105,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
-                if (stringProtocol != "BasicHttp")
-                {
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                }
+                objServerService = CreateClient();
                 bolIsSaved = objServerService.EditComponentVersionR1V1(out stringStatus, out stringResult, stringComponentId, stringObjectId,
                                 stringLanguageId, stringArgument1, stringArgument2, stringArgument3, stringModifiedBy, stringModifiedAt, stringInfo);
                 return bolIsSaved;
@@ -137,12 +138,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
-                if (stringProtocol != "BasicHttp")
-                {
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                }
+                objServerService = CreateClient();
                 bolIsSaved = objServerService.DeleteComponentVersionR1V1(out stringStatus, out stringResult, stringComponentId, stringObjectId,
                                 stringLanguageId, stringModifiedBy, stringModifiedAt, stringInfo);
                 return bolIsSaved;
@@ -175,12 +171,7 @@ namespace Evtaren.G8Proxy.Server
             stringStatus = "FAILED";
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
-                if (stringProtocol != "BasicHttp")
-                {
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                }
+                objServerService = CreateClient();
                 System.Data.DataTable objDataTableOutPut = objServerService.ListComponentVersion2R1V1(out stringStatus, out stringResult, stringDelmark, stringInfo);
                 return objDataTableOutPut;
             }
@@ -213,12 +204,7 @@ namespace Evtaren.G8Proxy.Server
             System.Data.DataRow objDataRow = null;
             try
             {
-                objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
-                if (stringProtocol != "BasicHttp")
-                {
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                }
+                objServerService = CreateClient();
                 System.Data.DataTable objDataTableOutPut = objServerService.ListFirstRecordComponentVersionR1V1
                                         (out stringStatus, out stringResult, stringComponentId, stringObjectID, stringLanguageID, stringInfo);
                 // The row is read only on an exact "SUCCESS" status. Any other status returns null

@@ -51,10 +51,10 @@ namespace Evtaren.G8Proxy.Server {
                 stringProtocolConfig = ConfigurationManager.AppSettings["Protocol"].ToString() + "Binding_IServerService";
                 ///To Initialize The class level UserInfo Array
                 stringInfo = stringServiceInfo;
-                ///To create the Server Service Client with the configured end point
-                objServerService = new ServerServiceClient(stringProtocolConfig);
                 ///To Authenticate if the Protocol is Not BasicHttp
                 if (stringProtocol != "BasicHttp"){
+                    ///To create the Server Service Client with the configured end point
+                    objServerService = new ServerServiceClient(stringProtocolConfig);
                     ///To create Networkcredential with UserName and Password coming from UserInfo Array
                     NetworkCredential networkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
                     ///To set the AllowedImpersonationLevel to Impersenonation Mode

@@ -135,7 +135,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 // Clearing the local here does not change the result, because the return value was
                 // evaluated before the finally block ran.
                 ds = null;
-                objODBManager.DisposeConnection(stringInfo);
             }
 
             #endregion
@@ -242,7 +241,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 // As above, clearing ds after the return value is taken leaves the caller's
                 // DataSet untouched.
                 ds = null;
-                objODBManager.DisposeConnection(stringInfo);
             }
 
             #endregion
@@ -345,7 +343,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
 
             #endregion

@@ -270,7 +270,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -330,7 +329,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
         #endregion
@@ -396,9 +394,8 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                // Clearing p only drops the local reference; the connection is disposed below.
+                // Clearing p only drops the local reference and does not dispose the connection.
                 p = null;
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
         #endregion

@@ -388,10 +388,9 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             finally
             {
                 // The return value is already evaluated before finally runs, so nulling dSet here
-                // does not change what the caller receives. This finally block also calls
-                // DisposeConnection, as the other methods do.
+                // does not change what the caller receives. This finally block does not call
+                // DisposeConnection, unlike the other methods.
                 dSet = null;
-                objODBManager.DisposeConnection(stringInfo);
             }
 
         }

@@ -348,10 +348,8 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                // The finally block clears the local parameter array and releases the connection
-                // on every exit path.
+                // The finally block here only clears the local parameter array.
                 objPrams = null;
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

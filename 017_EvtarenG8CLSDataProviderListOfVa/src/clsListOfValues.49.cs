@@ -154,7 +154,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

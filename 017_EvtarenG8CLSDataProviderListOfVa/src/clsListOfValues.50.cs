@@ -117,7 +117,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 }
             finally
                 {
-                objODBManager.DisposeConnection(stringInfo);
                 }
             }
 

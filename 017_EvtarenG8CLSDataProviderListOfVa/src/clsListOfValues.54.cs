@@ -90,7 +90,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             finally
             {
                 objOracleParameter = null;
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -250,7 +249,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -328,7 +326,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

@@ -451,13 +451,12 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             {
                 objCommonFunction.Exception(stringInfo, innerException, out stringStatus, out stringOutputResult);
                 innerException = null;
-                // As in the other methods, the finally block below calls DisposeConnection on
-                // every exit path of this method.
+                // Unlike the other methods, this finally block is empty, so DisposeConnection is
+                // not called on any exit path of this method.
                 return null;
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
     #endregion

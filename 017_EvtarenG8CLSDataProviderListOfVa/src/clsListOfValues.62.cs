@@ -229,8 +229,8 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         }
         /// <summary>
         /// On failure this method returns the data set rather than null, and it may be empty or
-        /// partly filled. Callers must check stringStatus to tell success from failure. The
-        /// connection is released in finally.
+        /// partly filled. Callers must check stringStatus to tell success from failure. The finally
+        /// block is empty, so no connection is released here.
         /// </summary>
         public DataSet PKLO0903A0_GetProductColourListR1V1(string stringExpression, string stringOrderby,
                                                           string[] stringInfo, int intRecordFrom, int intRecordTo, out int intRecordCount,
@@ -311,7 +311,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
 
         }
@@ -529,7 +528,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                                                             int? intRecordTo, out int intTotal,
                                                             out string stringStatus, out string[] stringOutputResult)
         {
-            // The command is set before the try block. As in the other methods, the connection is
+            // The command is set before the try block. Unlike the other methods, no connection is
             // released in finally.
             objODBManager._stringCommand = @"PKWM0913A0.get_scaning_picking_no_lov";
             objODBManager._objCommandType = CommandType.StoredProcedure;
@@ -610,7 +609,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

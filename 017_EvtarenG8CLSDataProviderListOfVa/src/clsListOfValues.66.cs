@@ -74,7 +74,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 
@@ -208,7 +207,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

@@ -429,16 +429,10 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
                 int.TryParse(objOraParam[6].Value.ToString(), out intTotal);
                 return objDataSet;
             }
-            catch (NullReferenceException objNullException)
+            catch (Exception objException)
             {
                 // Exceptions are reported through the status outputs, and finally still puts the
                 // connection key back afterwards.
-                objCommonFunction.Exception(stringInfo, objNullException, out stringStatus, out stringOutputResult);
-                objNullException = null;
-                return null;
-            }
-            catch (Exception objException)
-            {
                 objCommonFunction.Exception(stringInfo, objException, out stringStatus, out stringOutputResult);
                 objException = null;
                 return null;

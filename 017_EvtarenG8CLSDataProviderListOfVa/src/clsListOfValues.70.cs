@@ -314,9 +314,9 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         }
         finally
         {
-            // The finally block drops the parameter array reference and releases the connection.
+            // The finally block only drops the parameter array reference and does not call
+            // DisposeConnection.
             objOraParam = null;
-            objODBManager.DisposeConnection(stringInfo);
         }
     }
 
@@ -369,7 +369,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         finally
         {
             objOraParam = null;
-            objODBManager.DisposeConnection(stringInfo);
         }
     }
 
@@ -437,7 +436,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         finally
         {
             objOraParam = null;
-            objODBManager.DisposeConnection(stringInfo);
         }
     }
 
@@ -495,7 +493,6 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
         finally
         {
             objOraParam = null;
-            objODBManager.DisposeConnection(stringInfo);
         }
     }
 

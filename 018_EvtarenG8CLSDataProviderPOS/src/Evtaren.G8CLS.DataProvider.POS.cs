@@ -132,7 +132,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 exp = null;
                 return null;
             }
-            finally { objODBManager.DisposeConnection(stringInfo); }
+            finally { }
         }
 
         //This function is used to  Get Barcode,Product,Qty,Price

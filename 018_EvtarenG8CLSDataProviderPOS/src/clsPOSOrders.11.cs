@@ -180,7 +180,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+                
             }
         }
 

@@ -279,7 +279,6 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

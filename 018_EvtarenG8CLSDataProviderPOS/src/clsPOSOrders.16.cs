@@ -444,7 +444,6 @@ namespace Evtaren.G8CLS.DataProvider.POS
             finally
             {
                  
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
     }

@@ -96,7 +96,6 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
         #endregion

@@ -79,7 +79,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+
             }
         }
         /// <summary>
@@ -129,7 +129,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+
             }
         }
 
@@ -510,7 +510,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+
             }
         }
 
@@ -565,7 +565,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+
             }
         }
 

@@ -1755,7 +1755,6 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 }
                 finally
                 {
-                    objODBManager.DisposeConnection(stringInfo);
                 }
             }
 
@@ -1912,7 +1911,6 @@ namespace Evtaren.G8CLS.DataProvider.POS
                 }
                 finally
                 {
-                    objODBManager.DisposeConnection(stringInfo);
                 }
             }
 

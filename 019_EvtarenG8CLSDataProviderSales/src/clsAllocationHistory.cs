@@ -660,7 +660,6 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                     finally
                     {
-                        objODBManager.DisposeConnection(stringInfo);
                     }
                 }
                 #endregion
@@ -868,7 +867,6 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                     }
                     finally
                     {
-                        objODBManager.DisposeConnection(stringInfo);
                     }
                 }
                 #endregion

@@ -202,7 +202,6 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

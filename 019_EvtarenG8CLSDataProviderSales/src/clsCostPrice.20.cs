@@ -303,7 +303,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+
             }
         }
         #endregion
@@ -425,7 +425,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+
             }
         }
         #endregion

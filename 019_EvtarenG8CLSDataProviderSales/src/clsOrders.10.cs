@@ -217,7 +217,6 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
         }
 

@@ -562,7 +562,6 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
             #endregion Declaration and intilization of the oracle store procedure
         }
@@ -643,7 +642,6 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
             }
             #endregion Declaration and intilization of the oracle store procedure
         }

@@ -80,7 +80,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+                
             }
         }
 

@@ -658,9 +658,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 return null;
             }
             finally
-            {
-                objODBManager.DisposeConnection(stringInfo);
-            }
+            { }
         }
         #endregion
 

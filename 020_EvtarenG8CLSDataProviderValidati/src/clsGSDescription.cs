@@ -2344,7 +2344,7 @@ namespace Evtaren.G8CLS.DataProvider.Validation
             }
             finally
             {
-                objODBManager.DisposeConnection(stringInfo);
+                
             }
         }
 

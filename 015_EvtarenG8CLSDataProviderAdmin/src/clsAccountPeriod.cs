@@ -53,7 +53,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             string stringCommandText;
             string stringResult = string.Empty;
 
-            bool dataSave = true;
             OracleTransaction objOracleTransaction;
             DataRow objDataRow;
             
@@ -78,7 +77,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                         // Rows with an empty dml_indicator are passed over. Once any row's result
                         // is not SUCCESS, the transaction is rolled back and the method returns
                         // without processing later rows.
-                        if (objDataRow["dml_indicator"].ToString() != "" && dataSave)
+                        if (objDataRow["dml_indicator"].ToString() != "")
                         {
                             // SaveData below receives only the command text, so the parameters are
                             // handed over through OraclParameters first. A null or empty array
@@ -95,17 +94,12 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
                             if (stringResult != "SUCCESS")
                             {
-                                dataSave = false;
                                 objOracleTransaction.Rollback();
                                 if (stringStatus == "SUCCESS")
                                     stringStatus = "FAILED";
                                 return stringStatus;
-                            }
-                            else if (stringResult == "SUCCESS")
-                            {
-                               dataSave = true;
                             } //if (stringResult != "SUCCESS")
-                        } // if (objDataRow["dml_indicator"].ToString() != "" && dataSave)
+                        } // if (objDataRow["dml_indicator"].ToString() != "")
                     } //for
 
                     // Only runs in which every processed row succeeded reach this Commit. An early

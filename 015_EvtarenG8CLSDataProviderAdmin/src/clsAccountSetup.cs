@@ -46,7 +46,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             System.Collections.Specialized.NameValueCollection arrayIndices = new System.Collections.Specialized.NameValueCollection();
             string stringCommandText;
             string stringResultTemp = string.Empty;
-            bool blnHoldSaveForNextMaster = true;
             OracleTransaction objTransaction = null;
             DataRow objDataRow;
             DataSet objDataSetPreviousData = null;
@@ -87,7 +86,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 
                 for (int intTableIndex = 0; intTableIndex < objDatasetDefault.Tables.Count; intTableIndex++)
                 {
-                    if ((objDatasetDefault.Tables[intTableIndex].Rows.Count > 0) && (blnHoldSaveForNextMaster))
+                    if (objDatasetDefault.Tables[intTableIndex].Rows.Count > 0)
                     {
                         for (int intRow = 0; intRow < objDatasetDefault.Tables[intTableIndex].Rows.Count; intRow++)
                         {
@@ -124,11 +123,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                                     if (stringStatus == "SUCCESS")
                                         stringStatus = "FAILED";
                                     return stringStatus;
-                                }
-                                else
-                                {
-                                    if (stringResultTemp == "SUCCESS")
-                                        blnHoldSaveForNextMaster = true;
                                 }
                             }
                         }
@@ -298,7 +292,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                     // Empty pieces are kept, so "---B" gives an empty condition and order B.
                     stringExpressionList = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
                     if (stringExpressionList.Any(s => s.Length > 0))
-                        objDataSet = PAS0301A1_GetAccountSetupLists1R1V1(stringExpressionList[0], stringExpressionList.Length > 1 ? stringExpressionList[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
+                        objDataSet = PAS0301A1_GetAccountSetupLists1R1V1(stringExpressionList[0], stringExpressionList[1], stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     else
                     {
                         // Reached for input such as "---" or "------". This path returns an empty

@@ -237,17 +237,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // the order "description". "abc---" sends "abc" with an empty order.
                     expressions = stringExpression.Split(new[] { "---" }, StringSplitOptions.None); 
 
-                    // The split always yields at least one part, so the failure branch is not
-                    // expected to run. It would return an empty DataSet rather than null.
-                    if (expressions.Length > 0)
-                        objDataSet = PCL0921A1_GetCategory2Lists1R1V1(expressions[0], expressions.Length > 1 ? expressions[1] : null, stringInfo, intRecordFrom,
-                                                           intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
-                    else
-                    {
-                        stringStatus = CommonVariables.C_STR_FAILED;
-                        stringOutputResult = new string[3];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    objDataSet = PCL0921A1_GetCategory2Lists1R1V1(expressions[0], expressions[1], stringInfo, intRecordFrom,
+                                                       intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
 
                     return objDataSet;
                 }

@@ -253,17 +253,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
                     _stringExpression = stringExpression.Split(new[] { "---" }, StringSplitOptions.None);
-                    if (_stringExpression.Length > 0)
-                        _objDataSet = PCL0931A1_GetCategory12Lists1R1V1(_stringExpression[0], _stringExpression.Length > 1 ? _stringExpression[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
-                    else
-                    {
-                        // The split always yields at least one part, so this is not expected to
-                        // run. It ends with FAILED and an empty DataSet rather than null, with
-                        // intTotal left at 0.
-                        stringStatus = "FAILED";
-                        stringOutputResult = new string[3];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    _objDataSet = PCL0931A1_GetCategory12Lists1R1V1(_stringExpression[0], _stringExpression[1], stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     return _objDataSet;
                 }
                 else

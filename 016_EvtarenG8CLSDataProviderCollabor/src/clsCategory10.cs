@@ -202,14 +202,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				if (stringExpression != null && stringExpression.Contains("---"))
 				{
 					stringlist = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
-					if (stringlist.Length > 0)
-						objDataSet = PCL0929A1_GetCategory10Lists1R1V1(stringlist[0], stringlist.Length > 1 ? stringlist[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
-					else
-					{
-						stringStatus = "FAILED";
-						stringOutputResult = new string[3];
-						stringOutputResult[1] = "Error in Expression Split Fn.";
-					}
+					objDataSet = PCL0929A1_GetCategory10Lists1R1V1(stringlist[0], stringlist[1], stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
 					return objDataSet;
 				}
 

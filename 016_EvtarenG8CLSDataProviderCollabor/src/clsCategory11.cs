@@ -197,19 +197,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // "a=1---name" gives condition "a=1" and order "name". Empty pieces are
                     // kept, so "---name" gives an empty condition and order "name".
                     expressionarray = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
-                    // A single piece means there is no sort order, so null goes to p_order_by.
-                    if (expressionarray.Length > 0)
-                        objDataSet = PCL0930A1_GetCategory11Lists1R1V1(expressionarray[0], expressionarray.Length > 1 ? expressionarray[1] : null, stringInfo, intRecordFrom, intRecordTo
-                        , out intTotal, out stringStatus, out stringOutputResult);
-                    else
-                    {
-                        // The split always yields at least one piece, so this branch is not
-                        // expected to run. The empty DataSet created above is still returned,
-                        // along with this FAILED status.
-                        stringStatus = "FAILED";
-                        stringOutputResult = new string[3];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    objDataSet = PCL0930A1_GetCategory11Lists1R1V1(expressionarray[0], expressionarray[1], stringInfo, intRecordFrom, intRecordTo
+                    , out intTotal, out stringStatus, out stringOutputResult);
                     return objDataSet;
                 }
                 // Without "---" the whole expression is the condition, and the procedure is called

@@ -214,8 +214,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
                     stringExpressions = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
-                    if (stringExpressions.Length > 0) objDataSet = PCL0932A1_GetCategory13Lists1R1V1(stringExpressions[0], stringExpressions.Length > 1 && stringExpressions[1] != "" ? stringExpressions[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
-                    else { stringStatus = "FAILED"; stringOutputResult = new string[3]; stringOutputResult[1] = "Error in Expression Split Fn."; }
+                    objDataSet = PCL0932A1_GetCategory13Lists1R1V1(stringExpressions[0], stringExpressions[1] != "" ? stringExpressions[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     return objDataSet;
                 }
                 // This call sends no p_order_by. The ordered call to the same procedure adds it as

@@ -169,14 +169,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
                     stringExpressionArray = stringExpression.Split(new string[] { "---" }, System.StringSplitOptions.None);
-                    if (stringExpressionArray.Length > 0)
-                        objDataSet = PCL0932A1_GetCategory14Lists1R1V1(stringExpressionArray[0], stringExpressionArray.Length > 1 ? stringExpressionArray[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
-                    else
-                    {
-                        stringStatus = "FAILED";
-                        stringOutputResult = new string[3];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    objDataSet = PCL0932A1_GetCategory14Lists1R1V1(stringExpressionArray[0], stringExpressionArray[1], stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     return objDataSet;
                 }
 

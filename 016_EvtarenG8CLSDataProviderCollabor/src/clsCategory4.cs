@@ -149,12 +149,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
                     stringarr = stringExpression.Split(new[] { "---" }, StringSplitOptions.None);
-                    if (stringarr.Length > 0) objResultDataSet = PCL0923A1_GetCategory4Lists1R1V1(stringarr[0], stringarr.Length > 1 ? stringarr[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
-                    else
-                    {
-                        stringStatus = "FAILED";
-                        stringOutputResult = new string[3]; stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    objResultDataSet = PCL0923A1_GetCategory4Lists1R1V1(stringarr[0], stringarr[1], stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     return objResultDataSet;
                 }
                 arrayOracleParameter = new OracleParameter[7];

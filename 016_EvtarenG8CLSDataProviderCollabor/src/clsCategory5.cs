@@ -306,21 +306,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // "description" goes out as the order-by. For "a---b---c", the piece "c" is
                     // ignored.
                     strsplit = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
-                    if (strsplit.Length > 0)
-                        dsCategory5Lists = PCL0924A1_GetCategory5Lists1R1V1(strsplit[0], strsplit.Length > 1 ? strsplit[1] : null,
-                             stringInfo, intRecordFrom,
-                                                        intRecordTo,
-                                                            out intTotal, out stringStatus,
-                                                            out stringOutputResult);
-                    else
-                    {
-                        // Split always yields at least one piece, so this branch is not normally
-                        // reached. If it were, the empty dataset created above would be returned,
-                        // not null.
-                        stringStatus = "FAILED";
-                        stringOutputResult = new string[3];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    dsCategory5Lists = PCL0924A1_GetCategory5Lists1R1V1(strsplit[0], strsplit[1],
+                         stringInfo, intRecordFrom,
+                                                    intRecordTo,
+                                                        out intTotal, out stringStatus,
+                                                        out stringOutputResult);
 
                     return dsCategory5Lists;
                 }

@@ -287,8 +287,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                     if (strarrLables[0].Length > 0 || strarrLables[1].Length > 0)
                     {
-                        objResultSet = PCL0925A1_GetCategory6Lists1R1V1(strarrLables[0], strarrLables.Length > 1
-                            ? strarrLables[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal,
+                        objResultSet = PCL0925A1_GetCategory6Lists1R1V1(strarrLables[0],
+                            strarrLables[1], stringInfo, intRecordFrom, intRecordTo, out intTotal,
                            out stringStatus, out stringOutputResult);
                     }
 

@@ -221,14 +221,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 if (stringExpression != null && stringExpression.Contains("---"))
                 {
                     stringExpressionGet = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
-                    if (stringExpressionGet.Length > 0)
-                        objDataSet = PCL0926A1_GetCategory7Lists1R1V1(stringExpressionGet[0], stringExpressionGet.Length > 1 ? stringExpressionGet[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
-                    else
-                    {
-                        stringStatus = "FAILED";
-                        stringOutputResult = new string[1 + 2];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    objDataSet = PCL0926A1_GetCategory7Lists1R1V1(stringExpressionGet[0], stringExpressionGet[1], stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     return objDataSet;
                 }
 

@@ -240,19 +240,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // if expression contain order_by then call another method..
                     arrStrBrokenToMultLines = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
                     // Empty pieces keep their place, so "---description" gives an empty condition
-                    // and the order description; the split always yields at least one piece.
-                    if (arrStrBrokenToMultLines.Length > 0)
-                        objDataSet = PCL0927A1_GetCategory8Lists1R1V1(arrStrBrokenToMultLines[0], arrStrBrokenToMultLines.Length > 1 ? arrStrBrokenToMultLines[1] : null, stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
-                    else
-                    {
-                        // The failure message sits in index 1 of a three-slot result, the same
-                        // slot layout the rest of the error reporting uses.
-                        stringStatus = clsStatusManager.StringFailed;
-                        stringOutputResult = new string[3];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
-                    // On a split failure this returns an empty DataSet, not null, unlike the other
-                    // failure paths.
+                    // and the order description.
+                    objDataSet = PCL0927A1_GetCategory8Lists1R1V1(arrStrBrokenToMultLines[0], arrStrBrokenToMultLines[1], stringInfo, intRecordFrom, intRecordTo, out intTotal, out stringStatus, out stringOutputResult);
                     return objDataSet;
                 }
 

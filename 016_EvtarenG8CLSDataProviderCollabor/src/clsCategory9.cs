@@ -268,21 +268,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 {
                     
                     stringExpressArray = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
-                    if (stringExpressArray.Length > 0 )
-                        objDataSet = PCL0928A1_GetCategory9Lists1R1V1(stringExpressArray[0],
-                            stringExpressArray.Length > 1 ? stringExpressArray[1] : null, stringInfo,
-                            intRecordFrom,
-                            intRecordTo,
-                            out intTotal,
-                            out stringStatus,
-                            out stringOutputResult);
-                    else
-                    {
-                        stringStatus = "FAILED";
-                        // Callers read the message from index 1 of this three-slot array.
-                        stringOutputResult = new string[3];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    objDataSet = PCL0928A1_GetCategory9Lists1R1V1(stringExpressArray[0],
+                        stringExpressArray[1], stringInfo,
+                        intRecordFrom,
+                        intRecordTo,
+                        out intTotal,
+                        out stringStatus,
+                        out stringOutputResult);
                     // On the split path the total, status and output come from the delegated call.
                     return objDataSet;
                 }

@@ -255,17 +255,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // Parts after a second "---" are ignored.
                     stringExpArr = stringExpression.Split(new string[] { "---" }, StringSplitOptions.None);
 
-                    if (stringExpArr.Length > 0)
-                        objDataSet = PCL0932A1_GetSizeLists1R1V1
-                            (stringExpArr[0], stringExpArr.Length>1?stringExpArr[1]:null, stringInfo,
-                             intRecordFrom, intRecordTo, out intTotal, out  stringStatus, out stringOutputResult);
-                    else
-                    {
-                        // The split always yields at least one part, so this is not expected to run.
-                        // The caller gets FAILED with an empty DataSet rather than null.
-                        stringStatus = "FAILED";  stringOutputResult = new string[3];
-                        stringOutputResult[1] = "Error in Expression Split Fn.";
-                    }
+                    objDataSet = PCL0932A1_GetSizeLists1R1V1
+                        (stringExpArr[0], stringExpArr[1], stringInfo,
+                         intRecordFrom, intRecordTo, out intTotal, out  stringStatus, out stringOutputResult);
                     // This returns whatever the other method returned, including null on its
                     // failure.
                     return objDataSet;

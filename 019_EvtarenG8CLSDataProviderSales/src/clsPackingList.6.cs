@@ -219,7 +219,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                     }
 
                                     //For Autonumber DML "I"
-                                    if (stringResult == "SUCCESS" && objCurrentRow["dml_indicator"].ToString() == "I")
+                                    if (objCurrentRow["dml_indicator"].ToString() == "I")
                                     {
                                         // Maps the header's client-side PAL_ID to its generated
                                         // key. If two inserted headers share a PAL_ID,

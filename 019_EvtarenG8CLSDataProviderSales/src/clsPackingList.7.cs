@@ -333,7 +333,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales {
                                             return stringStatus;
                                         }
 
-                                        if (stringSaveStatus == "SUCCESS" && objDataRow["dml_indicator"].ToString() == "I") {
+                                        if (objDataRow["dml_indicator"].ToString() == "I") {
                                             // The key is the row's client-side PAL_ID, not the new
                                             // one. The header parameters took the new number from
                                             // the sequence while the row kept its old value, so

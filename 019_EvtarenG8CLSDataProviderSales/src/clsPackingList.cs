@@ -141,7 +141,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         // an existing key appends the new value, and the indexer
                                         // then returns both values joined by a comma, so each
                                         // inserted header needs its own PAL_ID within one call.
-                                        if (stringCommonFunctionStatus == "SUCCESS" && objDataRow["dml_indicator"].ToString() == "I")
+                                        if (objDataRow["dml_indicator"].ToString() == "I")
                                         {
                                             objNameValue.Add(objDataRow["PAL_ID"].ToString(), stringPrimaryID);
                                             stringPrimaryIDValue = stringPrimaryID;

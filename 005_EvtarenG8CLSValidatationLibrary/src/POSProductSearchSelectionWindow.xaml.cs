@@ -81,10 +81,6 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                         {
                                             stringColumName = "Upper(" + objDataRows[0]["tag1"].ToString() + ")";
                                         }
-                                        else
-                                        {
-                                            stringColumName = "Upper(" + objColumn.SortMemberPath.ToString() + ")";
-                                        }
                                     }
                             }
                             else
@@ -98,10 +94,6 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                         if (objDataRows.Length > 0)
                                         {
                                             stringColumName = "To_Date(" + objDataRows[0]["tag1"].ToString() + ")";
-                                        }
-                                        else
-                                        {
-                                            stringColumName = "To_Date(" + objColumn.SortMemberPath.ToString() + ")";
                                         }
                                     }
 

@@ -217,7 +217,7 @@ namespace Evtaren.UserControls
                     // "0000" and input "111", the prefix is "0000" with its first 1 character
                     // removed, which leaves "0", and the output is "0111".
                     strInput[0] = strInput[0].TrimStart('-');
-                    if ((strInput != null && strInput.Length > 0) && (strInput[0].Replace(stringGroupSeperator, "").Length < (strOutPutFormat[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)))
+                    if (strInput[0].Replace(stringGroupSeperator, "").Length < (strOutPutFormat[0].Replace("9", "").Replace(stringGroupSeperator, "").Length))
                     {
                         strPreFix = (strOutPutFormat[0].Replace("9", ""));
                         strPreFix = strPreFix.Remove(((strOutPutFormat[0].Replace("9", "")).Length) - (strInput[0].Length));

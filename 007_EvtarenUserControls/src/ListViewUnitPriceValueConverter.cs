@@ -190,7 +190,7 @@ namespace Evtaren.UserControls
                     // Missing integer digits are filled from the mask's '0's. For example, the
                     // mask "0000" with input "7" gives the prefix "000" and the output "0007".
                     strInput[0] = strInput[0].TrimStart('-');
-                    if ((strInput != null && strInput.Length > 0) && (strInput[0].Replace(stringGroupSeperator, "").Length < (strOutPutFormat[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)))
+                    if (strInput[0].Replace(stringGroupSeperator, "").Length < (strOutPutFormat[0].Replace("9", "").Replace(stringGroupSeperator, "").Length))
                     {
                         strPreFix = (strOutPutFormat[0].Replace("9", ""));
                         strPreFix = strPreFix.Remove(((strOutPutFormat[0].Replace("9", "")).Length) - (strInput[0].Length));

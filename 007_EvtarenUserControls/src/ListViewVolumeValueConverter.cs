@@ -169,7 +169,7 @@ namespace Evtaren.UserControls
                     // A value shorter than the format's required integer zeros gets a zero prefix.
                     // For example, format "000.00" with value 5 gives "005.00".
                     numberGroup[0] = numberGroup[0].TrimStart('-');
-                    if (numberGroup != null && numberGroup.Length > 0 && numberGroup[0].Replace(stringGroupSeperator, "").Length < stringFormatArr[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)
+                    if (numberGroup[0].Replace(stringGroupSeperator, "").Length < stringFormatArr[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)
                     {
                         strOtherString = stringFormatArr[0].Replace("9", "").Remove(stringFormatArr[0].Replace("9", "").Length - numberGroup[0].Length);
 
@@ -265,39 +265,23 @@ namespace Evtaren.UserControls
         {
             try
             {
-                // An empty format is replaced by "00.00" in a local copy. The shared static field
-                // and later Convert calls keep the configured format.
-                string numberFormat = strinNumberFormat;
-                if (numberFormat == "")
-                {
-                    numberFormat = "00.00";
-                }
-
                 NumberFormatInfo cimanCurrencyFormat;
 
-                if (numberFormat != "")
-                {
-                    // The parser uses the configured separators rather than the culture's.
-                    cimanCurrencyFormat = new NumberFormatInfo();
+                // The parser uses the configured separators rather than the culture's.
+                cimanCurrencyFormat = new NumberFormatInfo();
 
 
-                    cimanCurrencyFormat.NumberDecimalSeparator = stringDecimalSeperator;
+                cimanCurrencyFormat.NumberDecimalSeparator = stringDecimalSeperator;
 
 
-                    cimanCurrencyFormat.NumberGroupSeparator = stringGroupSeperator;
+                cimanCurrencyFormat.NumberGroupSeparator = stringGroupSeperator;
 
 
 
-                    cimanCurrencyFormat.CurrencyDecimalSeparator = stringDecimalSeperator;
+                cimanCurrencyFormat.CurrencyDecimalSeparator = stringDecimalSeperator;
 
 
-                    cimanCurrencyFormat.PercentDecimalSeparator = stringDecimalSeperator;
-                }
-                else
-                {
-
-                    cimanCurrencyFormat = culture.NumberFormat;
-                }
+                cimanCurrencyFormat.PercentDecimalSeparator = stringDecimalSeperator;
                 if (culture == null)
                 {
                     throw new ArgumentNullException("culture");

@@ -1579,17 +1579,10 @@ namespace Evtaren.G8.DbManager
                 // substitution below.
                 try
                 {
-                    System.IO.StreamWriter writetext = System.IO.File.AppendText("C:\\Evtaren\\Server\\Logs\\GS_TEMP3.txt");
-                    try
+                    using (System.IO.StreamWriter writetext = System.IO.File.AppendText("C:\\Evtaren\\Server\\Logs\\GS_TEMP3.txt"))
                     {
                         writetext.WriteLine("stringSplitColumn " + stringSplitColumn);
                         writetext.WriteLine("Time" + System.DateTime.Now.ToString());
-                        writetext.Close();
-                    }
-                    finally
-                    {
-                        if (writetext != null)
-                            ((IDisposable)writetext).Dispose();
                     }
                 }
                 catch (System.IO.IOException)

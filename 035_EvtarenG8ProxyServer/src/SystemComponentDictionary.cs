@@ -157,7 +157,6 @@ namespace Evtaren.G8Proxy.Server
                 // Skipped after Abort, which has already closed the client.
                 if (!(objServerService == null || objServerService.State == CommunicationState.Closed))
                     objServerService.Close();
-                stringResult = null;
             }
         }
     }

@@ -127,6 +127,7 @@ namespace Evtaren.G8.Tests
                 Assert.Equal("System.NullReferenceException", objDomain.GetData("Exception"));
                 Assert.Equal("FAILED", objDomain.GetData("SalesStatus"));
                 Assert.Equal("FAILED", objDomain.GetData("WebOrderStatus"));
+                Assert.EndsWith("Exception", (string)objDomain.GetData("LevelDescException"));
             }
             finally
             {
@@ -147,6 +148,9 @@ namespace Evtaren.G8.Tests
             // Cancelling a web order reports the same FAILED that callers compare against.
             new Evtaren.G8CLS.Proxy.Sales.clsWebOrders(CoreTests.StringInfo("FSL0250R1V1")).CancelWebOrdersR1V1("W1", out stringStatus, out stringOutputResult);
             AppDomain.CurrentDomain.SetData("WebOrderStatus", stringStatus);
+            // A level description that fails hands back the exception it met, not a cleared result.
+            new Evtaren.G8Proxy.Server.SystemComponentDictionary(CoreTests.StringInfo("FCL0525R1V1")).GetLevelDesc("G8CLSR1V21", "K1", out stringStatus, out stringOutputResult);
+            AppDomain.CurrentDomain.SetData("LevelDescException", stringOutputResult[0]);
         }
 
         [Fact]

@@ -47,6 +47,19 @@ namespace Evtaren.G8CLS.Proxy.Reporting
            
         }
         /// <summary>
+        /// Ends the current client after a call: a faulted one is aborted, and an open one is
+        /// closed. A client the call already closed is left as it is.
+        /// </summary>
+        private void CloseReportService()
+        {
+            if (objReportservice == null || objReportservice.State == CommunicationState.Closed)
+                return;
+            if (objReportservice.State == CommunicationState.Faulted)
+                objReportservice.Abort();
+            else
+                objReportservice.Close();
+        }
+        /// <summary>
         /// Asks the service to build a document report, then downloads and opens it through
         /// OpenReports. Returns "SUCCESS" or "FAILED" as a status string, or null when an exception
         /// was caught.
@@ -91,10 +104,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             {
                 // The helpers may already have closed the client. The state check avoids a second
                 // Close on a closed channel.
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -136,10 +146,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -310,10 +317,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -459,10 +463,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
 
@@ -613,10 +614,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
 
@@ -789,10 +787,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
 
@@ -838,10 +833,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -885,10 +877,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -927,10 +916,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -967,10 +953,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -1126,10 +1109,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -1175,10 +1155,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -1217,10 +1194,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -1264,10 +1238,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -1321,10 +1292,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
         /// <summary>
@@ -1350,10 +1318,7 @@ namespace Evtaren.G8CLS.Proxy.Reporting
             }
             finally
             {
-                if (objReportservice != null && objReportservice.State == CommunicationState.Faulted)
-                    objReportservice.Abort();
-                else if (objReportservice != null && objReportservice.State != CommunicationState.Closed)
-                    objReportservice.Close();
+                CloseReportService();
             }
         }
     }

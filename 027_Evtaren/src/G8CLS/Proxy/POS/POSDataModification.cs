@@ -456,13 +456,14 @@ namespace Evtaren.G8CLS.Proxy.POS
                                 objDataSet_X = new DataSet();
                                 objDataSet_X.Tables.Add(objDataTable_Temp);
 
-                                objPOSServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
-
                                 // This call runs only when the save above succeeded, and its
                                 // status then decides the COMPLETED step.
                                 if (stringStatus == "SUCCESS")
+                                {
+                                    objPOSServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
                                     objPOSServiceClient.ProcessPosOrderToCusretR1V1(out stringStatus, out stringOutputResult, objDataSet_X, stringInfo);
-                                objPOSServiceClient.Close();
+                                    objPOSServiceClient.Close();
+                                }
                             }
                             else if (objDataRow["PROCESS_STATUS"].ToString() == "CANCELLED")
                             {

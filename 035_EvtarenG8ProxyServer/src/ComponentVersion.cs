@@ -26,13 +26,11 @@ namespace Evtaren.G8Proxy.Server
                 stringProtocolConfig = ConfigurationManager.AppSettings["Protocol"].ToString() + "Binding_IServerService";
                 stringInfo = stringServiceInfo;
                 // Other protocols read stringInfo[5] and stringInfo[6] as user name and password,
-                // so the array then needs at least seven entries.
+                // so the array then needs at least seven entries; a shorter one is logged here, and
+                // CreateClient applies the credential to each call's client.
                 if (stringProtocol != "BasicHttp")
                 {
                     NetworkCredential objNetworkCredential = new NetworkCredential(stringInfo[5], stringInfo[6]);
-                    objServerService = new GSServerService.ServerServiceClient(stringProtocolConfig);
-                    objServerService.ClientCredentials.Windows.AllowedImpersonationLevel = TokenImpersonationLevel.Impersonation;
-                    objServerService.ClientCredentials.Windows.ClientCredential = objNetworkCredential;
                 }
             }
             catch(Exception objException)

@@ -2559,9 +2559,6 @@ namespace Evtaren.G8CLS.DataProvider.Sales
             //Initialize the Output Parameter before the Status check for avoiding CS0177
             stringOutputResult = new string[3];
 
-            //Condition for avoiding the storing of details, when the header is not Success
-            bool bHeaderClear = true;
-
             //Condition to Check if the Dataset is Copied or not
             bool bClearDataset = false;
 
@@ -2592,75 +2589,69 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                 //Datatables
                 for (int intTable = 0; intTable < objDatasetDefault.Tables.Count; intTable++)
                 {
-                    if (objDatasetDefault.Tables[intTable].Rows.Count > 0 && bHeaderClear == true)
+                    if (objDatasetDefault.Tables[intTable].Rows.Count > 0)
                     {
                         //DataRows
                         for (int intDataRow = 0; intDataRow < objDatasetDefault.Tables[intTable].Rows.Count; intDataRow++)
                         {
-                            // bHeaderClear is cleared only in the cost-centre case, so this check
-                            // can stop rows only after a table-2 row.
-                            if (bHeaderClear == true)
+                            objDRow = objDatasetDefault.Tables[intTable].Rows[intDataRow];
+                            switch (intTable)
                             {
-                                objDRow = objDatasetDefault.Tables[intTable].Rows[intDataRow];
-                                switch (intTable)
-                                {
-                                    case 0:
-                                        objODBManager.OraclParameters = PBL0141A0_WebOrders(objDRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                        if (stringStatus != "SUCCESS")
-                                            return (stringStatus);
+                                case 0:
+                                    objODBManager.OraclParameters = PBL0141A0_WebOrders(objDRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                    if (stringStatus != "SUCCESS")
+                                        return (stringStatus);
 
-                                        stringCommandResult = objODBManager.SaveData(stringCommandText, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
-                                        if (stringStatus != "SUCCESS")
-                                            return (stringStatus);
+                                    stringCommandResult = objODBManager.SaveData(stringCommandText, out stringPrimaryID, stringInfo, out stringStatus, out stringOutputResult);
+                                    if (stringStatus != "SUCCESS")
+                                        return (stringStatus);
 
-                                        stringID = stringPrimaryID;
+                                    stringID = stringPrimaryID;
 
-                                        break;
+                                    break;
 
-                                    case 1:
-                                        objDRow["transaction_id"] = stringID;
-                                        objODBManager.OraclParameters = PBL0141A2_WebOrderItemR1V1(objDRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                        if (stringStatus != "SUCCESS")
-                                            return (stringStatus);
+                                case 1:
+                                    objDRow["transaction_id"] = stringID;
+                                    objODBManager.OraclParameters = PBL0141A2_WebOrderItemR1V1(objDRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                    if (stringStatus != "SUCCESS")
+                                        return (stringStatus);
 
-                                        stringCommandResult = objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
-                                        if (stringStatus != "SUCCESS")
-                                        {
-                                            return (stringStatus);
+                                    stringCommandResult = objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
+                                    if (stringStatus != "SUCCESS")
+                                    {
+                                        return (stringStatus);
 
-                                        }
+                                    }
                                         
-                                        break;
+                                    break;
                                     
                          
-                                    case 2:
-                                        // Each cost-centre row is stamped with the header id, just
-                                        // like the lines, and needs a transaction_id column.
-                                        objDRow["transaction_id"] = stringID; 
-                                        objODBManager.OraclParameters = PBL0141A4_WebOrderCostCenterR1V1(objDRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                        if (stringStatus != "SUCCESS")
-                                            return (stringStatus);
+                                case 2:
+                                    // Each cost-centre row is stamped with the header id, just
+                                    // like the lines, and needs a transaction_id column.
+                                    objDRow["transaction_id"] = stringID; 
+                                    objODBManager.OraclParameters = PBL0141A4_WebOrderCostCenterR1V1(objDRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
+                                    if (stringStatus != "SUCCESS")
+                                        return (stringStatus);
 
-                                        stringCommandResult = objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
-                                        if (stringStatus != "SUCCESS")
-                                            return (stringStatus);
+                                    stringCommandResult = objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
+                                    if (stringStatus != "SUCCESS")
+                                        return (stringStatus);
 
                                         
-                                        // A cost-centre save whose result text is anything but
-                                        // SUCCESS stops all later rows and tables. The method
-                                        // returns that result text as the status before Commit,
-                                        // so nothing saved up to that point is committed.
-                                        if (stringCommandResult != "SUCCESS")
-                                        {
-                                            bHeaderClear = false;
-                                            stringStatus = stringCommandResult;
-                                            return (stringStatus);
-                                        }
-                                        break;
-
-                                }
+                                    // A cost-centre save whose result text is anything but
+                                    // SUCCESS stops all later rows and tables. The method
+                                    // returns that result text as the status before Commit,
+                                    // so nothing saved up to that point is committed.
+                                    if (stringCommandResult != "SUCCESS")
+                                    {
+                                        stringStatus = stringCommandResult;
+                                        return (stringStatus);
+                                    }
+                                    break;
 
                             }
+
                         }
                     }
                 }

@@ -115,9 +115,8 @@ namespace Evtaren.GSGCSSInterface.Proxy
                 objDataSet =objGCSServiceClient.ListRequestsR2V1(out intRecordCount, out stringStatus, out stringOutputResult, stringExpression, stringOrderBy, intRecordFrom, intRecordTo, stringInfo);
                 objGCSServiceClient.Close();
 
-                // This overwrites the status the service returned, so a service-side failure
-                // status reaches the caller as SUCCESS.
-                stringStatus = "SUCCESS";
+                // The status the service returned is kept; SUCCESS is used only when none came back.
+                stringStatus = stringStatus ?? "SUCCESS";
                 return objDataSet;
             }
             catch (InvalidOperationException ex)
@@ -171,9 +170,9 @@ namespace Evtaren.GSGCSSInterface.Proxy
             try
             {
                 objGCSServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
-                // The service status is discarded below in favour of SUCCESS.
+                // The service status is kept; SUCCESS is used only when none came back.
                 objDataSet = objGCSServiceClient.GetRequestLastRecordR1V1(out stringStatus, out stringOutputResult, stringID, stringInfo);
-                stringStatus = "SUCCESS";
+                stringStatus = stringStatus ?? "SUCCESS";
                 objGCSServiceClient.Close();
 
                 return objDataSet;
@@ -228,9 +227,9 @@ namespace Evtaren.GSGCSSInterface.Proxy
             try
             {
                 objGCSServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
-                // The returned status is replaced with SUCCESS, as in the other structure fetches.
+                // The returned status is kept; SUCCESS is used only when none came back.
                 objDataSet = objGCSServiceClient.GCSRequestsDefaultStructure(out stringStatus, out stringOutputResult, stringInfo);
-                stringStatus = "SUCCESS";
+                stringStatus = stringStatus ?? "SUCCESS";
                 objGCSServiceClient.Close();
 
                 return objDataSet;
@@ -276,7 +275,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             {
                 objGCSServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
                 objDataSet = objGCSServiceClient.CompomentDefaultStructure(out stringStatus, out stringOutputResult, stringInfo);
-                stringStatus = "SUCCESS";
+                stringStatus = stringStatus ?? "SUCCESS";
                 objGCSServiceClient.Close();
 
                 return objDataSet;
@@ -322,7 +321,7 @@ namespace Evtaren.GSGCSSInterface.Proxy
             {
                 objGCSServiceClient = new GCSSInterfaceServiceClient(stringProtocolConfig);
                 objDataSet = objGCSServiceClient.GCSDefaultStructure(out stringStatus, out stringOutputResult, stringInfo);
-                stringStatus = "SUCCESS";
+                stringStatus = stringStatus ?? "SUCCESS";
                 objGCSServiceClient.Close();
 
                 return objDataSet;

@@ -197,7 +197,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 stringPortFileLocation = objResourceSettings.GetKeyValue(stringInfo, "MainSettings", stringInfo[0] + "AppXmlSchemaPath", out stringStatus, out stringOutputResult);
                 if (stringStatus !="SUCCESS") return null;
-                stringPortFileLocation = stringPortFileLocation.Remove(29);
+                stringPortFileLocation = Path.GetDirectoryName(stringPortFileLocation.Replace('\\', '/').TrimEnd('/'));
                 DirectoryInfo objDirectoryInfo = new DirectoryInfo(stringPortFileLocation);
                 DirectoryInfo[] objArrayDirectoryInfo = objDirectoryInfo.GetDirectories();
                 foreach (DirectoryInfo objDirectory in objArrayDirectoryInfo)

@@ -92,6 +92,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 DataSet objDataSet = new DataSet();
                 objDataSet.ReadXml(stringFileName);
+                AddEmptyApplicationAccessTable(objDataSet);
 
                 DataTable objDataTable = objDataSet.Tables["ApplicationAccess"].Copy();
                 // These columns are added before their defaults are set, so rows already loaded
@@ -235,6 +236,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 DataSet objDataSet = new DataSet();
                 objDataSet.ReadXml(stringFileName);
+                AddEmptyApplicationAccessTable(objDataSet);
 
                 DataTable objDataTable = objDataSet.Tables["ApplicationAccess"].Copy();
                 // As in Search, these defaults are set after the Add, so saved rows get DBNull and
@@ -323,6 +325,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 Applications objApplications = new Applications(stringInfo, out stringStatus, out stringOutputResult);
                 objDataSetSystemAccessPolicy = new DataSet();
                 objDataSetSystemAccessPolicy.ReadXml(stringFileName);
+                AddEmptyApplicationAccessTable(objDataSetSystemAccessPolicy);
 
                 // App_Name is filled for every saved record before filtering, so a filter may
                 // refer to it.
@@ -410,10 +413,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         if (blnResult == false)
                             return false;
 
-                        // Clears DML_Flag on the first row with this appId and userId, after its
-                        // write has succeeded. Quotes in the ids are doubled so they do not break
-                        // the filter literal.
-                        objDataTableToSave.Select("appId ='" + EscapeFilterValue(objDataRow["appId"].ToString()) + "' AND userId ='" + EscapeFilterValue(objDataRow["userId"].ToString()) + "'")[0]["DML_Flag"] = false;
+                        // Clears DML_Flag on this row itself after its write has succeeded, so
+                        // other rows with the same appId and userId are left as they are.
+                        objDataRow["DML_Flag"] = false;
                     }
                 }
                 if (blnResult)
@@ -523,7 +525,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objXElementRoot = XElement.Load(stringFileName);
-                objIEnumerableElements = (from element in objXElementRoot.Elements("ApplicationAccess") where (string)element.Element("appId") == stringAppId && (string)element.Element("userId") == stringUserID select element);
+                objIEnumerableElements = (from element in objXElementRoot.Elements("ApplicationAccess") where (string)element.Element("appId") == stringAppId && (string)element.Element("userId") == stringUserID select element).ToList();
                 foreach (XElement element in objIEnumerableElements)
                 {
                     element.Remove();
@@ -548,6 +550,20 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         private static string EscapeFilterValue(string stringValue)
         {
             return stringValue == null ? null : stringValue.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// A file with no ApplicationAccess entries yields no ApplicationAccess table, so an empty
+        /// one with the stored columns is added, and searches give an empty table instead of
+        /// failing.
+        /// </summary>
+        private static void AddEmptyApplicationAccessTable(DataSet objDataSet)
+        {
+            if (objDataSet.Tables["ApplicationAccess"] != null)
+                return;
+            DataTable objDataTableEmpty = objDataSet.Tables.Add("ApplicationAccess");
+            foreach (string stringColumn in new string[] { "userId", "appTypeId", "appId", "defaultApplication", "access", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
         }
     }
 }

@@ -110,6 +110,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 
                 DataSet ds = new DataSet();
                 ds.ReadXml(stringFileName);
+                if (ds.Tables["AppBusinessUnits"] == null)
+                {
+                    DataTable dataTableEmpty = ds.Tables.Add("AppBusinessUnits");
+                    dataTableEmpty.Columns.Add("appId");
+                    dataTableEmpty.Columns.Add("createdOn");
+                    dataTableEmpty.Columns.Add("modifiedOn");
+                }
                 DataTable dataTableApplicationBusinessUnitsTemp = ds.Tables["AppBusinessUnits"].Copy();
                 dataTableApplicationBusinessUnitsTemp.Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 dataTableApplicationBusinessUnitsTemp.Columns["DML_Indicator"].DefaultValue = "I";
@@ -206,7 +213,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                         if (!result) return false;
 
-                        objDataTableToSave.Select("appId ='" + row["appId"].ToString().Replace("'", "''") + "' AND bu_id ='" + row["bu_id"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+                        row["DML_Flag"] = false;
                     }
                 }
 
@@ -279,9 +286,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {             
                 objXElementRoot = XElement.Load(stringFileName);
 
-                objIEnumerableElements = from element in objXElementRoot.Elements("AppBusinessUnits")
+                objIEnumerableElements = (from element in objXElementRoot.Elements("AppBusinessUnits")
                                          where (string)element.Element("appId") == stringAppId && (string)element.Element("bu_id") == stringBusinessID
-                                         select element;
+                                         select element).ToList();
 
                 foreach (XElement element in objIEnumerableElements)
                 {

@@ -251,6 +251,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
                 //Read all the records into the DataSet
                 objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
+                // A file with no records yields no table, so an empty named table is returned.
+                if (objDataSetSystemAccessPolicy.Tables["ApplicationsType"] == null)
+                {
+                    stringStatus = "SUCCESS";
+                    return new DataTable("ApplicationsType");
+                }
                 //Select only non-deleted records
                 objDatarow = objDataSetSystemAccessPolicy.Tables["ApplicationsType"].Select("delmark ='N'");
                 // CopyToDataTable throws on an empty row set, so the empty case is handled
@@ -304,6 +310,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
                 //Read all the records into the DataSet
                 objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
+                // A file with no records yields no table, so an empty named table is returned.
+                if (objDataSetSystemAccessPolicy.Tables["ApplicationsType"] == null)
+                {
+                    stringStatus = "SUCCESS";
+                    return new DataTable("ApplicationsType");
+                }
                 //Select records with the requested delmark
                 objDatarow = objDataSetSystemAccessPolicy.Tables["ApplicationsType"].Select("delmark ='" + (stringDelMark ?? string.Empty).Replace("'", "''") + "'");
                 if (objDatarow.Length > 0)

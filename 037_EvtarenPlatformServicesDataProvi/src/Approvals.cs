@@ -81,10 +81,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         if (boolStatus == false)
                         { return false; }
 
-                        // The row is looked up again by id to clear DML_Flag. The filter is built
-                        // by string concatenation, so an id containing a quote changes the
-                        // expression.
-                        objDataTableToSave.Select("id ='" + dr["id"].ToString() + "'")[0]["DML_Flag"] = false;
+                        // DML_Flag is cleared on the inserted row itself. New rows get their id
+                        // from CreateNew, so in this table several can share the same empty id.
+                        dr["DML_Flag"] = false;
                     }
                 }
 
@@ -151,8 +150,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                             new XElement("ref_1", stringRef1),
                                             new XElement("ref_2", stringRef2),
                                             new XElement("ref_3", stringRef3),
-                                            new XElement("ref_no", stringRef_no != null ? Convert.ToDecimal(stringRef_no) : 0m),
-                                            new XElement("ref_date", stringRef_date != null ? Convert.ToDateTime(stringRef_date).ToString("s") : System.DateTime.Now.ToString("s")),
+                                            new XElement("ref_no", !string.IsNullOrEmpty(stringRef_no) ? Convert.ToDecimal(stringRef_no) : 0m),
+                                            new XElement("ref_date", !string.IsNullOrEmpty(stringRef_date) ? Convert.ToDateTime(stringRef_date).ToString("s") : System.DateTime.Now.ToString("s")),
                                             new XElement("gw_status", "Pending"),
                                             new XElement("update_id", "I"),
                                             new XElement("createdOn", System.DateTime.Now.ToString("s")),
@@ -223,6 +222,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         // Updation Section
                         if (element.Element("gw_status").Value == "Completed")
                             element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
+                            element.Element("update_id").Value = "U";
                     }
                     else
                     {
@@ -277,9 +280,17 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 // The DataSet schema is inferred from the XML. If the file has no Approval
-                // element, Tables["Approval"] is null and the next line throws, which Search
-                // reports through the exception path.
+                // element, Tables["Approval"] is null, so an empty one with the stored columns is
+                // built.
                 objDataSetApprovals.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetApprovals.Tables["Approval"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetApprovals.Tables.Add("Approval");
+                    foreach (string stringColumn in new string[] { "id", "componentId", "componentName", "tableName", "colummnName", "fromLimitValue", "condition", "toLimitValue", "userGroup", "user", "groupApprovalName",
+                                                                    "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy",
+                                                                    "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 objDataSetApprovals.Tables["Approval"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 // Once AcceptChanges is called, every row loaded from the file reads as

@@ -82,10 +82,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                             return false;
                         }
 
-                        // Clears DML_Flag on the matching row of the caller's table once its
-                        // insert is written. The quote is doubled so an id holding ' still parses
-                        // as a filter literal.
-                        objDataTableToSave.Select("id ='" + myDataRow["id"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+                        // Clears DML_Flag on the inserted row itself once its insert is written.
+                        // New rows get their id from CreateNew, so in this table several can share
+                        // the same empty id.
+                        myDataRow["DML_Flag"] = false;
                     }
                 }
 
@@ -179,8 +179,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                     , new XElement("ref_1", stringRef1)
                                     , new XElement("ref_2", stringRef2)
                                     , new XElement("ref_3", stringRef3)
-                                    , new XElement("ref_no", ((stringRef_no != (null)) ? Convert.ToDecimal(stringRef_no) : 0))
-                                    , new XElement("ref_date", ((stringRef_date != (null)) ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")))
+                                    , new XElement("ref_no", ((!string.IsNullOrEmpty(stringRef_no)) ? Convert.ToDecimal(stringRef_no) : 0))
+                                    , new XElement("ref_date", ((!string.IsNullOrEmpty(stringRef_date)) ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")))
                                     , new XElement("gw_status", "Pending")
                                     , new XElement("update_id", "I")
                                     , new XElement("createdOn", DateTime.Now.ToString("s"))
@@ -254,10 +254,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     Element.Element("ref_3").Value = stringRef3;
 
                     // The update_id flag tells a later process what to send. "U" marks a change to
-                    // an entry already Completed. A Pending entry keeps its earlier flag.
+                    // an entry already Completed. A pending delete goes back to "I" (from "ID") or
+                    // "U" (from "D"). Any other Pending entry keeps its earlier flag.
                     if(stringDelMark == "N")
                     {
                         if(Element.Element("gw_status").Value == "Completed")
+                            Element.Element("update_id").Value = "U";
+                        else if (Element.Element("update_id").Value == "ID")
+                            Element.Element("update_id").Value = "I";
+                        else if (Element.Element("update_id").Value == "D")
                             Element.Element("update_id").Value = "U";
                     }
                     else
@@ -322,14 +327,21 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 objDataSetAuditTrail.ReadXml(objXElementRoot.CreateReader());
+                // A file with no AuditTrail entries yields no AuditTrail table, so an empty one
+                // with the stored columns is built.
+                if (objDataSetAuditTrail.Tables["AuditTrail"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetAuditTrail.Tables.Add("AuditTrail");
+                    foreach (string stringColumn in new string[] { "id", "formId", "formName", "levelId", "levelName", "action", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date",
+                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 // Two helper columns are added so the caller can hand the table back to Save.
                 // AcceptChanges keeps the loaded rows from counting as added.
                 objDataSetAuditTrail.Tables["AuditTrail"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 objDataSetAuditTrail.Tables["AuditTrail"].Columns["DML_Indicator"].DefaultValue = "I";
                 objDataSetAuditTrail.Tables["AuditTrail"].Columns.Add("DML_Flag", Type.GetType("System.Boolean"));
                 objDataSetAuditTrail.Tables["AuditTrail"].Columns["DML_Flag"].DefaultValue = false;
-                // This will fail if the file has no AuditTrail entries, because ReadXml then
-                // creates no table of that name and the catch returns null.
                 objDataSetAuditTrail.Tables["AuditTrail"].AcceptChanges();
 
                 System.Data.DataTable objDataTableAuditTrial, objDataTable;

@@ -124,9 +124,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 }
                 objDataset = new DataSet();
                 objDataset.ReadXml(stringFileName);
-                // This assumes the policy file already has at least one BusinessUnit element.
-                // Without one there is no "BusinessUnit" table and the indexer returns null, which
-                // ends in the catch block.
+                // A policy file without any BusinessUnit element yields no "BusinessUnit" table,
+                // so an empty one with the stored columns is added.
+                AddEmptyBusinessUnitTable(objDataset);
                 objDatatableClone = objDataset.Tables["BusinessUnit"].Copy();
                 // DML_Indicator, DML_Flag and NEW_RECORD are client-side columns that Save reads
                 // back. They are never written to the XML file.
@@ -284,6 +284,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 }
                 objDataset = new DataSet();
                 objDataset.ReadXml(stringFileName);
+                AddEmptyBusinessUnitTable(objDataset);
                 objDatatableClone = objDataset.Tables["BusinessUnit"].Copy();
                 objDatatableClone.Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 objDatatableClone.Columns["DML_Indicator"].DefaultValue = "I";
@@ -357,7 +358,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             DataRow[] objDataRow;
             DataTable objDataTable;
             GSSecurity objGSSecurity;
-            // This is declared once for the whole call and is not reset for each row.
+            // This is declared once for the whole call and is reset for each disabled row.
             string stringDefault="";
 
             try
@@ -400,6 +401,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                 // Disabling an existing row removes the pair from the file
                                 // entirely. Access is never stored as "Disabled".
                                 booResult = Delete(objDataRows["userId"].ToString(),objDataRows["bu_id"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                                stringDefault = "";
                                                         
                                 // After the removal, the user's first remaining unit becomes the
                                 // default on all of the user's rows. If the user has no units
@@ -437,10 +439,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         {
                             return false;
                         }
-                        // Finds the caller's row again by user and unit and clears its DML_Flag.
-                        // This requires the pair to be unique in the table, because only the first
-                        // match is changed.
-                        objDataTableToSave.Select("userId ='" + objDataRows["userId"].ToString() + "' AND bu_id ='" + objDataRows["bu_id"].ToString() + "'")[0]["DML_Flag"] = false;
+                        // Clears DML_Flag on the caller's row itself, so other rows with the same
+                        // user and unit are left as they are.
+                        objDataRows["DML_Flag"] = false;
                     }
                 }
 
@@ -553,7 +554,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 objXElementRoot = XElement.Load(stringFileName);
 
-                objIEnumerableElements = objXElementRoot.Elements("BusinessUnit").Where(element => ((string)element.Element("userId") == stringUserID && (string)element.Element("bu_id") == stringBUID));
+                objIEnumerableElements = objXElementRoot.Elements("BusinessUnit").Where(element => ((string)element.Element("userId") == stringUserID && (string)element.Element("bu_id") == stringBUID)).ToList();
 
                 foreach (XElement objXElement in objIEnumerableElements)
                 {
@@ -585,6 +586,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objDatasetBUDataAccessPolicy = new DataSet();
                 objDatasetBUDataAccessPolicy.ReadXml(stringFileName);
+                AddEmptyBusinessUnitTable(objDatasetBUDataAccessPolicy);
                 objDataTable = objDatasetBUDataAccessPolicy.Tables["BusinessUnit"].Clone();
 
                 objDatarow = objDatasetBUDataAccessPolicy.Tables["BusinessUnit"].Select(stringExpression);
@@ -631,6 +633,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objDatasetBUDataAccessPolicy = new DataSet();
                 objDatasetBUDataAccessPolicy.ReadXml(stringFileName);
+                AddEmptyBusinessUnitTable(objDatasetBUDataAccessPolicy);
                 objDataTable = objDatasetBUDataAccessPolicy.Tables["BusinessUnit"].Clone();
 
                 objDatarow = objDatasetBUDataAccessPolicy.Tables["BusinessUnit"].Select(stringExpression);
@@ -688,6 +691,19 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 exceptionError = null;
                 return false;
             }
+        }
+
+        /// <summary>
+        /// A file with no BusinessUnit entries yields no BusinessUnit table, so an empty one with
+        /// the stored columns is added, and searches give an empty table instead of failing.
+        /// </summary>
+        private static void AddEmptyBusinessUnitTable(DataSet objDataSet)
+        {
+            if (objDataSet.Tables["BusinessUnit"] != null)
+                return;
+            DataTable objDataTableEmpty = objDataSet.Tables.Add("BusinessUnit");
+            foreach (string stringColumn in new string[] { "bu_id", "bu_name", "userId", "default", "accessRights", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
         }
     }
 }

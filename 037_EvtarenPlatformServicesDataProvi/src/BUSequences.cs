@@ -106,10 +106,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                         if (!Flag)
                             return false;
-                        // The inserted row is looked up again by seqId, with quotes doubled for
-                        // the filter, and the first match has its DML_Flag cleared. If two new
-                        // rows share a seqId, the first one gets the flag cleared again.
-                        objDataTableToSave.Select("seqId ='" + row["seqId"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+                        // The inserted row itself has its DML_Flag cleared, so rows that share
+                        // its seqId are left as they are.
+                        row["DML_Flag"] = false;
                     }
                 }
                 if (Flag)
@@ -428,9 +427,17 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 
-                // If the file holds no BUSeq element, no such table is created. The next line then
-                // throws, and the catch path returns null.
+                // If the file holds no BUSeq element, no such table is created, so an empty one
+                // with the stored columns is built.
                 objDataSetBuSequences.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetBuSequences.Tables["BUSeq"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetBuSequences.Tables.Add("BUSeq");
+                    foreach (string stringColumn in new string[] { "Id", "boId", "seqId", "period", "transType", "seqType", "component", "prefix", "suffix",
+                                                                    "resetPrd", "resetMode", "frmtMask", "lpadFlag", "len", "startNo", "lastNo", "remarks",
+                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 objDataSetBuSequences.Tables["BUSeq"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 // The default only applies to rows added afterwards. Rows a user adds in the grid
                 // therefore arrive in Save as inserts, while loaded rows carry no indicator until

@@ -84,12 +84,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     }
 
                 }
-                // Only the id of the first row marked 'D' is passed to Delete.
+                // The id of each row marked 'D' is passed to Delete.
                 drDataRow = objDataTableToSave.Select("DML_Indicator = 'D'");
                 if (drDataRow.Length > 0)
                 {
-                    boolResult = Delete(drDataRow[0]["bo_id"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
-                    if (!boolResult) return false;
+                    foreach (System.Data.DataRow drTemp in drDataRow)
+                    {
+                        boolResult = Delete(drTemp["bo_id"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                        if (!boolResult) return false;
+                    }
                 }
                 // boolResult stays true when the table has no 'U' or 'D' rows, so an empty table
                 // is reported as SUCCESS.
@@ -202,9 +205,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objXElementRoot = System.Xml.Linq.XElement.Load(stringFileName);
-                objIEnumerableElements = from element in objXElementRoot.Elements("BusinessOrg")
+                objIEnumerableElements = (from element in objXElementRoot.Elements("BusinessOrg")
                                          where (string)element.Element("bo_id") == stringBusinessOrgId
-                                         select element;
+                                         select element).ToList();
                 // Every element with a matching bo_id is removed, so duplicates of the id are
                 // cleared in one call.
                 foreach (System.Xml.Linq.XElement node in objIEnumerableElements)

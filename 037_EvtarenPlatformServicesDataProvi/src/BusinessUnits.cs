@@ -186,15 +186,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         new XElement("contactPerson", stringContactPerson),
                         new XElement("regNo", stringRegisterNo),
                         new XElement("taxNo", stringTaxNo),
-                        new XElement("startDate", stringStartDate != null ? Convert.ToDateTime(stringStartDate).ToString("s") : DateTime.Now.ToString("s")),
-                        new XElement("endDate", stringEndDate != null ? Convert.ToDateTime(stringEndDate).ToString("s") : DateTime.Now.ToString("s")),
+                        new XElement("startDate", !string.IsNullOrEmpty(stringStartDate) ? Convert.ToDateTime(stringStartDate).ToString("s") : DateTime.Now.ToString("s")),
+                        new XElement("endDate", !string.IsNullOrEmpty(stringEndDate) ? Convert.ToDateTime(stringEndDate).ToString("s") : DateTime.Now.ToString("s")),
                         new XElement("currency", stringCurrency),
                         new XElement("country", stringCountry),
                         new XElement("ref_1", stringRef1),
                         new XElement("ref_2", stringRef2),
                         new XElement("ref_3", stringRef3),
-                        new XElement("ref_no", stringRef_no != null ? Convert.ToDecimal(stringRef_no) : 0),
-                        new XElement("ref_date", stringRef_date != null ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")),
+                        new XElement("ref_no", !string.IsNullOrEmpty(stringRef_no) ? Convert.ToDecimal(stringRef_no) : 0),
+                        new XElement("ref_date", !string.IsNullOrEmpty(stringRef_date) ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")),
                         new XElement("gw_status", "Pending"),
                         new XElement("update_id", "I"),
                         new XElement("createdOn", DateTime.Now.ToString("s")),
@@ -284,24 +284,29 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     // Edit parses dates with the "dd-MMM-yyyy HH:mm:ss" pattern set above, while
                     // CreateNew and ref_date here use the current culture, so the same input text
                     // can parse differently depending on the path.
-                    xe.Element("startDate").Value = stringStartDate !=null ? Convert.ToDateTime(stringStartDate, usDtfi).ToString("s") : DateTime.Now.ToString("s");
-                    xe.Element("endDate").Value = stringEndDate !=null ? Convert.ToDateTime(stringEndDate, usDtfi).ToString("s") : DateTime.Now.ToString("s");
+                    xe.Element("startDate").Value = !string.IsNullOrEmpty(stringStartDate) ? Convert.ToDateTime(stringStartDate, usDtfi).ToString("s") : DateTime.Now.ToString("s");
+                    xe.Element("endDate").Value = !string.IsNullOrEmpty(stringEndDate) ? Convert.ToDateTime(stringEndDate, usDtfi).ToString("s") : DateTime.Now.ToString("s");
                     xe.Element("currency").Value = (stringCurrency);
                     xe.Element("country").Value = (stringCountry);
                     xe.Element("ref_1").Value = (stringRef1);
                     xe.Element("ref_2").Value = (stringRef2);
                     xe.Element("ref_3").Value = (stringRef3);
                     // Stored as given, unlike CreateNew which converts ref_no to a decimal and
-                    // writes 0 when it is null.
+                    // writes 0 when it is null or empty.
                     xe.Element("ref_no").Value = (stringRef_no);
-                    xe.Element("ref_date").Value = stringRef_date != null ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s"); 
+                    xe.Element("ref_date").Value = !string.IsNullOrEmpty(stringRef_date) ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s"); 
 
-                    // A live unit (delmark "N") is only re-flagged as an update once the gateway
-                    // has finished with it; while still Pending its earlier flag stays, so an
+                    // A live unit (delmark "N") is re-flagged as an update once the gateway has
+                    // finished with it, and a pending delete goes back to "I" (from "ID") or "U"
+                    // (from "D"); otherwise while still Pending its earlier flag stays, so an
                     // unsynced insert keeps "I".
                     if (stringDelMark == "N")
                     {
                         if(xe.Element("gw_status").Value == "Completed")
+                            xe.Element("update_id").Value = "U";
+                        else if (xe.Element("update_id").Value == "ID")
+                            xe.Element("update_id").Value = "I";
+                        else if (xe.Element("update_id").Value == "D")
                             xe.Element("update_id").Value = "U";
                     }
                     else
@@ -366,9 +371,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 // ReadXml infers the schema from the data; if the file holds no BusinessUnit
-                // elements the table is missing and the next line throws, so the method returns
-                // null.
+                // elements the table is missing, so an empty one with the stored columns is added.
                 objDataSetBusinessUnit.ReadXml(objXElementRoot.CreateReader());
+                AddEmptyBusinessUnitTable(objDataSetBusinessUnit);
 
                 // Adds the client-side change-tracking columns; new rows a caller adds default to
                 // insert ('I') with DML_Flag false. AcceptChanges means the loaded rows do not
@@ -430,6 +435,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objDataSetBusinessUnit.ReadXml(stringFileName);
+                AddEmptyBusinessUnitTable(objDataSetBusinessUnit);
                 DataTable table = objDataSetBusinessUnit.Tables["BusinessUnit"].Clone();
                 objDatarow = objDataSetBusinessUnit.Tables["BusinessUnit"].Select("delmark = 'N'");
                 if (objDatarow.Length > 0)
@@ -568,6 +574,19 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             }
         }
         #endregion        
+
+        /// <summary>
+        /// A file with no BusinessUnit entries yields no BusinessUnit table, so an empty one with
+        /// the stored columns is added, and searches give an empty table instead of failing.
+        /// </summary>
+        private static void AddEmptyBusinessUnitTable(DataSet objDataSet)
+        {
+            if (objDataSet.Tables["BusinessUnit"] != null)
+                return;
+            DataTable objDataTableEmpty = objDataSet.Tables.Add("BusinessUnit");
+            foreach (string stringColumn in new string[] { "bu_id", "bu_name", "short_name", "address", "cityCode", "zipCode", "telephoneNo1", "telephoneNo2", "fax1", "fax2", "email", "website", "contactPerson", "regNo", "taxNo", "startDate", "endDate", "currency", "country", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+        }
     }
     #endregion
 

@@ -7,12 +7,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 {
     /// <summary>
     /// Shared helpers that work on any table-named element list in an XML file. The static scratch
-    /// fields make concurrent calls race with each other.
+    /// fields are per-thread, so concurrent calls on different threads do not share them.
     /// </summary>
     public class CommonFunction
     {
+        [ThreadStatic]
         private static XElement objXElementRoot;
+        [ThreadStatic]
         private static IEnumerable<XElement> objIEnumerableElements;
+        [ThreadStatic]
         private static bool boolResult;
 
         #region Delete
@@ -87,9 +90,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                          where (string)element.Element(stringFieldName) == stringFieldValue
                                          select element;
 
-                // Calling Remove while iterating the lazy query is legal in LINQ to XML, which
-                // materializes removal safely, but only the first matching element may be removed.
-                foreach (var element in objIEnumerableElements)
+                // Calling Remove while iterating the lazy query would end the walk after the first
+                // match, so the matches are copied to a list before removal.
+                foreach (var element in objIEnumerableElements.ToList())
                 {
                     element.Remove();
                     boolResult = true;

@@ -98,11 +98,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                                 , dr["createdBy"].ToString(), dr["createdAt"].ToString(), dr["modifiedBy"].ToString(), dr["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                         if (!boolResult)
                             return false;
-                        // Clears DML_Flag on the first row whose regionId matches this row's
-                        // region. That row is not necessarily the one just inserted, and the
-                        // lookup throws if no row matches. Quotes are doubled so the region id
-                        // cannot break the filter expression.
-                        objDataTableToSave.Select("regionId ='" + dr["regionId"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+                        // Clears DML_Flag on the row just inserted.
+                        dr["DML_Flag"] = false;
                     }
                 }
 
@@ -503,8 +500,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 // ReadXml creates the "Location" table from the file. An empty root with no
-                // Location children leaves no such table, and the next line throws.
+                // Location children leaves no such table, so an empty one with the stored columns
+                // is built.
                 objDataSetCntryLocation.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetCntryLocation.Tables["Location"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetCntryLocation.Tables.Add("Location");
+                    foreach (string stringColumn in new string[] { "regionId", "countryId", "locationId", "locationName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 // DML_Indicator defaults to "I" and DML_Flag to false. These are the columns Save
                 // reads back later. AcceptChanges leaves the loaded rows Unchanged, so the new

@@ -57,10 +57,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         // The first failing row stops the batch. stringStatus and
                         // stringOutputResult then hold that row's failure details.
                         if (!boolPass) return false;
-                        // The insert is marked done by finding the first row with the same
-                        // regionId, not this exact row. If several inserted rows share a region,
-                        // the same first row is the one flagged each time.
-                        objDataTableToSave.Select("regionId ='" + dataRow["regionId"].ToString() + "'")[0]["DML_Flag"] = false;
+                        // The insert is marked done on this exact row.
+                        dataRow["DML_Flag"] = false;
                     }
                 }
                 if (boolPass)
@@ -156,9 +154,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     if (stringDelMark == "N")
                     {
                         // A row the gateway has already taken (Completed) becomes an update "U". A
+                        // pending delete goes back to "I" (from "ID") or "U" (from "D"). Any other
                         // Pending row keeps its code, so an unsynced insert stays "I" through
                         // later edits.
                         if (element.Element("gw_status").Value == "Completed") element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID") element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D") element.Element("update_id").Value = "U";
                     }
                     else
                     {
@@ -216,9 +217,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
                 
                 // The DataSet takes its schema from the XML content. If the file holds no Country
-                // elements there is no "Country" table, and the next line throws; the catch then
-                // returns null.
+                // elements there is no "Country" table, so an empty one with the stored columns
+                // is built.
                 objDataSetCountry.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetCountry.Tables["Country"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetCountry.Tables.Add("Country");
+                    foreach (string stringColumn in new string[] { "regionId", "countryId", "countryName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 objDataSetCountry.Tables["Country"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 // The helper columns are added after loading, so every loaded row holds DBNull in
                 // them; the defaults apply only to rows added later. AcceptChanges leaves the
@@ -415,9 +422,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 CommonFunction.UpdateGateWayStatus(stringFileName, "Country", "countryId", stringCountryId, stringInfo, out stringStatus, out stringOutputResult);
-                // Status is set to SUCCESS after the call whatever stringStatus the helper
-                // returned; only an exception leaves it FAILED.
-                stringStatus = "SUCCESS";
+                // Status is set to SUCCESS after the call unless the helper returned FAILED;
+                // an exception also leaves it FAILED.
+                if (stringStatus != "FAILED") stringStatus = "SUCCESS";
             }
             catch (Exception e)
             {

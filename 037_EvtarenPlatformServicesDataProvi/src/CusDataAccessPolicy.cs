@@ -111,6 +111,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 objDataSetCAP = new DataSet();
                 objDataSetCAP.ReadXml(stringFileName);
+                AddEmptyCustomerTable(objDataSetCAP);
 
                 // Builds candidate rows for customers this user may see but has no policy row for
                 // yet in this application and business unit. They start as Disabled with
@@ -162,6 +163,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 dataSetCustomersAccessPolicy = new DataSet();
                 dataSetCustomersAccessPolicy.ReadXml(stringFileName);
+                AddEmptyCustomerTable(dataSetCustomersAccessPolicy);
 
                 dataTableBUCustomers = dataSetCustomersAccessPolicy.Tables["Customer"].Copy();
                 dataTableBUCustomers.Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
@@ -358,6 +360,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 dataSetCustomersAccessPolicy = new DataSet();
                 dataSetCustomersAccessPolicy.ReadXml(stringFileName);
+                AddEmptyCustomerTable(dataSetCustomersAccessPolicy);
 
                 dataTableBUCustomers = dataSetCustomersAccessPolicy.Tables["Customer"].Copy();
                 dataTableBUCustomers.Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
@@ -472,6 +475,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objDatasetCusDataAccessPolicy.ReadXml(stringFileName);
+                AddEmptyCustomerTable(objDatasetCusDataAccessPolicy);
 
                 dataTableTemp = objDatasetCusDataAccessPolicy.Tables["Customer"].Clone();
 
@@ -534,6 +538,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objDatasetCusDataAccessPolicy = new DataSet();
                 objDatasetCusDataAccessPolicy.ReadXml(stringFileName);
+                AddEmptyCustomerTable(objDatasetCusDataAccessPolicy);
 
                 dataTableTemp = objDatasetCusDataAccessPolicy.Tables["Customer"].Clone();
 
@@ -727,6 +732,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                 // rows. When none remain, the default in GSSecurity is left as it
                                 // was.
                                 blResult = Delete(eachRow["userId"].ToString(), eachRow["appId"].ToString(), eachRow["BeId"].ToString(), eachRow["cus_id"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                                if (blResult == false)
+                                {
+                                    return false;
+                                }
 
                                 dataRowsTemp = SearchDefault("userID = '" + EscapeFilterValue(eachRow["userId"].ToString()) + "' AND appId ='" + EscapeFilterValue(eachRow["appId"].ToString()) + "' AND BeId = '" + EscapeFilterValue(eachRow["BeId"].ToString()) + "'", stringInfo, out stringStatus, out stringOutputResult);
 
@@ -882,7 +891,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                                (string)element.Element("cus_id") == stringCustomerID
                                          select element;
 
-                foreach (XElement element in objIEnumerableElements)
+                foreach (XElement element in objIEnumerableElements.ToList())
                 {
                     element.Remove();
                 }
@@ -966,6 +975,19 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         private static string EscapeFilterValue(string value)
         {
             return value == null ? null : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// A file with no Customer entries yields no Customer table, so an empty one with the
+        /// stored columns is added, and searches give an empty table instead of failing.
+        /// </summary>
+        private static void AddEmptyCustomerTable(DataSet objDataSet)
+        {
+            if (objDataSet.Tables["Customer"] != null)
+                return;
+            DataTable objDataTableEmpty = objDataSet.Tables.Add("Customer");
+            foreach (string stringColumn in new string[] { "cus_id", "cus_name", "userId", "default", "appId", "BeId", "accessRights", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
         }
     }
     #endregion

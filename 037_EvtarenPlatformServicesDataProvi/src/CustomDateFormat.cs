@@ -403,8 +403,14 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 // DataSet.ReadXml infers the table and columns from the element names, so the
                 // table is called "DateTimeFormat". When the file holds no such elements, that
-                // table does not exist. The lookup below then throws and the method returns null.
+                // table does not exist, so an empty one with the stored columns is built.
                 objDataSetDTFormat.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetDTFormat.Tables["DateTimeFormat"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetDTFormat.Tables.Add("DateTimeFormat");
+                    foreach (string stringColumn in new string[] { "ID", "shortDatePattern", "timePattern", "dateSeparator", "timeSeparator", "amSymbol", "pmSymbol", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 // Single quotes are doubled so the value stays one string literal in the
                 // DataTable.Select filter. A null delmark is treated as an empty string, which
@@ -600,28 +606,31 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         ///<returns>Next Sequence Number</returns>
         public string GetSequenceID(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
-           // Only rows with delmark "N" are counted. The status and result set by Search are
-           // overwritten just below, so a failed read shows up only as a null table and an empty
-           // return.
-           DataTable objDataTable = Search("N", stringInfo, out stringStatus, out stringOutputResult);
-           
             //Initialize Output parameters for the method call Status/OutputResult
             stringOutputResult = new string[3];
-            stringStatus = "SUCCESS";
+            stringStatus = "FAILED";
 
-            // Search returns null when the file cannot be read or has no DateTimeFormat table. In
-            // that case the method returns an empty string instead of an ID.
-            if (objDataTable != null && objDataTable.Rows.Count >= 0)
+            try
             {
-                // The suggestion is the count of undeleted rows plus one, zero-padded to five
-                // digits. For example, 4 rows with delmark "N" give "DTF00005" and 0 rows give
-                // "DTF00001". Soft-deleted rows are not counted, so the suggestion can equal an ID
-                // already held by a deleted row. Callers should check it with Search(ID, delmark)
-                // before using it.
-                string stringSuggestedID = "DTF" + (objDataTable.Rows.Count + 1).ToString("00000");
+                // All rows are counted, deleted or not, since rows are never removed from the
+                // file. The suggestion is the count plus one, zero-padded to five digits. For
+                // example, 4 rows give "DTF00005" and a file with no rows gives "DTF00001".
+                objXElementRoot = XElement.Load(stringFileName);
+
+                stringStatus = "SUCCESS";
+                string stringSuggestedID = "DTF" + (objXElementRoot.Elements("DateTimeFormat").Count() + 1).ToString("00000");
                 return stringSuggestedID;
             }
-            return "";
+            catch (Exception e)
+            {
+                objCommonFunction.Exceptions(stringInfo, e, out stringStatus, out stringOutputResult);
+                e = null;
+                return "";
+            }
+            finally
+            {
+                objXElementRoot = null;
+            }
         }
         #endregion
     }

@@ -77,10 +77,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         // leaves the earlier rows saved and stops before any updates are applied.
                         if (!boolResult) return false;
                         // The caller's row is marked as written by setting DML_Flag to false.
-                        // Doubling single quotes keeps an ID containing a quote from breaking the
-                        // Select filter. If CreateNew fails, the loop returns first, so earlier
-                        // rows stay marked and later ones do not.
-                        objDataTableToSave.Select("id ='" + objDataRow["id"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+                        // If CreateNew fails, the loop returns first, so earlier rows stay marked
+                        // and later ones do not.
+                        objDataRow["DML_Flag"] = false;
                     }
                 }
                 if (boolResult)
@@ -91,17 +90,17 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         //To check whether the size or number of files has changed, If yes Update all records
                         int intTotal;
                         // Rows 1 to 2 in ascending docType order are fetched, and only Rows[0] is
-                        // read, so the comparison is always made against the first entry by
-                        // docType. An empty store leaves dtDocType with no rows and the bulk edit
-                        // is skipped.
-                        DataTable dtDocType = Search("", "docType ASC", 1, 2, stringInfo, out intTotal, out stringStatus, out stringOutputResult);
+                        // read, so the comparison is always made against the first active entry
+                        // by docType. A store with no active entry leaves dtDocType with no rows
+                        // and the bulk edit is skipped.
+                        DataTable dtDocType = Search("delmark = 'N'", "docType ASC", 1, 2, stringInfo, out intTotal, out stringStatus, out stringOutputResult);
                         if (stringStatus == "SUCCESS" && dtDocType != null && dtDocType.Rows.Count > 0 && (dtDocType.Rows[0]["maxFileSize"].ToString() != objDataRowSelected[0]["maxFileSize"].ToString() || dtDocType.Rows[0]["noFiles"].ToString() != objDataRowSelected[0]["noFiles"].ToString()))
                         {
                             // Bulk edit: when the first 'U' row's maxFileSize or noFiles differs
-                            // from the first stored entry in docType order, every entry receives
-                            // the new size and count. Only that first 'U' row is compared and
-                            // used, and its delmark is applied to all entries.
-                            boolResult = Edit(objDataRowSelected[0]["maxFileSize"].ToString(), objDataRowSelected[0]["noFiles"].ToString(), objDataRowSelected[0]["delmark"].ToString(), objDataRowSelected[0]["modifiedBy"].ToString(), objDataRowSelected[0]["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                            // from the first active entry in docType order, every active entry
+                            // receives the new size and count. Only that first 'U' row is compared
+                            // and used; each entry keeps its own delmark.
+                            boolResult = Edit(objDataRowSelected[0]["maxFileSize"].ToString(), objDataRowSelected[0]["noFiles"].ToString(), "N", objDataRowSelected[0]["modifiedBy"].ToString(), objDataRowSelected[0]["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                             if (!boolResult) return false;
                         }
                     }
@@ -216,10 +215,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("noFiles").Value = stringNoOfFiles;
                     if (stringDelMark == "N")
                     {
-                        // Only an entry already synchronised ("Completed") gets update_id "U". A
-                        // pending entry keeps its flag, so an insert not yet sent stays an insert
-                        // ("I") when edited.
+                        // An entry already synchronised ("Completed") gets update_id "U". A pending
+                        // delete goes back to "I" (from "ID") or "U" (from "D"). Any other pending
+                        // entry keeps its flag, so an insert not yet sent stays an insert ("I")
+                        // when edited.
                         if (element.Element("gw_status").Value == "Completed") element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID") element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D") element.Element("update_id").Value = "U";
                     }
                     else
                     {
@@ -278,12 +280,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objXElementRoot = XElement.Load(stringFileName);
-                // Every Document entry is changed, not just those with a given type or deletion
-                // state. Soft-deleted entries are included, and stringDelMark is applied to all of
-                // them.
+                // Every active Document entry is changed, not just those with a given type.
+                // Soft-deleted entries are left as they are, and stringDelMark is applied to the
+                // active ones.
                 objIEnumerableElements = objXElementRoot.Elements("Document").Select(element => element);
                 foreach (XElement element in objIEnumerableElements)
                 {
+                    if (element.Element("delmark").Value != "N") continue;
                     element.Element("maxFileSize").Value = stringSize;
                     element.Element("noFiles").Value = stringNoOfFiles;
                     if (stringDelMark == "N")
@@ -304,7 +307,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("modifiedOn").Value = DateTime.Now.ToString("s");
                     boolResult = true;
                 }
-                // With an empty store nothing is updated, so false is returned even though the
+                // With no active entry nothing is updated, so false is returned even though the
                 // file is still saved.
                 objXElementRoot.Save(stringFileName);
                 if (boolResult) stringStatus = "SUCCESS";
@@ -346,6 +349,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetDocument.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetDocument.Tables["Document"] == null)
+                {
+                    // A store with no entries yields no Document table, so an empty one is built.
+                    DataTable objDataTableEmpty = objDataSetDocument.Tables.Add("Document");
+                    foreach (string stringColumn in new string[] { "id", "docType", "maxFileSize", "noFiles", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 // DML_Indicator and DML_Flag do not exist in the file. They are added so callers
                 // can mark each row for Save; DML_Indicator defaults to "I" (insert).
                 objDataSetDocument.Tables["Document"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));

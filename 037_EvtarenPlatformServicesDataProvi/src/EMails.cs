@@ -110,8 +110,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 //Create Connect Permissions
                 CreateConnectPermission();
 
-                smtp.SendAsync(mailMessage, "Test Mail");
                 smtp.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback);
+                smtp.Send(mailMessage);
+                boolMailSent = true;
 
                 if (boolMailSent)
                 {
@@ -268,7 +269,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 {
                     objDataSetMail.ReadXml(objXElementRoot.CreateReader());
                     stringStatus = "SUCCESS";
-                    return objDataSetMail.Tables["List"].Clone();
+                    return objDataSetMail.Tables["List"] != null ? objDataSetMail.Tables["List"].Clone() : new DataTable("List");
                 }
              }
              catch (Exception ex)

@@ -68,7 +68,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             if (boolReturnValue == false)
               return false;
             else
-              objDataTableToSave.Select("id ='" + row["id"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+              row["DML_Flag"] = false;
           }
         }
 
@@ -139,8 +139,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         				new XElement("ref_1", stringRef_1),
                         				new XElement("ref_2", stringRef_2),
                         				new XElement("ref_3", stringRef_3),
-                        				new XElement("ref_no", stringRef_no != null ? Convert.ToDecimal(stringRef_no) : 0),
-                        				new XElement("ref_date", stringRef_date != null ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")),
+                        				new XElement("ref_no", !string.IsNullOrEmpty(stringRef_no) ? Convert.ToDecimal(stringRef_no) : 0),
+                        				new XElement("ref_date", !string.IsNullOrEmpty(stringRef_date) ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")),
                                 new XElement("gw_status", "Pending"),
                                 new XElement("update_id", "I"),
                                 new XElement("createdOn", DateTime.Now.ToString("s")),
@@ -189,13 +189,18 @@ namespace Evtaren.PlatformServices.DataProvider.Server
           element.Element("ref_1").Value = stringRef_1;
           element.Element("ref_2").Value = stringRef_2;
           element.Element("ref_3").Value = stringRef_3;
-          element.Element("ref_no").Value = (stringRef_no != null ? Convert.ToDecimal(stringRef_no) : 0).ToString();
-          element.Element("ref_date").Value = stringRef_date != null ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s");
+          element.Element("ref_no").Value = (!string.IsNullOrEmpty(stringRef_no) ? Convert.ToDecimal(stringRef_no) : 0).ToString();
+          element.Element("ref_date").Value = !string.IsNullOrEmpty(stringRef_date) ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s");
           if (stringDelMark == "N")
           {
-            // Only a row already synced ("Completed") is marked "U". A row still Pending keeps its
-            // update_id, so an unsynced insert stays "I" rather than turning into an update.
+            // A row already synced ("Completed") is marked "U". A pending delete goes back to "I"
+            // (from "ID") or "U" (from "D"). Any other row still Pending keeps its update_id, so
+            // an unsynced insert stays "I" rather than turning into an update.
             if (element.Element("gw_status").Value == "Completed")
+                element.Element("update_id").Value = "U";
+            else if (element.Element("update_id").Value == "ID")
+                element.Element("update_id").Value = "I";
+            else if (element.Element("update_id").Value == "D")
                 element.Element("update_id").Value = "U";
           }
           else
@@ -252,7 +257,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
         // This physically removes the entry and leaves no sync marker behind, unlike a soft delete
         // done through Edit.
-        foreach (var element in objIEnumerableElements)
+        foreach (var element in objIEnumerableElements.ToList())
         {
           element.Remove();
           boolResult = true;
@@ -285,6 +290,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
       {
         objXElementRoot = XElement.Load(stringFileName);
         objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
+        if (objDataSetSystemAccessPolicy.Tables["SchedulerArg"] == null)
+        {
+          // A file with no entries yields no SchedulerArg table, so an empty one is built.
+          DataTable objDataTableEmpty = objDataSetSystemAccessPolicy.Tables.Add("SchedulerArg");
+          foreach (string stringColumn in new string[] { "id", "SchedulerId", "seqNo", "dataType", "value", "rptPmName", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+            objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+        }
         // These two columns exist only in the returned table, never in the file. DML_Indicator
         // defaults to "I", so rows the caller adds count as inserts in Save.
         objDataSetSystemAccessPolicy.Tables["SchedulerArg"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));

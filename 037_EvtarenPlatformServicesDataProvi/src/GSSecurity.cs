@@ -221,8 +221,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         new XElement("ref_1", stringRef1),
                         new XElement("ref_2", stringRef2),
                         new XElement("ref_3", stringRef3),
-                        new XElement("ref_no", stringRef_no != null ? Convert.ToDecimal(stringRef_no) : 0),
-                        new XElement("ref_date", stringRef_date != null ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")),
+                        new XElement("ref_no", stringRef_no != null && stringRef_no.Trim().Length > 0 ? Convert.ToDecimal(stringRef_no) : 0),
+                        new XElement("ref_date", stringRef_date != null && stringRef_date.Trim().Length > 0 ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")),
                           //Version modification Requirenments
                         new XElement("gw_status", "Pending" ),
                         new XElement("update_id", "I"),
@@ -267,8 +267,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                        new XElement("ref_1", stringRef1),
                        new XElement("ref_2", stringRef2),
                        new XElement("ref_3", stringRef3),
-                       new XElement("ref_no", stringRef_no != null ? Convert.ToDecimal(stringRef_no) : 0),
-                       new XElement("ref_date", stringRef_date != null ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")),
+                       new XElement("ref_no", stringRef_no != null && stringRef_no.Trim().Length > 0 ? Convert.ToDecimal(stringRef_no) : 0),
+                       new XElement("ref_date", stringRef_date != null && stringRef_date.Trim().Length > 0 ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s")),
                          //Version modification Requirenments
                        new XElement("gw_status", "Pending"),
                        new XElement("update_id", "I"),
@@ -375,11 +375,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("ref_2").Value = stringRef2;
                     element.Element("ref_3").Value = stringRef3;
                     element.Element("ref_no").Value = stringRef_no;
-                    element.Element("ref_date").Value = stringRef_date != null ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s");
+                    element.Element("ref_date").Value = stringRef_date != null && stringRef_date.Trim().Length > 0 ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s");
                       //Version modification Requirenments
                     if (stringDelMark == "N")
                     {
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else

@@ -151,10 +151,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("standardName").Value = stringStandardName; ;
                     if (stringDelMark == "N")
                     {
-                        // A record already synced ("Completed") is re-marked "U" so the next sync
-                        // sends it as an update; a record still pending keeps its existing
-                        // update_id, so an unsynced insert stays "I".
-                        if (element.Element("gw_status").Value == "Completed") element.Element("update_id").Value = "U";
+                        // A record already synced ("Completed"), or one pending as "D", is re-marked
+                        // "U" so the next sync sends it as an update; a pending "ID" goes back to "I",
+                        // and any other pending record keeps its existing update_id, so an unsynced
+                        // insert stays "I".
+                        if (element.Element("gw_status").Value == "Completed" || element.Element("update_id").Value == "D") element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID") element.Element("update_id").Value = "I";
                     }
                     else
                     {
@@ -204,6 +206,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetTimeZone.ReadXml(objXElementRoot.CreateReader());
+                // A file with no TimeZone entries yields no table, so an empty one is built.
+                if (objDataSetTimeZone.Tables["TimeZone"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetTimeZone.Tables.Add("TimeZone");
+                    foreach (string stringColumn in new string[] { "id", "offSet", "displayName", "standardName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 // The extra columns let a client send rows back to Save; every existing row gets
                 // "I" as DML_Indicator and false as DML_Flag.

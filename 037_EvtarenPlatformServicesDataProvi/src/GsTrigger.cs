@@ -393,15 +393,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         DataRow[] objDataRowTempo = objDataTableToSave.Select("templateId like '" + stringComponent + "%'", "templateId ASC");
                         if (objDataRowTempo.Length > 0)
                         {
-                            // The highest ID is taken from a string sort, so suffixes compare as
-                            // text; "ORD_100" sorts before "ORD_99", and the two-digit padding
-                            // keeps ordering correct only up to 99.
-                            string stringTemplateID = objDataRowTempo[objDataRowTempo.Length - 1]["templateId"].ToString();
-                            stringTemplateID = stringTemplateID.Replace(stringComponent + "_", "");
+                            // The highest ID is taken from the numeric suffixes, so "ORD_100"
+                            // ranks above "ORD_99".
                             // Convert.ToInt16 caps the numeric suffix at 32767 and throws on a
                             // suffix that is not a plain number, which the catch turns into a
                             // failed save; "ORD_07" gives 7 and the new ID "ORD_08".
-                            int intTemplateID = Convert.ToInt16(stringTemplateID);
+                            int intTemplateID = objDataRowTempo.Max(r => (int)Convert.ToInt16(r["templateId"].ToString().Replace(stringComponent + "_", "")));
                             datarow["templateId"] = stringComponent + "_" + (intTemplateID + 1).ToString("00");
                         }
                         else
@@ -570,7 +567,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                                   new XElement("reference_2", stringRef2),
                                                   new XElement("reference_3", stringRef3),
                                                   new XElement("reference_no", stringRefNo),
-                                                  new XElement("reference_date", DateTime.Now.ToString("s")),
+                                                  new XElement("reference_date", String.IsNullOrEmpty(stringRefDate) ? DateTime.Now.ToString("s") : Convert.ToDateTime(stringRefDate).ToString("s")),
                                                   new XElement("gw_status", "Pending"),
                                                   new XElement("update_id", "I"),
                                                   new XElement("createdOn", DateTime.Now.ToString("s")),
@@ -677,11 +674,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("reference_date").Value = Convert.ToDateTime(stringRefDate).ToString("s");
 
                     // update_id tells the gateway what to do with the pending row: "U" marks a
-                    // re-send only when the previous send completed, otherwise an earlier pending
-                    // code is kept.
+                    // re-send when the previous send completed, a pending delete goes back to "I"
+                    // (from "ID") or "U" (from "D"), otherwise an earlier pending code is kept.
                     if (stringDelMark == "N")
                     {
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else
@@ -917,9 +918,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     objDataRow = objDataSetTrigger.Tables[stringComponent].Select("templateId like '" + stringComponent + "%'", "templateId ASC");
                     if (objDataRow.Length > 0)
                     {
-                        string stringTemplateID = objDataRow[objDataRow.Length - 1]["templateId"].ToString();
-                        stringTemplateID = stringTemplateID.Replace(stringComponent + "_", "");
-                        int intTemplateID = Convert.ToInt16(stringTemplateID);
+                        int intTemplateID = objDataRow.Max(r => (int)Convert.ToInt16(r["templateId"].ToString().Replace(stringComponent + "_", "")));
                         return stringComponent + "_" + (intTemplateID + 1).ToString("00");
                     }
                     else

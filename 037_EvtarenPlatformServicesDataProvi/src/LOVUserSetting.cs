@@ -91,14 +91,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // name. For example, "LOVCUST01" gives "LOVCUST.xml". String.Remove(7) throws
                 // unless the name is longer than seven characters. When no group file exists,
                 // Common.xml in the same folder is used.
+                string stringXmlFile = stringFileName;
                 if (!boolFile)
                 {
                     if (!File.Exists(stringFileName + stringTableName.Remove(7) + ".xml"))
                     {
-                        stringFileName += "Common.xml";
+                        stringXmlFile += "Common.xml";
                     }
                     else
-                        stringFileName = stringFileName + stringTableName.Remove(7) + ".xml";
+                        stringXmlFile = stringFileName + stringTableName.Remove(7) + ".xml";
                 }
                 DataRow[] objDataRowArray;
                 DataSet objDataSetLOVUserSetting = new DataSet();
@@ -106,7 +107,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // The whole settings file is loaded, changed in memory and written back as a unit.
                 // Every other list stored in the same file is rewritten along with the one being
                 // saved.
-                objDataSetLOVUserSetting.ReadXml(stringFileName);
+                objDataSetLOVUserSetting.ReadXml(stringXmlFile);
                 //if LOV settings does not find in the setting file add stringTableName to the saving file
                 if (!objDataSetLOVUserSetting.Tables.Contains(stringTableName))
                 {
@@ -249,7 +250,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // A call with nothing to apply still reports SUCCESS and returns true.
                 if (boolResult)
                 {
-                    objDataSetLOVUserSetting.WriteXml(stringFileName);
+                    objDataSetLOVUserSetting.WriteXml(stringXmlFile);
                 }
                 stringStatus = "SUCCESS";
                 return true;
@@ -285,16 +286,17 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 // The file is resolved the same way as in Save: the first seven characters of the
                 // table name choose the group file, with Common.xml as the fallback.
+                string stringXmlFile = stringFileName;
                 if (!boolFile)
                 {
                     if (!File.Exists(stringFileName + stringTableName.Remove(7) + ".xml"))
                     {
-                        stringFileName += "Common.xml";
+                        stringXmlFile += "Common.xml";
                     }
                     else
-                        stringFileName = stringFileName + stringTableName.Remove(7) + ".xml";
+                        stringXmlFile = stringFileName + stringTableName.Remove(7) + ".xml";
                 }
-                objDataSetUserSetting.ReadXml(stringFileName);
+                objDataSetUserSetting.ReadXml(stringXmlFile);
                 // A list that is not in the file gives a null result. The status then stays
                 // FAILED.
                 if (objDataSetUserSetting.Tables.Contains(stringTableName))

@@ -213,10 +213,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("description").Value = stringDescription;
                     if (stringDelMark == "N")
                     {
-                        // "U" is set only when the last sync finished ("Completed"). A
+                        // "U" is set when the last sync finished ("Completed") or a pending "D" is
+                        // restored, and a pending "ID" goes back to "I". A
                         // still-pending insert keeps "I" so it is sent as one insert carrying the
                         // new values, and a pending update keeps "U".
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else
@@ -286,6 +291,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetRegion.ReadXml(objXElementRoot.CreateReader());
+                // A file with no Group entries yields no Group table, so an empty one is built.
+                if (objDataSetRegion.Tables["Group"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetRegion.Tables.Add("Group");
+                    foreach (string stringColumn in new string[] { "groupId", "groupName", "description", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 objDataSetRegion.Tables["Group"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 objDataSetRegion.Tables["Group"].Columns.Add("DML_Flag", System.Type.GetType("System.Boolean"));
                 objDataSetRegion.Tables["Group"].Columns["DML_Flag"].DefaultValue = false;

@@ -213,12 +213,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("ref2").Value = stringRef2;
                     element.Element("ref3").Value = stringRef3;
 
-                    // An edit that keeps a row live flags it "U" only if it has already been
-                    // synced (Completed). A row still pending keeps its current update_id, so an
+                    // An edit that keeps a row live flags it "U" if it has already been synced
+                    // (Completed). A pending delete goes back to "I" (from "ID") or "U" (from
+                    // "D"). Any other row still pending keeps its current update_id, so an
                     // unsynced insert stays "I".
                     if (stringDelMark == "N")
                     {
                         if (element.Element("gw_status").Value == "Completed") element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID") element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D") element.Element("update_id").Value = "U";
                     }
                     else
                     {
@@ -279,6 +282,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // Loading through a DataSet builds the table schema from the XML, so the columns
                 // follow whatever elements the file contains.
                 objDataSetReference.ReadXml(objXElementRoot.CreateReader());
+                // A file with no entries yields no table, so the known columns are added here.
+                if (objDataSetReference.Tables["ListReference"] == null)
+                {
+                    objDataSetReference.Tables.Add("ListReference");
+                    foreach (string stringColumn in new string[] { "id", "groupId", "refId", "description", "ref1", "ref2", "ref3",
+                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy",
+                                                                    "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataSetReference.Tables["ListReference"].Columns.Add(stringColumn, typeof(string));
+                }
 
                 // DML_Indicator defaults to "I" and DML_Flag defaults to false on every row
                 // loaded. Callers change the indicator to "U" before passing rows back to Save.

@@ -190,12 +190,17 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 {
                     xElement.Element("regionName").Value = stringRegionName;
                    
-                    // "N" means the record stays live. Its update_id becomes "U" only if it has
-                    // already been synced. A Pending record keeps its earlier code, so an unsynced
-                    // insert stays "I".
+                    // "N" means the record stays live. Its update_id becomes "U" if it has already
+                    // been synced. A pending delete goes back to "I" (from "ID") or "U" (from
+                    // "D"); any other Pending record keeps its earlier code, so an unsynced insert
+                    // stays "I".
                     if (stringDelMark == "N")
                     {
                         if (xElement.Element("gw_status").Value == "Completed")  //process data if record commited into DB
+                            xElement.Element("update_id").Value = "U";
+                        else if (xElement.Element("update_id").Value == "ID")
+                            xElement.Element("update_id").Value = "I";
+                        else if (xElement.Element("update_id").Value == "D")
                             xElement.Element("update_id").Value = "U";
                     }
                     else
@@ -259,6 +264,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(this.stringFileName);
                 objDataSetRegion.ReadXml(objXElementRoot.CreateReader());
+                // A file with no Region entries yields no Region table, so an empty one is built.
+                if (objDataSetRegion.Tables["Region"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetRegion.Tables.Add("Region");
+                    foreach (string stringColumn in new string[] { "regionId", "regionName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 // These columns exist only in the returned table. DML_Indicator defaults to 'I'
                 // and DML_Flag to false, matching what Save expects.

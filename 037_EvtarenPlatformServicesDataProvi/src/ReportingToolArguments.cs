@@ -256,9 +256,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
 
+                int intNextId = objXElementRoot.Elements("ReportingToolArguments").Count() + 1;
+                while (objXElementRoot.Elements("ReportingToolArguments").Any(existing => (String)existing.Element("argumrntId") == stringReportId + "-" + intNextId))
+                    intNextId++;
+
                 objXElementRoot.Add(new XElement("ReportingToolArguments",
                                                  new XElement("reportId", stringReportId),
-                                                 new XElement("argumrntId", stringReportId + "-" + (objXElementRoot.Elements("ReportingToolArguments").Count() + 1)),
+                                                 new XElement("argumrntId", stringReportId + "-" + intNextId),
                                                  new XElement("columnName", stringColumnName),
                                                  new XElement("displayName", stringDisplayName),
                                                  new XElement("seqNo", stringSeqNo),
@@ -405,11 +409,16 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("ref_date").Value = (stringRef_date != null && stringRef_date != "") ? Convert.ToDateTime(stringRef_date).ToString("s") : DateTime.Now.ToString("s");
                     
                     // update_id records what synchronisation must do. An entry already
-                    // synchronised ("Completed") becomes "U". An entry still pending keeps its
+                    // synchronised ("Completed") becomes "U". A pending delete goes back to "I"
+                    // (from "ID") or "U" (from "D"). Any other entry still pending keeps its
                     // current update_id, so an unsynchronised insert stays "I".
                     if (stringDelMark == "N")
                     {
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else
@@ -474,10 +483,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objIEnumerableElements = objXElementRoot.Elements("ReportingToolArguments").Where(element => (String)element.Element("reportId") == stringReportId
                                                                                                               && (String)element.Element("argumrntId") == stringAgrumentId);
 
-                // Removing elements while enumerating the lazy Where query can end the loop early
-                // once an element has been detached. Entries are expected to match one id pair at
-                // most.
-                foreach (XElement element in objIEnumerableElements)
+                // The matches are copied to a list first, so removing one does not end the loop
+                // early and every matched entry is removed.
+                foreach (XElement element in objIEnumerableElements.ToList())
                 {
                     element.Remove();
                 }
@@ -524,8 +532,18 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 // The table schema is inferred from the XML, so every column is read as a string,
-                // and a file with no entries has no ReportingToolArguments table.
+                // and a file with no entries has no ReportingToolArguments table, so an empty one
+                // with the stored columns is built.
                 objDatasetReportingToolArguments.ReadXml(objXElementRoot.CreateReader());
+                if (objDatasetReportingToolArguments.Tables["ReportingToolArguments"] == null)
+                {
+                    DataTable objDataTableEmpty = objDatasetReportingToolArguments.Tables.Add("ReportingToolArguments");
+                    foreach (string stringColumn in new string[] { "reportId", "argumrntId", "columnName", "displayName", "seqNo", "dataType", "fieldSource", "FieldType",
+                                                                    "ListViewPosition", "Visibility", "tag1", "tag2", "tag3", "tag4", "rptPmName", "rptPmName_1", "type",
+                                                                    "parant_1", "parant_2", "parant_3", "ref_1", "ref_2", "ref_3", "ref_4", "ref_5", "ref_6", "ref_7", "ref_no", "ref_date",
+                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 // This clone is taken before the DML columns are added, so paged results are
                 // merged into a table without DML_Indicator and DML_Flag.
@@ -580,9 +598,6 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objIEnumerableElements = null;
                 objDatasetReportingToolArguments = null;
                 objDatatableReportingToolArguments = null;
-                // The file name is cleared after every search, so this instance does not keep its
-                // path once a search has run.
-                stringFileName = null;
             }
         }
     }

@@ -75,10 +75,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                        drLocation["createdBy"].ToString(), drLocation["modifiedBy"].ToString(), drLocation["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                         if (boolSaveResult == false)
                             return false;
-                        // Clears DML_Flag on the first row whose description matches, so duplicate
-                        // descriptions in the table would reset the first match, not this row.
-                        // Quotes are doubled to escape them in the filter expression.
-                        objDataTableToSave.Select("description ='" + drLocation["description"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+                        // Clears DML_Flag on the row just saved.
+                        drLocation["DML_Flag"] = false;
                     }
                 }
 
@@ -193,14 +191,19 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("argument1").Value = stringArgument1;
                     element.Element("argument2").Value = stringArgument2;
                     element.Element("argument3").Value = stringArgument3;
-                    // Soft delete and sync state: with delmark "N" the update_id becomes "U" only
-                    // if the last sync was "Completed"; otherwise an unsynced "I" or "U" stays, so
-                    // a row that was never sent is still sent as an insert. Any other delmark
+                    // Soft delete and sync state: with delmark "N" the update_id becomes "U" if
+                    // the last sync was "Completed", a pending "ID" goes back to "I" and a pending
+                    // "D" becomes "U"; otherwise an unsynced "I" or "U" stays, so a row that was
+                    // never sent is still sent as an insert. Any other delmark
                     // marks a delete, and a row still pending as "I" becomes "ID" (inserted then
                     // deleted before sync) instead of "D".
                     if (stringDelMark == "N")
                     {
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else
@@ -264,6 +267,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetCntryLocation.ReadXml(objXElementRoot.CreateReader());
+                // A file with no Component entries yields no table, so an empty one is built.
+                if (objDataSetCntryLocation.Tables["Component"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetCntryLocation.Tables.Add("Component");
+                    foreach (string stringColumn in new string[] { "componentId", "serviceId", "description", "componentType", "title", "visible", "parentId", "argument1", "argument2", "argument3", "argument4", "argument5", "argument6", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 // DML_Indicator defaults to "I" and DML_Flag to false, so rows added by the caller
                 // to the returned table count as inserts when passed to Save.
                 objDataSetCntryLocation.Tables["Component"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
@@ -511,9 +521,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                        drLocation["createdBy"].ToString(), drLocation["modifiedBy"].ToString(), drLocation["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
                         if (boolSaveResult == false)
                             return false;
-                        // The first row with an equal description gets DML_Flag cleared, and
-                        // quotes are doubled for the filter syntax, as in Save.
-                        objDataTableToSave.Select("description ='" + drLocation["description"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+                        // The row just saved gets DML_Flag cleared, as in Save.
+                        drLocation["DML_Flag"] = false;
                     }
                 }
 
@@ -631,12 +640,16 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("argument4").Value = stringArgument4;
                     element.Element("argument5").Value = stringArgument5;
                     element.Element("argument6").Value = stringArgument6;
-                    // Same sync-state rules as the shorter Edit: "U" only after a "Completed"
-                    // sync, "ID" for a row deleted while still pending as "I", "D" for every other
-                    // delete.
+                    // Same sync-state rules as the shorter Edit: "U" after a "Completed" sync or
+                    // from a pending "D", "I" from a pending "ID", "ID" for a row deleted while
+                    // still pending as "I", "D" for every other delete.
                     if (stringDelMark == "N")
                     {
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else

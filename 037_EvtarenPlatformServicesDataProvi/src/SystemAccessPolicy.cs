@@ -130,7 +130,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                
                 objDataSetTemp = new DataSet();
                 objDataSetTemp.ReadXml(stringFileName);
-                objDataTableAccess = objDataSetTemp.Tables["SystemAccess"].Copy(); 
+                objDataTableAccess = GetSystemAccessTable(objDataSetTemp).Copy(); 
 
 
                 // Working columns that the caller and Save depend on. DML_Indicator starts as "I"
@@ -505,9 +505,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                           select element);
 
 
-                // Removing during this loop is handled by LINQ to XML, which lets matched elements
-                // be removed as it goes without skipping the next one.
-                foreach (XElement element in objIEnumerableElements)
+                // The matches are copied to a list first, so removing one does not end the loop
+                // early and every matched element is removed.
+                foreach (XElement element in objIEnumerableElements.ToList())
                 {
 
                     element.Remove();
@@ -607,7 +607,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                
                 objDataSetTemp = new DataSet();
                 objDataSetTemp.ReadXml(stringFileName);
-                objDataTableAccess = objDataSetTemp.Tables["SystemAccess"].Copy(); 
+                objDataTableAccess = GetSystemAccessTable(objDataSetTemp).Copy(); 
 
 
                 // Same working columns as in Search. DML_Indicator starts as "I", DML_Flag starts
@@ -994,6 +994,23 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         private static string EscapeFilterValue(string stringValue)
         {
             return stringValue == null ? string.Empty : stringValue.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Returns the "SystemAccess" table of the data set, adding an empty one with the stored
+        /// columns when the file holds no SystemAccess entries.
+        /// </summary>
+        private static DataTable GetSystemAccessTable(DataSet objDataSet)
+        {
+            DataTable objTable = objDataSet.Tables["SystemAccess"];
+            if (objTable == null)
+            {
+                objTable = objDataSet.Tables.Add("SystemAccess");
+                foreach (string stringColumn in new string[] { "componentId", "componentDes", "groupId", "serviceId", "access", "new", "edit", "delete", "confirm", "send", "mail", "report",
+                                                                "import", "export", "ref1", "ref2", "ref3", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                    objTable.Columns.Add(stringColumn, typeof(string));
+            }
+            return objTable;
         }
 
         /// <summary>

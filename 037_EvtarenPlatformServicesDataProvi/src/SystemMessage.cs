@@ -199,11 +199,16 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("messageTitle").Value = stringMessageTitle;
                     element.Element("messageType").Value = stringMessageType;
                     element.Element("messageSource").Value = stringMessageSource;
-                    // Sync marker: an active message already synced (Completed) is marked U; one
-                    // still pending keeps its marker, so an unsynced insert stays I.
+                    // Sync marker: an active message already synced (Completed) is marked U; a
+                    // pending delete goes back to I (from ID) or U (from D); any other one still
+                    // pending keeps its marker, so an unsynced insert stays I.
                     if (stringDelMark == "N")
                     {
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else
@@ -245,8 +250,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         #region Search
         /// <summary>
         /// Returns one page of messages with languageDescription filled for the given language;
-        /// intTotal counts every row matching the message filter before any languageDescription
-        /// filter.
+        /// intTotal counts every row matching the whole filter, languageDescription filter
+        /// included.
         /// </summary>
         public DataTable Search(String stringLanguageId, string stringExpression, string stringSort, int intFrom, int intTo, String[] stringInfo, out int intTotal, out String stringStatus, out String[] stringOutputResult)
         {
@@ -264,6 +269,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // ReadXml turns nested language elements into a separate language table tied back
                 // by the generated Message_Id column.
                 objDataSetMessage.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetMessage.Tables["Message"] == null)
+                {
+                    // A file with no entries yields no Message table, so an empty one is built.
+                    DataTable objDataTableEmpty = objDataSetMessage.Tables.Add("Message");
+                    foreach (String stringColumn in new String[] { "id", "englishDescription", "messageTitle", "messageType", "messageSource", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(String));
+                }
                 objDataSetMessage.Tables["Message"].Columns.Add("languageDescription", Type.GetType("System.String"));
                 objDataSetMessage.Tables["Message"].Columns["languageDescription"].DefaultValue = "";
                 objDataSetMessage.Tables["Message"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
@@ -307,9 +319,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     else
                         objDataRow = objDataTableAllRecords.Select("", stringSort);
 
-                    // In the languageDescription path this count is taken before that filter runs,
-                    // so it can be larger than the number of rows that filter keeps.
-                    intTotal = objDataTableAllRecords.Rows.Count;
+                    // The count is taken after every filter has run, so it matches the rows paged
+                    // below.
+                    intTotal = objDataRow.Length;
 
                     // GetRange cuts the ordered rows to intFrom..intTo; a null result or
                     // non-SUCCESS status falls through to an empty table.

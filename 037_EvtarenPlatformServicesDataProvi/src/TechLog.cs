@@ -98,13 +98,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         // The row's id is ignored by CreateNew, which generates its own id. Values
                         // are passed as strings and DBNull becomes "".
                         boolResult = CreateNew(stringComponentID, objNewRow["id"].ToString(), objNewRow["info"].ToString(), objNewRow["description"].ToString(), objNewRow["remarks"].ToString(), objNewRow["ref_1"].ToString(), objNewRow["ref_2"].ToString(), objNewRow["ref_3"].ToString(), objNewRow["ref_no"].ToString(), objNewRow["ref_date"].ToString(), objNewRow["createdBy"].ToString(), objNewRow["createdAt"].ToString(), objNewRow["modifiedBy"].ToString(), objNewRow["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
-                        // After a successful insert, DML_Flag is cleared on the first row with the
-                        // same id. Quotes are doubled so the id stays a valid Select literal, but
-                        // a duplicate or empty id updates only the first match.
+                        // After a successful insert, DML_Flag is cleared on the inserted row
+                        // itself.
                         if (!boolResult)
                             return false;
                         else
-                            objDataTableToSave.Select("id ='" + objNewRow["id"].ToString().Replace("'", "''") + "'")[0]["DML_Flag"] = false;
+                            objNewRow["DML_Flag"] = false;
                     }
                 }
                 if (boolResult)
@@ -268,9 +267,14 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     // as a deletion.
                     if (stringDelMark == "N")
                     {
-                        // A synced (Completed) entry becomes an update. A pending entry keeps its
+                        // A synced (Completed) entry becomes an update. A pending delete goes back
+                        // to I (from ID) or U (from D). Any other pending entry keeps its
                         // update_id, so an unsynced insert stays I.
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else

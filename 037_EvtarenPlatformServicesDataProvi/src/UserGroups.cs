@@ -102,7 +102,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // A stored row gets NEW_RECORD only from this column default, so its value depends
                 // on how the added column is filled for rows that already exist. Save deletes only
                 // rows whose NEW_RECORD is not "Y".
-                DataTable objDataTableTemp = objDataSetTemp.Tables["Group"].Copy();
+                DataTable objDataTableTemp = GetGroupTable(objDataSetTemp).Copy();
 
                 objDataTableTemp.Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 objDataTableTemp.Columns["DML_Indicator"].DefaultValue = "I";
@@ -259,7 +259,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 DataSet objDataSetTemp = new DataSet();
                 objDataSetTemp.ReadXml(stringFileName);
-                DataTable objDataTableTemp = objDataSetTemp.Tables["Group"].Copy();
+                DataTable objDataTableTemp = GetGroupTable(objDataSetTemp).Copy();
 
                 objDataTableTemp.Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 objDataTableTemp.Columns["DML_Indicator"].DefaultValue = "I";
@@ -351,7 +351,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 DataSet objDataSetTemp = new DataSet();
                 objDataSetTemp.ReadXml(stringFileName);
                 // The clone gives an empty result with the same schema when nothing matches.
-                DataTable objDataTable = objDataSetTemp.Tables["Group"].Clone();
+                DataTable objDataTable = GetGroupTable(objDataSetTemp).Clone();
 
                 DataRow[] objRows = objDataSetTemp.Tables["Group"].Select("userId ='" + (stringUserID ?? string.Empty).Replace("'", "''") + "'");
 
@@ -488,6 +488,22 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         }
 
         /// <summary>
+        /// Returns the "Group" table of the data set, adding an empty one with the stored columns
+        /// when the file holds no Group entries.
+        /// </summary>
+        private static DataTable GetGroupTable(DataSet objDataSet)
+        {
+            DataTable objTable = objDataSet.Tables["Group"];
+            if (objTable == null)
+            {
+                objTable = objDataSet.Tables.Add("Group");
+                foreach (string stringColumn in new string[] { "userId", "groupId", "groupName", "access", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                    objTable.Columns.Add(stringColumn, typeof(string));
+            }
+            return objTable;
+        }
+
+        /// <summary>
         /// Removes every entry for this user and group, then saves. A pair that is not found still
         /// saves the file and returns true.
         /// </summary>
@@ -498,7 +514,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objXElementRoot = XElement.Load(stringFileName);
-                objIEnumerableElements = from element in objXElementRoot.Elements("Group") where (string)element.Element("userId") == stringUserId && (string)element.Element("groupId") == stringGroupId select element;
+                objIEnumerableElements = (from element in objXElementRoot.Elements("Group") where (string)element.Element("userId") == stringUserId && (string)element.Element("groupId") == stringGroupId select element).ToList();
                 foreach (XElement element in objIEnumerableElements)
                 {
                     element.Remove();

@@ -34,6 +34,22 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             return value == null ? String.Empty : value.Replace("'", "''");
         }
 
+        /// <summary>
+        /// Returns the "Warehouse" table of the data set, adding an empty one with the stored
+        /// columns when the file holds no Warehouse entries.
+        /// </summary>
+        private static DataTable GetWarehouseTable(DataSet objDataSet)
+        {
+            DataTable objTable = objDataSet.Tables["Warehouse"];
+            if (objTable == null)
+            {
+                objTable = objDataSet.Tables.Add("Warehouse");
+                foreach (String stringColumn in new String[] { "war_id", "war_name", "userId", "default", "appId", "BeId", "accessRights", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                    objTable.Columns.Add(stringColumn, typeof(String));
+            }
+            return objTable;
+        }
+
         public WarDataAccessPolicy(String[] stringInfo,out String stringStatus, out String[] stringOutputResult)
         {
             stringOutputResult = new String[3]; stringStatus = "FAILED";
@@ -78,7 +94,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // it apart from an existing grant.
                 var query = from Warehouse in dsWarehouse.Tables[0].AsEnumerable()
                             let temp =
-                                (from WarehouseAP in objDataSetWAP.Tables["Warehouse"].AsEnumerable()
+                                (from WarehouseAP in GetWarehouseTable(objDataSetWAP).AsEnumerable()
                                  where WarehouseAP.Field<String>("userId") == stringUserID
                                  && WarehouseAP.Field<String>("appId") == stringAppID
                                  && WarehouseAP.Field<String>("BeId") == stringBUID
@@ -113,7 +129,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 }
                 DataSet DSWar = new DataSet();
                 DSWar.ReadXml(stringFileName);
-                DataTable dtWar = DSWar.Tables["Warehouse"].Copy();
+                DataTable dtWar = GetWarehouseTable(DSWar).Copy();
                 // These columns let the client mark rows: Save acts only on rows with
                 // DML_Indicator 'U', and clears DML_Flag after each one.
                 dtWar.Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
@@ -257,7 +273,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 DataSet DSWar = new DataSet();
                 DSWar.ReadXml(stringFileName);
-                DataTable dtWar = DSWar.Tables["Warehouse"].Copy();
+                DataTable dtWar = GetWarehouseTable(DSWar).Copy();
                 dtWar.Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 dtWar.Columns["DML_Indicator"].DefaultValue = "I";
                 dtWar.Columns.Add("DML_Flag", System.Type.GetType("System.Boolean"));
@@ -330,7 +346,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objDatasetWarDataAccessPolicy = new DataSet();
                 objDatasetWarDataAccessPolicy.ReadXml(stringFileName);
-                dtObjbu = objDatasetWarDataAccessPolicy.Tables["Warehouse"].Clone();
+                dtObjbu = GetWarehouseTable(objDatasetWarDataAccessPolicy).Clone();
                 objDatarow = objDatasetWarDataAccessPolicy.Tables["Warehouse"].Select(stringExpression);
                 if (objDatarow.Length > 0)
                 {
@@ -375,7 +391,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objDatasetWarDataAccessPolicy = new DataSet();
                 objDatasetWarDataAccessPolicy.ReadXml(stringFileName);
-                dtObjbu = objDatasetWarDataAccessPolicy.Tables["Warehouse"].Clone();
+                dtObjbu = GetWarehouseTable(objDatasetWarDataAccessPolicy).Clone();
                 objDatarow = objDatasetWarDataAccessPolicy.Tables["Warehouse"].Select(stringExpression);
                 if (objDatarow.Length > 0)
                 {
@@ -497,6 +513,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                         foreach (DataRow dr in dtSearchDefault.Rows)
                                         {
                                             boolResult = Edit(dr["userId"].ToString(), dr["appId"].ToString(), dr["BeId"].ToString(), dr["war_id"].ToString(), drRow["default"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                                            if (!boolResult) return false;
                                         }
 
                                         objSecurity.EditDefault(drRow["userId"].ToString(), null, drRow["default"].ToString(), null, drRow["modifiedBy"].ToString(), drRow["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
@@ -517,6 +534,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                 // value is written to every remaining row and to the security
                                 // store. If no grants remain, the default is left untouched.
                                 boolResult = Delete(drRow["userId"].ToString(), drRow["appId"].ToString(), drRow["BeId"].ToString(), drRow["war_id"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                                if (!boolResult) return false;
                                 stringWarehouse = "";
                                 DataTable dtSearchDefault = SearchDefault("userID = '" + FilterValue(drRow["userId"].ToString()) + "' AND appId ='" + FilterValue(drRow["appId"].ToString()) + "' AND BeId = '" + FilterValue(drRow["BeId"].ToString()) + "'", stringInfo, out stringStatus, out stringOutputResult);
                                 if (dtSearchDefault != null && dtSearchDefault.Rows.Count > 0)
@@ -525,6 +543,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                     {
                                         if(stringWarehouse=="") stringWarehouse = dr["war_id"].ToString();
                                         boolResult = Edit(dr["userId"].ToString(), dr["appId"].ToString(), dr["BeId"].ToString(), dr["war_id"].ToString(), stringWarehouse, stringInfo, out stringStatus, out stringOutputResult);
+                                        if (!boolResult) return false;
                                     }
                                     if(stringWarehouse!="")
                                         objSecurity.EditDefault(drRow["userId"].ToString(), null, stringWarehouse, null, drRow["modifiedBy"].ToString(), drRow["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
@@ -542,6 +561,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                                         foreach (DataRow dr in dtSearchDefault.Rows)
                                         {
                                             boolResult = Edit(dr["userId"].ToString(), dr["appId"].ToString(), dr["BeId"].ToString(), dr["war_id"].ToString(), drRow["default"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
+                                            if (!boolResult) return false;
                                         }
 
                                         objSecurity.EditDefault(drRow["userId"].ToString(), null, drRow["default"].ToString(), null, drRow["modifiedBy"].ToString(), drRow["modifiedAt"].ToString(), stringInfo, out stringStatus, out stringOutputResult);
@@ -560,7 +580,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 }
 
-                // On success the result reflects the last write made for each row.
+                // A failed Delete, Edit or CreateNew returned false above, so all of them succeeded.
                 if (boolResult) stringStatus = "SUCCESS";
                 return boolResult;
             }
@@ -668,7 +688,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objIEnumerableElements = objXElementRoot.Elements("Warehouse").Where(element => (String)element.Element("appId") == stringAppID && (String)element.Element("userId") == stringUserID
                 && (String)element.Element("BeId") == stringBUID && (String)element.Element("war_id") == stringWarehouseID);
 
-                foreach (XElement Element in objIEnumerableElements)
+                foreach (XElement Element in objIEnumerableElements.ToList())
                 {
                     Element.Remove();
                 }

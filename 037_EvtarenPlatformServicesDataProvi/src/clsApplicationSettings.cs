@@ -511,16 +511,21 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         objDataRow["PackageName"] = stringPackageName + "." + stringObjectName;
                         objDataRow["ParameterName"] = objDataRowRecord["argument_name"].ToString();
 
-                        // These are prefix tests, so VARCHAR also covers VARCHAR2. NUMBER, DECIMAL
-                        // and DOUBLE become DECIMAL. Any other type, for example CHAR, becomes
-                        // REFCURSOR.
-                        if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("VARCHAR"))
+                        // These are mostly prefix tests, so VARCHAR also covers VARCHAR2. VARCHAR
+                        // and CHAR become STRING, DATE and TIMESTAMP become DATE, and NUMBER,
+                        // DECIMAL, DOUBLE, FLOAT and any INTEGER type become DECIMAL. Any other
+                        // type, for example REF CURSOR, becomes REFCURSOR.
+                        if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("VARCHAR") ||
+                            objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("CHAR"))
                             objDataRow["dataType"] = "STRING";
-                        else if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("DATE"))
+                        else if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("DATE") ||
+                            objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("TIMESTAMP"))
                             objDataRow["dataType"] = "DATE";
                         else if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("NUMBER") ||
                             objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("DECIMAL") ||
-                            objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("DOUBLE"))
+                            objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("DOUBLE") ||
+                            objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("FLOAT") ||
+                            objDataRowRecord["data_type"].ToString().ToUpper().Contains("INTEGER"))
                             objDataRow["dataType"] = "DECIMAL";
                         else
                             objDataRow["dataType"] = "REFCURSOR";
@@ -528,11 +533,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         // This is the same split as above, except that string arguments get
                         // VARCHAR2 here and STRING in dataType. GET_BIReports and the methods like
                         // it read dataType, not this column.
-                        if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("VARCHAR"))
+                        if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("VARCHAR") ||
+                            objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("CHAR"))
                             objDataRow["ParameterType"] = "VARCHAR2";
-                        else if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("DATE"))
+                        else if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("DATE") ||
+                            objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("TIMESTAMP"))
                             objDataRow["ParameterType"] = "DATE";
-                        else if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("NUMBER"))
+                        else if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("NUMBER") ||
+                            objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("FLOAT") ||
+                            objDataRowRecord["data_type"].ToString().ToUpper().Contains("INTEGER"))
                             objDataRow["ParameterType"] = "DECIMAL";
                         else if (objDataRowRecord["data_type"].ToString().ToUpper().StartsWith("DECIMAL"))
                             objDataRow["ParameterType"] = "DECIMAL";

@@ -94,6 +94,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 if (stringStatus == "SUCCESS")
                 {
                     OracleTransaction objOracleTransaction =objODBManager.objOraclConnection.BeginTransaction();
+                    stringDataProviderStatus = stringStatus;
+                    stringDataProviderOutputResult = stringOutputResult;
 
                     WriteProgress("2");
                     for (int index = 0; index < objDataTable.Rows.Count; index++)
@@ -111,10 +113,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                             objODBManager.OraclParameters = PSE0701A0_BusinessUnit(objDataRow, stringInfo, out stringCommandText, out stringDataProviderStatus, out stringDataProviderOutputResult);
                             if (stringDataProviderStatus == "SUCCESS")
                                 stringSaveDataResult = objODBManager.SaveData(stringCommandText, stringInfo, out stringDataProviderStatus, out stringDataProviderOutputResult);
-                            // A row whose parameters could not be built never calls SaveData, so
-                            // the result stays as the previous value. For the first row that value
-                            // is an empty string, which stops the loop.
-                            if (stringSaveDataResult != "SUCCESS")
+                            // A row whose parameters could not be built never calls SaveData, and
+                            // its failed build status stops the loop.
+                            if (stringDataProviderStatus != "SUCCESS" || stringSaveDataResult != "SUCCESS")
                             {
                                 boolCommitCondition = false;
                                 break;
@@ -127,7 +128,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     if (boolCommitCondition)
                         objOracleTransaction.Commit();
                     // The returned status and messages come from the last row that was processed.
-                    // On failure these are the values of the row that stopped the loop.
+                    // On failure these are the values of the row that stopped the loop; with no
+                    // row processed they are those of the open.
                     stringStatus = stringDataProviderStatus;
                     stringOutputResult = stringDataProviderOutputResult;
                 }

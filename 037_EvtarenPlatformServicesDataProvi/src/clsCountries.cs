@@ -78,6 +78,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     // The only commit in this class happens below. Each row's procedure call
                     // passes p_commit = N, so all rows become visible together or not at all.
                     OracleTransaction trans_country = objODBManager.objOraclConnection.BeginTransaction();
+                    stringDataProviderStatus = stringStatus;
+                    stringDataProviderOutputResult = stringOutputResult;
 
                     for (int j = 0; j < objDataTable.Rows.Count; j++)
                     {
@@ -90,6 +92,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                         {
                             //Call for Country
 
+                            stringDataSaveStatus = string.Empty;
                             objODBManager.OraclParameters = PSE0801A2_Country(dataRow, stringInfo, out stringCommandText, out stringDataProviderStatus, out stringDataProviderOutputResult);
                             if (stringDataProviderStatus == "SUCCESS")
                             {
@@ -109,7 +112,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     // committed.
                     if (commitFlag)
                         trans_country.Commit();
-                    // The status reported is the last provider status, not the save status.
+                    // The status reported is the last provider status, not the save status. With
+                    // no qualifying rows it is the SUCCESS of the open.
                     stringStatus = stringDataProviderStatus;
                     stringOutputResult = stringDataProviderOutputResult;
                 }

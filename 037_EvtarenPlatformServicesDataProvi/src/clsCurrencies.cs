@@ -58,6 +58,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 if (stringStatus == "SUCCESS")
                 {
                     OracleTransaction objTransaction = objODBManager.objOraclConnection.BeginTransaction();
+                    stringDataProviderStatus = stringStatus;
+                    stringDataProviderOutputResult = stringOutputResult;
 
                     DataRow objDataRow;
                     for (int index = 0; index < objDataTable.Rows.Count; index++)
@@ -71,9 +73,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                             objODBManager.OraclParameters = PSE0801A6_Currency(objDataRow, stringInfo, out stringCommandText, out stringDataProviderStatus, out stringDataProviderOutputResult);   // Bind the variable object for Store Procedure
                            
                             // SaveData runs only when binding succeeded. Otherwise
-                            // stringReturnStatus keeps its earlier value, which is not "SUCCESS"
-                            // for the first changed row, so the check below still stops the loop.
+                            // stringReturnStatus takes the binding status, so the check below
+                            // stops the loop.
                             if (stringDataProviderStatus == "SUCCESS") stringReturnStatus = objODBManager.SaveData(stringCommandText, stringInfo, out stringDataProviderStatus, out stringDataProviderOutputResult);
+                            else stringReturnStatus = stringDataProviderStatus;
                             if (stringReturnStatus != "SUCCESS")
                             {
                                 booleanTransaction = false;
@@ -85,8 +88,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     // together.
                     if (booleanTransaction == true) objTransaction.Commit();
                     // Status and output are those of the last binding or save call. With no
-                    // changed rows no call is made, and this reports the field's earlier value
-                    // rather than "SUCCESS".
+                    // changed rows no call is made, and this reports the SUCCESS of the open.
                     stringStatus = stringDataProviderStatus;            // Status from DataProvider
                     stringOutputResult = stringDataProviderOutputResult;
                 }

@@ -55,6 +55,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 				if(stringStatus == "SUCCESS") {
                 OracleTransaction objOracleTransaction;
                 objOracleTransaction = objODBManager.objOraclConnection.BeginTransaction();
+                stringDataProviderStatus = stringStatus;
+                stringDataProviderOutputResult = stringOutputResult;
                 DataRow objDataRow;
                       for (int intRefKey = 0; intRefKey < objDataTable.Rows.Count; intRefKey++)
                         {  
@@ -66,13 +68,14 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                             
                         // The parameters are set on the shared manager row by row, just before
                         // that row is saved.
+                        stringTransProcessStatus = string.Empty;
                         objODBManager.OraclParameters = PSE0801A0_region(objDataRow, stringInfo, out stringCommandText, out stringDataProviderStatus, out stringDataProviderOutputResult);
 
                         // SaveData runs only when the parameters were built.
                         if (stringDataProviderStatus == "SUCCESS")
                             stringTransProcessStatus = objODBManager.SaveData(stringCommandText, stringInfo, out stringDataProviderStatus, out stringDataProviderOutputResult);
 
-                        // This checks only the save result; on the first row it starts empty, so a
+                        // This checks only the save result; it is emptied before each row, so a
                         // row whose parameters could not be built also stops the loop.
                         if (stringTransProcessStatus != "SUCCESS") {
                             boolCommit = false;
@@ -84,9 +87,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 if (boolCommit == true) //end transaction
                     objOracleTransaction.Commit();
 
-                // When no row carries an update_id, this reports the field's current value: empty
-                // on an instance's first call, null after any earlier call, because the finally
-                // block clears it.
+                // When no row carries an update_id, this reports the SUCCESS of the open, set
+                // before the loop.
                 stringStatus = stringDataProviderStatus;
                 stringOutputResult = stringDataProviderOutputResult;
 

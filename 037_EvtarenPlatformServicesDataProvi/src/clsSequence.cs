@@ -44,12 +44,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 if (stringStatus == "SUCCESS")
                 {
                     OracleTransaction objTransaction = objODBManager.objOraclConnection.BeginTransaction();//odp
+                    stringDataProviderStatus = stringStatus;
+                    stringDataProviderOutputResult = stringOutputResult;
                     foreach (DataRow objDataRow in objDataTable.Rows)
                     {
                         // Rows whose update_id is empty are skipped and never saved. For all other
                         // rows, the same value is sent as p_dml_indicator.
                         if (objDataRow["update_id"].ToString() != "")
                         {
+                            stringRetValue = string.Empty;
                             // SaveData runs with whatever array is left in OraclParameters, so
                             // this assignment must come before the save of the same row.
                             objODBManager.OraclParameters = PSE0901A0_Sequence(objDataRow, stringInfo, out stringSPName, out stringDataProviderStatus, out stringDataProviderOutputResult);

@@ -93,8 +93,8 @@ namespace JalriFen
                     objprocess.StartInfo.UseShellExecute = false;
                     objprocess.StartInfo.CreateNoWindow = true;
                     objprocess.Start();
-                    objprocess.WaitForExit();
                     string output = objprocess.StandardOutput.ReadToEnd();
+                    objprocess.WaitForExit();
                     objprocess.Close();
 
                     fileinfo = new FileInfo(System.Environment.CurrentDirectory + @"\" + strcablist[1]);
@@ -108,8 +108,8 @@ namespace JalriFen
                         objprocess.StartInfo.UseShellExecute = false;
                         objprocess.StartInfo.CreateNoWindow = true;
                         objprocess.Start();
-                        objprocess.WaitForExit();
                         string output1 = objprocess.StandardOutput.ReadToEnd();
+                        objprocess.WaitForExit();
                         objprocess.Close();
                     }
                     foreach (var file in new DirectoryInfo(System.Environment.CurrentDirectory).GetFiles("*.OSD"))
@@ -129,8 +129,8 @@ namespace JalriFen
                         objprocess.StartInfo.UseShellExecute = false;
                         objprocess.StartInfo.CreateNoWindow = true;
                         objprocess.Start();
-                        objprocess.WaitForExit();
                         string output2 = objprocess.StandardOutput.ReadToEnd();
+                        objprocess.WaitForExit();
                         objprocess.Close();
                     }
                 }
@@ -197,7 +197,7 @@ namespace JalriFen
                 {
                     foreach (XmlNode childnodesprice in nodeLOCALDetails.ChildNodes)
                     {
-                        if (childnodesprice.Attributes.Count > 0)
+                        if (childnodesprice.Attributes != null && childnodesprice.Attributes.Count > 0)
                         {
                             if (childnodesprice.Attributes["key"].Value == "ApplicationID")
                             {
@@ -441,8 +441,8 @@ namespace JalriFen
                             objprocess.StartInfo.UseShellExecute = false;
                             objprocess.StartInfo.CreateNoWindow = true;
                             objprocess.Start();
-                            objprocess.WaitForExit();
                             string output = objprocess.StandardOutput.ReadToEnd();
+                            objprocess.WaitForExit();
                             objprocess.Close();
                         }
                         else
@@ -455,8 +455,8 @@ namespace JalriFen
                             objprocess.StartInfo.UseShellExecute = false;
                             objprocess.StartInfo.CreateNoWindow = true;
                             objprocess.Start();
-                            objprocess.WaitForExit();
                             string output = objprocess.StandardOutput.ReadToEnd();
+                            objprocess.WaitForExit();
                             objprocess.Close();
                             foreach (var file in new DirectoryInfo(System.Environment.CurrentDirectory).GetFiles("*.OSD"))
                             {
@@ -474,7 +474,7 @@ namespace JalriFen
                     {
                         foreach (XmlNode childnodespricetemp in nodeLOCALDetailsTemp.ChildNodes)
                         {
-                            if (childnodespricetemp.Attributes.Count > 0)
+                            if (childnodespricetemp.Attributes != null && childnodespricetemp.Attributes.Count > 0)
                             {
                                 if (childnodespricetemp.Attributes["key"].Value.ToString() == "FrameworkVersion")
                                 {
@@ -525,8 +525,8 @@ namespace JalriFen
                         objprocess.StartInfo.UseShellExecute = false;
                         objprocess.StartInfo.CreateNoWindow = true;
                         objprocess.Start();
-                        objprocess.WaitForExit();
                         string output = objprocess.StandardOutput.ReadToEnd();
+                        objprocess.WaitForExit();
                         objprocess.Close();
 
                         foreach (var file in new DirectoryInfo(System.Environment.CurrentDirectory).GetFiles("*.OSD"))
@@ -568,8 +568,8 @@ namespace JalriFen
                         objprocess.StartInfo.UseShellExecute = false;
                         objprocess.StartInfo.CreateNoWindow = true;
                         objprocess.Start();
-                        objprocess.WaitForExit();
                         string output = objprocess.StandardOutput.ReadToEnd();
+                        objprocess.WaitForExit();
                         objprocess.Close();
 
                         foreach (var file in new DirectoryInfo(System.Environment.CurrentDirectory).GetFiles("*.OSD"))
@@ -674,8 +674,8 @@ namespace JalriFen
                         objprocess.StartInfo.UseShellExecute = false;
                         objprocess.StartInfo.CreateNoWindow = true;
                         objprocess.Start();
-                        objprocess.WaitForExit();
                         string output = objprocess.StandardOutput.ReadToEnd();
+                        objprocess.WaitForExit();
                         objprocess.Close();
 
                         foreach (var file in new DirectoryInfo(System.Environment.CurrentDirectory).GetFiles("*.OSD"))

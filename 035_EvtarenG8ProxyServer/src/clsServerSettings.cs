@@ -1145,7 +1145,7 @@ namespace Evtaren.G8Proxy.Server
         /// <summary>
         /// Security settings for the given components, from the offline handler or the service.
         /// Unlike the other methods, these catch blocks do not Abort. The channel is left for the
-        /// finally block.
+        /// finally block, which aborts it when faulted and closes it otherwise.
         /// </summary>
         public DataTable GetSecuritySettings(string[] stringComponents, out string stringStatus, out string[] stringOutputResult)
         {
@@ -1224,7 +1224,9 @@ namespace Evtaren.G8Proxy.Server
             }
             finally
             {
-                if (objServerService != null && objServerService.State != CommunicationState.Closed)
+                if (objServerService != null && objServerService.State == CommunicationState.Faulted)
+                    objServerService.Abort();
+                else if (objServerService != null && objServerService.State != CommunicationState.Closed)
                     objServerService.Close();
             }
         }   
@@ -1962,9 +1964,9 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = CreateClient();
-                // The service receives null for both filter arguments. The wrapper's user and
-                // customer parameters are not forwarded.
-                DataSet ds = objServerService.ListUserCustomer(out stringStatus,out stringOutputResult, null,null, stringInfo);
+                // The wrapper's user and customer parameters are passed as the two filter
+                // arguments.
+                DataSet ds = objServerService.ListUserCustomer(out stringStatus,out stringOutputResult, stringUserID,stringCustomerID, stringInfo);
                 objServerService.Close();
                 return ds;
             }
@@ -1991,9 +1993,9 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = CreateClient();
-                // The service receives "%" for both filter arguments. The wrapper's user and
-                // warehouse parameters are not forwarded.
-                DataSet ds = objServerService.ListUserWarehouse(out stringStatus, out stringOutputResult,"%","%",stringInfo);
+                // The wrapper's user and warehouse parameters are passed as the two filter
+                // arguments.
+                DataSet ds = objServerService.ListUserWarehouse(out stringStatus, out stringOutputResult,stringUserID,stringWarehouseID,stringInfo);
                 objServerService.Close();
                 return ds;
             }

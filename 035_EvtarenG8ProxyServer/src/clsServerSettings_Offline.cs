@@ -1649,7 +1649,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = CreateClient();
-                DataSet objDataset = objServerService.ListUserCustomer(out stringStatus, out stringOutputResult, null, null, stringInfo);
+                DataSet objDataset = objServerService.ListUserCustomer(out stringStatus, out stringOutputResult, stringUserID, stringCustomerID, stringInfo);
                 objServerService.Close();
                 return objDataset;
 
@@ -1675,7 +1675,7 @@ namespace Evtaren.G8Proxy.Server
             try
             {
                 objServerService = CreateClient();
-                DataSet objDataSet = objServerService.ListUserWarehouse(out stringStatus, out stringOutputResult, "%", "%", stringInfo);
+                DataSet objDataSet = objServerService.ListUserWarehouse(out stringStatus, out stringOutputResult, stringUserID, stringWarehouseID, stringInfo);
                 objServerService.Close();
                 return objDataSet;
 

@@ -129,9 +129,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objXElementRoot = XElement.Load(stringFileName);
-                objIEnumerableElements = from element in objXElementRoot.Elements("Version")
+                objIEnumerableElements = (from element in objXElementRoot.Elements("Version")
                                          where (string)element.Element("componentId") == stringComponentId && (string)element.Element("objectId") == stringObjectId && (string)element.Element("langId") == stringLanguageId
-                                         select element;
+                                         select element).ToList();
                 foreach (XElement objXElement in objIEnumerableElements)
                 {
                     objXElement.Remove();
@@ -178,6 +178,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 {
 
                     objDataSetVersions.ReadXml(objXElementRoot.CreateReader());
+                    if (objDataSetVersions.Tables["Version"] == null)
+                    {
+                        // A file with no entries yields no Version table, so an empty one is built.
+                        DataTable objDataTableEmpty = objDataSetVersions.Tables.Add("Version");
+                        foreach (string stringColumn in new string[] { "componentId", "objectId", "langId", "argument1", "argument2", "argument3", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                            objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                    }
                     stringStatus = "SUCCESS";
                     return objDataSetVersions.Tables["Version"].Clone();
                 }

@@ -183,11 +183,16 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 {
                     element.Element("groupName").Value = stringGroupName;
 
-                    // Keeping a record: a change after the gateway has completed becomes "U". A
+                    // Keeping a record: a change after the gateway has completed becomes "U", and a
+                    // pending delete goes back to "I" (from "ID") or "U" (from "D"). Any other
                     // record still pending keeps its code, so an unsent insert stays "I".
                     if (stringDelMark == "N")
                     {
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else
@@ -247,8 +252,14 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 // The DataSet infers its schema from the file. A file with no "Group" elements has
-                // no "Group" table, so the next line throws and the method returns null.
+                // no "Group" table, so an empty one with the stored columns is built.
                 objDataSetRegion.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetRegion.Tables["Group"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetRegion.Tables.Add("Group");
+                    foreach (string stringColumn in new string[] { "groupId", "groupName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 objDataSetRegion.Tables["Group"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 // Loaded rows are tagged "I" by default. Rows meant as updates must be set to "U"
                 // before Save, or Save will insert them again.

@@ -259,9 +259,14 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     // the file.
                     if (stringDelMark == "N")
                     {
-                        // An edit of a job that has already synced becomes "U"; a pending job
+                        // An edit of a job that has already synced becomes "U"; a pending delete
+                        // goes back to "I" (from "ID") or "U" (from "D"); any other pending job
                         // keeps its current indicator, so an unsynced insert stays "I".
                         if (objxelement.Element("gw_status").Value == "Completed")
+                            objxelement.Element("update_id").Value = "U";
+                        else if (objxelement.Element("update_id").Value == "ID")
+                            objxelement.Element("update_id").Value = "I";
+                        else if (objxelement.Element("update_id").Value == "D")
                             objxelement.Element("update_id").Value = "U";
                     }
                     else
@@ -306,8 +311,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             }
         }
         /// <summary>
-        /// Throws inside the try, and so returns null, when the file holds no Scheduler element,
-        /// since no such table is then created.
+        /// When the file holds no Scheduler element no such table is created, so an empty one
+        /// with the stored columns is built.
         /// </summary>
         public DataTable Search(string stringExpression, string stringSort,
             int intFrom, int intTo, string[] stringInfo, out int intTotal, out string stringStatus, out string[] stringOutputResult)
@@ -323,6 +328,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetSystemAccessPolicy.Tables["Scheduler"] == null)
+                {
+                    // A file with no entries yields no Scheduler table, so an empty one is built.
+                    DataTable objDataTableEmpty = objDataSetSystemAccessPolicy.Tables.Add("Scheduler");
+                    foreach (string stringColumn in new string[] { "id", "interval", "intervalType", "previousvalue", "nextValue", "refItem", "refFunction", "type", "status", "result", "appId", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 // Adds the change-tracking columns that Save reads; new rows added later default
                 // to insert with the flag off.

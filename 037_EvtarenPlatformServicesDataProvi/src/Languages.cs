@@ -239,6 +239,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     {
                         if (element.Element("gw_status").Value == "Completed")
                             element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
+                            element.Element("update_id").Value = "U";
                     }
                     else
                     {
@@ -303,7 +307,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objDataSetLanguage.ReadXml(stringFileName, XmlReadMode.ReadSchema);
                 // DML_Indicator and DML_Flag exist only in memory and are never read back from the
                 // file. The defaults make rows the caller adds count as inserts by Save.
-                objDataSetLanguage.Tables["Language"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
+                GetLanguageTable(objDataSetLanguage).Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 objDataSetLanguage.Tables["Language"].Columns["DML_Indicator"].DefaultValue = "I";
                 objDataSetLanguage.Tables["Language"].Columns.Add("DML_Flag", System.Type.GetType("System.Boolean"));
                 objDataSetLanguage.Tables["Language"].Columns["DML_Flag"].DefaultValue = false;
@@ -374,7 +378,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objDataSetLanguage.ReadXml(objXElementRoot.CreateReader());
                 // Quotes are doubled so the value stays a literal inside the filter, and null is
                 // treated as an empty mark.
-                objDatarow = objDataSetLanguage.Tables["Language"].Select("delmark ='" + (stringDelmark ?? string.Empty).Replace("'", "''") + "'");
+                objDatarow = GetLanguageTable(objDataSetLanguage).Select("delmark ='" + (stringDelmark ?? string.Empty).Replace("'", "''") + "'");
 
                 if (objDatarow.Length > 0)
                 {
@@ -402,6 +406,22 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objIEnumerableElements = null;
                 objDataSetLanguage = null;
             }
+        }
+
+        /// <summary>
+        /// Returns the "Language" table of the data set, adding an empty one with the stored
+        /// columns when the file holds no Language entries.
+        /// </summary>
+        private static DataTable GetLanguageTable(DataSet objDataSet)
+        {
+            DataTable objTable = objDataSet.Tables["Language"];
+            if (objTable == null)
+            {
+                objTable = objDataSet.Tables.Add("Language");
+                foreach (string stringColumn in new string[] { "id", "languageName", "langISOName", "langFontName", "remarks", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                    objTable.Columns.Add(stringColumn, typeof(string));
+            }
+            return objTable;
         }
 
         /// <summary>

@@ -116,7 +116,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = System.Xml.Linq.XElement.Load(stringFileName);
 
                 //Add new values to the xml file
-                objXElementRoot.Add(new System.Xml.Linq.XElement("ReportingTool", new System.Xml.Linq.XElement("reportId", stringReportId), new System.Xml.Linq.XElement("reportName", stringReportName), new System.Xml.Linq.XElement("tableName", stringTableName), new System.Xml.Linq.XElement("packageName", (stringRef3 != null && stringRef3.Length > 0 ? stringRef3 + "." + stringRef1 : "")), new System.Xml.Linq.XElement("appId", stringAppID), new System.Xml.Linq.XElement("type", stringType), new System.Xml.Linq.XElement("ref_1", stringRef1), new System.Xml.Linq.XElement("ref_2", stringRef2), new System.Xml.Linq.XElement("ref_3", stringRef3), new System.Xml.Linq.XElement("ref_no", (stringRef_no != null) ? System.Convert.ToDecimal(stringRef_no) : 0), new System.Xml.Linq.XElement("ref_date", (stringRef_date != null && stringRef_date != "") ? System.Convert.ToDateTime(stringRef_date).ToString("s") : System.DateTime.Now.ToString("s")), new System.Xml.Linq.XElement("gw_status", "Pending"), new System.Xml.Linq.XElement("update_id", "I"), new System.Xml.Linq.XElement("createdOn", System.DateTime.Now.ToString("s")), new System.Xml.Linq.XElement("createdAt", stringCreatedAt), new System.Xml.Linq.XElement("createdBy", stringCreatedBy.ToUpper()), new System.Xml.Linq.XElement("modifiedOn", System.DateTime.Now.ToString("s")), new System.Xml.Linq.XElement("modifiedBy", stringModifiedBy.ToUpper()), new System.Xml.Linq.XElement("modifiedAt", stringModifiedAt), new System.Xml.Linq.XElement("delmark", "N")));
+                objXElementRoot.Add(new System.Xml.Linq.XElement("ReportingTool", new System.Xml.Linq.XElement("reportId", stringReportId), new System.Xml.Linq.XElement("reportName", stringReportName), new System.Xml.Linq.XElement("tableName", stringTableName), new System.Xml.Linq.XElement("packageName", (stringRef3 != null && stringRef3.Length > 0 ? stringRef3 + "." + stringRef1 : "")), new System.Xml.Linq.XElement("appId", stringAppID), new System.Xml.Linq.XElement("type", stringType), new System.Xml.Linq.XElement("ref_1", stringRef1), new System.Xml.Linq.XElement("ref_2", stringRef2), new System.Xml.Linq.XElement("ref_3", stringRef3), new System.Xml.Linq.XElement("ref_no", !string.IsNullOrEmpty(stringRef_no) ? System.Convert.ToDecimal(stringRef_no) : 0), new System.Xml.Linq.XElement("ref_date", (stringRef_date != null && stringRef_date != "") ? System.Convert.ToDateTime(stringRef_date).ToString("s") : System.DateTime.Now.ToString("s")), new System.Xml.Linq.XElement("gw_status", "Pending"), new System.Xml.Linq.XElement("update_id", "I"), new System.Xml.Linq.XElement("createdOn", System.DateTime.Now.ToString("s")), new System.Xml.Linq.XElement("createdAt", stringCreatedAt), new System.Xml.Linq.XElement("createdBy", stringCreatedBy.ToUpper()), new System.Xml.Linq.XElement("modifiedOn", System.DateTime.Now.ToString("s")), new System.Xml.Linq.XElement("modifiedBy", stringModifiedBy.ToUpper()), new System.Xml.Linq.XElement("modifiedAt", stringModifiedAt), new System.Xml.Linq.XElement("delmark", "N")));
 
                 //Save the modified Xml file as same
                 objXElementRoot.Save(stringFileName);
@@ -164,16 +164,21 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     element.Element("ref_2").Value = stringRef2;
                     element.Element("ref_3").Value = stringRef3;
                     // ref_no is stored as passed, while CreateNew converts it to a decimal and
-                    // writes 0 for null.
+                    // writes 0 for null or empty.
                     element.Element("ref_no").Value = stringRef_no;
                     element.Element("ref_date").Value = (stringRef_date != null && stringRef_date != "") ? System.Convert.ToDateTime(stringRef_date).ToString("s") : System.DateTime.Now.ToString("s");
 
                     if (stringDelMark == "N")
                     {
-                        // Only a row the gateway has already completed is re-flagged "U"; a
-                        // Pending row keeps its "I" or "U" flag so an unsynced insert is still
-                        // sent as an insert.
+                        // A row the gateway has already completed is re-flagged "U", and a
+                        // pending delete goes back to "I" (from "ID") or "U" (from "D"); any
+                        // other Pending row keeps its "I" or "U" flag so an unsynced insert is
+                        // still sent as an insert.
                         if (element.Element("gw_status").Value == "Completed")
+                            element.Element("update_id").Value = "U";
+                        else if (element.Element("update_id").Value == "ID")
+                            element.Element("update_id").Value = "I";
+                        else if (element.Element("update_id").Value == "D")
                             element.Element("update_id").Value = "U";
                     }
                     else
@@ -234,6 +239,13 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
                 //Read the xml file into the data set
                 objDatasetReportingTools.ReadXml(objXElementRoot.CreateReader());
+                // A file with no ReportingTool entries yields no table, so an empty one is built.
+                if (objDatasetReportingTools.Tables["ReportingTool"] == null)
+                {
+                    System.Data.DataTable objDataTableEmpty = objDatasetReportingTools.Tables.Add("ReportingTool");
+                    foreach (string stringColumn in new string[] { "reportId", "reportName", "tableName", "packageName", "appId", "type", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 //Set the columns of the datatable
                 objDatatableClone = objDatasetReportingTools.Tables["ReportingTool"].Clone();

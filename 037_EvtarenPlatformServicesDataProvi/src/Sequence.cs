@@ -379,6 +379,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     {
                         if (element.Element("gw_status").Value == GWStatus.Completed.ToString())
                             element.Element("update_id").Value = DMLIndicator.U.ToString();
+                        else if (element.Element("update_id").Value == DMLIndicator.ID.ToString())
+                            element.Element("update_id").Value = DMLIndicator.I.ToString();
+                        else if (element.Element("update_id").Value == DMLIndicator.D.ToString())
+                            element.Element("update_id").Value = DMLIndicator.U.ToString();
                     }
                     else
                     {
@@ -438,8 +442,16 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 // ReadXml infers the schema from the elements present, so the MasterSequence table
-                // exists only when the file holds at least one such element.
+                // exists only when the file holds at least one such element; otherwise an empty
+                // one with the stored columns is built.
                 objDataSetSequence.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetSequence.Tables["MasterSequence"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetSequence.Tables.Add("MasterSequence");
+                    foreach (string stringColumn in new string[] { "seqId", "transType", "seqType", "component", "prefix", "suffix", "resetPrd", "resetMode", "frmtMask", "lpadFlag", "len", "startNo", "remarks",
+                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
 
                 objDataSetSequence.Tables["MasterSequence"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 // Rows read from the file default to I; callers change this to U before passing

@@ -227,16 +227,20 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     currencyElements.Element("rate").Value = stringRate;
                     currencyElements.Element("rate").Value = stringRate;
 
-                    // Update flag rules: "N" keeps the record live, and only a record already sent
-                    // to the gateway ("Completed") is re-flagged "U"; a pending insert keeps "I"
-                    // so it still uploads as a new record. Any other delmark value counts as a
-                    // delete.
+                    // Update flag rules: "N" keeps the record live, a record already sent to the
+                    // gateway ("Completed") is re-flagged "U", and a pending delete goes back to
+                    // "I" (from "ID") or "U" (from "D"); a pending insert keeps "I" so it still
+                    // uploads as a new record. Any other delmark value counts as a delete.
                     if (stringDelMark == "N")
                     {
                         // The gw_status check must run before gw_status is overwritten to Pending
                         // below; moving that assignment up would make every edit look pending and
                         // lose the "U" flag.
                         if (currencyElements.Element("gw_status").Value == Constants.Completed)
+                            currencyElements.Element("update_id").Value = "U";
+                        else if (currencyElements.Element("update_id").Value == "ID")
+                            currencyElements.Element("update_id").Value = "I";
+                        else if (currencyElements.Element("update_id").Value == "D")
                             currencyElements.Element("update_id").Value = "U";
                     }
                     else
@@ -299,6 +303,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 #region Load Currency
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetCurrency.ReadXml(objXElementRoot.CreateReader());
+                // A file with no entries yields no Curency table, so an empty one with the stored
+                // columns is built.
+                if (objDataSetCurrency.Tables[Constants.Curency] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetCurrency.Tables.Add(Constants.Curency);
+                    foreach (string stringColumn in new string[] { "seqId", "id", "englishCurName", "curName", "symbol", "rate", "gw_status", "update_id",
+                                                                    "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 // DML_Indicator defaults to "I" and DML_Flag to false, so rows the caller adds to
                 // the returned table are treated as inserts by Save. AcceptChanges keeps the
                 // loaded rows from counting as modified.

@@ -131,13 +131,22 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     _iteratorVariable1.Element("forwardSinc").Value = stringForwardSinc;
                     _iteratorVariable1.Element("backwardSinc").Value = strinBackwardSinc;
                     // Pending sync state works as follows. A live save ("N") marks an already
-                    // synced entry ("Completed") as an update "U", and otherwise keeps its current
-                    // code, so an unsynced insert stays "I". A delete of an insert that was never
-                    // synced becomes "ID", and any other delete becomes "D". For example,
-                    // Pending/I deleted becomes ID, while Completed/I deleted becomes D.
+                    // synced entry ("Completed") as an update "U", turns a pending delete back into
+                    // "I" (from "ID") or "U" (from "D"), and otherwise keeps its current code, so
+                    // an unsynced insert stays "I". A delete of an insert that was never synced
+                    // becomes "ID", and any other delete becomes "D". For example, Pending/I
+                    // deleted becomes ID, while Completed/I deleted becomes D.
                     if (stringDelMark == "N")
                     {
                         if (_iteratorVariable1.Element("gw_status").Value == "Completed")
+                        {
+                            _iteratorVariable1.Element("update_id").Value = "U";
+                        }
+                        else if (_iteratorVariable1.Element("update_id").Value == "ID")
+                        {
+                            _iteratorVariable1.Element("update_id").Value = "I";
+                        }
+                        else if (_iteratorVariable1.Element("update_id").Value == "D")
                         {
                             _iteratorVariable1.Element("update_id").Value = "U";
                         }

@@ -43,6 +43,22 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         }
 
         /// <summary>
+        /// Returns the "System" table of the data set, adding an empty one with the stored columns
+        /// when the file holds no System entries.
+        /// </summary>
+        private static DataTable GetSystemTable(DataSet objDataSet)
+        {
+            DataTable objTable = objDataSet.Tables["System"];
+            if (objTable == null)
+            {
+                objTable = objDataSet.Tables.Add("System");
+                foreach (string stringColumn in new string[] { "userId", "password", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                    objTable.Columns.Add(stringColumn, typeof(string));
+            }
+            return objTable;
+        }
+
+        /// <summary>
         /// To Set System Details
         /// </summary>
         /// <param name="stringUserId"></param>
@@ -270,7 +286,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetRegion.ReadXml(objXElementRoot.CreateReader());
-                objDatarow = objDataSetRegion.Tables["System"].Select("delmark ='" + EscapeFilterValue(stringDelmark) + "'");
+                objDatarow = GetSystemTable(objDataSetRegion).Select("delmark ='" + EscapeFilterValue(stringDelmark) + "'");
                 if (objDatarow.Length > 0)
                 {
                     DataTable dt = objDatarow.CopyToDataTable();
@@ -314,7 +330,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetRegion.ReadXml(objXElementRoot.CreateReader());
-                objDatarow = objDataSetRegion.Tables["System"].Select("delmark ='" + EscapeFilterValue(stringDelmark) + "'");
+                objDatarow = GetSystemTable(objDataSetRegion).Select("delmark ='" + EscapeFilterValue(stringDelmark) + "'");
                 if (objDatarow.Length > 0)
                 {
                     DataTable dt = objDatarow.CopyToDataTable();

@@ -414,9 +414,14 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 // The table schema is inferred from the XML. If the file has no Report elements,
-                // Tables["Report"] is null and the next line throws, so the method returns null
-                // with FAILED.
+                // Tables["Report"] is null, so an empty one with the stored columns is built.
                 objDataSetReports.ReadXml(objXElementRoot.CreateReader());
+                if (objDataSetReports.Tables["Report"] == null)
+                {
+                    DataTable objDataTableEmpty = objDataSetReports.Tables.Add("Report");
+                    foreach (string stringColumn in new string[] { "componentId", "reportId", "reportName", "sortOrder", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+                }
                 objDataSetReports.Tables["Report"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 // The new columns get their defaults before AcceptChanges, so rows the caller adds
                 // later come in as inserts. The existing rows start with the columns unchanged.

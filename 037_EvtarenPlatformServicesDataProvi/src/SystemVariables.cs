@@ -460,10 +460,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objXElementRoot = XElement.Load(stringPath + "\\SystemVariables.xml");
-                // The columns are inferred from the XML. If the file has no Settings element, the
-                // table lookup below gives null and the call returns null through the catch.
+                // The columns are inferred from the XML. If the file has no Settings element, an
+                // empty table with the stored columns is used instead.
                 objDataSetSystemVariables.ReadXml(objXElementRoot.CreateReader());
-                objDataSetSystemVariables.Tables["Settings"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
+                GetSettingsTable(objDataSetSystemVariables).Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 objDataSetSystemVariables.Tables["Settings"].Columns["DML_Indicator"].DefaultValue = "I";
 
                 objDataSetSystemVariables.Tables["Settings"].Columns.Add("DML_Flag", Type.GetType("System.Boolean"));
@@ -503,7 +503,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 objDataSetSystemVariables.ReadXml(objXElementRoot.CreateReader());
-                objDataSetSystemVariables.Tables["Settings"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
+                GetSettingsTable(objDataSetSystemVariables).Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 objDataSetSystemVariables.Tables["Settings"].Columns["DML_Indicator"].DefaultValue = "I";
 
                 objDataSetSystemVariables.Tables["Settings"].Columns.Add("DML_Flag", Type.GetType("System.Boolean"));
@@ -549,6 +549,22 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objIEnumerableElements = null;
                 objDataSetSystemVariables = null;
             }
+        }
+
+        /// <summary>
+        /// Returns the "Settings" table of the data set, adding an empty one with the stored
+        /// columns when the file holds no Settings entries.
+        /// </summary>
+        private static DataTable GetSettingsTable(DataSet objDataSet)
+        {
+            DataTable objTable = objDataSet.Tables["Settings"];
+            if (objTable == null)
+            {
+                objTable = objDataSet.Tables.Add("Settings");
+                foreach (string stringColumn in new string[] { "id", "language", "dateTimeFormat", "decimalFormat", "qtyFormat", "volumeFormat", "weightFormat", "exrateFormat", "moneyFormat", "unitFormat", "decimalSeparator", "groupSeparator", "cultureName", "pageFontSize", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                    objTable.Columns.Add(stringColumn, typeof(string));
+            }
+            return objTable;
         }
 
         /// <summary>

@@ -217,11 +217,16 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                element.Element("description").Value = stringServiceDescription;
 
                // Sync state rules: a live edit of a record already synchronised ("Completed") is
-               // marked "U"; a live edit of a still-pending record keeps its existing update_id,
+               // marked "U"; a pending delete is restored to "I" (from "ID") or "U" (from "D");
+               // any other live edit of a still-pending record keeps its existing update_id,
                // so a pending insert stays "I".
                if (stringDelMark == "N")
                {
                   if (element.Element("gw_status").Value == "Completed")
+                     element.Element("update_id").Value = "U";
+                  else if (element.Element("update_id").Value == "ID")
+                     element.Element("update_id").Value = "I";
+                  else if (element.Element("update_id").Value == "D")
                      element.Element("update_id").Value = "U";
                }
                else
@@ -296,8 +301,14 @@ namespace Evtaren.PlatformServices.DataProvider.Server
 
             // Loads the XML into a DataSet so the caller's filter and sort can use
             // DataTable.Select syntax; the table is named after the Service elements, so a file
-            // with none has no "Service" table and the next line throws.
+            // with none has no "Service" table and an empty one with the stored columns is built.
             objDataSetSystemServices.ReadXml(objXElementRoot.CreateReader());
+            if (objDataSetSystemServices.Tables["Service"] == null)
+            {
+               DataTable objDataTableEmpty = objDataSetSystemServices.Tables.Add("Service");
+               foreach (string stringColumn in new string[] { "serviceId", "description", "appId", "visibility", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                  objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+            }
 
             objDataSetSystemServices.Tables["Service"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
             // Rows read from the file get DML_Indicator "I" and DML_Flag false by default;
@@ -671,10 +682,15 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                element.Element("visibility").Value = stringVisibility;
  
                // Sync state rules: a live edit of a synchronised ("Completed") record is marked
-               // "U"; a live edit of a pending record keeps its update_id.
+               // "U"; a pending "ID" goes back to "I" and a pending "D" to "U"; any other live
+               // edit of a pending record keeps its update_id.
                if (stringDelMark == "N")
                {
                   if (element.Element("gw_status").Value == "Completed")
+                     element.Element("update_id").Value = "U";
+                  else if (element.Element("update_id").Value == "ID")
+                     element.Element("update_id").Value = "I";
+                  else if (element.Element("update_id").Value == "D")
                      element.Element("update_id").Value = "U";
                }
                else

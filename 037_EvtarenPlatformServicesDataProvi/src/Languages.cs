@@ -307,7 +307,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objDataSetLanguage.ReadXml(stringFileName, XmlReadMode.ReadSchema);
                 // DML_Indicator and DML_Flag exist only in memory and are never read back from the
                 // file. The defaults make rows the caller adds count as inserts by Save.
-                GetLanguageTable(objDataSetLanguage).Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
+                objDataSetLanguage.Tables["Language"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 objDataSetLanguage.Tables["Language"].Columns["DML_Indicator"].DefaultValue = "I";
                 objDataSetLanguage.Tables["Language"].Columns.Add("DML_Flag", System.Type.GetType("System.Boolean"));
                 objDataSetLanguage.Tables["Language"].Columns["DML_Flag"].DefaultValue = false;

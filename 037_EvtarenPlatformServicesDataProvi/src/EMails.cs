@@ -269,7 +269,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 {
                     objDataSetMail.ReadXml(objXElementRoot.CreateReader());
                     stringStatus = "SUCCESS";
-                    return objDataSetMail.Tables["List"] != null ? objDataSetMail.Tables["List"].Clone() : new DataTable("List");
+                    return objDataSetMail.Tables["List"].Clone();
                 }
              }
              catch (Exception ex)

@@ -113,9 +113,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 if (ds.Tables["AppBusinessUnits"] == null)
                 {
                     DataTable dataTableEmpty = ds.Tables.Add("AppBusinessUnits");
-                    dataTableEmpty.Columns.Add("appId");
-                    dataTableEmpty.Columns.Add("createdOn");
-                    dataTableEmpty.Columns.Add("modifiedOn");
+                    foreach (string stringColumn in new string[] { "appId", "bu_id", "bu_name", "accessRights", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        dataTableEmpty.Columns.Add(stringColumn);
                 }
                 DataTable dataTableApplicationBusinessUnitsTemp = ds.Tables["AppBusinessUnits"].Copy();
                 dataTableApplicationBusinessUnitsTemp.Columns.Add("DML_Indicator", Type.GetType("System.String"));

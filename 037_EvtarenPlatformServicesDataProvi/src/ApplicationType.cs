@@ -251,11 +251,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
                 //Read all the records into the DataSet
                 objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
-                // A file with no records yields no table, so an empty named table is returned.
+                // A file with no records yields no table, so an empty one with the stored columns is added.
                 if (objDataSetSystemAccessPolicy.Tables["ApplicationsType"] == null)
                 {
-                    stringStatus = "SUCCESS";
-                    return new DataTable("ApplicationsType");
+                    DataTable objDataTableEmpty = objDataSetSystemAccessPolicy.Tables.Add("ApplicationsType");
+                    foreach (string stringColumn in new string[] { "appTypeId", "description", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
                 }
                 //Select only non-deleted records
                 objDatarow = objDataSetSystemAccessPolicy.Tables["ApplicationsType"].Select("delmark ='N'");
@@ -310,11 +311,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
                 //Read all the records into the DataSet
                 objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
-                // A file with no records yields no table, so an empty named table is returned.
+                // A file with no records yields no table, so an empty one with the stored columns is added.
                 if (objDataSetSystemAccessPolicy.Tables["ApplicationsType"] == null)
                 {
-                    stringStatus = "SUCCESS";
-                    return new DataTable("ApplicationsType");
+                    DataTable objDataTableEmpty = objDataSetSystemAccessPolicy.Tables.Add("ApplicationsType");
+                    foreach (string stringColumn in new string[] { "appTypeId", "description", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
+                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
                 }
                 //Select records with the requested delmark
                 objDatarow = objDataSetSystemAccessPolicy.Tables["ApplicationsType"].Select("delmark ='" + (stringDelMark ?? string.Empty).Replace("'", "''") + "'");

@@ -559,11 +559,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static void AddEmptyApplicationAccessTable(DataSet objDataSet)
         {
-            if (objDataSet.Tables["ApplicationAccess"] != null)
-                return;
-            DataTable objDataTableEmpty = objDataSet.Tables.Add("ApplicationAccess");
-            foreach (string stringColumn in new string[] { "userId", "appTypeId", "appId", "defaultApplication", "access", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+            CommonFunction.GetStoredTable(objDataSet, "ApplicationAccess", "userId", "appTypeId", "appId", "defaultApplication", "access",
+                "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
     }
 }

@@ -110,12 +110,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 
                 DataSet ds = new DataSet();
                 ds.ReadXml(stringFileName);
-                if (ds.Tables["AppBusinessUnits"] == null)
-                {
-                    DataTable dataTableEmpty = ds.Tables.Add("AppBusinessUnits");
-                    foreach (string stringColumn in new string[] { "appId", "bu_id", "bu_name", "accessRights", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        dataTableEmpty.Columns.Add(stringColumn);
-                }
+                CommonFunction.GetStoredTable(ds, "AppBusinessUnits", "appId", "bu_id", "bu_name", "accessRights", "gw_status", "update_id",
+                    "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 DataTable dataTableApplicationBusinessUnitsTemp = ds.Tables["AppBusinessUnits"].Copy();
                 dataTableApplicationBusinessUnitsTemp.Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 dataTableApplicationBusinessUnitsTemp.Columns["DML_Indicator"].DefaultValue = "I";

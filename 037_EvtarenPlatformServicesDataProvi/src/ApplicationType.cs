@@ -252,12 +252,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 //Read all the records into the DataSet
                 objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
                 // A file with no records yields no table, so an empty one with the stored columns is added.
-                if (objDataSetSystemAccessPolicy.Tables["ApplicationsType"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetSystemAccessPolicy.Tables.Add("ApplicationsType");
-                    foreach (string stringColumn in new string[] { "appTypeId", "description", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetSystemAccessPolicy, "ApplicationsType", "appTypeId", "description", "gw_status", "update_id",
+                    "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 //Select only non-deleted records
                 objDatarow = objDataSetSystemAccessPolicy.Tables["ApplicationsType"].Select("delmark ='N'");
                 // CopyToDataTable throws on an empty row set, so the empty case is handled
@@ -312,12 +308,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 //Read all the records into the DataSet
                 objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
                 // A file with no records yields no table, so an empty one with the stored columns is added.
-                if (objDataSetSystemAccessPolicy.Tables["ApplicationsType"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetSystemAccessPolicy.Tables.Add("ApplicationsType");
-                    foreach (string stringColumn in new string[] { "appTypeId", "description", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetSystemAccessPolicy, "ApplicationsType", "appTypeId", "description", "gw_status", "update_id",
+                    "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 //Select records with the requested delmark
                 objDatarow = objDataSetSystemAccessPolicy.Tables["ApplicationsType"].Select("delmark ='" + (stringDelMark ?? string.Empty).Replace("'", "''") + "'");
                 if (objDatarow.Length > 0)

@@ -283,14 +283,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // element, Tables["Approval"] is null, so an empty one with the stored columns is
                 // built.
                 objDataSetApprovals.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetApprovals.Tables["Approval"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetApprovals.Tables.Add("Approval");
-                    foreach (string stringColumn in new string[] { "id", "componentId", "componentName", "tableName", "colummnName", "fromLimitValue", "condition", "toLimitValue", "userGroup", "user", "groupApprovalName",
-                                                                    "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy",
-                                                                    "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetApprovals, "Approval", "id", "componentId", "componentName", "tableName", "colummnName",
+                    "fromLimitValue", "condition", "toLimitValue", "userGroup", "user", "groupApprovalName", "ref_1", "ref_2", "ref_3", "ref_no",
+                    "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 objDataSetApprovals.Tables["Approval"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 // Once AcceptChanges is called, every row loaded from the file reads as

@@ -329,13 +329,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objDataSetAuditTrail.ReadXml(objXElementRoot.CreateReader());
                 // A file with no AuditTrail entries yields no AuditTrail table, so an empty one
                 // with the stored columns is built.
-                if (objDataSetAuditTrail.Tables["AuditTrail"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetAuditTrail.Tables.Add("AuditTrail");
-                    foreach (string stringColumn in new string[] { "id", "formId", "formName", "levelId", "levelName", "action", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date",
-                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetAuditTrail, "AuditTrail", "id", "formId", "formName", "levelId", "levelName", "action",
+                    "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn",
+                    "modifiedBy", "modifiedAt", "delmark");
                 // Two helper columns are added so the caller can hand the table back to Save.
                 // AcceptChanges keeps the loaded rows from counting as added.
                 objDataSetAuditTrail.Tables["AuditTrail"].Columns.Add("DML_Indicator", Type.GetType("System.String"));

@@ -699,11 +699,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static void AddEmptyBusinessUnitTable(DataSet objDataSet)
         {
-            if (objDataSet.Tables["BusinessUnit"] != null)
-                return;
-            DataTable objDataTableEmpty = objDataSet.Tables.Add("BusinessUnit");
-            foreach (string stringColumn in new string[] { "bu_id", "bu_name", "userId", "default", "accessRights", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+            CommonFunction.GetStoredTable(objDataSet, "BusinessUnit", "bu_id", "bu_name", "userId", "default", "accessRights", "gw_status",
+                "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
     }
 }

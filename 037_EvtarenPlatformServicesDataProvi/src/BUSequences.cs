@@ -430,14 +430,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // If the file holds no BUSeq element, no such table is created, so an empty one
                 // with the stored columns is built.
                 objDataSetBuSequences.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetBuSequences.Tables["BUSeq"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetBuSequences.Tables.Add("BUSeq");
-                    foreach (string stringColumn in new string[] { "Id", "boId", "seqId", "period", "transType", "seqType", "component", "prefix", "suffix",
-                                                                    "resetPrd", "resetMode", "frmtMask", "lpadFlag", "len", "startNo", "lastNo", "remarks",
-                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetBuSequences, "BUSeq", "Id", "boId", "seqId", "period", "transType", "seqType", "component",
+                    "prefix", "suffix", "resetPrd", "resetMode", "frmtMask", "lpadFlag", "len", "startNo", "lastNo", "remarks", "gw_status",
+                    "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 objDataSetBuSequences.Tables["BUSeq"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 // The default only applies to rows added afterwards. Rows a user adds in the grid
                 // therefore arrive in Save as inserts, while loaded rows carry no indicator until

@@ -581,11 +581,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static void AddEmptyBusinessUnitTable(DataSet objDataSet)
         {
-            if (objDataSet.Tables["BusinessUnit"] != null)
-                return;
-            DataTable objDataTableEmpty = objDataSet.Tables.Add("BusinessUnit");
-            foreach (string stringColumn in new string[] { "bu_id", "bu_name", "short_name", "address", "cityCode", "zipCode", "telephoneNo1", "telephoneNo2", "fax1", "fax2", "email", "website", "contactPerson", "regNo", "taxNo", "startDate", "endDate", "currency", "country", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+            CommonFunction.GetStoredTable(objDataSet, "BusinessUnit", "bu_id", "bu_name", "short_name", "address", "cityCode", "zipCode",
+                "telephoneNo1", "telephoneNo2", "fax1", "fax2", "email", "website", "contactPerson", "regNo", "taxNo", "startDate", "endDate",
+                "currency", "country", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt",
+                "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
     }
     #endregion

@@ -18,6 +18,22 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         [ThreadStatic]
         private static bool boolResult;
 
+        /// <summary>
+        /// Returns the named table of a data set read from a store's file. A file with no entries
+        /// yields no table, so an empty one with the stored columns is added.
+        /// </summary>
+        public static System.Data.DataTable GetStoredTable(System.Data.DataSet objDataSet, string stringTableName, params string[] stringColumns)
+        {
+            System.Data.DataTable objDataTable = objDataSet.Tables[stringTableName];
+            if (objDataTable == null)
+            {
+                objDataTable = objDataSet.Tables.Add(stringTableName);
+                foreach (string stringColumn in stringColumns)
+                    objDataTable.Columns.Add(stringColumn, typeof(string));
+            }
+            return objDataTable;
+        }
+
         #region Delete
 
         /// <summary>

@@ -178,13 +178,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 {
 
                     objDataSetVersions.ReadXml(objXElementRoot.CreateReader());
-                    if (objDataSetVersions.Tables["Version"] == null)
-                    {
-                        // A file with no entries yields no Version table, so an empty one is built.
-                        DataTable objDataTableEmpty = objDataSetVersions.Tables.Add("Version");
-                        foreach (string stringColumn in new string[] { "componentId", "objectId", "langId", "argument1", "argument2", "argument3", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                            objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                    }
+                    // A file with no entries yields no Version table, so an empty one is built.
+                    CommonFunction.GetStoredTable(objDataSetVersions, "Version", "componentId", "objectId", "langId", "argument1", "argument2",
+                        "argument3", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt",
+                        "delmark");
                     stringStatus = "SUCCESS";
                     return objDataSetVersions.Tables["Version"].Clone();
                 }

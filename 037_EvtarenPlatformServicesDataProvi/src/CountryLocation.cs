@@ -503,12 +503,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // Location children leaves no such table, so an empty one with the stored columns
                 // is built.
                 objDataSetCntryLocation.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetCntryLocation.Tables["Location"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetCntryLocation.Tables.Add("Location");
-                    foreach (string stringColumn in new string[] { "regionId", "countryId", "locationId", "locationName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetCntryLocation, "Location", "regionId", "countryId", "locationId", "locationName",
+                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 // DML_Indicator defaults to "I" and DML_Flag to false. These are the columns Save
                 // reads back later. AcceptChanges leaves the loaded rows Unchanged, so the new

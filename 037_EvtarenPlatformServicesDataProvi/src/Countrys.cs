@@ -220,12 +220,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // elements there is no "Country" table, so an empty one with the stored columns
                 // is built.
                 objDataSetCountry.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetCountry.Tables["Country"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetCountry.Tables.Add("Country");
-                    foreach (string stringColumn in new string[] { "regionId", "countryId", "countryName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetCountry, "Country", "regionId", "countryId", "countryName", "gw_status", "update_id",
+                    "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 objDataSetCountry.Tables["Country"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 // The helper columns are added after loading, so every loaded row holds DBNull in
                 // them; the defaults apply only to rows added later. AcceptChanges leaves the

@@ -305,13 +305,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objDataSetCurrency.ReadXml(objXElementRoot.CreateReader());
                 // A file with no entries yields no Curency table, so an empty one with the stored
                 // columns is built.
-                if (objDataSetCurrency.Tables[Constants.Curency] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetCurrency.Tables.Add(Constants.Curency);
-                    foreach (string stringColumn in new string[] { "seqId", "id", "englishCurName", "curName", "symbol", "rate", "gw_status", "update_id",
-                                                                    "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetCurrency, Constants.Curency, "seqId", "id", "englishCurName", "curName", "symbol", "rate",
+                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 // DML_Indicator defaults to "I" and DML_Flag to false, so rows the caller adds to
                 // the returned table are treated as inserts by Save. AcceptChanges keeps the
                 // loaded rows from counting as modified.

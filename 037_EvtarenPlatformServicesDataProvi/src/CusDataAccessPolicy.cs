@@ -983,11 +983,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static void AddEmptyCustomerTable(DataSet objDataSet)
         {
-            if (objDataSet.Tables["Customer"] != null)
-                return;
-            DataTable objDataTableEmpty = objDataSet.Tables.Add("Customer");
-            foreach (string stringColumn in new string[] { "cus_id", "cus_name", "userId", "default", "appId", "BeId", "accessRights", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
+            CommonFunction.GetStoredTable(objDataSet, "Customer", "cus_id", "cus_name", "userId", "default", "appId", "BeId", "accessRights",
+                "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
     }
     #endregion

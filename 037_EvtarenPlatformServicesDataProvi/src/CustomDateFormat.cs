@@ -405,12 +405,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // table is called "DateTimeFormat". When the file holds no such elements, that
                 // table does not exist, so an empty one with the stored columns is built.
                 objDataSetDTFormat.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetDTFormat.Tables["DateTimeFormat"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetDTFormat.Tables.Add("DateTimeFormat");
-                    foreach (string stringColumn in new string[] { "ID", "shortDatePattern", "timePattern", "dateSeparator", "timeSeparator", "amSymbol", "pmSymbol", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetDTFormat, "DateTimeFormat", "ID", "shortDatePattern", "timePattern", "dateSeparator",
+                    "timeSeparator", "amSymbol", "pmSymbol", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn",
+                    "modifiedBy", "modifiedAt", "delmark");
 
                 // Single quotes are doubled so the value stays one string literal in the
                 // DataTable.Select filter. A null delmark is treated as an empty string, which

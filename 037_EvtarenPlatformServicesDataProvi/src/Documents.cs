@@ -349,13 +349,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetDocument.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetDocument.Tables["Document"] == null)
-                {
-                    // A store with no entries yields no Document table, so an empty one is built.
-                    DataTable objDataTableEmpty = objDataSetDocument.Tables.Add("Document");
-                    foreach (string stringColumn in new string[] { "id", "docType", "maxFileSize", "noFiles", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                // A store with no entries yields no Document table, so an empty one is built.
+                CommonFunction.GetStoredTable(objDataSetDocument, "Document", "id", "docType", "maxFileSize", "noFiles", "gw_status", "update_id",
+                    "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 // DML_Indicator and DML_Flag do not exist in the file. They are added so callers
                 // can mark each row for Save; DML_Indicator defaults to "I" (insert).
                 objDataSetDocument.Tables["Document"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));

@@ -303,12 +303,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             // DataTable.Select syntax; the table is named after the Service elements, so a file
             // with none has no "Service" table and an empty one with the stored columns is built.
             objDataSetSystemServices.ReadXml(objXElementRoot.CreateReader());
-            if (objDataSetSystemServices.Tables["Service"] == null)
-            {
-               DataTable objDataTableEmpty = objDataSetSystemServices.Tables.Add("Service");
-               foreach (string stringColumn in new string[] { "serviceId", "description", "appId", "visibility", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                  objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-            }
+            CommonFunction.GetStoredTable(objDataSetSystemServices, "Service", "serviceId", "description", "appId", "visibility", "gw_status",
+                "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
             objDataSetSystemServices.Tables["Service"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
             // Rows read from the file get DML_Indicator "I" and DML_Flag false by default;

@@ -328,13 +328,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
 
                 objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetSystemAccessPolicy.Tables["Scheduler"] == null)
-                {
-                    // A file with no entries yields no Scheduler table, so an empty one is built.
-                    DataTable objDataTableEmpty = objDataSetSystemAccessPolicy.Tables.Add("Scheduler");
-                    foreach (string stringColumn in new string[] { "id", "interval", "intervalType", "previousvalue", "nextValue", "refItem", "refFunction", "type", "status", "result", "appId", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                // A file with no entries yields no Scheduler table, so an empty one is built.
+                CommonFunction.GetStoredTable(objDataSetSystemAccessPolicy, "Scheduler", "id", "interval", "intervalType", "previousvalue",
+                    "nextValue", "refItem", "refFunction", "type", "status", "result", "appId", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date",
+                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 // Adds the change-tracking columns that Save reads; new rows added later default
                 // to insert with the flag off.

@@ -290,13 +290,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
       {
         objXElementRoot = XElement.Load(stringFileName);
         objDataSetSystemAccessPolicy.ReadXml(objXElementRoot.CreateReader());
-        if (objDataSetSystemAccessPolicy.Tables["SchedulerArg"] == null)
-        {
-          // A file with no entries yields no SchedulerArg table, so an empty one is built.
-          DataTable objDataTableEmpty = objDataSetSystemAccessPolicy.Tables.Add("SchedulerArg");
-          foreach (string stringColumn in new string[] { "id", "SchedulerId", "seqNo", "dataType", "value", "rptPmName", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-            objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-        }
+        // A file with no entries yields no SchedulerArg table, so an empty one is built.
+        CommonFunction.GetStoredTable(objDataSetSystemAccessPolicy, "SchedulerArg", "id", "SchedulerId", "seqNo", "dataType", "value", "rptPmName",
+            "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn",
+            "modifiedBy", "modifiedAt", "delmark");
         // These two columns exist only in the returned table, never in the file. DML_Indicator
         // defaults to "I", so rows the caller adds count as inserts in Save.
         objDataSetSystemAccessPolicy.Tables["SchedulerArg"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));

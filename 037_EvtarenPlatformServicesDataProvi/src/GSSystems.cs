@@ -48,14 +48,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static DataTable GetSystemTable(DataSet objDataSet)
         {
-            DataTable objTable = objDataSet.Tables["System"];
-            if (objTable == null)
-            {
-                objTable = objDataSet.Tables.Add("System");
-                foreach (string stringColumn in new string[] { "userId", "password", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                    objTable.Columns.Add(stringColumn, typeof(string));
-            }
-            return objTable;
+            return CommonFunction.GetStoredTable(objDataSet, "System", "userId", "password", "gw_status", "update_id", "createdOn", "createdAt",
+                "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
 
         /// <summary>

@@ -207,12 +207,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetTimeZone.ReadXml(objXElementRoot.CreateReader());
                 // A file with no TimeZone entries yields no table, so an empty one is built.
-                if (objDataSetTimeZone.Tables["TimeZone"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetTimeZone.Tables.Add("TimeZone");
-                    foreach (string stringColumn in new string[] { "id", "offSet", "displayName", "standardName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetTimeZone, "TimeZone", "id", "offSet", "displayName", "standardName", "gw_status",
+                    "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 // The extra columns let a client send rows back to Save; every existing row gets
                 // "I" as DML_Indicator and false as DML_Flag.

@@ -254,12 +254,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // The DataSet infers its schema from the file. A file with no "Group" elements has
                 // no "Group" table, so an empty one with the stored columns is built.
                 objDataSetRegion.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetRegion.Tables["Group"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetRegion.Tables.Add("Group");
-                    foreach (string stringColumn in new string[] { "groupId", "groupName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetRegion, "Group", "groupId", "groupName", "gw_status", "update_id", "createdOn", "createdAt",
+                    "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 objDataSetRegion.Tables["Group"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 // Loaded rows are tagged "I" by default. Rows meant as updates must be set to "U"
                 // before Save, or Save will insert them again.

@@ -414,14 +414,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static DataTable GetLanguageTable(DataSet objDataSet)
         {
-            DataTable objTable = objDataSet.Tables["Language"];
-            if (objTable == null)
-            {
-                objTable = objDataSet.Tables.Add("Language");
-                foreach (string stringColumn in new string[] { "id", "languageName", "langISOName", "langFontName", "remarks", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                    objTable.Columns.Add(stringColumn, typeof(string));
-            }
-            return objTable;
+            return CommonFunction.GetStoredTable(objDataSet, "Language", "id", "languageName", "langISOName", "langFontName", "remarks", "gw_status",
+                "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
 
         /// <summary>

@@ -292,12 +292,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetRegion.ReadXml(objXElementRoot.CreateReader());
                 // A file with no Group entries yields no Group table, so an empty one is built.
-                if (objDataSetRegion.Tables["Group"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetRegion.Tables.Add("Group");
-                    foreach (string stringColumn in new string[] { "groupId", "groupName", "description", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetRegion, "Group", "groupId", "groupName", "description", "gw_status", "update_id",
+                    "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 objDataSetRegion.Tables["Group"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 objDataSetRegion.Tables["Group"].Columns.Add("DML_Flag", System.Type.GetType("System.Boolean"));
                 objDataSetRegion.Tables["Group"].Columns["DML_Flag"].DefaultValue = false;

@@ -283,14 +283,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // follow whatever elements the file contains.
                 objDataSetReference.ReadXml(objXElementRoot.CreateReader());
                 // A file with no entries yields no table, so the known columns are added here.
-                if (objDataSetReference.Tables["ListReference"] == null)
-                {
-                    objDataSetReference.Tables.Add("ListReference");
-                    foreach (string stringColumn in new string[] { "id", "groupId", "refId", "description", "ref1", "ref2", "ref3",
-                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy",
-                                                                    "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataSetReference.Tables["ListReference"].Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetReference, "ListReference", "id", "groupId", "refId", "description", "ref1", "ref2", "ref3",
+                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 // DML_Indicator defaults to "I" and DML_Flag defaults to false on every row
                 // loaded. Callers change the indicator to "U" before passing rows back to Save.

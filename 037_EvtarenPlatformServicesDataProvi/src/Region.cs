@@ -265,12 +265,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(this.stringFileName);
                 objDataSetRegion.ReadXml(objXElementRoot.CreateReader());
                 // A file with no Region entries yields no Region table, so an empty one is built.
-                if (objDataSetRegion.Tables["Region"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetRegion.Tables.Add("Region");
-                    foreach (string stringColumn in new string[] { "regionId", "regionName", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetRegion, "Region", "regionId", "regionName", "gw_status", "update_id", "createdOn",
+                    "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 // These columns exist only in the returned table. DML_Indicator defaults to 'I'
                 // and DML_Flag to false, matching what Save expects.

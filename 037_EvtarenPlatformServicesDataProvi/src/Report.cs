@@ -416,12 +416,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // The table schema is inferred from the XML. If the file has no Report elements,
                 // Tables["Report"] is null, so an empty one with the stored columns is built.
                 objDataSetReports.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetReports.Tables["Report"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetReports.Tables.Add("Report");
-                    foreach (string stringColumn in new string[] { "componentId", "reportId", "reportName", "sortOrder", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetReports, "Report", "componentId", "reportId", "reportName", "sortOrder", "gw_status",
+                    "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 objDataSetReports.Tables["Report"].Columns.Add("DML_Indicator", Type.GetType("System.String"));
                 // The new columns get their defaults before AcceptChanges, so rows the caller adds
                 // later come in as inserts. The existing rows start with the columns unchanged.

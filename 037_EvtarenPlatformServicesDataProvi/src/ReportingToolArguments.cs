@@ -535,15 +535,11 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // and a file with no entries has no ReportingToolArguments table, so an empty one
                 // with the stored columns is built.
                 objDatasetReportingToolArguments.ReadXml(objXElementRoot.CreateReader());
-                if (objDatasetReportingToolArguments.Tables["ReportingToolArguments"] == null)
-                {
-                    DataTable objDataTableEmpty = objDatasetReportingToolArguments.Tables.Add("ReportingToolArguments");
-                    foreach (string stringColumn in new string[] { "reportId", "argumrntId", "columnName", "displayName", "seqNo", "dataType", "fieldSource", "FieldType",
-                                                                    "ListViewPosition", "Visibility", "tag1", "tag2", "tag3", "tag4", "rptPmName", "rptPmName_1", "type",
-                                                                    "parant_1", "parant_2", "parant_3", "ref_1", "ref_2", "ref_3", "ref_4", "ref_5", "ref_6", "ref_7", "ref_no", "ref_date",
-                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDatasetReportingToolArguments, "ReportingToolArguments", "reportId", "argumrntId", "columnName",
+                    "displayName", "seqNo", "dataType", "fieldSource", "FieldType", "ListViewPosition", "Visibility", "tag1", "tag2", "tag3", "tag4",
+                    "rptPmName", "rptPmName_1", "type", "parant_1", "parant_2", "parant_3", "ref_1", "ref_2", "ref_3", "ref_4", "ref_5", "ref_6",
+                    "ref_7", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy",
+                    "modifiedAt", "delmark");
 
                 // This clone is taken before the DML columns are added, so paged results are
                 // merged into a table without DML_Indicator and DML_Flag.

@@ -240,12 +240,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 //Read the xml file into the data set
                 objDatasetReportingTools.ReadXml(objXElementRoot.CreateReader());
                 // A file with no ReportingTool entries yields no table, so an empty one is built.
-                if (objDatasetReportingTools.Tables["ReportingTool"] == null)
-                {
-                    System.Data.DataTable objDataTableEmpty = objDatasetReportingTools.Tables.Add("ReportingTool");
-                    foreach (string stringColumn in new string[] { "reportId", "reportName", "tableName", "packageName", "appId", "type", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDatasetReportingTools, "ReportingTool", "reportId", "reportName", "tableName", "packageName",
+                    "appId", "type", "ref_1", "ref_2", "ref_3", "ref_no", "ref_date", "gw_status", "update_id", "createdOn", "createdAt",
+                    "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 //Set the columns of the datatable
                 objDatatableClone = objDatasetReportingTools.Tables["ReportingTool"].Clone();

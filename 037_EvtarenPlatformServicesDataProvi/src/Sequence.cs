@@ -445,13 +445,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // exists only when the file holds at least one such element; otherwise an empty
                 // one with the stored columns is built.
                 objDataSetSequence.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetSequence.Tables["MasterSequence"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetSequence.Tables.Add("MasterSequence");
-                    foreach (string stringColumn in new string[] { "seqId", "transType", "seqType", "component", "prefix", "suffix", "resetPrd", "resetMode", "frmtMask", "lpadFlag", "len", "startNo", "remarks",
-                                                                    "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetSequence, "MasterSequence", "seqId", "transType", "seqType", "component", "prefix", "suffix",
+                    "resetPrd", "resetMode", "frmtMask", "lpadFlag", "len", "startNo", "remarks", "gw_status", "update_id", "createdOn", "createdAt",
+                    "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 objDataSetSequence.Tables["MasterSequence"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));
                 // Rows read from the file default to I; callers change this to U before passing

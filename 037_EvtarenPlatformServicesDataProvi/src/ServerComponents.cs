@@ -268,12 +268,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetCntryLocation.ReadXml(objXElementRoot.CreateReader());
                 // A file with no Component entries yields no table, so an empty one is built.
-                if (objDataSetCntryLocation.Tables["Component"] == null)
-                {
-                    DataTable objDataTableEmpty = objDataSetCntryLocation.Tables.Add("Component");
-                    foreach (string stringColumn in new string[] { "componentId", "serviceId", "description", "componentType", "title", "visible", "parentId", "argument1", "argument2", "argument3", "argument4", "argument5", "argument6", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(string));
-                }
+                CommonFunction.GetStoredTable(objDataSetCntryLocation, "Component", "componentId", "serviceId", "description", "componentType",
+                    "title", "visible", "parentId", "argument1", "argument2", "argument3", "argument4", "argument5", "argument6", "gw_status",
+                    "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                 // DML_Indicator defaults to "I" and DML_Flag to false, so rows added by the caller
                 // to the returned table count as inserts when passed to Save.
                 objDataSetCntryLocation.Tables["Component"].Columns.Add("DML_Indicator", System.Type.GetType("System.String"));

@@ -1002,15 +1002,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static DataTable GetSystemAccessTable(DataSet objDataSet)
         {
-            DataTable objTable = objDataSet.Tables["SystemAccess"];
-            if (objTable == null)
-            {
-                objTable = objDataSet.Tables.Add("SystemAccess");
-                foreach (string stringColumn in new string[] { "componentId", "componentDes", "groupId", "serviceId", "access", "new", "edit", "delete", "confirm", "send", "mail", "report",
-                                                                "import", "export", "ref1", "ref2", "ref3", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                    objTable.Columns.Add(stringColumn, typeof(string));
-            }
-            return objTable;
+            return CommonFunction.GetStoredTable(objDataSet, "SystemAccess", "componentId", "componentDes", "groupId", "serviceId", "access", "new",
+                "edit", "delete", "confirm", "send", "mail", "report", "import", "export", "ref1", "ref2", "ref3", "gw_status", "update_id",
+                "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
 
         /// <summary>

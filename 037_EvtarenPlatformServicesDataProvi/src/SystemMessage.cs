@@ -269,13 +269,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 // ReadXml turns nested language elements into a separate language table tied back
                 // by the generated Message_Id column.
                 objDataSetMessage.ReadXml(objXElementRoot.CreateReader());
-                if (objDataSetMessage.Tables["Message"] == null)
-                {
-                    // A file with no entries yields no Message table, so an empty one is built.
-                    DataTable objDataTableEmpty = objDataSetMessage.Tables.Add("Message");
-                    foreach (String stringColumn in new String[] { "id", "englishDescription", "messageTitle", "messageType", "messageSource", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                        objDataTableEmpty.Columns.Add(stringColumn, typeof(String));
-                }
+                // A file with no entries yields no Message table, so an empty one is built.
+                CommonFunction.GetStoredTable(objDataSetMessage, "Message", "id", "englishDescription", "messageTitle", "messageType",
+                    "messageSource", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt",
+                    "delmark");
                 objDataSetMessage.Tables["Message"].Columns.Add("languageDescription", Type.GetType("System.String"));
                 objDataSetMessage.Tables["Message"].Columns["languageDescription"].DefaultValue = "";
                 objDataSetMessage.Tables["Message"].Columns.Add("DML_Indicator", Type.GetType("System.String"));

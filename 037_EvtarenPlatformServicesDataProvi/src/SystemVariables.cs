@@ -557,14 +557,9 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static DataTable GetSettingsTable(DataSet objDataSet)
         {
-            DataTable objTable = objDataSet.Tables["Settings"];
-            if (objTable == null)
-            {
-                objTable = objDataSet.Tables.Add("Settings");
-                foreach (string stringColumn in new string[] { "id", "language", "dateTimeFormat", "decimalFormat", "qtyFormat", "volumeFormat", "weightFormat", "exrateFormat", "moneyFormat", "unitFormat", "decimalSeparator", "groupSeparator", "cultureName", "pageFontSize", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                    objTable.Columns.Add(stringColumn, typeof(string));
-            }
-            return objTable;
+            return CommonFunction.GetStoredTable(objDataSet, "Settings", "id", "language", "dateTimeFormat", "decimalFormat", "qtyFormat",
+                "volumeFormat", "weightFormat", "exrateFormat", "moneyFormat", "unitFormat", "decimalSeparator", "groupSeparator", "cultureName",
+                "pageFontSize", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
 
         /// <summary>

@@ -493,14 +493,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static DataTable GetGroupTable(DataSet objDataSet)
         {
-            DataTable objTable = objDataSet.Tables["Group"];
-            if (objTable == null)
-            {
-                objTable = objDataSet.Tables.Add("Group");
-                foreach (string stringColumn in new string[] { "userId", "groupId", "groupName", "access", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                    objTable.Columns.Add(stringColumn, typeof(string));
-            }
-            return objTable;
+            return CommonFunction.GetStoredTable(objDataSet, "Group", "userId", "groupId", "groupName", "access", "gw_status", "update_id",
+                "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
 
         /// <summary>

@@ -40,14 +40,8 @@ namespace Evtaren.PlatformServices.DataProvider.Server
         /// </summary>
         private static DataTable GetWarehouseTable(DataSet objDataSet)
         {
-            DataTable objTable = objDataSet.Tables["Warehouse"];
-            if (objTable == null)
-            {
-                objTable = objDataSet.Tables.Add("Warehouse");
-                foreach (String stringColumn in new String[] { "war_id", "war_name", "userId", "default", "appId", "BeId", "accessRights", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark" })
-                    objTable.Columns.Add(stringColumn, typeof(String));
-            }
-            return objTable;
+            return CommonFunction.GetStoredTable(objDataSet, "Warehouse", "war_id", "war_name", "userId", "default", "appId", "BeId", "accessRights",
+                "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
         }
 
         public WarDataAccessPolicy(String[] stringInfo,out String stringStatus, out String[] stringOutputResult)

@@ -13,8 +13,8 @@ namespace Evtaren.G8.Tests
     public class ClientSettingsTests
     {
         [Theory]
-        [InlineData("003_EvtarenG8CLSBrowser/App.config", "^(00[2-5]|02[1-9]|03[0-6])_")]
-        [InlineData("038_JalriFen/App.config", "^038_")]
+        [InlineData("Evtaren.G8CLS.Browser/App.config", "^Evtaren\\.(G8CLS\\.(ClientLibrary|Browser|ValidatationLibrary|Proxy\\..+)|G8Proxy\\..+|GSGCSSInterface\\.Proxy)$")]
+        [InlineData("JalriFen/App.config", "^JalriFen$")]
         public void EveryKeyTheSourcesReadIsInTheAppConfig(string stringAppConfig, string stringFolders)
         {
             string stringRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
@@ -37,14 +37,14 @@ namespace Evtaren.G8.Tests
         public void EveryFormTheClientPassesToAProxyHasItsKeys()
         {
             string stringRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
-            HashSet<string> objKeys = new HashSet<string>(XDocument.Load(Path.Combine(stringRoot, "003_EvtarenG8CLSBrowser/App.config")).Descendants("appSettings").Elements("add").Select(objElement => (string)objElement.Attribute("key")));
+            HashSet<string> objKeys = new HashSet<string>(XDocument.Load(Path.Combine(stringRoot, "Evtaren.G8CLS.Browser/App.config")).Descendants("appSettings").Elements("add").Select(objElement => (string)objElement.Attribute("key")));
             // A form id given to a proxy wrapper by ServiceSettings("X"), or a page Tag the client library compares.
             Regex objPassed = new Regex("DataModification\\((\\w+\\.)?ServiceSettings\\(\"(?<form>F\\w+)\"\\)\\)|Tag\\.ToString\\(\\) == \"(?<form>F[A-Z]{2}\\d{4}R\\d+V\\d+)\"");
             HashSet<string> objForms = new HashSet<string>();
-            foreach (string stringFolder in Directory.GetDirectories(stringRoot).Where(stringPath => Regex.IsMatch(Path.GetFileName(stringPath), "^00[2-5]_")))
+            foreach (string stringFolder in Directory.GetDirectories(stringRoot).Where(stringPath => Regex.IsMatch(Path.GetFileName(stringPath), "^Evtaren\\.G8CLS\\.(ClientLibrary|Browser|ValidatationLibrary)$")))
                 foreach (string stringFile in Directory.GetFiles(stringFolder, "*.cs", SearchOption.AllDirectories))
                     foreach (Match objMatch in objPassed.Matches(File.ReadAllText(stringFile)))
-                        if (objMatch.Value.StartsWith("DataModification") || stringFolder.Contains("002_"))
+                        if (objMatch.Value.StartsWith("DataModification") || stringFolder.EndsWith("ClientLibrary"))
                             objForms.Add(objMatch.Groups["form"].Value);
             Assert.Contains("FCL0202R1V20", objForms);
             Assert.Empty(objForms.Except(stringUnserved).Where(stringForm => !new[] { "Manipulate", "Search", "LastRecord" }.Any(stringKey => objKeys.Contains(stringKey + stringForm))));

@@ -64,7 +64,7 @@ namespace Evtaren.G8.Tests
             string[] stringTestedNames = { "TAB_FOCUS", "DISCOUNT" };
             XNamespace objX = "http://schemas.microsoft.com/winfx/2006/xaml";
             string stringRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
-            foreach (string stringWindow in new[] { "003_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSalesOrders.xaml", "003_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSOrdersNewTabletUI.xaml", "004_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSelfCheckout.xaml" })
+            foreach (string stringWindow in new[] { "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSSalesOrders.xaml", "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSOrdersNewTabletUI.xaml", "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSSelfCheckout.xaml" })
             {
                 Dictionary<string, XElement> objNamed = XDocument.Load(Path.Combine(stringRoot, stringWindow)).Descendants().Where(objElement => objElement.Attribute(objX + "Name") != null).ToDictionary(objElement => (string)objElement.Attribute(objX + "Name"));
                 // Each tab's Tag (the owner column) and each grid's Tag (its key column) is a column of its level's table.
@@ -73,8 +73,8 @@ namespace Evtaren.G8.Tests
                 // Each box wired to TextBox_PreviewLostKeyboardFocus (in the XAML, or in SelfCheckout.2.cs's validatedInputs) has
                 // the Tag that the handler reads first; the boxes the code names by Tag carry that name, a lookup or a date its t1 column.
                 List<string> listWired = objNamed.Where(objPair => (string)objPair.Value.Attribute("PreviewLostKeyboardFocus") == "TextBox_PreviewLostKeyboardFocus").Select(objPair => objPair.Key).ToList();
-                if (stringWindow.StartsWith("004"))
-                    listWired.AddRange(Regex.Matches(Regex.Match(File.ReadAllText(Path.Combine(stringRoot, "004_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSelfCheckout.2.cs")), "validatedInputs =\\s*\\{([^}]*)\\}").Groups[1].Value, "\\w+").Cast<Match>().Select(objMatch => objMatch.Value));
+                if (stringWindow.Contains("SelfCheckout"))
+                    listWired.AddRange(Regex.Matches(Regex.Match(File.ReadAllText(Path.Combine(stringRoot, "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSSelfCheckout.2.cs")), "validatedInputs =\\s*\\{([^}]*)\\}").Groups[1].Value, "\\w+").Cast<Match>().Select(objMatch => objMatch.Value));
                 Assert.Contains("txtCash", listWired);
                 Assert.All(listWired, stringName => Assert.True(objNamed[stringName].Attribute("Tag") != null, stringWindow + " " + stringName));
                 foreach (KeyValuePair<string, string> objPair in objTags.Where(objPair => stringTestedNames.Contains(objPair.Value) || objNamed.ContainsKey(objPair.Key)))
@@ -97,7 +97,7 @@ namespace Evtaren.G8.Tests
                 }
             }
             // Each column the windows' code reads or sets by name on a grid's selected row is a column of that level's table.
-            foreach (string stringFile in new[] { "003_EvtarenG8CLSBrowser", "004_EvtarenG8CLSBrowser" }.SelectMany(stringFolder => Directory.GetFiles(Path.Combine(stringRoot, stringFolder, "src"), "FPS0101R1V21_*.cs")))
+            foreach (string stringFile in Directory.GetFiles(Path.Combine(stringRoot, "Evtaren.G8CLS.Browser", "src"), "FPS0101R1V21_*.cs"))
                 foreach (Match objMatch in Regex.Matches(File.ReadAllText(stringFile), "datagridLevel(\\d)\\w*\\.SelectedItem\\)?\\)?\\.Row\\)?\\[\\s*\"(\\w+)\""))
                     Assert.True(objDefault.Tables["t" + objMatch.Groups[1].Value].Columns.Contains(objMatch.Groups[2].Value), stringFile + " " + objMatch.Value);
         }

@@ -26,7 +26,7 @@ namespace Evtaren.G8.Tests
         /// status and values for the application id, and where it knows it, DownloadInstaller's CAB file name and bytes.</summary>
         private static object[] Launcher(string stringApplicationID)
         {
-            AppDomain objDomain = AppDomain.CreateDomain("JalriFen", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "038_JalriFen", "App.config") });
+            AppDomain objDomain = AppDomain.CreateDomain("JalriFen", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "JalriFen", "App.config") });
             try
             {
                 objDomain.SetData("id", stringApplicationID);

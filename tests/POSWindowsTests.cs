@@ -70,11 +70,11 @@ namespace Evtaren.G8.Tests
                 // Each tab's Tag (the owner column) and each grid's Tag (its key column) is a column of its level's table.
                 foreach (KeyValuePair<string, XElement> objPair in objNamed.Where(objPair => Regex.IsMatch(objPair.Key, "^(tab|datagrid)Level\\d+$")))
                     Assert.True(objDefault.Tables["t" + Regex.Match(objPair.Key, "Level(\\d)").Groups[1].Value].Columns.Contains((string)objPair.Value.Attribute("Tag") ?? ""), stringWindow + " " + objPair.Key);
-                // Each box wired to TextBox_PreviewLostKeyboardFocus (in the XAML, or in SelfCheckout.2.cs's validatedInputs) has
+                // Each box wired to TextBox_PreviewLostKeyboardFocus (in the XAML, or in SelfCheckout.AttachHandlers.cs's validatedInputs) has
                 // the Tag that the handler reads first; the boxes the code names by Tag carry that name, a lookup or a date its t1 column.
                 List<string> listWired = objNamed.Where(objPair => (string)objPair.Value.Attribute("PreviewLostKeyboardFocus") == "TextBox_PreviewLostKeyboardFocus").Select(objPair => objPair.Key).ToList();
                 if (stringWindow.Contains("SelfCheckout"))
-                    listWired.AddRange(Regex.Matches(Regex.Match(File.ReadAllText(Path.Combine(stringRoot, "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSSelfCheckout.2.cs")), "validatedInputs =\\s*\\{([^}]*)\\}").Groups[1].Value, "\\w+").Cast<Match>().Select(objMatch => objMatch.Value));
+                    listWired.AddRange(Regex.Matches(Regex.Match(File.ReadAllText(Path.Combine(stringRoot, "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSSelfCheckout.AttachHandlers.cs")), "validatedInputs =\\s*\\{([^}]*)\\}").Groups[1].Value, "\\w+").Cast<Match>().Select(objMatch => objMatch.Value));
                 Assert.Contains("txtCash", listWired);
                 Assert.All(listWired, stringName => Assert.True(objNamed[stringName].Attribute("Tag") != null, stringWindow + " " + stringName));
                 foreach (KeyValuePair<string, string> objPair in objTags.Where(objPair => stringTestedNames.Contains(objPair.Value) || objNamed.ContainsKey(objPair.Key)))

@@ -7,7 +7,7 @@ using System.Net;
 using System.Security.Principal;
 using System.ServiceModel;
 using System.Data;
-using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
 #endregion

@@ -11,7 +11,7 @@ using System.ServiceModel.Description;
 
 
 
-using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
 using System.Transactions;
 
 

@@ -14,7 +14,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
     public class clsARCreditNotes : ExceptionManager
     {
         private Authentication objAuthentication = null;
-        private SollaZa.BillingServiceClient objBillingServiceClient = null;
+        private GSBillingService.BillingServiceClient objBillingServiceClient = null;
         /// <summary>
         /// Service info passed to authentication, to every remote call and to logging; it is stored
         /// as given, never copied or checked.

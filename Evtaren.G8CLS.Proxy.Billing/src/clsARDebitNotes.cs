@@ -12,7 +12,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
     public class clsARDebitNotes : ExceptionManager
     {
         private Authentication objAuthentication = null;
-        private SollaZa.BillingServiceClient objBillingServiceClient = null;
+        private GSBillingService.BillingServiceClient objBillingServiceClient = null;
         private string[] stringInfo;
 
         /// <summary>

@@ -7,7 +7,7 @@ using System.Data;
 #endregion
 
 #region User Defined NameSpace
-using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
 #endregion
@@ -32,7 +32,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
         /// Set at the start of each call and never reused across calls. A method works only on the
         /// client it has just obtained.
         /// </summary>
-        SollaZa.BillingServiceClient objBillingServiceClient;
+        GSBillingService.BillingServiceClient objBillingServiceClient;
         /// <summary>
         /// Caller-supplied service context. It is passed unchanged to authentication, to every
         /// remote call and to the error logging.

@@ -3,7 +3,7 @@
 #region Defined NameSpace
 using System;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
 #endregion
@@ -26,7 +26,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
         /// <summary>
         /// Replaced on every call, so each method works only on the client it has just obtained.
         /// </summary>
-        SollaZa.BillingServiceClient objBillingServiceClient;
+        GSBillingService.BillingServiceClient objBillingServiceClient;
         /// <summary>
         /// Service context passed to authentication, to every remote call and to logging.
         /// </summary>

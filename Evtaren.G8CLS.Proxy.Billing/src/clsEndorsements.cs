@@ -1,6 +1,6 @@
 using System;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
 
 namespace Evtaren.G8CLS.Proxy.Billing
 {

@@ -2,7 +2,7 @@ using System;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
 using System.Data;
-using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
 
 namespace Evtaren.G8CLS.Proxy.Billing
 {

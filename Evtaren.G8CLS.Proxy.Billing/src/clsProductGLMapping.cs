@@ -3,7 +3,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
     using System;
     using ExceptionUtility;
     using System.ServiceModel;
-    using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+    using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
     using Evtaren.ServiceSecurity;
 
 

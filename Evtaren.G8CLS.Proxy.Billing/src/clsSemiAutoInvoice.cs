@@ -18,7 +18,7 @@ namespace Evtaren.G8CLS.Proxy.Billing
         /// most recent call. Concurrent calls on the same instance share these fields.
         /// </summary>
         ServiceSecurity.Authentication objAuthentication = null;
-        SollaZa.BillingServiceClient objBillingServiceClient = null;
+        GSBillingService.BillingServiceClient objBillingServiceClient = null;
         /// <summary>
         /// This holds the connection and caller details passed unchanged to authentication, to
         /// every service operation and to WriteLog. It is the only state kept across calls.

@@ -4,14 +4,14 @@ using System.ServiceModel;
 
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
 
 namespace Evtaren.G8CLS.Proxy.Billing
 {
     public class clsServiceGLMapping : ExceptionManager
     {
         Authentication objAuthentication;
-        SollaZa.BillingServiceClient objBillingServiceClient;
+        GSBillingService.BillingServiceClient objBillingServiceClient;
         string[] stringInfo;
         public clsServiceGLMapping(string[] stringServiceInfo)
         {

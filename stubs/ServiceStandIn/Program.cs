@@ -25,7 +25,7 @@ namespace ServiceStandIn
         public static readonly Type[] typeContracts =
         {
             typeof(Evtaren.G8CLS.Proxy.BIDashBoard.GSBIDashBoardService.IBIDashBoardService),
-            typeof(Evtaren.G8CLS.Proxy.Billing.SollaZa.IBillingService),
+            typeof(Evtaren.G8CLS.Proxy.Billing.GSBillingService.IBillingService),
             typeof(Evtaren.G8CLS.Proxy.Operation.PelsaRo.IOperationService),
             typeof(Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService.IPurchaseService),
             typeof(Evtaren.G8CLS.Proxy.Reporting.GSReportingService.IReportingService),

@@ -1,7 +1,7 @@
 using System;
 
 using ExceptionUtility;
-using Evtaren.G8CLS.Proxy.Billing.SollaZa;
+using Evtaren.G8CLS.Proxy.Billing.GSBillingService;
 
 namespace Evtaren.ServiceSecurity
 {

@@ -1,4 +1,4 @@
-namespace Evtaren.G8CLS.Proxy.Billing.SollaZa {
+namespace Evtaren.G8CLS.Proxy.Billing.GSBillingService {
     using System;
     
     

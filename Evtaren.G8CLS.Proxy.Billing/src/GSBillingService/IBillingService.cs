@@ -1,9 +1,9 @@
-namespace Evtaren.G8CLS.Proxy.Billing.SollaZa {
+namespace Evtaren.G8CLS.Proxy.Billing.GSBillingService {
     using System.Data;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="BillingService", ConfigurationName="SollaZa.IBillingService")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="BillingService", ConfigurationName="GSBillingService.IBillingService")]
     public interface IBillingService {
         
         [System.ServiceModel.OperationContractAttribute(Action="BillingService/IBillingService/BillingPreparationR1V14", ReplyAction="BillingService/IBillingService/BillingPreparationR1V14Response")]

@@ -3,7 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using Evtaren.G8.DbManager;
-using Evtaren.G8CLS.Proxy.Collaboration.RalveLix;
+using Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService;
 using Evtaren.G8CLS.Proxy.ListOfValues;
 using Oracle.DataAccess.Client;
 using Xunit;

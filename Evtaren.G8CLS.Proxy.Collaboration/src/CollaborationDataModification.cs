@@ -6,7 +6,7 @@ using System.Configuration;
 using System.ServiceModel.Configuration;
 using System.ServiceModel;
 using ExceptionUtility;
-using Evtaren.G8CLS.Proxy.Collaboration.RalveLix;
+using Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService;
 using Evtaren.ServiceSecurity;
 
 namespace Evtaren.G8CLS.Proxy.Collaboration

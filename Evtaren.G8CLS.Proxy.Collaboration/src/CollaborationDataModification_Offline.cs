@@ -5,7 +5,7 @@ using System.Reflection;
 using System.ServiceModel;
 using Evtaren.G8CLS.BusinessLayer.Collaboration;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Collaboration.RalveLix;
+using Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService;
 using System.Configuration;
 using ExceptionUtility;
 

@@ -1,6 +1,6 @@
 using System;
 using ExceptionUtility;
-using Evtaren.G8CLS.Proxy.Collaboration.RalveLix;
+using Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService;
 using System.ServiceModel;
 using Evtaren.ServiceSecurity;
 

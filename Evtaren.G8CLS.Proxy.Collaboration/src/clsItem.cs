@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using ExceptionUtility;
-using Evtaren.G8CLS.Proxy.Collaboration.RalveLix;
+using Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService;
 using System.ServiceModel;
 using Evtaren.ServiceSecurity;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Net.Sockets;
-using Evtaren.G8CLS.Proxy.Collaboration.RalveLix;
+using Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService;
 using Evtaren.ServiceSecurity;
 using System.ServiceModel;
 

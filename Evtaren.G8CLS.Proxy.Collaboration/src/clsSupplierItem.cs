@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.ServiceModel;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Collaboration.RalveLix;
+using Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService;
 using ExceptionUtility;
 
 #endregion

@@ -1,5 +1,5 @@
 using System;
-using Evtaren.G8CLS.Proxy.Collaboration.RalveLix;
+using Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService;
 using System.ServiceModel;
 using System.Configuration;
 

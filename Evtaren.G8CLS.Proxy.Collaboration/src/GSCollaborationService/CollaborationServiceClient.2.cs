@@ -1,7 +1,7 @@
 using System.ServiceModel;
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService
 {
-    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService
+    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService
     {
 
         /// <summary>

@@ -1,9 +1,9 @@
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService
 {
     using System.Data;
     
     
-    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService {
+    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService {
         
         /// <summary>
         /// Every member of this class passes its arguments unchanged to base.Channel, the contract

@@ -1,7 +1,7 @@
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService {
+    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService {
         public CollaborationServiceClient() {
         }
         

@@ -1,4 +1,4 @@
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService {
     
     
     public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<ICollaborationService>, ICollaborationService {

@@ -1,4 +1,4 @@
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService {
     using System.Runtime.Serialization;
     using System;
     
@@ -81,7 +81,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
     }
 }
 
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ContainerOfDataSetKeepChanges1OfarrayOfstringHJ_BP89", Namespace="http://schemas.datacontract.org/2004/07/Evtaren.GS.WebService.Collaboration")]
     [System.SerializableAttribute()]
@@ -143,9 +143,9 @@ namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
     }
 }
 
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="RalveLix.ICollaborationService")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="GSCollaborationService.ICollaborationService")]
     public interface ICollaborationService {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://Evtaren_GS_WebService_V1/CollaborationService/DataManipulationPaymentTypesCM" +
@@ -2209,7 +2209,7 @@ namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public interface ICollaborationServiceChannel : Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService, System.ServiceModel.IClientChannel {
+    public interface ICollaborationServiceChannel : Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService, System.ServiceModel.IClientChannel {
     }
     
     public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<ICollaborationService>, ICollaborationService {  

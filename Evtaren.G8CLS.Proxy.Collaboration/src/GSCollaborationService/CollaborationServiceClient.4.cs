@@ -1,5 +1,5 @@
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
-    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<RalveLix.ICollaborationService>, RalveLix.ICollaborationService {
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService {
+    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<GSCollaborationService.ICollaborationService>, GSCollaborationService.ICollaborationService {
         
         /// <summary>
         /// Every member of this class hands its arguments unchanged to base.Channel, the

@@ -1,8 +1,8 @@
-namespace Evtaren.G8CLS.Proxy.Collaboration.RalveLix {
+namespace Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService {
     using System.Data;
     
     
-    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.RalveLix.ICollaborationService {
+    public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService>, Evtaren.G8CLS.Proxy.Collaboration.GSCollaborationService.ICollaborationService {
         public string DataManipulationTransportR1V1 (out string stringStatus, out string[] stringOutputResult, System.Data.DataSet objDataSet, string[] stringInfo) {
             return base.Channel.DataManipulationTransportR1V1(out stringStatus, out stringOutputResult, objDataSet, stringInfo);
         }

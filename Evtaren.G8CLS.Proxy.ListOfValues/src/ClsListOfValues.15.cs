@@ -3,7 +3,7 @@
 using System;
 using System.Data;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using ExceptionUtility;
 using System.ServiceModel;
 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using ExceptionUtility;
 using System.Data;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using Evtaren.ServiceSecurity;
 using System.ServiceModel;
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.ServiceModel;
 using Evtaren.ServiceSecurity;
 using ExceptionUtility;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using Evtaren.G8CLS.BusinessLayer.ListOfValues;
 
 #endregion

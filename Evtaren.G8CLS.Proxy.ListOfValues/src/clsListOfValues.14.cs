@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using Evtaren.ServiceSecurity;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues

@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using Evtaren.ServiceSecurity;
 #endregion
 

@@ -1,4 +1,4 @@
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using Evtaren.G8CLS.BusinessLayer.ListOfValues;
 using ExceptionUtility;
 using System;

@@ -1,7 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.Data;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using Evtaren.ServiceSecurity;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues

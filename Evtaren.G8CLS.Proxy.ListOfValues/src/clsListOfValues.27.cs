@@ -1,6 +1,6 @@
 namespace Evtaren.G8CLS.Proxy.ListOfValues
 {
-    using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+    using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
     using System;
     using System.Data;
     using System.ServiceModel;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using System.Data;
 using ExceptionUtility;
 using System.ServiceModel;

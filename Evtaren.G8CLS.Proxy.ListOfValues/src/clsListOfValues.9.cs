@@ -3,7 +3,7 @@ using System.Data;
 using System.ServiceModel;
 using System.Net;
 
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues
 {

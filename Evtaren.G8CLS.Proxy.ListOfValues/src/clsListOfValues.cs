@@ -3,7 +3,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues
     using System;
     using System.Data;
     using Evtaren.ServiceSecurity;
-    using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+    using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
     using System.Reflection;
     using System.Configuration;
     using System.ServiceModel;

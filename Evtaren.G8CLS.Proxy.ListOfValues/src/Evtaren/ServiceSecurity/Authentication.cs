@@ -1,5 +1,5 @@
 using System;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 using ExceptionUtility;
 using System.Configuration;
 

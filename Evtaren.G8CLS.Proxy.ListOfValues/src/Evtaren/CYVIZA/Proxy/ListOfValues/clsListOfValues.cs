@@ -2,7 +2,7 @@ using System;
 using System.ServiceModel;
 using System.Data;
 using Evtaren.G8CLS.BusinessLayer.ListOfValues;
-using Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor;
+using Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService;
 
 namespace Evtaren.G8CLS.Proxy.ListOfValues
 {

@@ -1,9 +1,9 @@
-namespace Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor {
+namespace Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService {
     using System.Data;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="ListOfValuesService", ConfigurationName="EvdeDor.IListOfValuesService")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="ListOfValuesService", ConfigurationName="GSListOfValuesService.IListOfValuesService")]
     public interface IListOfValuesService {
         
         [System.ServiceModel.OperationContractAttribute(Action="ListOfValuesService/IListOfValuesService/RetrievePendingStockTakeListMobileR1V1", ReplyAction="ListOfValuesService/IListOfValuesService/RetrievePendingStockTakeListMobileR1V1Response")]

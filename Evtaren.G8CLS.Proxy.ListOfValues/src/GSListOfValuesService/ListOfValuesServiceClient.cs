@@ -1,4 +1,4 @@
-namespace Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor
+namespace Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService
 {
     using System;
     using System.CodeDom.Compiler;
@@ -9,7 +9,7 @@ namespace Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public partial class ListOfValuesServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor.IListOfValuesService>, Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor.IListOfValuesService
+    public partial class ListOfValuesServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService.IListOfValuesService>, Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService.IListOfValuesService
     {
         public ListOfValuesServiceClient()
         {

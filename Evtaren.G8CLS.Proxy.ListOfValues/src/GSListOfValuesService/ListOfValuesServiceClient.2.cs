@@ -1,4 +1,4 @@
-namespace Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor {
+namespace Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService {
     using System.Data;
     
     

@@ -1,4 +1,4 @@
-namespace Evtaren.G8CLS.Proxy.ListOfValues.EvdeDor {
+namespace Evtaren.G8CLS.Proxy.ListOfValues.GSListOfValuesService {
     public partial class ListOfValuesServiceClient : System.ServiceModel.ClientBase<IListOfValuesService>, IListOfValuesService {
         /// <summary>
         /// The method name and signature must match the IListOfValuesService member exactly,

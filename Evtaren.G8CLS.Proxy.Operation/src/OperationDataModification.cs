@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.Reflection;
 using System.Configuration;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 using Evtaren.ServiceSecurity;
 
 #endregion

@@ -1,5 +1,5 @@
 using System;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 using System.Data;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Evtaren.ServiceSecurity;
 
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 
 namespace Evtaren.G8CLS.Proxy.Operation
 {
@@ -23,7 +23,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
         /// Holds the client created by the most recent call. Each method replaces it, so two calls
         /// running at once on the same instance would share and overwrite this field.
         /// </summary>
-        Evtaren.G8CLS.Proxy.Operation.PelsaRo.OperationServiceClient objOperationServiceClient;
+        Evtaren.G8CLS.Proxy.Operation.GSOperationService.OperationServiceClient objOperationServiceClient;
 
         /// <summary>
         /// Connection and user context passed unchanged to authentication, to every remote call and

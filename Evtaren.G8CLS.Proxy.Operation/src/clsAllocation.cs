@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 #endregion
 
 namespace Evtaren.G8CLS.Proxy.Operation

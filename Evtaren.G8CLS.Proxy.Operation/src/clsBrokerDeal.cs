@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 
 namespace Evtaren.G8CLS.Proxy.Operation
 {

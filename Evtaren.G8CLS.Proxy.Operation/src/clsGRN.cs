@@ -3,7 +3,7 @@ using ExceptionUtility;
 using System.Data;
 using System.ServiceModel;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 
 namespace Evtaren.G8CLS.Proxy.Operation
 {

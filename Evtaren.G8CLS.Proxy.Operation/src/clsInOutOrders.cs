@@ -4,7 +4,7 @@ using System;
 using Evtaren.ServiceSecurity;
 
 //Reference the g8cls service proxy.
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 
 namespace Evtaren.G8CLS.Proxy.Operation
 {

@@ -1,7 +1,7 @@
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 using System;
 
 namespace Evtaren.G8CLS.Proxy.Operation

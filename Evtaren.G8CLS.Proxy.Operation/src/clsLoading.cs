@@ -20,7 +20,7 @@ namespace Evtaren.G8CLS.Proxy.Operation
         /// Each method replaces this field with a freshly authenticated client, so it only ever
         /// holds the client of the most recent call on this instance.
         /// </summary>
-        private PelsaRo.OperationServiceClient objOperationServiceClient;//A service proxy to access Operation service
+        private GSOperationService.OperationServiceClient objOperationServiceClient;//A service proxy to access Operation service
         /// <summary>
         /// The constructor keeps the array passed in rather than a copy, so later changes the
         /// caller makes to its elements are seen by every call.

@@ -1,6 +1,6 @@
 using System;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 using System.Data;
 
 namespace Evtaren.G8CLS.Proxy.Operation

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 using Evtaren.ServiceSecurity;
 
 namespace Evtaren.G8CLS.Proxy.Operation

@@ -26,7 +26,7 @@ namespace ServiceStandIn
         {
             typeof(Evtaren.G8CLS.Proxy.BIDashBoard.GSBIDashBoardService.IBIDashBoardService),
             typeof(Evtaren.G8CLS.Proxy.Billing.GSBillingService.IBillingService),
-            typeof(Evtaren.G8CLS.Proxy.Operation.PelsaRo.IOperationService),
+            typeof(Evtaren.G8CLS.Proxy.Operation.GSOperationService.IOperationService),
             typeof(Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService.IPurchaseService),
             typeof(Evtaren.G8CLS.Proxy.Reporting.GSReportingService.IReportingService),
             typeof(Evtaren.G8CLS.Proxy.Tracking.MelroMex.ITrackingService),

@@ -1,7 +1,7 @@
 using System;
 using System.Configuration;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.Operation.PelsaRo;
+using Evtaren.G8CLS.Proxy.Operation.GSOperationService;
 namespace Evtaren.ServiceSecurity
 {
     /// <summary>

@@ -1,8 +1,8 @@
-namespace Evtaren.G8CLS.Proxy.Operation.PelsaRo {
+namespace Evtaren.G8CLS.Proxy.Operation.GSOperationService {
     using System.Data;
     
     
-    [System.ServiceModel.ServiceContractAttribute(Namespace="OperationService", ConfigurationName="PelsaRo.IOperationService")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="OperationService", ConfigurationName="GSOperationService.IOperationService")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface IOperationService {
         

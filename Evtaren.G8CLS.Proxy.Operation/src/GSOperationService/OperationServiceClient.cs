@@ -1,7 +1,7 @@
-namespace Evtaren.G8CLS.Proxy.Operation.PelsaRo {
+namespace Evtaren.G8CLS.Proxy.Operation.GSOperationService {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    public class OperationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Operation.PelsaRo.IOperationService>, Evtaren.G8CLS.Proxy.Operation.PelsaRo.IOperationService {
+    public class OperationServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Operation.GSOperationService.IOperationService>, Evtaren.G8CLS.Proxy.Operation.GSOperationService.IOperationService {
         
         public OperationServiceClient() {
         }

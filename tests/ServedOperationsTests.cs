@@ -63,7 +63,7 @@ namespace Evtaren.G8.Tests
             {
                 foreach (string stringForm in new[] { "FWM0106R1V1", "FSL0101R1V21", "FCL0202R1V1", "FPS0101R1V1" })
                     WriteLayout(stringForm);
-                Evtaren.G8CLS.Proxy.POS.CyveVo.POSServiceClient objPOSServiceClient = new Evtaren.G8CLS.Proxy.POS.CyveVo.POSServiceClient("BasicHttpBinding_IPOSService");
+                Evtaren.G8CLS.Proxy.POS.GSPOSService.POSServiceClient objPOSServiceClient = new Evtaren.G8CLS.Proxy.POS.GSPOSService.POSServiceClient("BasicHttpBinding_IPOSService");
                 Func<string>[] objExports =
                 {
                     () => new AdminDataModification(CoreTests.StringInfo("FWM0106R1V1")).ExportSearchDataToExcel("", "", "Rules", out stringStatus, out stringOutputResult),

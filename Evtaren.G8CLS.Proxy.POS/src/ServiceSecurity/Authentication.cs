@@ -10,9 +10,9 @@ namespace Evtaren.ServiceSecurity
     /// </summary>
     public class Authentication : ExceptionUtility.ExceptionManager
     {
-        Evtaren.G8CLS.Proxy.POS.CyveVo.POSServiceClient objOperationServiceClient;
+        Evtaren.G8CLS.Proxy.POS.GSPOSService.POSServiceClient objOperationServiceClient;
         private string stringProtocolConfig = "";
-        public Evtaren.G8CLS.Proxy.POS.CyveVo.POSServiceClient GetServiceAuthentication(string[] stringInfo)
+        public Evtaren.G8CLS.Proxy.POS.GSPOSService.POSServiceClient GetServiceAuthentication(string[] stringInfo)
         {
             // The endpoint configuration name is built from the application's "Protocol" setting
             try
@@ -21,7 +21,7 @@ namespace Evtaren.ServiceSecurity
                 // "NetTcpBinding_IPOSService". A missing setting throws here, is logged, and null
                 // is returned.
                 stringProtocolConfig = System.Configuration.ConfigurationManager.AppSettings["Protocol"].ToString()+"Binding_IPOSService";
-                objOperationServiceClient = new Evtaren.G8CLS.Proxy.POS.CyveVo.POSServiceClient(stringProtocolConfig);
+                objOperationServiceClient = new Evtaren.G8CLS.Proxy.POS.GSPOSService.POSServiceClient(stringProtocolConfig);
                 return objOperationServiceClient;
             }
             catch (Exception e)

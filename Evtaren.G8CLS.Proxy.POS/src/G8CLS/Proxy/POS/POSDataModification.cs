@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.POS.CyveVo;
+using Evtaren.G8CLS.Proxy.POS.GSPOSService;
 
 using System.Reflection;
 using System.Data;
@@ -45,7 +45,7 @@ namespace Evtaren.G8CLS.Proxy.POS
                 // show up in every call. Each call reads index 8 and the last index, so the array
                 // needs at least nine entries.
                 stringInfo = stringServiceInfo;
-                objType = typeof(CyveVo.POSServiceClient);
+                objType = typeof(GSPOSService.POSServiceClient);
             }
             catch (Exception e)
             {

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Data;
 using Evtaren.G8CLS.BusinessLayer;
 using Evtaren.G8CLS.BusinessLayer.POS;
-using Evtaren.G8CLS.Proxy.POS.CyveVo;
+using Evtaren.G8CLS.Proxy.POS.GSPOSService;
 using Evtaren.ServiceSecurity;
 using System.ServiceModel;
 using System.Configuration;

@@ -1,7 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.Data;
-using Evtaren.G8CLS.Proxy.POS.CyveVo;
+using Evtaren.G8CLS.Proxy.POS.GSPOSService;
 using ExceptionUtility;
 using Evtaren.ServiceSecurity;
 

@@ -11,7 +11,7 @@ namespace Evtaren.G8CLS.Proxy.POS
     /// </summary>
     public class clsPOSPicking :ExceptionUtility.ExceptionManager
     {
-        CyveVo.POSServiceClient objPOSServiceClient;
+        GSPOSService.POSServiceClient objPOSServiceClient;
         /// <summary>
         /// When the last element of this array is "Y", the send-to-picking and barcode-lookup
         /// methods take the local offline path instead of the service.

@@ -1,10 +1,10 @@
-namespace Evtaren.G8CLS.Proxy.POS.CyveVo
+namespace Evtaren.G8CLS.Proxy.POS.GSPOSService
 {
     using System.Data;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="POSService", ConfigurationName="CyveVo.IPOSService")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="POSService", ConfigurationName="GSPOSService.IPOSService")]
     public interface IPOSService
     {
         [System.ServiceModel.OperationContractAttribute(Action="POSService/IPOSService/DataManipulationPOSOrdersR1V1", ReplyAction="POSService/IPOSService/DataManipulationPOSOrdersR1V1Response")]

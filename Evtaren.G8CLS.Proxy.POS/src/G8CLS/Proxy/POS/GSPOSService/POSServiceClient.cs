@@ -1,4 +1,4 @@
-namespace Evtaren.G8CLS.Proxy.POS.CyveVo {
+namespace Evtaren.G8CLS.Proxy.POS.GSPOSService {
     using System.Data;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -29,7 +29,7 @@ namespace ServiceStandIn
             typeof(Evtaren.G8CLS.Proxy.Operation.GSOperationService.IOperationService),
             typeof(Evtaren.G8CLS.Proxy.Purchase.GSPurchaseService.IPurchaseService),
             typeof(Evtaren.G8CLS.Proxy.Reporting.GSReportingService.IReportingService),
-            typeof(Evtaren.G8CLS.Proxy.Tracking.MelroMex.ITrackingService),
+            typeof(Evtaren.G8CLS.Proxy.Tracking.GSTrackingService.ITrackingService),
             typeof(Evtaren.G8CLS.Proxy.WMS.DALVIZAService.IWMSService),
             typeof(Evtaren.G8Proxy.FileTransfer.GSFileTransfer.IFileTransferService),
             typeof(JalriFen.FileTransfer.IFileTransferService),

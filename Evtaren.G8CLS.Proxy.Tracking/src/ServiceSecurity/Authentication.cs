@@ -1,7 +1,7 @@
 using System;
 using System.Configuration;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.Tracking.MelroMex;
+using Evtaren.G8CLS.Proxy.Tracking.GSTrackingService;
 
 
 namespace Evtaren.ServiceSecurity

@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Configuration;
 using System.ServiceModel;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Tracking.MelroMex;
+using Evtaren.G8CLS.Proxy.Tracking.GSTrackingService;
 
 namespace Evtaren.G8CLS.Proxy.Tracking 
 { 
@@ -14,7 +14,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
     /// </summary>
     public class TrackingDataModification : ExceptionUtility.ExceptionManager
 	{
-        private TrackingServiceClient objMelroMex;
+        private TrackingServiceClient objTrackingServiceClient;
         private Authentication objAuthentication;
 		private Type objType;
 		private MethodInfo objMethodInfo;
@@ -39,7 +39,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
         }
 		~TrackingDataModification()
 		{
-			objMelroMex = null;
+			objTrackingServiceClient = null;
 			objType = null;
         }
 		/// <summary>
@@ -68,7 +68,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             try
 			{
 				objAuthentication = new Authentication();
-				objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+				objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
 				// The key is "Search" plus stringInfo[8]. A missing key makes ToString throw, so
 				// the failure goes to the catch blocks rather than the else branch below.
 				sMethod = ConfigurationManager.AppSettings["Search" + stringInfo[8]].ToString();
@@ -87,7 +87,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
 					// GetMethod throws when more than one overload has this name, and returns null
 					// when there is none, which makes Invoke throw.
 					objMethodInfo = objType.GetMethod(sMethod);
-					objReturnValue = objMethodInfo.Invoke(objMelroMex, objParameters);
+					objReturnValue = objMethodInfo.Invoke(objTrackingServiceClient, objParameters);
 					if (objReturnValue != null)
 					{
 						objDataSet = (DataSet)objReturnValue;
@@ -97,7 +97,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
 					intRecordCount = int.Parse(objParameters[0].ToString());
 					stringStatus = objParameters[1].ToString();
 					stringOutputResult = (string[])objParameters[2];
-					objMelroMex.Close(); ;
+					objTrackingServiceClient.Close(); ;
 					return objDataSet;
 				}
 				else
@@ -111,7 +111,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             {
                 // If authentication returned null or threw before the client was assigned, the
                 // client can be null here and Abort is skipped.
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOper);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOper, out stringOutputResult);
@@ -119,7 +119,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
 			catch(Exception objInnerException)
 			{
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInnerException);
 				stringStatus = "FAILED";
 				GetOutputResult(stringInfo, objInnerException,out stringOutputResult);
@@ -130,12 +130,12 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 // Runs after every return, including successful ones. Closing a client in the
                 // Faulted state throws, so this can replace the original outcome with a new
                 // exception.
-                if (objMelroMex != null && objMelroMex.State != CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 // Abort runs even after a successful Close, and is skipped when the client is null.
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 sMethod = null;
                 objParameters = null;
                 objDataSet = null;
@@ -170,7 +170,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             try
             {
                 objAuthentication = new Authentication();
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
                 // The key is "Search1" plus stringInfo[8], kept apart from the plain search key.
                 sMethod = ConfigurationManager.AppSettings["Search1" + stringInfo[8]].ToString();
                 if (sMethod != null)
@@ -186,7 +186,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     objParameters[8] = intRecordTo;
 
                     objMethodInfo = objType.GetMethod(sMethod);
-                    objReturnValue = objMethodInfo.Invoke(objMelroMex, objParameters);
+                    objReturnValue = objMethodInfo.Invoke(objTrackingServiceClient, objParameters);
                     if (objReturnValue != null)
                     {
                         objDataSet = (DataSet)objReturnValue;
@@ -194,7 +194,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     intRecordCount = int.Parse(objParameters[0].ToString());
                     stringStatus = objParameters[1].ToString();
                     stringOutputResult = (string[])objParameters[2];
-                    objMelroMex.Close(); ;
+                    objTrackingServiceClient.Close(); ;
                     return objDataSet;
                 }
                 else
@@ -206,7 +206,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (InvalidOperationException objInvalidOper)
             {
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOper);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOper, out stringOutputResult);
@@ -214,7 +214,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objInnerException)
             {
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInnerException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInnerException, out stringOutputResult);
@@ -223,9 +223,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             finally
             {
                 // Unlike SearchList, there is no Abort after this step.
-                if (objMelroMex != null && objMelroMex.State != CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 sMethod = null;
                 objParameters = null;
@@ -257,7 +257,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             try
             {
                 objAuthentication = new Authentication();
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
                 sMethod = ConfigurationManager.AppSettings["Search" + stringInfo[8]].ToString();
                 if (sMethod != null)
                 {
@@ -273,7 +273,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     objParameters[7] = intRecordTo;
 
                     objMethodInfo = objType.GetMethod(sMethod);
-                    objReturnValue = objMethodInfo.Invoke(objMelroMex, objParameters);
+                    objReturnValue = objMethodInfo.Invoke(objTrackingServiceClient, objParameters);
                     if (objReturnValue != null)
                     {
                         objDataSet = (DataSet)objReturnValue;
@@ -281,7 +281,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     intRecordCount = int.Parse(objParameters[0].ToString());
                     stringStatus = objParameters[1].ToString();
                     stringOutputResult = (string[])objParameters[2];
-                    objMelroMex.Close(); ;
+                    objTrackingServiceClient.Close(); ;
                     return objDataSet;
                 }
                 else
@@ -293,7 +293,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (InvalidOperationException objInvalidOper)
             {
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOper);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOper, out stringOutputResult);
@@ -301,7 +301,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objInnerException)
             {
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInnerException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInnerException, out stringOutputResult);
@@ -309,9 +309,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             finally
             {
-                if (objMelroMex != null && objMelroMex.State != CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 sMethod = null;
                 objParameters = null;
@@ -341,7 +341,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             try
             {
                 objAuthentication = new Authentication();
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
                 // The key is "LastRecord" plus stringInfo[8].
                 sMethod = ConfigurationManager.AppSettings["LastRecord" + stringInfo[8]].ToString();
                 if (sMethod != null)
@@ -352,7 +352,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     objParameters[3] = (string[])stringInfo;
 
                     objMethodInfo = objType.GetMethod(sMethod);
-                    objReturnValue = objMethodInfo.Invoke(objMelroMex, objParameters);
+                    objReturnValue = objMethodInfo.Invoke(objTrackingServiceClient, objParameters);
                     if (objReturnValue != null)
                     {
                         objDataSet = (DataSet)objReturnValue;
@@ -360,7 +360,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     // The status comes from slot 0 here, not slot 1 as in the search methods.
                     stringStatus = objParameters[0].ToString();
                     stringOutputResult = (string[])objParameters[1];
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                     return objDataSet;
                 }
                 else
@@ -372,7 +372,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (InvalidOperationException objInvalidOper)
             {
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOper);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInvalidOper, out stringOutputResult);
@@ -380,7 +380,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objInnerException)
             {
-                if (objMelroMex != null) objMelroMex.Abort();
+                if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInnerException);
                 stringStatus = "FAILED";
                 GetOutputResult(stringInfo, objInnerException, out stringOutputResult);
@@ -388,9 +388,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             finally
             {
-                if (objMelroMex != null && objMelroMex.State != CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 sMethod = null;
                 objParameters = null;

@@ -3,7 +3,7 @@ using System.Data;
 
 using Evtaren;
 using Evtaren.ServiceSecurity;
-using Evtaren.G8CLS.Proxy.Tracking.MelroMex;
+using Evtaren.G8CLS.Proxy.Tracking.GSTrackingService;
 using ExceptionUtility;
 
 namespace Evtaren.G8CLS.Proxy.Tracking
@@ -21,7 +21,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
         /// Shared by every method and overwritten on each call. Calls on one instance must not
         /// overlap, or one call could close or abort another call's client.
         /// </summary>
-        private TrackingServiceClient objMelroMex;
+        private TrackingServiceClient objTrackingServiceClient;
         private Authentication objAuthentication;
         private string[] stringInfo; //Service Info
 
@@ -52,7 +52,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
         /// </summary>
         ~clsPOTracking()
         {
-            objMelroMex = null;
+            objTrackingServiceClient = null;
         }
         #endregion
 
@@ -83,22 +83,22 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 objAuthentication = new Authentication();
                 // A new client is created for each call and never reused, so a faulted channel
                 // from an earlier call cannot affect this one.
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
                 // The proxy takes the out parameters first, then the key, the service info, the
                 // filter expression, the sort, and the record range. Status and details on success
                 // are passed back exactly as the service returns them.
-                dstGrnPOTracking = objMelroMex.ListGrnPOTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringPOID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                dstGrnPOTracking = objTrackingServiceClient.ListGrnPOTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringPOID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
                 // If Close throws, for example on a faulted channel, control goes to the catch
                 // blocks, where Abort ends the channel.
-                objMelroMex.Close();
+                objTrackingServiceClient.Close();
                 return dstGrnPOTracking;
             }
             catch (System.InvalidOperationException objInvalidOperationException)
             {
                 // If authentication fails, the field may still hold an earlier call's client,
                 // which is already closed. Abort on a closed client does nothing.
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 // Slot 0 holds the full type name, slot 1 the message, and slot 2 the full text
@@ -110,8 +110,8 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objException)
             {
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -123,9 +123,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             {
                 // After either Close or Abort the state is Closed, so this runs only on a path
                 // that left the client open.
-                if (objMelroMex != null && objMelroMex.State != System.ServiceModel.CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 // The return value was captured before the finally block ran, so clearing the
                 // local does not change what the caller receives.
@@ -156,16 +156,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             {
                 objAuthentication = new Authentication();
                 // A new client for this call only.
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
-                dstPOTracking = objMelroMex.ListPOTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringPOID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                objMelroMex.Close();
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                dstPOTracking = objTrackingServiceClient.ListPOTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringPOID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                objTrackingServiceClient.Close();
                 return dstPOTracking;
             }
             catch (System.InvalidOperationException objInvalidOperationException)
             {
                 // The field may hold an earlier call's closed client. Aborting it does nothing.
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objInvalidOperationException.GetType().FullName.ToString();
@@ -175,8 +175,8 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objException)
             {
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -186,9 +186,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             finally
             {
-                if (objMelroMex != null && objMelroMex.State != System.ServiceModel.CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 // Does not affect the value already returned.
                 dstPOTracking = null;
@@ -218,16 +218,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             {
                 objAuthentication = new Authentication();
                 // A new client for this call only.
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
-                dstAPInvoiceNoTracking = objMelroMex.ListAPInvoiceNoTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringGrnID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                objMelroMex.Close();
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                dstAPInvoiceNoTracking = objTrackingServiceClient.ListAPInvoiceNoTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringGrnID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                objTrackingServiceClient.Close();
                 return dstAPInvoiceNoTracking;
             }
             catch (System.InvalidOperationException objInvalidOperationException)
             {
                 // The field may hold an earlier call's closed client. Aborting it does nothing.
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objInvalidOperationException.GetType().FullName.ToString();
@@ -237,8 +237,8 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objException)
             {
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -248,9 +248,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             finally
             {
-                if (objMelroMex != null && objMelroMex.State != System.ServiceModel.CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 // Does not affect the value already returned.
                 dstAPInvoiceNoTracking = null;
@@ -280,16 +280,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             {
                 objAuthentication = new Authentication();
                 // A new client for this call only.
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
-                dstAPCreditNoTracking = objMelroMex.ListAPCreditNoTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringApiID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                objMelroMex.Close();
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                dstAPCreditNoTracking = objTrackingServiceClient.ListAPCreditNoTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringApiID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                objTrackingServiceClient.Close();
                 return dstAPCreditNoTracking;
             }
             catch (System.InvalidOperationException objInvalidOperationException)
             {
                 // The field may hold an earlier call's closed client. Aborting it does nothing.
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objInvalidOperationException.GetType().FullName.ToString();
@@ -299,8 +299,8 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objException)
             {
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -310,9 +310,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             finally
             {
-                if (objMelroMex != null && objMelroMex.State != System.ServiceModel.CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 // Does not affect the value already returned.
                 dstAPCreditNoTracking = null;
@@ -342,16 +342,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             {
                 objAuthentication = new Authentication();
                 // A new client for this call only.
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
-                dstAPDebitNoTracking = objMelroMex.ListAPDebitNoTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringApiID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                objMelroMex.Close();
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                dstAPDebitNoTracking = objTrackingServiceClient.ListAPDebitNoTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringApiID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                objTrackingServiceClient.Close();
                 return dstAPDebitNoTracking;
             }
             catch (System.InvalidOperationException objInvalidOperationException)
             {
                 // The field may hold an earlier call's closed client. Aborting it does nothing.
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objInvalidOperationException.GetType().FullName.ToString();
@@ -361,8 +361,8 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objException)
             {
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -372,9 +372,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             finally
             {
-                if (objMelroMex != null && objMelroMex.State != System.ServiceModel.CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 // Does not affect the value already returned.
                 dstAPDebitNoTracking = null;
@@ -404,16 +404,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             {
                 objAuthentication = new Authentication();
                 // A new client for this call only.
-                objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
-                dstSupplierReturnsTracking = objMelroMex.ListSupplierReturnsTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringPOID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                objMelroMex.Close();
+                objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
+                dstSupplierReturnsTracking = objTrackingServiceClient.ListSupplierReturnsTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringPOID, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                objTrackingServiceClient.Close();
                 return dstSupplierReturnsTracking;
             }
             catch (System.InvalidOperationException objInvalidOperationException)
             {
                 // The field may hold an earlier call's closed client. Aborting it does nothing.
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objInvalidOperationException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objInvalidOperationException.GetType().FullName.ToString();
@@ -423,8 +423,8 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             catch (Exception objException)
             {
-                if (objMelroMex != null)
-                    objMelroMex.Abort();
+                if (objTrackingServiceClient != null)
+                    objTrackingServiceClient.Abort();
                 WriteLog(stringInfo, objException);
                 stringStatus = "FAILED";
                 stringOutputResult[0] = objException.GetType().FullName.ToString();
@@ -434,9 +434,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
             }
             finally
             {
-                if (objMelroMex != null && objMelroMex.State != System.ServiceModel.CommunicationState.Closed)
+                if (objTrackingServiceClient != null && objTrackingServiceClient.State != System.ServiceModel.CommunicationState.Closed)
                 {
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
                 }
                 // Does not affect the value already returned.
                 dstSupplierReturnsTracking = null;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.ServiceModel;
-using Evtaren.G8CLS.Proxy.Tracking.MelroMex;
+using Evtaren.G8CLS.Proxy.Tracking.GSTrackingService;
 using Evtaren.ServiceSecurity;
 
 namespace Evtaren.G8CLS.Proxy.Tracking
@@ -14,7 +14,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
     public class clsProductTracking : ExceptionUtility.ExceptionManager
     {
         #region Declaration of Private Variables
-            Evtaren.G8CLS.Proxy.Tracking.MelroMex.TrackingServiceClient objMelroMex;
+            Evtaren.G8CLS.Proxy.Tracking.GSTrackingService.TrackingServiceClient objTrackingServiceClient;
             Authentication objAuthentication;
             string[] stringInfo;
         #endregion
@@ -41,7 +41,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
     
             ~clsProductTracking()
             {
-                objMelroMex = null;
+                objTrackingServiceClient = null;
     
             }
         #endregion
@@ -67,14 +67,14 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     objAuthentication = new Authentication();
                     // A new client is needed on every call, since a WCF client that has been
                     // closed or aborted cannot be opened again.
-                    objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                    objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
     
-                    objDataSet = objMelroMex.ListOnOrderTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                    objDataSet = objTrackingServiceClient.ListOnOrderTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
                     
                     // Close runs before the return so a failure while closing still reaches a
                     // catch block. In that case the caller gets null and "FAILED" instead of the
                     // data.
-                    objMelroMex.Close();
+                    objTrackingServiceClient.Close();
     
                     return objDataSet;
                 }
@@ -83,7 +83,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     // Abort is used rather than Close because Close on a faulted channel throws
                     // again. Abort always ends in the Closed state, so the finally block does not
                     // touch it afterwards.
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     // Slot order is the full type name, then the message, then the full exception
@@ -95,7 +95,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -108,9 +108,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                     // Close is skipped once the state is Closed, which holds after a successful
                     // Close in the try and after Abort in a catch. This guard only acts when the
                     // try left the client open, so the client is released on every path.
-                    if (objMelroMex != null && (objMelroMex.State != CommunicationState.Closed))
+                    if (objTrackingServiceClient != null && (objTrackingServiceClient.State != CommunicationState.Closed))
                     {
-                        objMelroMex.Close();
+                        objTrackingServiceClient.Close();
                     }
                     // Clearing the local here does not change the result, because the return value
                     // was already evaluated before the finally block runs.
@@ -130,16 +130,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 try
                 {
                     objAuthentication = new Authentication();
-                    objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                    objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
     
-                    objDataSet = objMelroMex.ListBackOrderTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                    objMelroMex.Close();
+                    objDataSet = objTrackingServiceClient.ListBackOrderTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                    objTrackingServiceClient.Close();
     
                     return objDataSet;
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -149,7 +149,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -159,9 +159,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 finally
                 {
-                    if (objMelroMex != null && (objMelroMex.State != CommunicationState.Closed))
+                    if (objTrackingServiceClient != null && (objTrackingServiceClient.State != CommunicationState.Closed))
                     {
-                        objMelroMex.Close();
+                        objTrackingServiceClient.Close();
                     }
                     objDataSet = null;
                 }
@@ -179,16 +179,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 try
                 {
                     objAuthentication = new Authentication();
-                    objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                    objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
     
-                    objDataSet = objMelroMex.ListAllocationTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                    objMelroMex.Close();
+                    objDataSet = objTrackingServiceClient.ListAllocationTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                    objTrackingServiceClient.Close();
     
                     return objDataSet;
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -198,7 +198,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -208,9 +208,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 finally
                 {
-                    if (objMelroMex != null && (objMelroMex.State != CommunicationState.Closed))
+                    if (objTrackingServiceClient != null && (objTrackingServiceClient.State != CommunicationState.Closed))
                     {
-                        objMelroMex.Close();
+                        objTrackingServiceClient.Close();
                     }
                     objDataSet = null;
                 }
@@ -228,16 +228,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 try
                 {
                     objAuthentication = new Authentication();
-                    objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                    objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
     
-                    objDataSet = objMelroMex.ListReservedTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                    objMelroMex.Close();
+                    objDataSet = objTrackingServiceClient.ListReservedTrackingR1V1(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                    objTrackingServiceClient.Close();
     
                     return objDataSet;
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -247,7 +247,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -257,9 +257,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 finally
                 {
-                    if (objMelroMex != null && (objMelroMex.State != CommunicationState.Closed))
+                    if (objTrackingServiceClient != null && (objTrackingServiceClient.State != CommunicationState.Closed))
                     {
-                        objMelroMex.Close();
+                        objTrackingServiceClient.Close();
                     }
                     objDataSet = null;
                 }
@@ -277,16 +277,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 try
                 {
                     objAuthentication = new Authentication();
-                    objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                    objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
     
-                    objDataSet = objMelroMex.ListJobOrderserviceTrackingR1V9(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                    objMelroMex.Close();
+                    objDataSet = objTrackingServiceClient.ListJobOrderserviceTrackingR1V9(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                    objTrackingServiceClient.Close();
     
                     return objDataSet;
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -296,7 +296,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -306,9 +306,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 finally
                 {
-                    if (objMelroMex != null && (objMelroMex.State != CommunicationState.Closed))
+                    if (objTrackingServiceClient != null && (objTrackingServiceClient.State != CommunicationState.Closed))
                     {
-                        objMelroMex.Close();
+                        objTrackingServiceClient.Close();
                     }
                     objDataSet = null;
                 }
@@ -326,16 +326,16 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 try
                 {
                     objAuthentication = new Authentication();
-                    objMelroMex = objAuthentication.GetServiceAuthentication(stringInfo);
+                    objTrackingServiceClient = objAuthentication.GetServiceAuthentication(stringInfo);
     
-                    objDataSet = objMelroMex.ListJobOrderserviceCostTrackingR1V9(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringJoNo, stringSeviceNO, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
-                    objMelroMex.Close();
+                    objDataSet = objTrackingServiceClient.ListJobOrderserviceCostTrackingR1V9(out intRecordCount, out stringStatus, out stringOutputResult, stringInfo, stringJoNo, stringSeviceNO, stringExpression, stringOrderBy, intRecordFrom, intRecordTo);
+                    objTrackingServiceClient.Close();
     
                     return objDataSet;
                 }
                 catch (System.InvalidOperationException oe)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, oe);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = oe.GetType().FullName.ToString();
@@ -345,7 +345,7 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 catch (Exception exp)
                 {
-                    if (objMelroMex != null) objMelroMex.Abort();
+                    if (objTrackingServiceClient != null) objTrackingServiceClient.Abort();
                     WriteLog(stringInfo, exp);
                     stringStatus = "FAILED";
                     stringOutputResult[0] = exp.GetType().FullName.ToString();
@@ -355,9 +355,9 @@ namespace Evtaren.G8CLS.Proxy.Tracking
                 }
                 finally
                 {
-                    if (objMelroMex != null && (objMelroMex.State != CommunicationState.Closed))
+                    if (objTrackingServiceClient != null && (objTrackingServiceClient.State != CommunicationState.Closed))
                     {
-                        objMelroMex.Close();
+                        objTrackingServiceClient.Close();
                     }
                     objDataSet = null;
                 }

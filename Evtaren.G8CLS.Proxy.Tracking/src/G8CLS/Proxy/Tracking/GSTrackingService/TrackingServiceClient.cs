@@ -1,10 +1,10 @@
-namespace Evtaren.G8CLS.Proxy.Tracking.MelroMex {
+namespace Evtaren.G8CLS.Proxy.Tracking.GSTrackingService {
     using System;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class TrackingServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Tracking.MelroMex.ITrackingService>, Evtaren.G8CLS.Proxy.Tracking.MelroMex.ITrackingService {
+    public class TrackingServiceClient : System.ServiceModel.ClientBase<Evtaren.G8CLS.Proxy.Tracking.GSTrackingService.ITrackingService>, Evtaren.G8CLS.Proxy.Tracking.GSTrackingService.ITrackingService {
         
         public TrackingServiceClient() {
         }

@@ -1,5 +1,5 @@
-namespace Evtaren.G8CLS.Proxy.Tracking.MelroMex {
-    [System.ServiceModel.ServiceContractAttribute(Namespace="TrackingService", ConfigurationName="MelroMex.ITrackingService")]
+namespace Evtaren.G8CLS.Proxy.Tracking.GSTrackingService {
+    [System.ServiceModel.ServiceContractAttribute(Namespace="TrackingService", ConfigurationName="GSTrackingService.ITrackingService")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public interface ITrackingService {
         

@@ -1,6 +1,6 @@
 namespace Evtaren.G8CLS.DataProvider.Sales
 {
-    /// <summary>Slot numbers of the parameter arrays built in clsOrders.16.cs (in array order).</summary>
+    /// <summary>Slot numbers of the parameter arrays built in clsOrders.CostCenterSellPriceAndStatusR1V21.cs (in array order).</summary>
     internal static class DataObjects
     {
         internal enum OrderCostCenterR1V1
@@ -32,10 +32,10 @@ namespace Evtaren.G8CLS.DataProvider.Sales
         internal enum ParameterInfoIndex { BE_ID = 1 }
     }
 
-    /// <summary>Index of the tables t1..t8 in clsCostPrice.39.cs's save loop.</summary>
+    /// <summary>Index of the tables t1..t8 in clsCostPrice.PBL0107_QtnManipulationR1V23.cs's save loop.</summary>
     internal enum enumQueryTableName { T1, T2, T3, T4, T5, T6, T7, T8 }
 
-    /// <summary>Parameter sizes used in clsPackingList.4.cs.</summary>
+    /// <summary>Parameter sizes used in clsPackingList.ListsAndBarcodeScanning.cs.</summary>
     internal static class ConstantManager
     {
         internal const int stringVariabelLength100 = 100, stringVariabelLength255 = 255, stringVariabelLength950 = 950, stringVariabelLength4000 = 4000;

@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 namespace GSEncyptionManager
 {
     /// <summary>
-    /// The algorithms EncryptManager (037) can encrypt with.
+    /// The algorithms the platform data provider's EncryptManager can encrypt with.
     /// </summary>
     public enum enumEncryptionAlgorithm
     {

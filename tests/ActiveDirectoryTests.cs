@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The AD look-up (008) through 035's ValidateADLogin, against Debian's slapd with a user this test adds.</summary>
+    /// <summary>The AD look-up (Evtaren.ADAuthentication) through clsServerSettings.ValidateADLogin, against Debian's slapd with a user this test adds.</summary>
     public class ActiveDirectoryTests
     {
         private static void Run(string stringProgram, string stringArguments)

@@ -50,7 +50,7 @@ namespace Evtaren.G8.Tests
             Assert.Empty(objForms.Except(stringUnserved).Where(stringForm => !new[] { "Manipulate", "Search", "LastRecord" }.Any(stringKey => objKeys.Contains(stringKey + stringForm))));
         }
 
-        /// <summary>Merges a read into a clone of the form's served structure as 002 CommonFunctions.LoadProcess does,
+        /// <summary>Merges a read into a clone of the form's served structure as the client library's CommonFunctions.LoadProcess does,
         /// and checks that each table of the result holds each column once.</summary>
         internal static DataSet LoadProcess(DataSet objDefault, DataSet objRead)
         {
@@ -61,7 +61,7 @@ namespace Evtaren.G8.Tests
             return objLoaded;
         }
 
-        /// <summary>Stamps the rows to save as the client does before every save (002 CommonFunctions.AssignAuditTrialInfoR2V1).</summary>
+        /// <summary>Stamps the rows to save as the client does before every save (CommonFunctions.AssignAuditTrialInfoR2V1).</summary>
         internal static DataSet Stamp(DataSet objDataSet, string stringUser)
         {
             foreach (DataTable objTable in objDataSet.Tables)

@@ -54,7 +54,7 @@ namespace Evtaren.G8.Tests
             Assert.Equal("second cust", Assert.Single(objLast.Tables["t1"].Select())["name"]);
         }
 
-        /// <summary>The item page's revisions window and the product type's warehouses window (005 InputWindow): the
+        /// <summary>The item page's revisions window and the product type's warehouses window (the validation library's InputWindow): the
         /// record's last record read as Tables[1], the structure merged with it, a row added to t2, the save, and the row
         /// back in Tables[1] (the warehouses by the product type and, as the product types window reads them, by the warehouse).</summary>
         [Fact]

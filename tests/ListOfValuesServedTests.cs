@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The ListOfValues operations of issue 18, through 025 clsListOfValues against the host.</summary>
+    /// <summary>The ListOfValues operations the screens call, through the proxy's clsListOfValues against the host.</summary>
     [Collection("Host")]
     public class ListOfValuesServedTests
     {
@@ -49,7 +49,7 @@ namespace Evtaren.G8.Tests
         }
 
         /// <summary>
-        /// A warehouse saved through 024's Collaboration client comes back in the user warehouse
+        /// A warehouse saved through the Collaboration proxy's client comes back in the user warehouse
         /// list; purchase orders saved through the Oracle manager (the Purchase service that saves
         /// them is not in the tree) come back in the SR PO list of their business unit only.
         /// </summary>
@@ -95,7 +95,7 @@ namespace Evtaren.G8.Tests
 
         /// <summary>
         /// A report, its argument, its column layout, an access right of the user's group and a
-        /// list-reference group, each saved through 035 as the administration screens do, come back
+        /// list-reference group, each saved through the Server proxy as the administration screens do, come back
         /// through the ListOfValues operations of the reporting tool.
         /// </summary>
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The client's start path: login, password change, connection check, application name and settings, master lists, messages and user settings, through 035/025 against the host.</summary>
+    /// <summary>The client's start path: login, password change, connection check, application name and settings, master lists, messages and user settings, through the Server and ListOfValues proxies against the host.</summary>
     [Collection("Host")]
     public class LoginTests
     {
@@ -23,7 +23,7 @@ namespace Evtaren.G8.Tests
             return stringInfo;
         }
 
-        /// <summary>Creates a user through 035 GSSecurity.Save, as the user window saves one, with a name unique to this run.</summary>
+        /// <summary>Creates a user through the Server proxy's GSSecurity.Save, as the user window saves one, with a name unique to this run.</summary>
         private static string CreateUser(string stringPassword, string stringBORequired)
         {
             string stringStatus;

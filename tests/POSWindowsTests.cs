@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The three POS windows (form FPS0101R1V21) against the structures they load through 027: the Tags that 002
+    /// <summary>The three POS windows (form FPS0101R1V21) against the structures they load through the POS proxy: the Tags that the client library's
     /// CommonFunctions.InsertNewRow reads, the relations it copies keys through, the bindings under grdContainer (BindData), and the
     /// Tags that TextBox_PreviewLostKeyboardFocus reads off every box it is wired to before it works the tenders into the payment.</summary>
     [Collection("Host")]
@@ -60,7 +60,7 @@ namespace Evtaren.G8.Tests
                 { "txtPriceBook", "BEPRIM_ID" }, { "txtQuotationID", "QTN_ID" }, { "txtQuotationID1", "QTN_ID" }, { "txtReference3", "REFERENCE_3" },
                 { "dtpTransDate", "TRANS_DATE" }, { "dtpDeliveryDate", "DELIVERY_DATE" }, { "dtpInstallationDate", "INSTALLATION_DATE" }
             };
-            // The Tags the windows' code and 005 test by name, which are no column.
+            // The Tags the windows' code and the validation library test by name, which are no column.
             string[] stringTestedNames = { "TAB_FOCUS", "DISCOUNT" };
             XNamespace objX = "http://schemas.microsoft.com/winfx/2006/xaml";
             string stringRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));

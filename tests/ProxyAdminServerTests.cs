@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The 021 and 035 proxy wrappers: online through their WCF clients against the host, offline ("Y") in-process.</summary>
+    /// <summary>The Admin and Server proxy wrappers: online through their WCF clients against the host, offline ("Y") in-process.</summary>
     [Collection("Host")]
     public class ProxyAdminServerTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The 024, 025, 027, 030 and 032 proxy wrappers: online through their WCF clients against the host, offline ("Y") in-process.</summary>
+    /// <summary>The Collaboration, ListOfValues, POS, Sales and Validation proxy wrappers: online through their WCF clients against the host, offline ("Y") in-process.</summary>
     [Collection("Host")]
     public class ProxyServedTests
     {

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The POS, Collaboration and Sales operations that the screens call, through the proxies 027, 024 and 030 against the host.</summary>
+    /// <summary>The POS, Collaboration and Sales operations that the screens call, through their proxies against the host.</summary>
     [Collection("Host")]
     public class ServedOperationsTests
     {

@@ -22,7 +22,7 @@ namespace Evtaren.G8.Tests
             objDataSet.Tables[0].Rows.Add("kept");
         }
 
-        /// <summary>The 038 launcher's calls, in a domain of its own with the launcher's App.config as it ships: GetVersionNumberR1V1's
+        /// <summary>The launcher's calls, in a domain of its own with the launcher's App.config as it ships: GetVersionNumberR1V1's
         /// status and values for the application id, and where it knows it, DownloadInstaller's CAB file name and bytes.</summary>
         private static object[] Launcher(string stringApplicationID)
         {

@@ -140,7 +140,7 @@ namespace Evtaren.G8.Tests
             Assert.Equal(2, objLast.Tables["t2"].Rows.Count);
             DataSet objItems = new clsPOSOrders(Info("FPS0101R1V1")).RetrievePOSItemListR1V1(stringID, "1", "", out stringStatus, out stringOutputResult);
             Assert.Equal(2, objItems.Tables[0].Select("PORD_ID = '" + stringID + "'").Length);
-            // The list's columns are text, so the search window (002 Search.4) offers LIKE on an amount too.
+            // The list's columns are text, so the search window (the client library's Search) offers LIKE on an amount too.
             DataSet objFound = new POSDataModification(Info("FPS0101R1V21")).SearchList("AND (PORD_ID = '" + stringID + "') AND ( Upper(TOTAL_AMT) LIKE Upper('1%'))", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
             Assert.Single(objFound.Tables[0].Select());
         }

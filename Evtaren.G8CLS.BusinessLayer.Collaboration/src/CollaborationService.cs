@@ -9,7 +9,7 @@ using Evtaren.G8CLS.DataProvider.Common;
 namespace Evtaren.G8CLS.BusinessLayer.Collaboration
 {
     /// <summary>
-    /// The Collaboration business layer over the 016 data providers. Every operation runs the provider method that the
+    /// The Collaboration business layer over the Collaboration data providers. Every operation runs the provider method that the
     /// Collaboration section of config.xml maps its name to, written "{class}.{method}", e.g.
     /// &lt;add key="DataManipulationBrandsR1V1" value="clsBrands.PCL1109_BrandsManipulationR1V1"/&gt;.
     /// </summary>

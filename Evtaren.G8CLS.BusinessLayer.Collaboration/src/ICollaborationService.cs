@@ -4,7 +4,7 @@ using System.ServiceModel;
 namespace Evtaren.G8CLS.BusinessLayer.Collaboration
 {
     /// <summary>
-    /// The contract that the 024 client calls (GSCollaborationService.ICollaborationService and the operations of its
+    /// The contract that the Collaboration proxy's client calls (GSCollaborationService.ICollaborationService and the operations of its
     /// CollaborationServiceClient pieces): the same contract name, namespace, operation names and actions.
     /// The out parameters stand last, as in IAdminService; the client lists them first.
     /// </summary>

@@ -5,7 +5,7 @@ using System.ServiceModel;
 namespace Evtaren.G8CLS.BusinessLayer.ListOfValues
 {
     /// <summary>
-    /// The operations the ListOfValues proxy (025) calls, with its wire names: Namespace "ListOfValuesService",
+    /// The operations the ListOfValues proxy calls, with its wire names: Namespace "ListOfValuesService",
     /// default actions ListOfValuesService/IListOfValuesService/{operation}.
     /// </summary>
     [ServiceContract(Namespace = "ListOfValuesService")]

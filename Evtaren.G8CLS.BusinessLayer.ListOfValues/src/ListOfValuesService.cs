@@ -5,7 +5,7 @@ using Evtaren.G8CLS.DataProvider.ListOfValues;
 namespace Evtaren.G8CLS.BusinessLayer.ListOfValues
 {
     /// <summary>
-    /// Lists of values over clsListOfValues (017). Each operation reads its data-provider method name from
+    /// Lists of values over the ListOfValues data provider's clsListOfValues. Each operation reads its data-provider method name from
     /// the ListOfValues settings under the operation's own name and calls it by reflection (as AdminService).
     /// </summary>
     [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Reentrant, InstanceContextMode = InstanceContextMode.PerCall)]

@@ -5,7 +5,7 @@ using System.ServiceModel;
 namespace Evtaren.G8CLS.BusinessLayer.Sales
 {
     /// <summary>
-    /// The sales contract as the 030 proxy knows it (GSSalesService.ISalesService): same operation and
+    /// The sales contract as the Sales proxy knows it (GSSalesService.ISalesService): same operation and
     /// parameter names, so the same actions and messages; the out parameters come last.
     /// </summary>
     [ServiceContract(Namespace = "SalesService")]

@@ -7,7 +7,7 @@ namespace Evtaren.G8CLS.BusinessLayer.Sales
 {
     /// <summary>
     /// The sales business layer in AdminService's way: each operation looks up its data-provider
-    /// method name in the Sales settings and calls it by reflection on its 019 class.
+    /// method name in the Sales settings and calls it by reflection on its Sales data-provider class.
     /// </summary>
     [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Reentrant, InstanceContextMode = InstanceContextMode.PerCall)]
     public partial class SalesService : Evtaren.G8CLS.DataProvider.Common.clsCommonFunction, ISalesService

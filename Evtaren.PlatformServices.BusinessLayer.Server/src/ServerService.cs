@@ -11,7 +11,7 @@ namespace Evtaren.PlatformServices.BusinessLayer.Server
 {
     /// <summary>
     /// Platform services in AdminService's way: each operation looks up its data-provider method
-    /// ("Class.Method" of 037) in the "Server" settings under the operation's name, creates the
+    /// ("Class.Method" of the platform data provider) in the "Server" settings under the operation's name, creates the
     /// provider (with (stringInfo, out, out) where it has that constructor) and invokes the method
     /// with the operation's arguments in the provider's order.
     /// </summary>

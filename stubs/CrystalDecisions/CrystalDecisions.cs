@@ -1,5 +1,5 @@
 // Stand-in for the SAP Crystal Reports runtime (CrystalDecisions.CrystalReports.Engine, CrystalDecisions.Shared), which can't be had here:
-// only what 029 clsReportingCommonFunction calls. Load checks the file; PrintToPrinter records the job (no printer here); Close and Dispose drop the loaded file.
+// only what the Reporting proxy's clsReportingCommonFunction calls. Load checks the file; PrintToPrinter records the job (no printer here); Close and Dispose drop the loaded file.
 using System.Collections.Generic;
 using System.IO;
 namespace CrystalDecisions.Shared { public enum PaperSize { DefaultPaperSize } }

@@ -1,4 +1,4 @@
-// Stand-in for the FileTransfer server's file store (034's and the 038 launcher's contracts), which can't be had. Files are
+// Stand-in for the FileTransfer server's file store (the FileTransfer proxy's and the launcher's contracts), which can't be had. Files are
 // kept under the folder the FileStoreFolder setting names (shipped: the host's ReportLogFolder, so the host's import reads
 // an upload), at the directory and name a call gives ('\' read as '/'): an upload is written there, a download gives its
 // bytes back (FAILED for a file that isn't there), ListFiles names a directory's files. Versions.txt in that folder holds

@@ -1,6 +1,6 @@
 // Stand-in for the services whose code is not in the tree (BIDashBoard, Billing, Operation, Purchase, Reporting, Tracking,
 // WMS, FileTransfer, GCSSInterface, and the Admin service's outbound ExcelTrigger): those servers can't be had. Each
-// contract is served from its client's own interface (FileTransfer: 034's and the 038 launcher's, on one address) at
+// contract is served from its client's own interface (FileTransfer: the FileTransfer proxy's and the launcher's, on one address) at
 // <StandInAddress><ServiceName> on 127.0.0.1 with BasicHttpBinding by a type built at run time; every operation answers
 // status "SUCCESS" (string outputs named like status, a string return value, status fields of message-contract
 // responses), hands a DataSet argument back where it returns a DataSet, and gives default values otherwise (null
@@ -46,7 +46,7 @@ namespace ServiceStandIn
             ThreadPool.SetMinThreads(intWorkerThreads + 4 * typeContracts.Length, intPortThreads);
             ModuleBuilder objModule = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("ServiceStandIn.Services"), AssemblyBuilderAccess.Run).DefineDynamicModule("Services");
             List<ServiceHost> listHosts = new List<ServiceHost>();
-            // Contracts of one name (034's and the 038 launcher's IFileTransferService) share one address and one host.
+            // Contracts of one name (the FileTransfer proxy's and the launcher's IFileTransferService) share one address and one host.
             foreach (IGrouping<string, Type> objGroup in typeContracts.GroupBy(typeContract => typeContract.Name))
             {
                 BasicHttpBinding objBinding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };

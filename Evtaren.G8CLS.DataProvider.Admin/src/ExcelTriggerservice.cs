@@ -1,7 +1,7 @@
 namespace Evtaren.G8CLS.BusinessLayer.Admin.ExcelTriggerservice {
     using System.Data;
 
-    // The Excel export service's client, as 013's ExcelTriggerservice reference has it, with the one operation the services' Excel export (DataProvider.Common.clsCommonFunction.ExportToExcel) calls.
+    // The Excel export service's client, as the POS business layer's ExcelTriggerservice reference has it, with the one operation the services' Excel export (DataProvider.Common.clsCommonFunction.ExportToExcel) calls.
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ExcelTriggerservice.IExcelTrigger")]
     public interface IExcelTrigger {
 

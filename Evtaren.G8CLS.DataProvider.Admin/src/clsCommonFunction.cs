@@ -9,7 +9,7 @@ namespace Evtaren.G8CLS.DataProvider.Admin
 {
     /// <summary>
     /// The Admin providers' helpers (UpdatedRow, ReferenceFieldInfo*, AuditTrialInfo*,
-    /// ConvertToOracleDate, Exception): the Collaboration provider's copy, compiled in from 016.
+    /// ConvertToOracleDate, Exception): the Collaboration provider's copy, compiled in from Evtaren.G8CLS.DataProvider.Collaboration.
     /// </summary>
     internal class clsCommonFunction : Evtaren.G8CLS.DataProvider.Collaboration.clsCommonFunction
     {

@@ -8,7 +8,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
     {
         /// <summary>
         /// Returns the name of the application stringInfo[0] from the platform's application
-        /// records (037 Applications); FAILED when the server has no such application.
+        /// records (the platform data provider's Applications); FAILED when the server has no such application.
         /// </summary>
         public string ReteriveServerAppNameR1V1(string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {

@@ -30,7 +30,7 @@ namespace Evtaren.UserControls
             try
             {
                 decimal decVal;
-                NumberFormatInfo cimanCurrencyFormat;
+                NumberFormatInfo numberFormatInfo;
                 string strOtherString = "";
                 string[] numberGroup = null;
 
@@ -38,7 +38,7 @@ namespace Evtaren.UserControls
                 string[] stringGroup2 = null;
 
 
-                cimanCurrencyFormat = new NumberFormatInfo();
+                numberFormatInfo = new NumberFormatInfo();
 
 
 
@@ -122,7 +122,7 @@ namespace Evtaren.UserControls
                         // the '0' count and at most the full length.
                         if (!stringFormatArr[1].Contains("9"))
                         {
-                            cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Length;
+                            numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Length;
 
                         }
                         else if (!stringFormatArr[1].Contains("0")) //Only 9
@@ -131,39 +131,39 @@ namespace Evtaren.UserControls
 
                             if (numberGroup[1].Length > stringFormatArr[1].Length)
                             {
-                                cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Length;
+                                numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Length;
                             }
                             else
                             {
                                 // Example with format "9,999.99" and value 1234.50: the text is
                                 // "1,234.5".
-                                cimanCurrencyFormat.NumberDecimalDigits = numberGroup[1].Length;
+                                numberFormatInfo.NumberDecimalDigits = numberGroup[1].Length;
                             }
                         }
                         else if (numberGroup[1].Length < stringFormatArr[1].Replace("9", "").Length)
                         {
-                            cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Replace("9", "").Length;
+                            numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Replace("9", "").Length;
                         }
                         else if (numberGroup[1].Length > stringFormatArr[1].Length)
                         {
-                            cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Length;
+                            numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Length;
                         }
                         else
                         {
-                            cimanCurrencyFormat.NumberDecimalDigits = numberGroup[1].Length;
+                            numberFormatInfo.NumberDecimalDigits = numberGroup[1].Length;
                         }
                     }
                     else if (stringFormatArr.Length > 1)
                     {
-                        cimanCurrencyFormat.NumberDecimalDigits = stringFormatArr[1].Replace("9", "").Length;
+                        numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Replace("9", "").Length;
                     }
                     else
                     {
-                        cimanCurrencyFormat.NumberDecimalDigits = 0;
+                        numberFormatInfo.NumberDecimalDigits = 0;
                     }
 
 
-                    cimanCurrencyFormat.NumberGroupSizes = gr;
+                    numberFormatInfo.NumberGroupSizes = gr;
 
                     // A value shorter than the format's required integer zeros gets a zero prefix.
                     // For example, format "000.00" with value 5 gives "005.00".
@@ -178,11 +178,11 @@ namespace Evtaren.UserControls
                             strOtherString = strOtherString.Remove(0, 1);
                         }
                     }
-                    cimanCurrencyFormat.NumberDecimalSeparator = stringDecimalSeperator;
+                    numberFormatInfo.NumberDecimalSeparator = stringDecimalSeperator;
 
 
 
-                    cimanCurrencyFormat.NumberGroupSeparator = stringGroupSeperator;
+                    numberFormatInfo.NumberGroupSeparator = stringGroupSeperator;
                 }
                 if (value != null)
                 {
@@ -191,7 +191,7 @@ namespace Evtaren.UserControls
                         decVal = (decimal)value;
                         // The "n" format applies the group sizes, separators and decimal places
                         // set above, rounding to that many decimals.
-                        return (decVal < 0 ? "-" + strOtherString + (-decVal).ToString("n", cimanCurrencyFormat) : strOtherString + decVal.ToString("n", cimanCurrencyFormat));
+                        return (decVal < 0 ? "-" + strOtherString + (-decVal).ToString("n", numberFormatInfo) : strOtherString + decVal.ToString("n", numberFormatInfo));
                     }
                     else
                     {
@@ -264,23 +264,23 @@ namespace Evtaren.UserControls
         {
             try
             {
-                NumberFormatInfo cimanCurrencyFormat;
+                NumberFormatInfo numberFormatInfo;
 
                 // The parser uses the configured separators rather than the culture's.
-                cimanCurrencyFormat = new NumberFormatInfo();
+                numberFormatInfo = new NumberFormatInfo();
 
 
-                cimanCurrencyFormat.NumberDecimalSeparator = stringDecimalSeperator;
+                numberFormatInfo.NumberDecimalSeparator = stringDecimalSeperator;
 
 
-                cimanCurrencyFormat.NumberGroupSeparator = stringGroupSeperator;
+                numberFormatInfo.NumberGroupSeparator = stringGroupSeperator;
 
 
 
-                cimanCurrencyFormat.CurrencyDecimalSeparator = stringDecimalSeperator;
+                numberFormatInfo.CurrencyDecimalSeparator = stringDecimalSeperator;
 
 
-                cimanCurrencyFormat.PercentDecimalSeparator = stringDecimalSeperator;
+                numberFormatInfo.PercentDecimalSeparator = stringDecimalSeperator;
                 if (culture == null)
                 {
                     throw new ArgumentNullException("culture");
@@ -295,11 +295,11 @@ namespace Evtaren.UserControls
                         // TryParse with NumberStyles.Any screens the text. The value is then
                         // parsed again with the default number style, and a failure there goes to
                         // the handlers below.
-                        if (Decimal.TryParse((string)value, NumberStyles.Any, cimanCurrencyFormat, out decVal))
+                        if (Decimal.TryParse((string)value, NumberStyles.Any, numberFormatInfo, out decVal))
                         {
 
                             return Decimal.Parse((string)value,
-                                cimanCurrencyFormat);
+                                numberFormatInfo);
                         }
                         else
                         {

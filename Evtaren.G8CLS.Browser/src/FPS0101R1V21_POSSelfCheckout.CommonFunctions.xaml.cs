@@ -31,7 +31,7 @@ namespace Evtaren.G8CLS.Browser
             DataRow objdatarowScanProduct;
             double dbltotalAMT = 0.0;
             double dbQTY = 0.0;
-            DataRow[] barow = null;
+            DataRow[] arrProductRow = null;
             try
             {
                 objdatatableAlternativeProducts = objAlternativeProductSelectionWindowR2V1.SelectedProduct();
@@ -105,13 +105,13 @@ namespace Evtaren.G8CLS.Browser
                             // the same product and colour are left alone.
                             if (CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + objnewdatarow["BEI_ID"].ToString() + "' AND COLOR_ID = '" + objnewdatarow["COLOR_ID"].ToString() + "' AND REFERENCE_6 ='N'").Length > 0)
                             {
-                                barow = CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + objnewdatarow["BEI_ID"].ToString() + "' AND COLOR_ID = '" + objnewdatarow["COLOR_ID"].ToString() + "' AND REFERENCE_6 ='N'");
-                                if (barow != null)
+                                arrProductRow = CommonFunctions.objDatasetTosave.Tables["t2"].Select("BEI_ID = '" + objnewdatarow["BEI_ID"].ToString() + "' AND COLOR_ID = '" + objnewdatarow["COLOR_ID"].ToString() + "' AND REFERENCE_6 ='N'");
+                                if (arrProductRow != null)
                                 {
                                     // The break means only the first matching line is increased,
                                     // even when several match. The continue below then skips the
                                     // insert for this product.
-                                    foreach (DataRow dr in barow)
+                                    foreach (DataRow dr in arrProductRow)
                                     {
                                         int intExistingRowQTY = 0;
                                         int inDefaultQTY = 0;

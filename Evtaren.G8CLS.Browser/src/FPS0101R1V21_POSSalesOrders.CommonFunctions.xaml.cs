@@ -338,13 +338,13 @@ namespace Evtaren.G8CLS.Browser
                                         drRowSelected["ROWID"] = DateTime.Now.ToString("HHmmss") + "_" + CommonFunctions.intRowID++;
                                         // The serial number gets ".0" appended before it is stored
                                         // in PORDI_ID.
-                                        string stringPALASERIAL = CommonFunctions.SerialNoGeneratorR1V9(CommonFunctions.objDatasetTosave.Tables["t2"], "PORDI_ID", datagridLevel2, "PORD_ID", ((DataRowView)datagridLevel1.SelectedItem).Row["PORD_ID"].ToString()) + ".0";
+                                        string stringSerialNo = CommonFunctions.SerialNoGeneratorR1V9(CommonFunctions.objDatasetTosave.Tables["t2"], "PORDI_ID", datagridLevel2, "PORD_ID", ((DataRowView)datagridLevel1.SelectedItem).Row["PORD_ID"].ToString()) + ".0";
                                         drRowSelected["PORD_BE_ID"] = CommonFunctions.stringBeID;
                                         drRowSelected["PORD_ID"] = ((DataRowView)datagridLevel1.SelectedItem).Row["PORD_ID"].ToString();
                                         drRowSelected["BECUR_ID"] = ((DataRowView)datagridLevel1.SelectedItem).Row["BECUR_ID"].ToString();
                                         drRowSelected["DELIVERY_DATE"] = CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DELIVERY_DATE"].ToString() != null ? CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DELIVERY_DATE"] : System.DateTime.Now;
                                         drRowSelected["BEDC_ID"] = ((DataRowView)datagridLevel1.SelectedItem).Row["BEDC_ID"].ToString();
-                                        drRowSelected["PORDI_ID"] = stringPALASERIAL;
+                                        drRowSelected["PORDI_ID"] = stringSerialNo;
                                         drRowSelected["COLOR_ID"] = dr["COLOR_ID"].ToString();
                                         drRowSelected["INV_ATTR_3"] = dr["BARCODE"].ToString();
 

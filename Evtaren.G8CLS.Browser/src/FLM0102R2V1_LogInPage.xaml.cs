@@ -264,9 +264,9 @@ namespace Evtaren.G8CLS.Browser
                             // ApplicationSettings together with the command list and key settings.
                             FCS0101R1V21_Gateway objGatewayPage = new FCS0101R1V21_Gateway(true);
                             string[] s;
-                            UIElement tetx = objGatewayPage.FindName("grdPOSSales") as UIElement;
-                            Grid gese = tetx as Grid;
-                            s = CommonFunctions.GetComponents(gese);
+                            UIElement objPOSSalesElement = objGatewayPage.FindName("grdPOSSales") as UIElement;
+                            Grid grdPOSSales = objPOSSalesElement as Grid;
+                            s = CommonFunctions.GetComponents(grdPOSSales);
                             // The command list and key objects come from App. The editor key
                             // passed here is taken from the first input gesture of App.Editor, so
                             // that command must have a KeyGesture at index 0.

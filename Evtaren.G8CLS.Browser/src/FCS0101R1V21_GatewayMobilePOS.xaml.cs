@@ -922,13 +922,13 @@ namespace Evtaren.G8CLS.Browser
             {
                 #region
 
-                System.Diagnostics.Process Techhelp = new System.Diagnostics.Process();
+                System.Diagnostics.Process objProcess = new System.Diagnostics.Process();
                 // iexplore.exe must be resolvable when the process starts, or Start throws and the
                 // error is shown.
-                Techhelp.StartInfo.FileName = "iexplore.exe";
-                Techhelp.StartInfo.Arguments = "http://help.support.example";
-                Techhelp.Start();
-                Techhelp = null;
+                objProcess.StartInfo.FileName = "iexplore.exe";
+                objProcess.StartInfo.Arguments = "http://help.support.example";
+                objProcess.Start();
+                objProcess = null;
                 #endregion
             }
             catch (Exception error)

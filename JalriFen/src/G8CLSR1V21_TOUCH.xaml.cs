@@ -369,7 +369,7 @@ namespace JalriFen
 
         private void BackgroundWorkerUpdate_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            Dictionary<string, string> objDicwork;
+            Dictionary<string, string> objDictionaryUpdateVersion;
             FileTransferServiceClient objFileTransferService = null;
             FileInfo objFileinfo;
             Process objprocess;
@@ -379,7 +379,7 @@ namespace JalriFen
             int intBuffer = 2048;
             try
             {
-                objDicwork = (Dictionary<string, string>)e.Argument;
+                objDictionaryUpdateVersion = (Dictionary<string, string>)e.Argument;
                 strComputerName = SystemInformation.ComputerName;
                 strDomain = SystemInformation.UserDomainName;
                 strUserName = SystemInformation.UserName;
@@ -387,9 +387,9 @@ namespace JalriFen
 
                 objFileTransferService = new FileTransferServiceClient("BasicHttpBinding_IFileTransferService");
 
-                if (objDicwork["Framework"] == "true")
+                if (objDictionaryUpdateVersion["Framework"] == "true")
                 {
-                    objFileTransferService.DownloadInstaller(objDicwork["ApplicationID"], strComputerName, strDomain, "MSI", strUserName, out strFilePath, out lngFileSize, out objFile);
+                    objFileTransferService.DownloadInstaller(objDictionaryUpdateVersion["ApplicationID"], strComputerName, strDomain, "MSI", strUserName, out strFilePath, out lngFileSize, out objFile);
                     EnsurePathInFolder(strStartUpPath, strFilePath);
                     using (FileStream outputStream = new FileStream(strStartUpPath + @"\" + strFilePath, FileMode.Create, FileAccess.Write))
                     {
@@ -413,7 +413,7 @@ namespace JalriFen
 
                     if (objFileinfo.Exists)
                     {
-                        if (objDicwork["IsMSI"] == "Y")
+                        if (objDictionaryUpdateVersion["IsMSI"] == "Y")
                         {                            
                             string registryKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
 
@@ -421,11 +421,11 @@ namespace JalriFen
                             {                                 
                                 foreach (var stringSubkeys in (key.GetSubKeyNames()).Select(stringSubkeys => new { stringSubkeys, stringParticularName = key.OpenSubKey(stringSubkeys) }).Select(aq => new { stringApplication = aq.stringParticularName.GetValue("DisplayName") }))
                                 {
-                                    if (stringSubkeys.stringApplication != null && stringSubkeys.stringApplication.ToString() == objDicwork["FrameworkID"])
+                                    if (stringSubkeys.stringApplication != null && stringSubkeys.stringApplication.ToString() == objDictionaryUpdateVersion["FrameworkID"])
                                     {
                                         objprocess = new Process();
                                         objprocess.StartInfo.FileName = "msiexec.exe";
-                                        objprocess.StartInfo.Arguments = "/x \"" + objDicwork["DLLInfo"] + "\" /qb";
+                                        objprocess.StartInfo.Arguments = "/x \"" + objDictionaryUpdateVersion["DLLInfo"] + "\" /qb";
                                         objprocess.Start();
                                         objprocess.WaitForExit();
                                         objprocess.Close();
@@ -449,7 +449,7 @@ namespace JalriFen
                         {                           
                             objprocess = new Process();
                             objprocess.StartInfo.FileName = "Expand";
-                            objprocess.StartInfo.Arguments = "\"" + strStartUpPath + @"\" + strFilePath + "\" -F:* \"" + objDicwork["DLLInfo"] + "\"";
+                            objprocess.StartInfo.Arguments = "\"" + strStartUpPath + @"\" + strFilePath + "\" -F:* \"" + objDictionaryUpdateVersion["DLLInfo"] + "\"";
                             objprocess.StartInfo.RedirectStandardError = true;
                             objprocess.StartInfo.RedirectStandardOutput = true;
                             objprocess.StartInfo.UseShellExecute = false;
@@ -467,7 +467,7 @@ namespace JalriFen
                     //Loading values updation
                     
                     XmlDocument objXmlConfigValueTemp = new XmlDocument();
-                    objXmlConfigValueTemp.Load(strStartUpPath + @"\" + objDicwork["ExeName"] + ".config");                    
+                    objXmlConfigValueTemp.Load(strStartUpPath + @"\" + objDictionaryUpdateVersion["ExeName"] + ".config");                    
 
                     var APP_SETTINGS = objXmlConfigValueTemp.SelectNodes("/configuration/appSettings");
                     foreach (XmlNode nodeLOCALDetailsTemp in APP_SETTINGS)
@@ -478,21 +478,21 @@ namespace JalriFen
                             {
                                 if (childnodespricetemp.Attributes["key"].Value.ToString() == "FrameworkVersion")
                                 {
-                                    childnodespricetemp.Attributes["value"].Value = objDicwork["FrameworkVersion"];
+                                    childnodespricetemp.Attributes["value"].Value = objDictionaryUpdateVersion["FrameworkVersion"];
                                     break;
                                 }
 
                             }
                         }
                     }
-                    objXmlConfigValueTemp.Save(strStartUpPath + @"\" + objDicwork["ExeName"] + ".config");
+                    objXmlConfigValueTemp.Save(strStartUpPath + @"\" + objDictionaryUpdateVersion["ExeName"] + ".config");
 
 
                 }
 
-                if (objDicwork["Application"] == "true")
+                if (objDictionaryUpdateVersion["Application"] == "true")
                 {                    
-                    objFileTransferService.DownloadInstaller(objDicwork["ApplicationID"], strComputerName, strDomain, "CAB", strUserName, out strFilePath, out lngFileSize, out objFile);
+                    objFileTransferService.DownloadInstaller(objDictionaryUpdateVersion["ApplicationID"], strComputerName, strDomain, "CAB", strUserName, out strFilePath, out lngFileSize, out objFile);
                     EnsurePathInFolder(strStartUpPath, strFilePath);
 
                     using (FileStream outputStream = new FileStream(strStartUpPath + @"\" + strFilePath, FileMode.Create, FileAccess.Write))
@@ -535,7 +535,7 @@ namespace JalriFen
                         }
                     }
 
-                    objFileTransferService.DownloadInstaller(objDicwork["ApplicationID"] + "1", strComputerName, strDomain, "CAB", strUserName, out strFilePath, out lngFileSize, out objFile);
+                    objFileTransferService.DownloadInstaller(objDictionaryUpdateVersion["ApplicationID"] + "1", strComputerName, strDomain, "CAB", strUserName, out strFilePath, out lngFileSize, out objFile);
                     EnsurePathInFolder(strStartUpPath, strFilePath);
 
                     using (FileStream outputStream = new FileStream(strStartUpPath + @"\" + strFilePath, FileMode.Create, FileAccess.Write))
@@ -620,7 +620,7 @@ namespace JalriFen
 
         private void BackgroundWorkerExtractTemp_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            Dictionary<string, string> objDicwork;
+            Dictionary<string, string> objDictionaryUpdateVersion;
             FileTransferServiceClient objFileTransferService = null;
             FileInfo objFileinfo;
             Process objprocess;
@@ -630,7 +630,7 @@ namespace JalriFen
             int intBuffer = 2048;
             try
             {
-                objDicwork = (Dictionary<string, string>)e.Argument;
+                objDictionaryUpdateVersion = (Dictionary<string, string>)e.Argument;
                 strComputerName = SystemInformation.ComputerName;
                 strDomain = SystemInformation.UserDomainName;
                 strUserName = SystemInformation.UserName;
@@ -638,10 +638,10 @@ namespace JalriFen
 
                 objFileTransferService = new FileTransferServiceClient("BasicHttpBinding_IFileTransferService");
 
-                if (objDicwork["Application"] == "true")
+                if (objDictionaryUpdateVersion["Application"] == "true")
                 {
 
-                    objFileTransferService.DownloadInstaller(objDicwork["ApplicationID"], strComputerName, strDomain, "CAB", strUserName, out strFilePath, out lngFileSize, out objFile);
+                    objFileTransferService.DownloadInstaller(objDictionaryUpdateVersion["ApplicationID"], strComputerName, strDomain, "CAB", strUserName, out strFilePath, out lngFileSize, out objFile);
                     EnsurePathInFolder(strStartUpPath, strFilePath);
 
                     using (FileStream outputStream = new FileStream(strStartUpPath + @"\" + strFilePath, FileMode.Create, FileAccess.Write))

@@ -37,7 +37,7 @@ namespace Evtaren.G8CLS.Browser
         {
             DataTable dtItemsCollection;
             DataTable dtPaymentItems;
-            string stringItemCote;
+            string stringPrint;
             string stringBillNo = "";                    
             try
             {
@@ -61,17 +61,17 @@ namespace Evtaren.G8CLS.Browser
                     // so the Cashier line is never empty.
                     String stringCashierName = Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CREATED_BY"].ToString().Trim().Length > 0 ? Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CREATED_BY"].ToString() : Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringUserName;
 
-                    stringItemCote = "";
+                    stringPrint = "";
 
-                    stringItemCote = stringItemCote + FillSpaceForCenterAlingnment(Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringBOName.ToUpper()) + "\n";
+                    stringPrint = stringPrint + FillSpaceForCenterAlingnment(Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringBOName.ToUpper()) + "\n";
 
-                    stringItemCote = stringItemCote + FillSpaceForCenterAlingnment(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["WAREHOUSE_DESC"].ToString()) + "\n";
+                    stringPrint = stringPrint + FillSpaceForCenterAlingnment(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["WAREHOUSE_DESC"].ToString()) + "\n";
 
                     if (stringAddressList != null)
                     {
                         for (int i = 0; i < stringAddressList.Length; i++)
                         {
-                            stringItemCote = stringItemCote + FillSpaceForCenterAlingnment(stringAddressList[i]) + "\n";
+                            stringPrint = stringPrint + FillSpaceForCenterAlingnment(stringAddressList[i]) + "\n";
                         }
                     }
 
@@ -80,7 +80,7 @@ namespace Evtaren.G8CLS.Browser
                         // The first argument tells the right-alignment helper how many columns the
                         // left-hand part already takes. That lets the Fax text end at the right
                         // edge on the same line.
-                        stringItemCote = stringItemCote +
+                        stringPrint = stringPrint +
                             "Tel:" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseTelNo.Trim() +
                             FillSpaceForRightAlingment((8 + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseTelNo.Trim().Length), " Fax:" + (Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseFax ?? "").Trim())
                             + "\n";
@@ -88,19 +88,19 @@ namespace Evtaren.G8CLS.Browser
 
                     if ((Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseEmailID != null) && (Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseEmailID.Length > 0))
                     {
-                        stringItemCote = stringItemCote +  FillSpaceForCenterAlingnment("Email:" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseEmailID.Trim()) + "\n";
+                        stringPrint = stringPrint +  FillSpaceForCenterAlingnment("Email:" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringLoginWarehouseEmailID.Trim()) + "\n";
                     }
 
-                    stringItemCote = stringItemCote + writtenLine() + "\n";
-                    stringItemCote = stringItemCote + "Bill No  :" + stringBillNo + "\n";
+                    stringPrint = stringPrint + writtenLine() + "\n";
+                    stringPrint = stringPrint + "Bill No  :" + stringBillNo + "\n";
                     // TRANS_DATE is parsed twice, once for the day/month/year part and once for
                     // the 12-hour time with AM/PM. A value that cannot be parsed throws and lands
                     // in the catch below, so nothing is printed.
-                    stringItemCote = stringItemCote + "Date     :" + DateTime.Parse(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("dd/MM/yyyy") + " " + DateTime.Parse(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("h:mm:ss tt") + "\n";
+                    stringPrint = stringPrint + "Date     :" + DateTime.Parse(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("dd/MM/yyyy") + " " + DateTime.Parse(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("h:mm:ss tt") + "\n";
                     // The BECUR_ID value is pushed to the right edge of the Cashier line. The
                     // first argument counts the columns already used on the left.
-                    stringItemCote = stringItemCote + "Cashier  :" + stringCashierName + FillSpaceForRightAlingment((11 + stringCashierName.Length), Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BECUR_ID"].ToString()) + "\n";
-                    stringItemCote = stringItemCote + writtenLine() + "\n";
+                    stringPrint = stringPrint + "Cashier  :" + stringCashierName + FillSpaceForRightAlingment((11 + stringCashierName.Length), Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BECUR_ID"].ToString()) + "\n";
+                    stringPrint = stringPrint + writtenLine() + "\n";
 
 
                     if ((Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave != null) && (Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables.Contains("t2")) && (Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t2"].Rows.Count > 0))
@@ -127,7 +127,7 @@ namespace Evtaren.G8CLS.Browser
                             // a name is cut to 20 characters.
                             if (row["ITEM_NAME"].ToString().Length > (intNoOfChar - 20))
                             {
-                                stringItemCote = stringItemCote + row["ITEM_NAME"].ToString().Remove(intNoOfChar - 20) + " "
+                                stringPrint = stringPrint + row["ITEM_NAME"].ToString().Remove(intNoOfChar - 20) + " "
                                     + stringDiscountHeader + " "
                                     + row["BEI_ID"].ToString() + " " + row["COLOR_ID"].ToString() + "\n"
                                     ;
@@ -136,7 +136,7 @@ namespace Evtaren.G8CLS.Browser
                             {
                                 // Shorter names are padded so the two ids start in the same column
                                 // on each line.
-                                stringItemCote = stringItemCote + row["ITEM_NAME"].ToString()
+                                stringPrint = stringPrint + row["ITEM_NAME"].ToString()
                                     + writtenSpace(intNoOfChar - 20 - row["ITEM_NAME"].ToString().Length, "") + " "
                                     + stringDiscountHeader + " "
                                     + row["BEI_ID"].ToString() + " " + row["COLOR_ID"].ToString() + "\n"
@@ -147,7 +147,7 @@ namespace Evtaren.G8CLS.Browser
                             // quantity, unit price and line total. For example, with 42 columns
                             // the widths are 9, 14 and 15. The "  x" between quantity and price
                             // takes the rest.
-                            stringItemCote = stringItemCote
+                            stringPrint = stringPrint
                                 + FillSpaceForQtyAndAmount((intNoOfChar / 3) - 5, GSValidatation.ConvertToAppFormat(row["QTY"].ToString(), "QTYFORMAT")) + "  x"
                                 + FillSpaceForQtyAndAmount(intNoOfChar / 3, GSValidatation.ConvertToAppFormat(row["UNIT_PRICE"].ToString(), "UNITFORMAT"))
                                 + FillSpaceForQtyAndAmount(intNoOfChar / 3 + 1, GSValidatation.ConvertToAppFormat(row["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
@@ -157,7 +157,7 @@ namespace Evtaren.G8CLS.Browser
                     }
 
                     // FOR ADDING EMPTY SPACE AFTER ITEM LINES
-                    stringItemCote += "\n";
+                    stringPrint += "\n";
 
                     // FOR PRINTING 'ITEM PURCHASES COUNT'
                     if ((Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave != null)
@@ -167,7 +167,7 @@ namespace Evtaren.G8CLS.Browser
                     {
                         // The newline is part of the centred text, so it counts toward the
                         // centring width.
-                        stringItemCote += FillSpaceForCenterAlingnment("Items Purchased: " + GetTotalItemsPurchased().ToString() + "\n");
+                        stringPrint += FillSpaceForCenterAlingnment("Items Purchased: " + GetTotalItemsPurchased().ToString() + "\n");
                     }
 
                     //Remarks to Indicate Copy Print
@@ -175,29 +175,29 @@ namespace Evtaren.G8CLS.Browser
                     {
                         // PRINT_STATUS "Y" marks a receipt that has been printed before, so
                         // reprints carry this remark.
-                        stringItemCote += FillSpaceForCenterAlingnment("Duplicate Copy" + "\n");
+                        stringPrint += FillSpaceForCenterAlingnment("Duplicate Copy" + "\n");
                     }
                     //Remarks to Indicate Copy Print
 
-                    stringItemCote = stringItemCote + writtenLine() + "\n";
+                    stringPrint = stringPrint + writtenLine() + "\n";
 
                     String stringGross = GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
 
                     // Amount columns use intNoOfChar - 19 so they line up under the 17-character
                     // labels.
-                    stringItemCote = stringItemCote + " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrint = stringPrint + " Total Amount   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     // The discount shown is the header discount minus the round-down amount. The
                     // line appears only when that net value is above zero.
                     double dblDiscountTotalAmount = GetCorporatePOSDiscRoundownAmount();
                     if (Convert.ToDouble(dblDiscountTotalAmount.ToString()) > 0)
-                        stringItemCote = stringItemCote + " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(GetCorporatePOSDiscRoundownAmount().ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringPrint = stringPrint + " Discount Amount:" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(GetCorporatePOSDiscRoundownAmount().ToString(), "CURRENCYFORMAT")) + "\n";
                     // The Before GST and GST amounts use a fixed width of 14, unlike the other
                     // totals.
-                    stringItemCote = stringItemCote + " Before GST     :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
-                    stringItemCote = stringItemCote + " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
-                    stringItemCote = stringItemCote
+                    stringPrint = stringPrint + " Before GST     :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrint = stringPrint + " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount(14, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    stringPrint = stringPrint
                         + FillSpaceForQtyAndAmount(intNoOfChar - 19, "_________________") + "\n";
-                    stringItemCote = stringItemCote + " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
+                    stringPrint = stringPrint + " After GST      :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                     // A positive outstanding balance prints the payments and then a Balance Amount
                     // line. Otherwise only the payments are listed.
@@ -209,17 +209,17 @@ namespace Evtaren.G8CLS.Browser
                             // REFERENCE_NO_1, so they always print in reference order.
                             dtPaymentItems = Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t4"].Select().CopyToDataTable();
                             dtPaymentItems.DefaultView.Sort = "REFERENCE_NO_1 ASC";
-                            stringItemCote = stringItemCote + " Voucher /Cash Received " + "\n\n";
+                            stringPrint = stringPrint + " Voucher /Cash Received " + "\n\n";
                             foreach (DataRow row in dtPaymentItems.DefaultView.ToTable().Rows)
                             {
-                                stringItemCote = stringItemCote
+                                stringPrint = stringPrint
                                     + "     "
                                     + row["BEPYTT_ID"].ToString()
                                     + FillSpaceForQtyAndAmount(intNoOfChar - (row["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(row["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT"))
                                     + "\n\n";
                             }
 
-                            stringItemCote = stringItemCote + " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            stringPrint = stringPrint + " Balance Amount :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
 
                     }
@@ -229,10 +229,10 @@ namespace Evtaren.G8CLS.Browser
                         {
                             dtPaymentItems = Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t4"].Select().CopyToDataTable();
                             dtPaymentItems.DefaultView.Sort = "REFERENCE_NO_1 ASC";
-                            stringItemCote = stringItemCote + " Voucher /Cash Received " + "\n\n";
+                            stringPrint = stringPrint + " Voucher /Cash Received " + "\n\n";
                             foreach (DataRow row in dtPaymentItems.DefaultView.ToTable().Rows)
                             {
-                                stringItemCote = stringItemCote
+                                stringPrint = stringPrint
                                     + "     "
                                     + row["BEPYTT_ID"].ToString()
                                     + FillSpaceForQtyAndAmount(intNoOfChar - (row["BEPYTT_ID"].ToString().Length + 7), GSValidatation.ConvertToAppFormat(row["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT"))
@@ -245,22 +245,22 @@ namespace Evtaren.G8CLS.Browser
                     // zero. When shown, it has a leading minus sign.
                     if ((Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "RETURNED") && (Convert.ToDouble(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString()) != 0.0))
                     {
-                        stringItemCote = stringItemCote + " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        stringPrint = stringPrint + " Change Given   :" + FillSpaceForQtyAndAmount(intNoOfChar - 19, "-" + GSValidatation.ConvertToAppFormat(Evtaren.G8CLS.ClientLibrary.CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
 
                     // ADD SPACE AND PRINT NOTE 
-                    stringItemCote += "\n";
-                    stringItemCote += FillSpaceForCenterAlingnment("******* THANK YOU *******" + "\n");
-                    stringItemCote += FillSpaceForCenterAlingnment("GOODS SOLD ARE NOT RETURNABLE" + "\n");
-                    stringItemCote += FillSpaceForCenterAlingnment("AND NOT REFUNDABLE" + "\n\n");
-                    stringItemCote += FillSpaceForCenterAlingnment("CO REG NO  :" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringRptRegistrationNo) + "\n";
-                    stringItemCote += FillSpaceForCenterAlingnment("GST REG NO :" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringRptTaxRefNo) + "\n";
+                    stringPrint += "\n";
+                    stringPrint += FillSpaceForCenterAlingnment("******* THANK YOU *******" + "\n");
+                    stringPrint += FillSpaceForCenterAlingnment("GOODS SOLD ARE NOT RETURNABLE" + "\n");
+                    stringPrint += FillSpaceForCenterAlingnment("AND NOT REFUNDABLE" + "\n\n");
+                    stringPrint += FillSpaceForCenterAlingnment("CO REG NO  :" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringRptRegistrationNo) + "\n";
+                    stringPrint += FillSpaceForCenterAlingnment("GST REG NO :" + Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringRptTaxRefNo) + "\n";
                     // A null website prints as an empty centred line rather than failing.
-                    stringItemCote += FillSpaceForCenterAlingnment(Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringUserWebSite ?? "") + "\n";
+                    stringPrint += FillSpaceForCenterAlingnment(Evtaren.G8CLS.ClientLibrary.CommonFunctions.stringUserWebSite ?? "") + "\n";
 
                     // The whole receipt goes to the printer as raw text in one call. The page
                     // graphics from the event are not drawn on.
-                    RawPrinterHelper.SendStringToPrinter(PRINTER_NAME, stringItemCote);
+                    RawPrinterHelper.SendStringToPrinter(PRINTER_NAME, stringPrint);
 
                     // The print document ends after this single page.
                     e.HasMorePages = false;

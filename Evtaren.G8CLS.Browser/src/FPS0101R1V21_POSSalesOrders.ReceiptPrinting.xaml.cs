@@ -41,21 +41,21 @@ namespace Evtaren.G8CLS.Browser
                     // overwrites a field when t1 holds a non-blank value.
                     GetWhseFaxTelEmailDetails();
                     DataTable dtt, dts;
-                    string mInprints = "";
+                    string strText = "";
                     // Each newline-separated part of the address is centred on its own line. An
                     // empty address still produces one empty centred line.
                     string[] stringWarehouseAddresses = CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["WAREHOUSE_ADDRESS"].ToString().Split('\n');
                     // The cashier falls back to the logged-in user when CREATED_BY is blank.
                     string mStr7 = CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CREATED_BY"].ToString().Trim().Length > 0 ? CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CREATED_BY"].ToString() : CommonFunctions.stringUserName;
 
-                    mInprints = "";
-                    mInprints = mInprints + FillSpaceForCenterAlingnment(CommonFunctions.stringBOName.ToUpper()) + "\n";
-                    mInprints = mInprints + FillSpaceForCenterAlingnment(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["WAREHOUSE_DESC"].ToString()) + "\n";
+                    strText = "";
+                    strText = strText + FillSpaceForCenterAlingnment(CommonFunctions.stringBOName.ToUpper()) + "\n";
+                    strText = strText + FillSpaceForCenterAlingnment(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["WAREHOUSE_DESC"].ToString()) + "\n";
                     if (stringWarehouseAddresses != null)
                     {
                         for (int i = 0; i < stringWarehouseAddresses.Length; i++)
                         {
-                            mInprints = mInprints + FillSpaceForCenterAlingnment(stringWarehouseAddresses[i]) + "\n";
+                            strText = strText + FillSpaceForCenterAlingnment(stringWarehouseAddresses[i]) + "\n";
                         }
                     }
                     if ((CommonFunctions.stringLoginWarehouseTelNo != null && CommonFunctions.stringLoginWarehouseTelNo.Length > 0) ||
@@ -63,22 +63,22 @@ namespace Evtaren.G8CLS.Browser
                     {
                         // The first argument is the width already used on the line, so Fax is
                         // pushed towards the right edge after the telephone number.
-                        mInprints = mInprints + "Tel:" + (CommonFunctions.stringLoginWarehouseTelNo ?? "").Trim() + FillSpaceForRightAlingment((8 + (CommonFunctions.stringLoginWarehouseTelNo ?? "").Trim().Length), " Fax:" + (CommonFunctions.stringLoginWarehouseFax ?? "").Trim()) + "\n";
+                        strText = strText + "Tel:" + (CommonFunctions.stringLoginWarehouseTelNo ?? "").Trim() + FillSpaceForRightAlingment((8 + (CommonFunctions.stringLoginWarehouseTelNo ?? "").Trim().Length), " Fax:" + (CommonFunctions.stringLoginWarehouseFax ?? "").Trim()) + "\n";
                     }
                     if (CommonFunctions.stringLoginWarehouseEmailID != null && CommonFunctions.stringLoginWarehouseEmailID.Length > 0)
                     {
-                        mInprints = mInprints + FillSpaceForCenterAlingnment("Email:" + CommonFunctions.stringLoginWarehouseEmailID.Trim()) + "\n";
+                        strText = strText + FillSpaceForCenterAlingnment("Email:" + CommonFunctions.stringLoginWarehouseEmailID.Trim()) + "\n";
                     }
-                    mInprints = mInprints + writtenLine() + "\n";
-                    mInprints = mInprints + "Bill No  :" + CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PORD_ID"].ToString() + "\n";
+                    strText = strText + writtenLine() + "\n";
+                    strText = strText + "Bill No  :" + CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PORD_ID"].ToString() + "\n";
                     // TRANS_DATE is parsed from its text twice, once for the date and once for the
                     // time. The result looks like "03/06/2024 2:05:09 PM".
-                    mInprints = mInprints + "Date     :" + Convert.ToDateTime(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("dd/MM/yyyy") + " " +
+                    strText = strText + "Date     :" + Convert.ToDateTime(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("dd/MM/yyyy") + " " +
                         Convert.ToDateTime(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("h:mm:ss tt") + "\n";
                     // The currency id is right-aligned on the cashier line.
-                    mInprints = mInprints + "Cashier  :" + mStr7 + FillSpaceForRightAlingment((11 + mStr7.Length)
+                    strText = strText + "Cashier  :" + mStr7 + FillSpaceForRightAlingment((11 + mStr7.Length)
                                         , CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BECUR_ID"].ToString()) + "\n";
-                    mInprints = mInprints + writtenLine() + "\n"; ;
+                    strText = strText + writtenLine() + "\n"; ;
 
                     if (CommonFunctions.objDatasetTosave != null && CommonFunctions.objDatasetTosave.Tables.Contains("t2") && CommonFunctions.objDatasetTosave.Tables["t2"].Rows.Count > 0)
                     {
@@ -96,26 +96,26 @@ namespace Evtaren.G8CLS.Browser
                             // positive.
                             if (_DataRow["ITEM_NAME"].ToString().Length > intNoOfChar - 20)
                             {
-                                mInprints = mInprints + _DataRow["ITEM_NAME"].ToString().Remove(intNoOfChar - 20) + " " + strDisc + " " + _DataRow["BEI_ID"].ToString() + " " + _DataRow["COLOR_ID"].ToString() + "\n";
+                                strText = strText + _DataRow["ITEM_NAME"].ToString().Remove(intNoOfChar - 20) + " " + strDisc + " " + _DataRow["BEI_ID"].ToString() + " " + _DataRow["COLOR_ID"].ToString() + "\n";
                             }
                             else
                             {
-                                mInprints = mInprints + _DataRow["ITEM_NAME"].ToString() + writtenSpace((intNoOfChar - 20) - _DataRow["ITEM_NAME"].ToString().Length, "") + " " + strDisc + " " + _DataRow["BEI_ID"].ToString() + " " + _DataRow["COLOR_ID"].ToString() + "\n";
+                                strText = strText + _DataRow["ITEM_NAME"].ToString() + writtenSpace((intNoOfChar - 20) - _DataRow["ITEM_NAME"].ToString().Length, "") + " " + strDisc + " " + _DataRow["BEI_ID"].ToString() + " " + _DataRow["COLOR_ID"].ToString() + "\n";
                             }
                             // This is the second line of each item: quantity, "  x", unit price
                             // and line total, in widths of n/3 - 5, n/3 and n/3 + 1. With 42
                             // columns that is 9 + 3 + 14 + 15 = 41 characters.
-                            mInprints = mInprints + FillSpaceForQtyAndAmount(((intNoOfChar / 3) - 5), GSValidatation.ConvertToAppFormat(_DataRow["QTY"].ToString(), "QTYFORMAT")) + "  x" + FillSpaceForQtyAndAmount((intNoOfChar / 3), GSValidatation.ConvertToAppFormat(_DataRow["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount(((intNoOfChar / 3) + 1), GSValidatation.ConvertToAppFormat(_DataRow["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            strText = strText + FillSpaceForQtyAndAmount(((intNoOfChar / 3) - 5), GSValidatation.ConvertToAppFormat(_DataRow["QTY"].ToString(), "QTYFORMAT")) + "  x" + FillSpaceForQtyAndAmount((intNoOfChar / 3), GSValidatation.ConvertToAppFormat(_DataRow["UNIT_PRICE"].ToString(), "UNITFORMAT")) + FillSpaceForQtyAndAmount(((intNoOfChar / 3) + 1), GSValidatation.ConvertToAppFormat(_DataRow["TOTAL_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
 
                     }
-                    mInprints += "\n";
+                    strText += "\n";
                     if (CommonFunctions.objDatasetTosave != null && CommonFunctions.objDatasetTosave.Tables.Contains("t2") && CommonFunctions.objDatasetTosave.Tables["t2"].Rows.Count > 0)
                     {
                        
                             // The newline sits inside the centred text, so it is counted in the
                             // centring width.
-                            mInprints = mInprints + FillSpaceForCenterAlingnment("Items Purchased: " + GetTotalItemsPurchased().ToString() + "\n");
+                            strText = strText + FillSpaceForCenterAlingnment("Items Purchased: " + GetTotalItemsPurchased().ToString() + "\n");
                         
                     }
 
@@ -123,28 +123,28 @@ namespace Evtaren.G8CLS.Browser
                     // marked as a duplicate.
                     if (CommonFunctions.objDatasetTosave != null && CommonFunctions.objDatasetTosave.Tables.Contains("t1") && CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PRINT_STATUS"].ToString() == "Y")
                     {
-                        mInprints += FillSpaceForCenterAlingnment("Duplicate Copy\n");
+                        strText += FillSpaceForCenterAlingnment("Duplicate Copy\n");
                     }
-                    mInprints = mInprints + writtenLine() + "\n";
+                    strText = strText + writtenLine() + "\n";
                     string strGrossAmt = GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT");
-                    mInprints = mInprints + " Total Amount   :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    strText = strText + " Total Amount   :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["GROSS_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString()) > 0)
                     {
-                        mInprints = mInprints + " Discount Amount:" + FillSpaceForQtyAndAmount((intNoOfChar - 19), "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        strText = strText + " Discount Amount:" + FillSpaceForQtyAndAmount((intNoOfChar - 19), "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString()) != 0)
                     {
-                        mInprints = mInprints + " Round down Amt :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        strText = strText + " Round down Amt :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["ROUND_DOWN_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
                     // The GST lines use a fixed width of 14 rather than intNoOfChar - 19.
-                    mInprints = mInprints + " Before GST     :" + FillSpaceForQtyAndAmount((14), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    strText = strText + " Before GST     :" + FillSpaceForQtyAndAmount((14), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAXABLE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     // When no tax percentage is available, GetTaxPresentage returns "", leaving
                     // only "GST" before the colon.
-                    mInprints = mInprints + " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount((14), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
-                    mInprints = mInprints + FillSpaceForQtyAndAmount((intNoOfChar - 19), "_________________") + "\n";
+                    strText = strText + " GST " + GetTaxPresentage().ToString() + "         :" + FillSpaceForQtyAndAmount((14), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TAX_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                    strText = strText + FillSpaceForQtyAndAmount((intNoOfChar - 19), "_________________") + "\n";
                     // The after-GST figure is ROUND_DOWN_TOL_AMT, not a sum of the lines above.
-                    mInprints = mInprints + " After GST      :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n";
-                    mInprints = mInprints + "\n";
+                    strText = strText + " After GST      :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(GetTotalAmount().ToString(), "CURRENCYFORMAT")) + "\n";
+                    strText = strText + "\n";
                     // Payments are listed in both branches. The Balance Amount line appears only
                     // when TOTAL_BALANCE_AMT is above zero.
                     if (Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString()) > 0)
@@ -156,27 +156,27 @@ namespace Evtaren.G8CLS.Browser
                             // Payments print in REFERENCE_NO_1 order. The sort takes effect only
                             // through DefaultView.ToTable below, not through dts.Rows.
                             dts.DefaultView.Sort = "REFERENCE_NO_1 ASC";
-                            mInprints += " Voucher /Cash Received \n\n";
+                            strText += " Voucher /Cash Received \n\n";
                             foreach (DataRow _DataRow in dts.DefaultView.ToTable().Rows)
                             {
                                 // For cash the amount shown is REFERENCE_NO_2; every other payment
                                 // type shows GROSS_AMOUNT.
                                 if (_DataRow["BEPYTT_ID"].ToString() == "CASH")
                                 {
-                                    mInprints = mInprints + "     " + _DataRow["BEPYTT_ID"].ToString() +
+                                    strText = strText + "     " + _DataRow["BEPYTT_ID"].ToString() +
                                         FillSpaceForQtyAndAmount((intNoOfChar - (_DataRow["BEPYTT_ID"].ToString().Length + 7)),
                                         GSValidatation.ConvertToAppFormat(_DataRow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                                 }
                                 else
                                 {
-                                    mInprints = mInprints + "     " + _DataRow["BEPYTT_ID"].ToString() +
+                                    strText = strText + "     " + _DataRow["BEPYTT_ID"].ToString() +
                                     FillSpaceForQtyAndAmount((intNoOfChar - (_DataRow["BEPYTT_ID"].ToString().Length + 7)),
                                     GSValidatation.ConvertToAppFormat((_DataRow["GROSS_AMOUNT"].ToString()), "CURRENCYFORMAT")) + "\n\n";
                                 }
                             }
 
-                            mInprints += " Balance Amount :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                            strText += " Balance Amount :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TOTAL_BALANCE_AMT"].ToString(), "CURRENCYFORMAT")) + "\n";
                         }
                     }
                     else
@@ -185,19 +185,19 @@ namespace Evtaren.G8CLS.Browser
                         {
                             dts = CommonFunctions.objDatasetTosave.Tables["t4"].Select("").CopyToDataTable();
                             dts.DefaultView.Sort = "REFERENCE_NO_1 ASC";
-                            mInprints += " Voucher /Cash Received \n\n";
+                            strText += " Voucher /Cash Received \n\n";
                             foreach (DataRow _DataRow in dts.DefaultView.ToTable().Rows)
                             {
                                 if (_DataRow["BEPYTT_ID"].ToString() == "CASH")
                                 {
-                                    mInprints = mInprints + "     " + _DataRow["BEPYTT_ID"].ToString() +
+                                    strText = strText + "     " + _DataRow["BEPYTT_ID"].ToString() +
                                         FillSpaceForQtyAndAmount((intNoOfChar - (_DataRow["BEPYTT_ID"].ToString().Length + 7)),
                                         GSValidatation.ConvertToAppFormat(_DataRow["REFERENCE_NO_2"].ToString(), "CURRENCYFORMAT")) + "\n\n";
 
                                 }
                                 else
                                 {
-                                    mInprints = mInprints + "     " + _DataRow["BEPYTT_ID"].ToString() +
+                                    strText = strText + "     " + _DataRow["BEPYTT_ID"].ToString() +
                                     FillSpaceForQtyAndAmount((intNoOfChar - (_DataRow["BEPYTT_ID"].ToString().Length + 7)),
                                     GSValidatation.ConvertToAppFormat(_DataRow["GROSS_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n\n";
                                 }
@@ -210,20 +210,20 @@ namespace Evtaren.G8CLS.Browser
                     // zero.
                     if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["PROCESS_STATUS"].ToString() != "RETURNED" && Convert.ToDouble(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString()) != 0)
                     {
-                        mInprints = mInprints + " Change Given   :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
+                        strText = strText + " Change Given   :" + FillSpaceForQtyAndAmount((intNoOfChar - 19), "-" + GSValidatation.ConvertToAppFormat(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BALANCE_AMOUNT"].ToString(), "CURRENCYFORMAT")) + "\n";
                     }
 
-                    mInprints += "\n";
-                    mInprints += FillSpaceForCenterAlingnment("******* THANK YOU *******\n");
-                    mInprints += FillSpaceForCenterAlingnment("GOODS SOLD ARE NOT RETURNABLE\n");
-                    mInprints += FillSpaceForCenterAlingnment("AND NOT REFUNDABLE\n\n");
-                    mInprints = mInprints + FillSpaceForCenterAlingnment("CO REG NO  :" + CommonFunctions.stringRptRegistrationNo) + "\n";
-                    mInprints = mInprints + FillSpaceForCenterAlingnment("GST REG NO :" + CommonFunctions.stringRptTaxRefNo) + "\n";
-                    mInprints = mInprints + FillSpaceForCenterAlingnment(CommonFunctions.stringUserWebSite == null ? "" : CommonFunctions.stringUserWebSite) + "\n";
+                    strText += "\n";
+                    strText += FillSpaceForCenterAlingnment("******* THANK YOU *******\n");
+                    strText += FillSpaceForCenterAlingnment("GOODS SOLD ARE NOT RETURNABLE\n");
+                    strText += FillSpaceForCenterAlingnment("AND NOT REFUNDABLE\n\n");
+                    strText = strText + FillSpaceForCenterAlingnment("CO REG NO  :" + CommonFunctions.stringRptRegistrationNo) + "\n";
+                    strText = strText + FillSpaceForCenterAlingnment("GST REG NO :" + CommonFunctions.stringRptTaxRefNo) + "\n";
+                    strText = strText + FillSpaceForCenterAlingnment(CommonFunctions.stringUserWebSite == null ? "" : CommonFunctions.stringUserWebSite) + "\n";
 
                     // The whole receipt goes to the printer as one raw string. Nothing is drawn on
                     // the page graphics, so a single page is reported.
-                    RawPrinterHelper.SendStringToPrinter(PRINTER_NAME, mInprints);
+                    RawPrinterHelper.SendStringToPrinter(PRINTER_NAME, strText);
                     e.HasMorePages = false;
                 }
             }

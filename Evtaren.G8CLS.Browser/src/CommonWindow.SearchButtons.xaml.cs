@@ -756,11 +756,11 @@ namespace Evtaren.G8CLS.Browser
                     // whether to save. Yes saves; No leaves the grid as it is, with no reload.
                     if (CommonFunctions.CheckForUpdates() && CommonFunctions.boolSelectOptionOnlyAllowed == false)
                     {
-                        MessageBoxResult scomScd;
-                        scomScd = MessageBox.Show(CommonFunctions.ShowSystemMessage("SYS_MSG_CLS_00261"),
+                        MessageBoxResult messageBoxResult;
+                        messageBoxResult = MessageBox.Show(CommonFunctions.ShowSystemMessage("SYS_MSG_CLS_00261"),
                             "Confirmation",
                             MessageBoxButton.YesNo, MessageBoxImage.Question);
-                        if (scomScd == MessageBoxResult.Yes)
+                        if (messageBoxResult == MessageBoxResult.Yes)
                         {
                             SaveData();
                         }

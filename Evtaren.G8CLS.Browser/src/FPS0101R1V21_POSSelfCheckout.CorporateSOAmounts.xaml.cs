@@ -159,7 +159,7 @@ namespace Evtaren.G8CLS.Browser
         public void RoundOffCalculforExprValuesCorporateSO()
         {
             double total = 0;
-            double dbhgross = 0, dbhnetamt = 0, dbhdisc_amt = 0, dbhtax_amt = 0, dbh_total = 0, dbhtaxable_amt = 0, dbhneteng = 0;
+            double dbhgross = 0, dbhnetamt = 0, dbhdisc_amt = 0, dbhtax_amt = 0, dbh_total = 0, dbhtaxable_amt = 0, dbhzero = 0;
 
             double DBLNONCHBLE = 0;
 
@@ -180,7 +180,7 @@ namespace Evtaren.G8CLS.Browser
                 // customer, only the discount is stored.
                 if(txtCorportateCustomer1.Text.Trim().Length==0)
                 {
-                    CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT_SO"] = Math.Round(((dbhdisc_amt + dbhneteng + (Convert.ToDouble(DBLNONCHBLE * -1)))), 2);
+                    CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["DISC_AMT_SO"] = Math.Round(((dbhdisc_amt + dbhzero + (Convert.ToDouble(DBLNONCHBLE * -1)))), 2);
                 }
                 else
                 {

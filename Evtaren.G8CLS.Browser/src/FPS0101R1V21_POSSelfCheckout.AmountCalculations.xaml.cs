@@ -467,7 +467,7 @@ namespace Evtaren.G8CLS.Browser
         }
 
         /// <summary>
-        /// 1. by default add the actions or status images in the furniture bnav columns for every record to edit or delete the records
+        /// 1. by default add the actions or status images in the datagridLevel2 image columns for every record to edit or delete the records
         /// on frequecy click
         /// </summary>
         private void CreateActionButtonColumn()

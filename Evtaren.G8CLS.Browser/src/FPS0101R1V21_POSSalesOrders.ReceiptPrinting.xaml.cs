@@ -46,7 +46,7 @@ namespace Evtaren.G8CLS.Browser
                     // empty address still produces one empty centred line.
                     string[] stringWarehouseAddresses = CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["WAREHOUSE_ADDRESS"].ToString().Split('\n');
                     // The cashier falls back to the logged-in user when CREATED_BY is blank.
-                    string mStr7 = CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CREATED_BY"].ToString().Trim().Length > 0 ? CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CREATED_BY"].ToString() : CommonFunctions.stringUserName;
+                    string strCashier = CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CREATED_BY"].ToString().Trim().Length > 0 ? CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["CREATED_BY"].ToString() : CommonFunctions.stringUserName;
 
                     strText = "";
                     strText = strText + FillSpaceForCenterAlingnment(CommonFunctions.stringBOName.ToUpper()) + "\n";
@@ -76,7 +76,7 @@ namespace Evtaren.G8CLS.Browser
                     strText = strText + "Date     :" + Convert.ToDateTime(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("dd/MM/yyyy") + " " +
                         Convert.ToDateTime(CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString()).ToString("h:mm:ss tt") + "\n";
                     // The currency id is right-aligned on the cashier line.
-                    strText = strText + "Cashier  :" + mStr7 + FillSpaceForRightAlingment((11 + mStr7.Length)
+                    strText = strText + "Cashier  :" + strCashier + FillSpaceForRightAlingment((11 + strCashier.Length)
                                         , CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["BECUR_ID"].ToString()) + "\n";
                     strText = strText + writtenLine() + "\n"; ;
 

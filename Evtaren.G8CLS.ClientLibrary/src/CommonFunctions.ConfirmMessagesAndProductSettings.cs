@@ -549,7 +549,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     objDataRowCurrent.Table.Merge(objDataTableWMSSettings, true, MissingSchemaAction.Add);
                                 }
 
-                                String eficode = objDataRowCurrent["BEI_ID"].ToString().Replace("'", "''");
+                                String stringProductID = objDataRowCurrent["BEI_ID"].ToString().Replace("'", "''");
                                 if (objDataRowCurrent.Table.Columns.Contains("SETTINGS_FLAGS"))
                                 {
                                     objDataRowCurrent["SETTINGS_FLAGS"] = "true";
@@ -560,7 +560,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     if (CommonFunctions.objDatasetLOV.Tables.Contains("ReleaseProducts") && CommonFunctions.objDatasetLOV.Tables["ReleaseProducts"].Rows.Count > 0)
                                     {
-                                        drXPath = CommonFunctions.objDatasetLOV.Tables["ReleaseProducts"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = CommonFunctions.objDatasetLOV.Tables["ReleaseProducts"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                     else
                                     {
@@ -568,10 +568,10 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                                         #region Option R1V1 To retrieve LOV locations
 
-                                        DataSet objDataSetR2V1 = objListOfValues.ReteriveRelease_ProductsR1V1(stringCustomerID, " AND (Upper(ID) = Upper('" + eficode + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                        DataSet objDataSetR2V1 = objListOfValues.ReteriveRelease_ProductsR1V1(stringCustomerID, " AND (Upper(ID) = Upper('" + stringProductID + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                         #endregion
 
-                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                 }
                                 #endregion
@@ -580,17 +580,17 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     if (CommonFunctions.objDatasetLOV.Tables.Contains("HubProducts") && CommonFunctions.objDatasetLOV.Tables["HubProducts"].Rows.Count > 0)
                                     {
-                                        drXPath = CommonFunctions.objDatasetLOV.Tables["HubProducts"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = CommonFunctions.objDatasetLOV.Tables["HubProducts"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                     else
                                     {
                                         objListOfValues = new Proxy.ListOfValues.clsListOfValues(ServiceSettings());
                                         #region Option R1V1 To retrieve LOV locations
 
-                                        DataSet objDataSetR2V1 = objListOfValues.ReteriveHub_ProductR1V1(stringCustomerID, " AND (Upper(ID) = Upper('" + eficode + "'))", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                        DataSet objDataSetR2V1 = objListOfValues.ReteriveHub_ProductR1V1(stringCustomerID, " AND (Upper(ID) = Upper('" + stringProductID + "'))", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                         #endregion
 
-                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                 }
                                 #endregion
@@ -599,7 +599,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     if (CommonFunctions.objDatasetLOV.Tables.Contains("ConversionProducts") && CommonFunctions.objDatasetLOV.Tables["ConversionProducts"].Rows.Count > 0)
                                     {
-                                        drXPath = CommonFunctions.objDatasetLOV.Tables["ConversionProducts"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = CommonFunctions.objDatasetLOV.Tables["ConversionProducts"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                     else
                                     {
@@ -618,9 +618,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                                         }
                                         #region Option R1V1 To retrieve LOV locations
 
-                                        DataSet objDataSetR2V1 = objListOfValues.ReteriveConversionLocByISNR1V1(new string[] { stringCustomerID, stringDockCode, null, null, stringLocationID, stringStockStatus, stringQty, stringQty2 }, " AND (Upper(ID) = Upper('" + eficode + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                        DataSet objDataSetR2V1 = objListOfValues.ReteriveConversionLocByISNR1V1(new string[] { stringCustomerID, stringDockCode, null, null, stringLocationID, stringStockStatus, stringQty, stringQty2 }, " AND (Upper(ID) = Upper('" + stringProductID + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                         #endregion
-                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                 }
                                 #endregion
@@ -629,16 +629,16 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     if (CommonFunctions.objDatasetLOV.Tables.Contains("UserProducts") && CommonFunctions.objDatasetLOV.Tables["UserProducts"].Rows.Count > 0)
                                     {
-                                        drXPath = CommonFunctions.objDatasetLOV.Tables["UserProducts"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = CommonFunctions.objDatasetLOV.Tables["UserProducts"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                     else
                                     {
                                         objListOfValues = new Proxy.ListOfValues.clsListOfValues(ServiceSettings());
                                         #region Option R1V1 To retrieve LOV locations
 
-                                        DataSet objDataSetR2V1 = objListOfValues.ApplicationProductsLOVR1V1(stringCustomerID, " AND (Upper(ID) = Upper('" + eficode + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                        DataSet objDataSetR2V1 = objListOfValues.ApplicationProductsLOVR1V1(stringCustomerID, " AND (Upper(ID) = Upper('" + stringProductID + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                         #endregion
-                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + eficode + "'" + stringWhereCon);
+                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + stringProductID + "'" + stringWhereCon);
                                     }
                                 }
                                 #endregion
@@ -649,26 +649,26 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     {
                                         if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0216") && CommonFunctions.objDatasetLOV.Tables.Contains("FOP0216ProductProfiles") && CommonFunctions.objDatasetLOV.Tables["FOP0216ProductProfiles"].Rows.Count > 0)
                                         {
-                                            drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0216ProductProfiles"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                            drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0216ProductProfiles"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                         }
                                         else if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0214") && CommonFunctions.objDatasetLOV.Tables.Contains("FOP0214ProductProfiles") && CommonFunctions.objDatasetLOV.Tables["FOP0214ProductProfiles"].Rows.Count > 0)
                                         {
-                                            drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0214ProductProfiles"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                            drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0214ProductProfiles"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                         }
                                         else if (CommonFunctions.objDatasetLOV.Tables.Contains("FOP0201ProductProfiles") && CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Rows.Count > 0)
                                         {
-                                            drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                            drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                         }
                                         else
                                         {
                                             objListOfValues = new Proxy.ListOfValues.clsListOfValues(ServiceSettings());
                                             #region Option R1V1 To retrieve LOV locations
 
-                                            DataSet objDataSetR2V1 = objListOfValues.ReterivePIProductsR1V1(stringCustomerID, "", " AND (Upper(ID) = Upper('" + eficode + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                            DataSet objDataSetR2V1 = objListOfValues.ReterivePIProductsR1V1(stringCustomerID, "", " AND (Upper(ID) = Upper('" + stringProductID + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                             #endregion
                                             if (objDataSetR2V1 != null)
                                             {
-                                                drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                                drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                             }
                                         }
                                     }
@@ -677,54 +677,54 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     {
                                         if (CommonFunctions.objDatasetLOV.Tables.Contains("UserProducts") && CommonFunctions.objDatasetLOV.Tables["UserProducts"].Rows.Count > 0)
                                         {
-                                            drXPath = CommonFunctions.objDatasetLOV.Tables["UserProducts"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                            drXPath = CommonFunctions.objDatasetLOV.Tables["UserProducts"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                         }
                                         else
                                         {
                                             objListOfValues = new Proxy.ListOfValues.clsListOfValues(ServiceSettings());
                                             #region Option R1V1 To retrieve LOV locations
 
-                                            DataSet objDataSetR2V1 = objListOfValues.ApplicationProductsLOVR1V1(stringCustomerID, " AND (Upper(ID) = Upper('" + eficode + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                            DataSet objDataSetR2V1 = objListOfValues.ApplicationProductsLOVR1V1(stringCustomerID, " AND (Upper(ID) = Upper('" + stringProductID + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                             #endregion
-                                            drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + eficode + "'" + stringWhereCon);
+                                            drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + stringProductID + "'" + stringWhereCon);
                                         }
                                     }
                                     else if (objDataRowRules == null || objDataRowRules["PICK_BY_GRP_ORDERS"].ToString() == "Y")
                                     {
                                         if (CommonFunctions.objDatasetLOV.Tables.Contains("SumOfGrpProducts") && CommonFunctions.objDatasetLOV.Tables["SumOfGrpProducts"].Rows.Count > 0)
                                         {
-                                            drXPath = CommonFunctions.objDatasetLOV.Tables["SumOfGrpProducts"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                            drXPath = CommonFunctions.objDatasetLOV.Tables["SumOfGrpProducts"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                         }
                                         else
                                         {
                                             objListOfValues = new Proxy.ListOfValues.clsListOfValues(ServiceSettings());
                                             #region Option R1V1 To retrieve LOV locations
 
-                                            DataSet objDataSetR2V1 = objListOfValues.ReteriveSumOfGrpProductsR1V1(stringCustomerID, null, ((CommonFunctions.objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView).Row["BEDC_ID"].ToString(), null, "WO", "OUT", " AND (Upper(ISN.BEI_ID) = Upper('" + eficode + "'))", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                            DataSet objDataSetR2V1 = objListOfValues.ReteriveSumOfGrpProductsR1V1(stringCustomerID, null, ((CommonFunctions.objPageCurrent.FindName("datagridLevel1") as DataGrid).SelectedItem as DataRowView).Row["BEDC_ID"].ToString(), null, "WO", "OUT", " AND (Upper(ISN.BEI_ID) = Upper('" + stringProductID + "'))", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                             #endregion
-                                            drXPath = objDataSetR2V1.Tables[0].Select("BEI_ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                            drXPath = objDataSetR2V1.Tables[0].Select("BEI_ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                         }
                                     }
                                     else if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0216") && CommonFunctions.objDatasetLOV.Tables.Contains("FOP0216ProductProfiles") && CommonFunctions.objDatasetLOV.Tables["FOP0216ProductProfiles"].Rows.Count > 0)
                                     {
-                                        drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0216ProductProfiles"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0216ProductProfiles"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                     else if (CommonFunctions.objPageCurrent.Tag.ToString().StartsWith("FOP0214") && CommonFunctions.objDatasetLOV.Tables.Contains("FOP0214ProductProfiles") && CommonFunctions.objDatasetLOV.Tables["FOP0214ProductProfiles"].Rows.Count > 0)
                                     {
-                                        drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0214ProductProfiles"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0214ProductProfiles"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                     else if (CommonFunctions.objDatasetLOV.Tables.Contains("FOP0201ProductProfiles") && CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Rows.Count > 0)
                                     {
-                                        drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                     else
                                     {
                                         objListOfValues = new Proxy.ListOfValues.clsListOfValues(ServiceSettings());
                                         #region Option R1V1 To retrieve LOV locations
 
-                                        DataSet objDataSetR2V1 = objListOfValues.ReterivePIProductsR1V1(stringCustomerID, "", " AND (Upper(ID) = Upper('" + eficode + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                        DataSet objDataSetR2V1 = objListOfValues.ReterivePIProductsR1V1(stringCustomerID, "", " AND (Upper(ID) = Upper('" + stringProductID + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                         #endregion
-                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
 
                                 }
@@ -734,16 +734,16 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     if (CommonFunctions.objDatasetLOV.Tables.Contains("FOP0201ProductProfiles") && CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Rows.Count > 0)
                                     {
-                                        drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = CommonFunctions.objDatasetLOV.Tables["FOP0201ProductProfiles"].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                     if (drXPath != null && drXPath.Length == 0)
                                     {
                                         objListOfValues = new Proxy.ListOfValues.clsListOfValues(ServiceSettings());
                                         #region Option R1V1 To retrieve LOV locations
 
-                                        DataSet objDataSetR2V1 = objListOfValues.ReterivePIProductsR1V1(stringCustomerID, "", " AND (Upper(ISN.ID) = Upper('" + eficode + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
+                                        DataSet objDataSetR2V1 = objListOfValues.ReterivePIProductsR1V1(stringCustomerID, "", " AND (Upper(ISN.ID) = Upper('" + stringProductID + "'))", "", 1, 2, out intRecordCount, out stringStatus, out stringResult);
                                         #endregion
-                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + eficode + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
+                                        drXPath = objDataSetR2V1.Tables[0].Select("ID ='" + stringProductID + "'" + " AND BECUS_ID ='" + stringCustomerID + "'");
                                     }
                                 }
                                 #endregion

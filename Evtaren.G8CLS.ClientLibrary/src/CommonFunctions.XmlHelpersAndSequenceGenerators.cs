@@ -138,8 +138,8 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static string SequenceGenerator(DataTable objDataTable, string stringField, System.Windows.Controls.DataGrid objListview, string stringParentName, string stringParentValue)
         {
             string stringIncrement = "";
-            Int64 intCheckFirateg;
-            Int64 intNextrateg;
+            Int64 intNextFromGrid;
+            Int64 intNextFromDeleted;
             DataRow dr;
             try
             {
@@ -190,9 +190,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     // Substring(2, 6) reads exactly the six digits after "L_". A
                                     // shorter value throws, and the method returns null.
-                                    intCheckFirateg = (Convert.ToInt64(dr[stringField].ToString().Substring(2, 6))) + 1;
-                                    intNextrateg = (Convert.ToInt64(drdelete[stringField].ToString().Substring(2, 6))) + 1;
-                                    if (intCheckFirateg < intNextrateg)
+                                    intNextFromGrid = (Convert.ToInt64(dr[stringField].ToString().Substring(2, 6))) + 1;
+                                    intNextFromDeleted = (Convert.ToInt64(drdelete[stringField].ToString().Substring(2, 6))) + 1;
+                                    if (intNextFromGrid < intNextFromDeleted)
                                         dr = drdelete;
                                 }
                             }
@@ -263,8 +263,8 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static string OrderSequenceGenerator(DataTable objDataTable, string stringField, System.Windows.Controls.DataGrid objListview, string stringParentName, string stringParentValue)
         {
             string stringProgressiveNo = "";
-            Int64 intCheckFirateg;
-            Int64 intNextrateg;
+            Int64 intNextFromGrid;
+            Int64 intNextFromDeleted;
             DataRow dr = null;
             try
             {
@@ -302,9 +302,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 DataRow drdelete = objResultdelete.Last<DataRow>();
                                 // Only the last four characters are compared, so any prefix is
                                 // ignored: "PO1005" and "1005" both read as 1005.
-                                intCheckFirateg = (Convert.ToInt64(dr[stringField].ToString().Substring(dr[stringField].ToString().Length - 4))) + 1;
-                                intNextrateg = (Convert.ToInt64(drdelete[stringField].ToString().Substring(drdelete[stringField].ToString().Length - 4))) + 1;
-                                if (intCheckFirateg < intNextrateg)
+                                intNextFromGrid = (Convert.ToInt64(dr[stringField].ToString().Substring(dr[stringField].ToString().Length - 4))) + 1;
+                                intNextFromDeleted = (Convert.ToInt64(drdelete[stringField].ToString().Substring(drdelete[stringField].ToString().Length - 4))) + 1;
+                                if (intNextFromGrid < intNextFromDeleted)
                                     dr = drdelete;
                             }
                         }
@@ -388,8 +388,8 @@ namespace Evtaren.G8CLS.ClientLibrary
         public static string OrderSequenceGeneratorR1V9(DataTable objDataTable, string stringField, System.Windows.Controls.DataGrid objListview, string stringParentName, string stringParentValue)
         {
             string stringProgressiveNo = "";
-            double intCheckFirateg;
-            double intNextrateg;
+            double doubleNextFromGrid;
+            double doubleNextFromDeleted;
             DataRow dr;
             try
             {
@@ -425,9 +425,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                             DataRow drdelete = objResultdelete.Last<DataRow>();
                             // Only the integer part before the dot is compared, so "3.1" and "3.7"
                             // weigh the same.
-                            intCheckFirateg = (Convert.ToDouble(dr[stringField].ToString().Split('.')[0])) + 1;
-                            intNextrateg = (Convert.ToDouble(drdelete[stringField].ToString().Split('.')[0])) + 1;
-                            if (intCheckFirateg < intNextrateg)
+                            doubleNextFromGrid = (Convert.ToDouble(dr[stringField].ToString().Split('.')[0])) + 1;
+                            doubleNextFromDeleted = (Convert.ToDouble(drdelete[stringField].ToString().Split('.')[0])) + 1;
+                            if (doubleNextFromGrid < doubleNextFromDeleted)
                                 dr = drdelete;
                         }
                     }

@@ -844,12 +844,12 @@ namespace Evtaren.G8CLS.ClientLibrary
                         // the tables after it are not processed.
                         drRows = objDataTable.Select("DML_INDICATOR ='I' OR DML_INDICATOR ='U'");
 
-                        foreach (DataRow drTommRows in drRows)
+                        foreach (DataRow drChangedRow in drRows)
                         {
                             // The comparison is on string form, and equal rows are not written.
-                            if (drTommRows["BEDC_ID_1"].ToString() != drTommRows["BEDC_ID"].ToString())
+                            if (drChangedRow["BEDC_ID_1"].ToString() != drChangedRow["BEDC_ID"].ToString())
                             {
-                                drTommRows["BEDC_ID_1"] = drTommRows["BEDC_ID"].ToString();
+                                drChangedRow["BEDC_ID_1"] = drChangedRow["BEDC_ID"].ToString();
                             }
                         }
                     }

@@ -562,13 +562,13 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                                 if (objDatasetTosave.Tables["t3"].Select("GRN_ID ='" + (objListviewLevel1.SelectedItem as DataRowView).Row["GRN_ID"].ToString() + "'").Length > 0)
                                 {
-                                    var sumDettQry = from selectrow in objDatasetTosave.Tables["t3"].AsEnumerable()
+                                    var sumDetailQry = from selectrow in objDatasetTosave.Tables["t3"].AsEnumerable()
                                                      where selectrow.Field<string>("GRN_ID") == (objListviewLevel1.SelectedItem as DataRowView).Row["GRN_ID"].ToString()
                                                      select selectrow;
 
                                     // Field<decimal> throws InvalidCastException on a DBNull QTY,
                                     // which the handler below reports.
-                                    DETAIL_QTY = sumDettQry.Sum(AddQty => AddQty.Field<decimal>("QTY"));
+                                    DETAIL_QTY = sumDetailQry.Sum(AddQty => AddQty.Field<decimal>("QTY"));
                                 }
                                 else
                                 {

@@ -41,7 +41,7 @@ namespace Evtaren.G8CLS.ClientLibrary
             System.Data.DataTable objDataTableUserSettings = null;
             System.Windows.Controls.DataGrid objDataGrid = null;
             string stringTableName, strGetLevel;
-            object objLevel, objTaBbitem;
+            object objLevel, objTabItem;
             try
             {
                 // Levels run from 1 to 15. Each level has four slots: the level itself (slot 0)
@@ -80,10 +80,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 // The tab name uses the slot plus one, so slot 0 of level 2 looks
                                 // for "tabitemLevel21" and slot 3 looks for "tabitemLevel24". Tab
                                 // names differ from grid names by this offset.
-                                objTaBbitem = objPageInstance.FindName("tabitemLevel" + intLoopCounter.ToString() + (intLoopCounter1+1).ToString());
-                                if (objTaBbitem is System.Windows.Controls.TabItem)
+                                objTabItem = objPageInstance.FindName("tabitemLevel" + intLoopCounter.ToString() + (intLoopCounter1+1).ToString());
+                                if (objTabItem is System.Windows.Controls.TabItem)
                                 {
-                                    ((Evtaren.UserControls.GsTabItem)objTaBbitem).Visibility = System.Windows.Visibility.Collapsed;
+                                    ((Evtaren.UserControls.GsTabItem)objTabItem).Visibility = System.Windows.Visibility.Collapsed;
                                 }
                             }
                             else
@@ -227,7 +227,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                 stringTableName = null;
                 strGetLevel = null;
                 objLevel = null;
-                objTaBbitem = null;
+                objTabItem = null;
             }
         }
         #endregion

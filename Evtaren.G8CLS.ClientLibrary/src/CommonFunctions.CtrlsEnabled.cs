@@ -620,7 +620,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     // Template.FindName only finds parts of an applied template. If the toolbar's
                     // template is null or has not been applied yet, the lookups return null or
                     // throw, and the catch reports the failure.
-                    ContentControl ctrcontToolBar = (ContentControl)objPageCurrent.FindName("ContentControlToolBar");
+                    ContentControl objcontentcontrolToolBar = (ContentControl)objPageCurrent.FindName("ContentControlToolBar");
                     // The toolbar is looked up a second time just for this check. When the page
                     // has no such ContentControl, nothing is changed and no error is shown.
                     if ((ContentControl)objPageCurrent.FindName("ContentControlToolBar") != null)
@@ -637,90 +637,90 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 // missing, the assignments after it in the same case are skipped,
                                 // because the exception ends the whole method.
                                 case 0://Save & Add                   
-                                    (ctrcontToolBar.Template.FindName("btnSave", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnSave", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 case 1://Delete                
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 case 2://Disable Delete          
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 3://Add & Delete           
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 case 4://Disable Add & Delete
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 // The assignments run in order. If Export is missing from the
                                 // template, Save, Delete, Add, Find, Editor and List Value all
                                 // keep their previous state.
                                 case 5://Find Case 
-                                    (ctrcontToolBar.Template.FindName("btnExport", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnSave", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnFind", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnEditor", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnListValue", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnExport", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnSave", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFind", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnEditor", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnListValue", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 6: //List value Case         
-                                    (ctrcontToolBar.Template.FindName("btnListValue", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnListValue", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     // This mirrors the first layout: Editor is enabled only when
                                     // not in search mode.
                                     if (!boolSearch)
                                     {
-                                        (ctrcontToolBar.Template.FindName("btnEditor", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                        (objcontentcontrolToolBar.Template.FindName("btnEditor", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     }
                                     break;
                                 case 7:
-                                    (ctrcontToolBar.Template.FindName("btnListValue", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnListValue", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     if (!boolSearch)
                                     {
-                                        (ctrcontToolBar.Template.FindName("btnEditor", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                        (objcontentcontrolToolBar.Template.FindName("btnEditor", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     }
                                     break;
                                 case 8:// All                        
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnSave", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnSave", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 case 9://None                        
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnSave", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnSave", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 10://Add                     
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 case 11://Disable Add                     
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 // Case 12 goes further than case 9. Save is left as it is, while
                                 // navigation, sort, audit and Next Block are disabled.
                                 case 12://None                       
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnFirst", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnPrevious", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnNext", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnLast", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAscending", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnDescending", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAuditTrial", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAuditLog", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnNextBlock", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFirst", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnPrevious", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnNext", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnLast", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAscending", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDescending", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditTrial", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditLog", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnNextBlock", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 13://Find Case 
-                                    (ctrcontToolBar.Template.FindName("btnListValue", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnEditor", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnListValue", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnEditor", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 14://Find Case 
                                     if (!boolSearch)
                                     {
-                                        (ctrcontToolBar.Template.FindName("btnEditor", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                        (objcontentcontrolToolBar.Template.FindName("btnEditor", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     }
                                     break;
                                 case 15: //Disable Navigation               
@@ -730,107 +730,107 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     {
                                         if (!objPageCurrent.Tag.ToString().StartsWith("FCL1002") && !objPageCurrent.Tag.ToString().StartsWith("FCL1003") && !objPageCurrent.Tag.ToString().StartsWith("FCL08") && !objPageCurrent.Tag.ToString().StartsWith("FCL5002"))
                                         {
-                                            (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                            (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                            (ctrcontToolBar.Template.FindName("btnListValue", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                            (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                            (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                            (objcontentcontrolToolBar.Template.FindName("btnListValue", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                         }
                                     }
-                                    (ctrcontToolBar.Template.FindName("btnFirst", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnPrevious", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnNext", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnLast", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAscending", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnDescending", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFirst", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnPrevious", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnNext", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnLast", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAscending", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDescending", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 16: //Enable Navigation
                                     // As in the first layout, all FCL pages get Delete, Add and
                                     // List Value back, including those that case 15 exempts.
                                     if (objPageCurrent.Tag != null && (objPageCurrent.Tag.ToString().StartsWith("FCL") || objPageCurrent.Tag.ToString().StartsWith("FSL1004") || objPageCurrent.Tag.ToString().StartsWith("FSL0415")))
                                     {
-                                        (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                        (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                        (ctrcontToolBar.Template.FindName("btnListValue", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                        (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                        (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                        (objcontentcontrolToolBar.Template.FindName("btnListValue", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     }
-                                    (ctrcontToolBar.Template.FindName("btnFirst", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnPrevious", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnNext", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnLast", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnAscending", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnDescending", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFirst", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnPrevious", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnNext", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnLast", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAscending", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDescending", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 #region Audit Trial Option
 
                                 case 17://Disable Audit Trial / Log
-                                    (ctrcontToolBar.Template.FindName("btnAuditTrial", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAuditLog", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditTrial", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditLog", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 18:
-                                    (ctrcontToolBar.Template.FindName("btnAuditTrial", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnAuditLog", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditTrial", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditLog", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 case 19://Enable in Editor                               
-                                    (ctrcontToolBar.Template.FindName("btnAuditTrial", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnAuditLog", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnExport", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditTrial", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditLog", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnExport", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 #endregion
 
                                 // Any of these twenty buttons missing from the template stops the
                                 // rest of the list from being disabled.
                                 case 20://New       
-                                    (ctrcontToolBar.Template.FindName("btnDelete", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAdd", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnFirst", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnPrevious", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnNext", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnLast", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAscending", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnDescending", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAuditTrial", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAuditLog", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnNextBlock", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnListValue", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnEditor", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnExport", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnImport", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnEmail", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnTaskList", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnUserSetting", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnLabel", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnHelp", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDelete", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAdd", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFirst", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnPrevious", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnNext", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnLast", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAscending", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDescending", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditTrial", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditLog", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnNextBlock", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnListValue", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnEditor", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnExport", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnImport", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnEmail", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnTaskList", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnUserSetting", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnLabel", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnHelp", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 #region RCRN Forms
 
                                 case 21://Find Enable
-                                    (ctrcontToolBar.Template.FindName("btnFind", ctrcontToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFind", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
                                     break;
                                 case 22://Hide Navigation Buttons
-                                    (ctrcontToolBar.Template.FindName("btnFind", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnFirst", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnPrevious", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnNext", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnLast", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnAscending", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnDescending", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                    (ctrcontToolBar.Template.FindName("btnUserSetting", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFind", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFirst", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnPrevious", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnNext", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnLast", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAscending", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnDescending", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnUserSetting", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 23://Find Disable
-                                    (ctrcontToolBar.Template.FindName("btnFind", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnFind", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 #endregion
                                 // This layout also enables the audit trail button and disables
                                 // tech support.
                                 case 24://Disable Print Button
-                                    (ctrcontToolBar.Template.FindName("btnAuditTrial", ctrcontToolBar) as GsButton).IsEnabled = true;
-                                    (ctrcontToolBar.Template.FindName("btnTechSupport", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                    (objcontentcontrolToolBar.Template.FindName("btnAuditTrial", objcontentcontrolToolBar) as GsButton).IsEnabled = true;
+                                    (objcontentcontrolToolBar.Template.FindName("btnTechSupport", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     break;
                                 case 25://Clear Export Button
                                     // objPageCurrent cannot be null inside this branch, so the
                                     // check always passes.
                                     if (objPageCurrent != null)
                                     {
-                                        (ctrcontToolBar.Template.FindName("btnExport", ctrcontToolBar) as GsButton).IsEnabled = false;
-                                        (ctrcontToolBar.Template.FindName("btnImport", ctrcontToolBar) as GsButton).IsEnabled = false;
+                                        (objcontentcontrolToolBar.Template.FindName("btnExport", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
+                                        (objcontentcontrolToolBar.Template.FindName("btnImport", objcontentcontrolToolBar) as GsButton).IsEnabled = false;
                                     }
                                     break;
                             }

@@ -75,10 +75,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                 }
                 return false;
             }
-            catch (ArgumentOutOfRangeException exceptionArgumentOutOfRangeExceptionerception)
+            catch (ArgumentOutOfRangeException exceptiontext)
             {
-                ShowException(exceptionArgumentOutOfRangeExceptionerception);
-                exceptionArgumentOutOfRangeExceptionerception = null;
+                ShowException(exceptiontext);
+                exceptiontext = null;
                 return false;
             }
             catch (Exception exceptionException)

@@ -32,8 +32,8 @@ namespace Evtaren.G8CLS.ClientLibrary
             string stringForeignColumnValue = "";
             DataRow objDataRowFind;
             string stringTable;
-            int sintGridParent = 0;
-            int sintGridChild = 0;
+            int intSelectedIndexParent = 0;
+            int intSelectedIndexChild = 0;
 
             try
             {
@@ -130,9 +130,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                             // turned off below so that no second, empty row appears under it.
                             objDataGridCurrent.ItemsSource = CollectionViewSource.GetDefaultView(objDataSetFindCone.Tables[stringTable]);
                             if (objDatagrid2 != null)
-                                objDatagrid2.SelectedIndex = sintGridParent;
+                                objDatagrid2.SelectedIndex = intSelectedIndexParent;
                             if (objDatagrid3 != null)
-                                objDatagrid3.SelectedIndex = sintGridChild;
+                                objDatagrid3.SelectedIndex = intSelectedIndexChild;
                             objDataGridCurrent.CanUserAddRows = false;
                             DataGridControlFocus();
                         }
@@ -285,8 +285,8 @@ namespace Evtaren.G8CLS.ClientLibrary
             string stringFGetForeignColumnValue = "";
             string stringForeignColumnValue = "";
             string stringTable;
-            int sintGridParent = 0;
-            int sintGridChild = 0;
+            int intSelectedIndexParent = 0;
+            int intSelectedIndexChild = 0;
 
             try
             {
@@ -360,10 +360,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                             objDataGridCurrent.ItemsSource = CollectionViewSource.GetDefaultView(objDataSetFindCone.Tables[stringTable]);
 
                             if (objDatagrid2 != null)
-                                objDatagrid2.SelectedIndex = sintGridParent;
+                                objDatagrid2.SelectedIndex = intSelectedIndexParent;
 
                             if (objDatagrid3 != null)
-                                objDatagrid3.SelectedIndex = sintGridChild;
+                                objDatagrid3.SelectedIndex = intSelectedIndexChild;
 
                             objDataGridCurrent.CanUserAddRows = false;
                             DataGridControlFocus();
@@ -482,8 +482,8 @@ namespace Evtaren.G8CLS.ClientLibrary
             string stringFGetForeignColumnValue = "";
             string stringForeignColumnValue = "";
             string stringTable;
-            int sintGridParent = 0;
-            int sintGridChild = 0;
+            int intSelectedIndexParent = 0;
+            int intSelectedIndexChild = 0;
 
             try
             {
@@ -538,7 +538,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                     // example, "t2" becomes "datagridLevel2". Its selection is
                                     // saved and restored below, because rebinding can move it.
                                     objDatagrid2 = objPageCurrent.FindName("datagridLevel" + (objDataGridCurrent.SelectedItem as DataRowView).Row.GetParentRow(objDatarelation.ToString()).Table.TableName.Replace("t", "").Trim()) as DataGrid;
-                                    sintGridParent = objDatagrid2.SelectedIndex;
+                                    intSelectedIndexParent = objDatagrid2.SelectedIndex;
                                 }
                             }
                             objDataSetFindCone = objDatasetTosave.Copy();
@@ -580,9 +580,9 @@ namespace Evtaren.G8CLS.ClientLibrary
                             else
                                 objGridContainer.DataContext = CollectionViewSource.GetDefaultView(objDataSetFindCone.Tables[stringTable]);
                             if (objDatagrid2 != null)
-                                objDatagrid2.SelectedIndex = sintGridParent;
+                                objDatagrid2.SelectedIndex = intSelectedIndexParent;
                             if (objDatagrid3 != null)
-                                objDatagrid3.SelectedIndex = sintGridChild;
+                                objDatagrid3.SelectedIndex = intSelectedIndexChild;
                             objDataGridCurrent.CanUserAddRows = false;
                             DataGridControlFocus();
                         }

@@ -288,35 +288,35 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     gridGroupValue.ColumnDefinitions.Add(gridCol);
                     // The totals rule is looked up in the main layout table by the column's
                     // SortMemberPath.
-                    DataRow[] drqwety = objDataTableGridView != null ? objDataTableGridView.Select("ColumnName = '" + col.SortMemberPath + "'") : new DataRow[0];
-                    if (drqwety.Length > 0)
+                    DataRow[] dataRowGrid = objDataTableGridView != null ? objDataTableGridView.Select("ColumnName = '" + col.SortMemberPath + "'") : new DataRow[0];
+                    if (dataRowGrid.Length > 0)
                     {
                         // A total is shown only for DECIMAL columns whose tag2 is "Y". The text
                         // binds to the TOTAL_ expression column that is added to the clone below.
-                        if (drqwety[0]["DataType"].ToString().ToUpper() == "DECIMAL" && drqwety[0]["tag2"].ToString().ToUpper() == "Y")
+                        if (dataRowGrid[0]["DataType"].ToString().ToUpper() == "DECIMAL" && dataRowGrid[0]["tag2"].ToString().ToUpper() == "Y")
                         {
                             TextBlock ptbl1 = new TextBlock();
                             Binding binding1 = new Binding("TOTAL_" + col.SortMemberPath.ToUpper());
                             // tag4 picks the display converter. Any other value leaves the total
                             // unconverted.
-                            if (drqwety[0]["tag4"].ToString().ToUpper() == "EXRATE")
+                            if (dataRowGrid[0]["tag4"].ToString().ToUpper() == "EXRATE")
                             {
 
                                 binding1.Converter = new ListViewExrateValueConverter();
                             }
-                            else if (drqwety[0]["tag4"].ToString().ToUpper() == "WEIGHT")
+                            else if (dataRowGrid[0]["tag4"].ToString().ToUpper() == "WEIGHT")
                             {
                                 binding1.Converter = new ListViewWeightValueConverter();
                             }
-                            else if (drqwety[0]["tag4"].ToString().ToUpper() == "VOLUME")
+                            else if (dataRowGrid[0]["tag4"].ToString().ToUpper() == "VOLUME")
                             {
                                 binding1.Converter = new ListViewVolumeValueConverter();
                             }
-                            else if (drqwety[0]["tag4"].ToString().ToUpper() == "QTY")
+                            else if (dataRowGrid[0]["tag4"].ToString().ToUpper() == "QTY")
                             {
                                 binding1.Converter = new ListViewQtyValueConverter();
                             }
-                            else if (drqwety[0]["tag4"].ToString().ToUpper() == "MONEY")
+                            else if (dataRowGrid[0]["tag4"].ToString().ToUpper() == "MONEY")
                             {
                                 binding1.Converter = new ListViewMoneyValueConverter();
                             }
@@ -552,7 +552,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         {
             // The first search row fills the fixed column combo. Each later row is staged in the
             // two fields and added through BtnAdd_Click as another search line.
-            bool blTrugin_Out = true;
+            bool first = true;
             try
             {
                 // LoadContent reads datagridSelection.Columns, so AddGridviewColumn must already
@@ -570,7 +570,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     {
                         if (dr["DynamicSearchPosition"].ToString() != "")
                         {
-                            if (blTrugin_Out)
+                            if (first)
                             {
                                 cmbbxColumnName.Text = dr["DisplayName"].ToString();
                                 // If setting Text by display name matched no item, the item whose
@@ -586,7 +586,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                         }
                                     }
                                 }
-                                blTrugin_Out = false;
+                                first = false;
                             }
                             else
                             {

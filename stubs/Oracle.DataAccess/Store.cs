@@ -239,7 +239,7 @@ namespace Oracle.DataAccess.Client
             if (kind == "I" && idParameter != null && (id.Length == 0 || idOutput))
             {
                 // An output-only p_id gives back the record's own id input; an empty key the next number.
-                object value = id.Length > 0 ? (object)id : AsType(++lastId, idParameter.OracleDbType);
+                object value = id.Length > 0 ? id : AsType(++lastId, idParameter.OracleDbType);
                 id = Str(value);
                 columns.RemoveAll(c => c.Key == "ID");
                 columns.Insert(0, new KeyValuePair<string, object>("ID", value));

@@ -584,8 +584,7 @@ namespace Oracle.DataAccess.Client
             if (condition.Length == 0 && order.Length == 0) return table;
             try
             {
-                DataView view = new DataView(table, condition, order, DataViewRowState.CurrentRows);
-                return view.ToTable();
+                return new DataView(table, condition, order, DataViewRowState.CurrentRows).ToTable();
             }
             catch (Exception exception)
             {

@@ -329,7 +329,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
             string strDBConn = null;
             string stringNextPrimary=""; 
             string stringChqPrimaryid="";
-            int stringposittensequence = 0;
+            int intPostingSequence = 0;
             string stringPostingStatus = "SUCCESS";
             string[] stringPostingOutput = null;
             try {
@@ -359,9 +359,9 @@ namespace Evtaren.G8CLS.DataProvider.POS
                     for (int loop = 0; loop < rowData.Length; loop++)
                     {
                         objRow = rowData[loop];
-                        // stringposittensequence is never changed, so every row goes through case
+                        // intPostingSequence is never changed, so every row goes through case
                         // 0: one receipt header and one detail line for each payment.
-                        switch (stringposittensequence)
+                        switch (intPostingSequence)
                         {
                             case 0:
                                 //Header Level                  

@@ -106,7 +106,7 @@ namespace Evtaren.G8CLS.DataProvider.POS
                                         }
                                         break;
 
-                                    case 1://Grid Lneita Manipulation
+                                    case 1://Grid Line Item Manipulation
                                         if (rowData["dml_indicator"].ToString() == "U")
                                         {
                                             objCommonFunction.UpdatedRow(objDataSet, objDataset, ref rowData, "t2", "PORDI_ID", stringInfo, out stringStatus, out stringOutputResult);

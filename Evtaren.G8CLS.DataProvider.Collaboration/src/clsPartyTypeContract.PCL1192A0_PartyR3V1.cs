@@ -3,7 +3,7 @@
 using System;
 
 
-using NetOrg = System.Data;
+using System.Data;
 
 
 using Evtaren.G8.ServerEngine;
@@ -24,7 +24,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
         /// procedure signature, so adding, removing or moving a parameter means changing the array
         /// size and every fixed offset below.
         /// </summary>
-        public OracleParameter[] PCL1192A0_PartyR3V1(NetOrg.DataRow objDataRow, string stringFirstSeq, string[] stringInfo, out string
+        public OracleParameter[] PCL1192A0_PartyR3V1(DataRow objDataRow, string stringFirstSeq, string[] stringInfo, out string
         stringCommandText, out string stringID, out string stringStatus, out string[] stringOutputResult)
         {
             OracleParameter[] objParam = null;
@@ -532,17 +532,17 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // characters. The procedure writes its error code, message and details into them,
                 // and they must be read back after execution.
                 objParam[intCounter] = new OracleParameter("p_error_code", OracleDbType.Varchar2, 100);
-                objParam[intCounter].Direction = NetOrg.ParameterDirection.InputOutput;
+                objParam[intCounter].Direction = ParameterDirection.InputOutput;
                 objParam[intCounter].Value = stringErrorCode;
 
                 intCounter += 1;
                 objParam[intCounter] = new OracleParameter("p_error_msg", OracleDbType.Varchar2, 4000);
-                objParam[intCounter].Direction = NetOrg.ParameterDirection.InputOutput;
+                objParam[intCounter].Direction = ParameterDirection.InputOutput;
                 objParam[intCounter].Value = stringErrorMsg;
 
                 intCounter += 1;
                 objParam[intCounter] = new OracleParameter("p_error_details", OracleDbType.Varchar2, 4000);
-                objParam[intCounter].Direction = NetOrg.ParameterDirection.InputOutput;
+                objParam[intCounter].Direction = ParameterDirection.InputOutput;
                 objParam[intCounter].Value = stringErrorDetails;
 
                 intCounter += 1;
@@ -555,13 +555,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // p_id_1 is output only, with a 50 character buffer, and receives an ID from the
                 // procedure.
                 objParam[intCounter] = new OracleParameter("p_id_1", OracleDbType.Varchar2, 50);
-                objParam[intCounter].Direction = NetOrg.ParameterDirection.Output;
+                objParam[intCounter].Direction = ParameterDirection.Output;
                 objParam[intCounter].Value = stringPrimaryID;
 
                 // The return slot is created last but sits at index 0, ahead of all arguments, as
                 // a function's return value must when binding by position.
                 objParam[0] = new OracleParameter("returnValue", OracleDbType.Varchar2, 255);
-                objParam[0].Direction = NetOrg.ParameterDirection.ReturnValue;
+                objParam[0].Direction = ParameterDirection.ReturnValue;
 
                 // SUCCESS and a null output result are set only when every slot has been filled.
                 stringStatus = "SUCCESS";

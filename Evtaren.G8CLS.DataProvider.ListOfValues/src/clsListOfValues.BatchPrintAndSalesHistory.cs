@@ -5,7 +5,7 @@ using Evtaren.G8.ServerEngine;
 using Evtaren.G8.DbManager;
 using Oracle.DataAccess.Client;
 
-///Nace Class Name    : clsListOfValues.cs
+///Class Name         : clsListOfValues.cs
 ///Version No.        : 1.0_1
 ///Date Created       : 01 June 2009
 ///Description        : This Class includes the Procedures of the List Of Value
@@ -18,7 +18,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
 
         #region PKWM0912A0 (Print Batch)
 
-        ///Nace Function Name : PKWM0912A0_GetBatchPrintAPDebitNosListsR1V1
+        ///Function Name      : PKWM0912A0_GetBatchPrintAPDebitNosListsR1V1
         ///Version No.        : 1.0
         ///Date Created       : 1 Sep 08
         ///Description        : To get all the batch print ap debit list.
@@ -212,7 +212,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
 
         #region PCL0951A1 (Sales Price History)
 
-        ///Nace Function Name : PCL0951A1_GetSalesHistoryCustomerListsR1V1
+        ///Function Name      : PCL0951A1_GetSalesHistoryCustomerListsR1V1
         ///Version No.        : 1.0
         ///Date Created       : 1 Sep 08
         ///Description        : To get all the sales price list.
@@ -273,7 +273,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
             }
         }
 
-        ///Nace Function Name : PCL0951A1_GetSalesOrderHistoryListsR1V1
+        ///Function Name      : PCL0951A1_GetSalesOrderHistoryListsR1V1
         ///Version No.        : 1.0
         ///Date Created       : 1 Sep 08
         ///Description        : To get all the sales price list.
@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
 
         #region PLO0901A7 (Stock Management)
 
-        ///Nace Function Name : PLO0901A7_GetStockMgmtJobProductsR1V1
+        ///Function Name      : PLO0901A7_GetStockMgmtJobProductsR1V1
         ///Version No.        : 1.0
         ///Date Created       : 1 Sep 08
         ///Description        : To get all the stock management list.
@@ -402,7 +402,7 @@ namespace Evtaren.G8CLS.DataProvider.ListOfValues
 
         #region PKWM0909A5 (AR Debit Note)
 
-        ///Nace Function Name : PKWM0909A5_GetADNRuleOrderCtrlVariablesR1V1
+        ///Function Name      : PKWM0909A5_GetADNRuleOrderCtrlVariablesR1V1
         ///Version No.        : 1.0_1
         ///Date Created       : 1 Sep 08
         ///Description        : To get the list of all Adn Rule Order Ctrl

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Evtaren.G8.Tests
 {
-    /// <summary>The three POS windows (form FPS0101R1V21) against the structures they load through 027: the Tags that 002
+    /// <summary>The three POS windows (form FPS0101R1V21) against the structures they load through the POS proxy: the Tags that the client library's
     /// CommonFunctions.InsertNewRow reads, the relations it copies keys through, the bindings under grdContainer (BindData), and the
     /// Tags that TextBox_PreviewLostKeyboardFocus reads off every box it is wired to before it works the tenders into the payment.</summary>
     [Collection("Host")]
@@ -60,21 +60,21 @@ namespace Evtaren.G8.Tests
                 { "txtPriceBook", "BEPRIM_ID" }, { "txtQuotationID", "QTN_ID" }, { "txtQuotationID1", "QTN_ID" }, { "txtReference3", "REFERENCE_3" },
                 { "dtpTransDate", "TRANS_DATE" }, { "dtpDeliveryDate", "DELIVERY_DATE" }, { "dtpInstallationDate", "INSTALLATION_DATE" }
             };
-            // The Tags the windows' code and 005 test by name, which are no column.
+            // The Tags the windows' code and the validation library test by name, which are no column.
             string[] stringTestedNames = { "TAB_FOCUS", "DISCOUNT" };
             XNamespace objX = "http://schemas.microsoft.com/winfx/2006/xaml";
             string stringRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
-            foreach (string stringWindow in new[] { "003_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSalesOrders.xaml", "003_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSOrdersNewTabletUI.xaml", "004_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSelfCheckout.xaml" })
+            foreach (string stringWindow in new[] { "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSSalesOrders.xaml", "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSOrdersNewTabletUI.xaml", "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSSelfCheckout.xaml" })
             {
                 Dictionary<string, XElement> objNamed = XDocument.Load(Path.Combine(stringRoot, stringWindow)).Descendants().Where(objElement => objElement.Attribute(objX + "Name") != null).ToDictionary(objElement => (string)objElement.Attribute(objX + "Name"));
                 // Each tab's Tag (the owner column) and each grid's Tag (its key column) is a column of its level's table.
                 foreach (KeyValuePair<string, XElement> objPair in objNamed.Where(objPair => Regex.IsMatch(objPair.Key, "^(tab|datagrid)Level\\d+$")))
                     Assert.True(objDefault.Tables["t" + Regex.Match(objPair.Key, "Level(\\d)").Groups[1].Value].Columns.Contains((string)objPair.Value.Attribute("Tag") ?? ""), stringWindow + " " + objPair.Key);
-                // Each box wired to TextBox_PreviewLostKeyboardFocus (in the XAML, or in SelfCheckout.2.cs's validatedInputs) has
+                // Each box wired to TextBox_PreviewLostKeyboardFocus (in the XAML, or in SelfCheckout.AttachHandlers.cs's validatedInputs) has
                 // the Tag that the handler reads first; the boxes the code names by Tag carry that name, a lookup or a date its t1 column.
                 List<string> listWired = objNamed.Where(objPair => (string)objPair.Value.Attribute("PreviewLostKeyboardFocus") == "TextBox_PreviewLostKeyboardFocus").Select(objPair => objPair.Key).ToList();
-                if (stringWindow.StartsWith("004"))
-                    listWired.AddRange(Regex.Matches(Regex.Match(File.ReadAllText(Path.Combine(stringRoot, "004_EvtarenG8CLSBrowser/src/FPS0101R1V21_POSSelfCheckout.2.cs")), "validatedInputs =\\s*\\{([^}]*)\\}").Groups[1].Value, "\\w+").Cast<Match>().Select(objMatch => objMatch.Value));
+                if (stringWindow.Contains("SelfCheckout"))
+                    listWired.AddRange(Regex.Matches(Regex.Match(File.ReadAllText(Path.Combine(stringRoot, "Evtaren.G8CLS.Browser/src/FPS0101R1V21_POSSelfCheckout.AttachHandlers.cs")), "validatedInputs =\\s*\\{([^}]*)\\}").Groups[1].Value, "\\w+").Cast<Match>().Select(objMatch => objMatch.Value));
                 Assert.Contains("txtCash", listWired);
                 Assert.All(listWired, stringName => Assert.True(objNamed[stringName].Attribute("Tag") != null, stringWindow + " " + stringName));
                 foreach (KeyValuePair<string, string> objPair in objTags.Where(objPair => stringTestedNames.Contains(objPair.Value) || objNamed.ContainsKey(objPair.Key)))
@@ -97,7 +97,7 @@ namespace Evtaren.G8.Tests
                 }
             }
             // Each column the windows' code reads or sets by name on a grid's selected row is a column of that level's table.
-            foreach (string stringFile in new[] { "003_EvtarenG8CLSBrowser", "004_EvtarenG8CLSBrowser" }.SelectMany(stringFolder => Directory.GetFiles(Path.Combine(stringRoot, stringFolder, "src"), "FPS0101R1V21_*.cs")))
+            foreach (string stringFile in Directory.GetFiles(Path.Combine(stringRoot, "Evtaren.G8CLS.Browser", "src"), "FPS0101R1V21_*.cs"))
                 foreach (Match objMatch in Regex.Matches(File.ReadAllText(stringFile), "datagridLevel(\\d)\\w*\\.SelectedItem\\)?\\)?\\.Row\\)?\\[\\s*\"(\\w+)\""))
                     Assert.True(objDefault.Tables["t" + objMatch.Groups[1].Value].Columns.Contains(objMatch.Groups[2].Value), stringFile + " " + objMatch.Value);
         }

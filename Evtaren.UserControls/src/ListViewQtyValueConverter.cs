@@ -1,0 +1,366 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+using System.Windows;
+
+namespace Evtaren.UserControls
+{
+    /// <summary>
+    /// Formats decimal quantities with a picture-style number format and separators held in static
+    /// fields. Because the fields are static, every instance and every bound cell shares them.
+    /// </summary>
+    public sealed class ListViewQtyValueConverter : IValueConverter
+    {
+        internal static bool boolDecimalConvertion;
+        /// <summary>
+        /// Picture format such as "9,999.99" or "000.00". A '9' marks an optional digit and a '0' a
+        /// required one. Empty means no custom layout in Convert.
+        /// </summary>
+        public static String strinNumberFormat = "";
+        public static String stringGroupSeperator = ",";
+        public static String stringDecimalSeperator = ".";
+
+
+
+        /// <summary>
+        /// Converts a decimal value to text using the configured number format and separators.
+        /// </summary>
+        public Object Convert(Object value, Type targetType, Object parameter, CultureInfo culture)
+        {
+            try
+            {
+                decimal decVal;
+                NumberFormatInfo numberFormatInfo;
+                string strOtherString = "";
+                string[] numberGroup = null;
+
+                string[] stringFormatArr = null;
+                string[] stringGroup2 = null;
+
+
+                numberFormatInfo = new NumberFormatInfo();
+
+
+
+
+                // The custom layout is built only when a format is set and the value has text.
+                // Otherwise the bare NumberFormatInfo with its default settings is used.
+                if (strinNumberFormat != "" && value != null && value.ToString().Length > 0)
+                {
+                    // The trimmed text is discarded here. The following lines trim again
+                    // themselves.
+                    value.ToString().Trim();
+                    // The value's text is split into integer and fraction parts. For example,
+                    // "1234.50" gives ["1234", "50"].
+                    if (value.ToString().Contains(stringDecimalSeperator))
+                    {
+                        numberGroup = value.ToString().Trim().Split(stringDecimalSeperator.ToCharArray());
+
+                    }
+                    else
+                    {
+                        numberGroup = value.ToString().Trim().Split(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToCharArray());
+                    }
+
+
+
+                    if (numberGroup.Length > 1)
+                    {
+                        // Trailing zeros are stripped from the fraction, so only significant
+                        // decimals count. "50" becomes "5", and "00" becomes "", which stops the
+                        // loop because an empty string does not end in "0".
+                        if (numberGroup[1].EndsWith("0"))
+                        {
+                            bool blnEndsWith0 = true;
+
+                            while (blnEndsWith0)
+                            {
+                                numberGroup[1] = numberGroup[1].Remove(numberGroup[1].Length - 1);
+
+                                if (!numberGroup[1].EndsWith("0"))
+                                {
+                                    blnEndsWith0 = false;
+                                }
+                            }
+                        }
+                    }
+
+                    // The format is split the same way. For example, "9,999.99" gives ["9,999",
+                    // "99"].
+                    if (strinNumberFormat.Contains(stringDecimalSeperator))
+                    {
+                        stringFormatArr = strinNumberFormat.Split(stringDecimalSeperator.ToCharArray());
+                    }
+                    else
+                    {
+                        stringFormatArr = strinNumberFormat.Split('.');
+                    }
+                                        if (stringFormatArr[0].Contains(stringGroupSeperator))
+                    {
+                        stringGroup2 = stringFormatArr[0].Split(stringGroupSeperator.ToCharArray());
+                    }
+                    else
+                    {
+                        stringGroup2 = stringFormatArr[0].Split(',');
+                    }
+                    // Group sizes are read right to left from the integer part of the format.
+                    // "9,999" splits to ["9", "999"] and gives sizes [3]; the leftmost group is left
+                    // out, and a format without separators gives [0], no grouping. .NET repeats the
+                    // last size for further digits.
+                    int[] gr = new int[stringGroup2.Length > 1 ? stringGroup2.Length - 1 : 1];
+                    int grLen = stringGroup2.Length - 1;
+                    for (int i = 0; i < gr.Length; i++)
+                    {
+                        gr[i] = stringGroup2.Length > 1 ? stringGroup2[grLen].Length : 0;
+                        grLen--;
+                    }
+
+
+                    if (numberGroup.Length > 1 && stringFormatArr.Length > 1)
+                    {
+
+                        // This sets the decimal places shown. All '0' means a fixed count. All '9'
+                        // means the value's significant decimals, capped at the format length. A
+                        // mix means at least the '0' count and at most the full length.
+                        if (!stringFormatArr[1].Contains("9"))
+                        {
+                            numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Length;
+
+                        }
+                        else if (!stringFormatArr[1].Contains("0")) //Only 9
+                        {
+
+
+                            if (numberGroup[1].Length > stringFormatArr[1].Length)
+                            {
+                                numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Length;
+                            }
+                            else
+                            {
+                                // Example with format "9,999.99" and value 1234.50: the
+                                // significant fraction "5" is 1 digit, not over 2, so 1234.5 shows
+                                // as "1,234.5".
+                                numberFormatInfo.NumberDecimalDigits = numberGroup[1].Length;
+                            }
+                        }
+                        else if (numberGroup[1].Length < stringFormatArr[1].Replace("9", "").Length)
+                        {
+                            numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Replace("9", "").Length;
+                        }
+                        else if (numberGroup[1].Length > stringFormatArr[1].Length)
+                        {
+                            numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Length;
+                        }
+                        else
+                        {
+                            numberFormatInfo.NumberDecimalDigits = numberGroup[1].Length;
+                        }
+                    }
+                    else if (stringFormatArr.Length > 1)
+                    {
+                        numberFormatInfo.NumberDecimalDigits = stringFormatArr[1].Replace("9", "").Length;
+                    }
+                    else
+                    {
+                        numberFormatInfo.NumberDecimalDigits = 0;
+                    }
+
+
+                    numberFormatInfo.NumberGroupSizes = gr;
+
+                    // If the value has fewer integer digits than the format's required '0's, the
+                    // missing zeros are built as a prefix. For example, format "000.00" with value
+                    // 5 gives prefix "00" and text "005.00".
+                    numberGroup[0] = numberGroup[0].TrimStart('-');
+                    if (numberGroup[0].Replace(stringGroupSeperator, "").Length < stringFormatArr[0].Replace("9", "").Replace(stringGroupSeperator, "").Length)
+                    {
+                        strOtherString = stringFormatArr[0].Replace("9", "").Remove(stringFormatArr[0].Replace("9", "").Length - numberGroup[0].Length);
+
+                        // A group separator left at the front of the prefix is dropped, so the
+                        // text does not begin with a separator.
+                        if (strOtherString.StartsWith(stringGroupSeperator))
+                        {
+                            strOtherString = strOtherString.Remove(0, 1);
+                        }
+                    }
+                    numberFormatInfo.NumberDecimalSeparator = stringDecimalSeperator;
+
+
+
+                    numberFormatInfo.NumberGroupSeparator = stringGroupSeperator;
+                }
+                if (value != null)
+                {
+                    if (value is decimal)
+                    {
+                        decVal = (decimal)value;
+                        // The "n" format applies the group sizes, separators and decimal places
+                        // set above, and rounds to that number of decimals.
+                        return (decVal < 0 ? "-" + strOtherString + (-decVal).ToString("n", numberFormatInfo) : strOtherString + decVal.ToString("n", numberFormatInfo));
+                    }
+                    else
+                    {
+                        // DBNull passes through unchanged, so the binding can tell a database null
+                        // from a blank. Other non-decimal values show as empty.
+                        if (value is DBNull)
+                        {
+                            return DBNull.Value;
+                        }
+                        else
+                        {
+                            return string.Empty;
+                        }
+
+                    }
+                }
+                else
+                {
+                    return string.Empty;
+                }
+
+            }
+            catch (ArgumentNullException caughtException)
+            {
+                // Any failure while building the layout is reported in a message box, and the cell
+                // shows empty text instead of the binding failing.
+                MessageBox.Show(caughtException.Message);
+                return string.Empty;
+            }
+            catch (NotSupportedException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return string.Empty;
+
+            }
+            catch (InvalidOperationException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return string.Empty;
+
+            }
+            catch (FormatException caughtException)
+            {
+                MessageBox.Show( caughtException.Message);
+                return string.Empty;
+
+            }
+            catch (System.Exception caughtException)
+            {
+                MessageBox.Show( caughtException.Message);
+                return string.Empty;
+
+            }
+            finally
+            {
+                // After every conversion, whether it succeeded or failed, the flag is raised when
+                // GsControlUpdated.boolUpdate is set. It is never cleared here.
+                if (GsControlUpdated.boolUpdate)
+                {
+                    boolDecimalConvertion = true;
+                }
+
+
+
+            }
+        }
+
+        /// <summary>
+        /// Converts a string to a decimal value using the configured separators.
+        /// </summary>
+        public Object ConvertBack(Object value, Type targetType, Object parameter, CultureInfo culture)
+        {
+            try
+            {
+                NumberFormatInfo numberFormatInfo;
+
+                // The parser uses the configured separators rather than the culture's. For
+                // example, with "," as decimal and "." as group, "1.234,5" reads as 1234.5.
+                numberFormatInfo = new NumberFormatInfo();
+
+
+                numberFormatInfo.NumberDecimalSeparator = stringDecimalSeperator;
+
+
+                numberFormatInfo.NumberGroupSeparator = stringGroupSeperator;
+
+
+
+                numberFormatInfo.CurrencyDecimalSeparator = stringDecimalSeperator;
+
+
+                numberFormatInfo.PercentDecimalSeparator = stringDecimalSeperator;
+                if (culture == null)
+                {
+                    throw new ArgumentNullException("culture");
+                }
+                else
+                {
+                    // Null, non-string and blank text all become DBNull, so clearing a cell stores
+                    // a database null.
+                    if (value != null && value is string && (value as string).Trim().Length > 0)
+                    {
+
+                        decimal decVal;
+                        // TryParse with NumberStyles.Any screens the text. The value returned is
+                        // then parsed again with the default number style, and a failure there
+                        // lands in the handlers below.
+                        if (Decimal.TryParse((string)value, NumberStyles.Any, numberFormatInfo, out decVal))
+                        {
+
+                            return Decimal.Parse((string)value,
+                                numberFormatInfo);
+                        }
+                        else
+                        {
+                            // Unparseable text becomes DBNull silently, with no message box.
+                            return DBNull.Value;
+                        }
+
+                    }
+                    else
+                    {
+                        return DBNull.Value;
+                    }
+                }
+
+            }
+            catch (ArgumentNullException caughtException)
+            {
+                // Every handler shows the message and returns DBNull, so a failed edit clears the
+                // value instead of raising a binding error.
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+            }
+            catch (NotSupportedException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+            catch (InvalidOperationException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+            catch (FormatException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+            catch (OverflowException caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+            catch (System.Exception caughtException)
+            {
+                MessageBox.Show(caughtException.Message);
+                return DBNull.Value;
+
+            }
+        }
+    }
+}

@@ -150,11 +150,10 @@ namespace Evtaren.G8CLS.ClientLibrary
                     {
                         if (((GsDateTimePicker)objControl) != null && ((GsDateTimePicker)objControl).SelectedDate != null)
                         {
-                            // The date clause is built only when the value's text is empty. In
-                            // that branch the control is also cast to GsTextBox for its Tag.
-                            if (((GsDateTimePicker)objControl).SelectedDate.ToString() == "")
+                            // The date clause is built only when the value's text is not empty.
+                            if (((GsDateTimePicker)objControl).SelectedDate.ToString() != "")
                             {
-                                objRowUserSettings = objDatasetUserSettings.Tables[stringTableName].Select("ColumnName ='" + ((GsTextBox)objControl).Tag.ToString() + "'");
+                                objRowUserSettings = objDatasetUserSettings.Tables[stringTableName].Select("ColumnName ='" + ((GsDateTimePicker)objControl).Tag.ToString() + "'");
 
                                 if (objRowUserSettings.Length > 0)
                                 {

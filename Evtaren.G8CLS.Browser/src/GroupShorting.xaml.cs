@@ -219,26 +219,28 @@ namespace Evtaren.G8CLS.Browser
                         Int32 IntNumber;
                         foreach (DataRow RowPHU in objDataTable.Rows)
                         {
-                            // Lines are matched on reference 3 and description only, not on
-                            // reference 5. An empty value is matched with IS NULL against the
-                            // shared table, because that table still holds DBNull where this copy
-                            // holds "". Single quotes are doubled so the value fits inside a
-                            // filter string literal.
+                            // Lines are matched on reference 3, reference 5 and description,
+                            // the keys the groups were made from. An empty value is matched with
+                            // IS NULL against the shared table, because that table still holds
+                            // DBNull where this copy holds "" (reference 5 keeps its DBNull here).
+                            // Single quotes are doubled so the value fits inside a filter string
+                            // literal.
+                            string stringReference5 = RowPHU["COST_REFERENCE_5"] == DBNull.Value ? " AND COST_REFERENCE_5 IS NULL" : " AND COST_REFERENCE_5 = '" + RowPHU["COST_REFERENCE_5"].ToString().Replace("'", "''") + "'";
                             if (RowPHU["COST_REFERENCE_3"].ToString().Length > 0 && RowPHU["COST_SERP_DESCRIPTION"].ToString().Length > 0)
                             {
-                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + RowPHU["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION= '" + RowPHU["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'", "COST_BESER_ID");
+                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + RowPHU["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION= '" + RowPHU["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'" + stringReference5, "COST_BESER_ID");
                             }
                             else if (RowPHU["COST_REFERENCE_3"].ToString().Length == 0 && RowPHU["COST_SERP_DESCRIPTION"].ToString().Length > 0)
                             {
-                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 IS NULL AND COST_SERP_DESCRIPTION= '" + RowPHU["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'", "COST_BESER_ID");
+                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 IS NULL AND COST_SERP_DESCRIPTION= '" + RowPHU["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'" + stringReference5, "COST_BESER_ID");
                             }
                             else if (RowPHU["COST_REFERENCE_3"].ToString().Length > 0 && RowPHU["COST_SERP_DESCRIPTION"].ToString().Length == 0)
                             {
-                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + RowPHU["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION IS NULL", "COST_BESER_ID");
+                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + RowPHU["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION IS NULL" + stringReference5, "COST_BESER_ID");
                             }
                             else if (RowPHU["COST_REFERENCE_3"].ToString().Length == 0 && RowPHU["COST_SERP_DESCRIPTION"].ToString().Length == 0)
                             {
-                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3  IS NULL AND COST_SERP_DESCRIPTION IS NULL", "COST_BESER_ID");
+                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3  IS NULL AND COST_SERP_DESCRIPTION IS NULL" + stringReference5, "COST_BESER_ID");
                             }
 
                             // The four branches together cover every combination of empty and

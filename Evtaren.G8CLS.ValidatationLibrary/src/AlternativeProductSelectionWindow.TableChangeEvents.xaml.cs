@@ -122,10 +122,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         if (e.Row["Select"].ToString() == "N")
                         {
                             double.TryParse(e.Row["QTY"].ToString(), out dblRow);
-                            // The removal work runs only when the row still holds a positive
-                            // quantity. An untick that follows a quantity already set to zero
-                            // therefore leaves the item lists as they are and only clears the
-                            // header check box.
+                            // Only a positive quantity needs resetting to zero. The removal below
+                            // runs for every untick, so a row unticked by typing a zero quantity
+                            // also leaves the item lists.
                             if (dblRow > 0)
                             {
                                 objDataSetClone.Tables[0].RowChanged -= SelectedTable_RowChanged;
@@ -133,29 +132,28 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 e.Row["QTY"] = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                                 objDataSetClone.Tables[0].RowChanged += SelectedTable_RowChanged;
                                 objDataSetClone.Tables[0].ColumnChanged += SelectedTable_ColumnChanged;
-
-                                // objDataTableItems and objDataTableItemsRemoved are matched on
-                                // the columns named by stringUnicID and stringColumnTOSearch, not
-                                // on the three-part key. A key stays in at most one of the two
-                                // tables: it is removed from one and imported into the other.
-                                if (objDataTableItems.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'").Length > 0)
-                                {
-                                    objDataTableItems.Rows.Remove(objDataTableItems.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'")[0]);
-                                }
-                                // The import happens only when the key is not already there, so
-                                // unticking twice does not add duplicate removed entries.
-                                if (objDataTableItemsRemoved.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'").Length == 0)
-                                {
-                                    objDataTableItemsRemoved.ImportRow(e.Row);
-                                }
-
-                                if (objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString() + "' AND REF_BEPRIM_ID ='" + e.Row["REF_BEPRIM_ID"].ToString() + "'").Length > 0)
-                                {
-                                    objDatasetSelected.Tables[0].Rows.Remove(objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString() + "' AND REF_BEPRIM_ID ='" + e.Row["REF_BEPRIM_ID"].ToString() + "'")[0]);
-                                }
                             }
-                            // The header check box is cleared on every untick, including one that
-                            // was skipped by the quantity test above.
+
+                            // objDataTableItems and objDataTableItemsRemoved are matched on
+                            // the columns named by stringUnicID and stringColumnTOSearch, not
+                            // on the three-part key. A key stays in at most one of the two
+                            // tables: it is removed from one and imported into the other.
+                            if (objDataTableItems.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'").Length > 0)
+                            {
+                                objDataTableItems.Rows.Remove(objDataTableItems.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'")[0]);
+                            }
+                            // The import happens only when the key is not already there, so
+                            // unticking twice does not add duplicate removed entries.
+                            if (objDataTableItemsRemoved.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'").Length == 0)
+                            {
+                                objDataTableItemsRemoved.ImportRow(e.Row);
+                            }
+
+                            if (objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString() + "' AND REF_BEPRIM_ID ='" + e.Row["REF_BEPRIM_ID"].ToString() + "'").Length > 0)
+                            {
+                                objDatasetSelected.Tables[0].Rows.Remove(objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString() + "' AND REF_BEPRIM_ID ='" + e.Row["REF_BEPRIM_ID"].ToString() + "'")[0]);
+                            }
+                            // The header check box is cleared on every untick.
                             chkbxSelect.IsChecked = false;
                         }
                         else
@@ -287,6 +285,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     objDataSetToSelect.Tables[0].RowChanged += SelectionTable_RowChanged;
                                     objDataSetToSelect.Tables[0].ColumnChanged += SelectionTable_ColumnChanged;
                                 }
+                                // RowChanged was off while the rows were unticked, so the row
+                                // handler is run here to take the item out of the chosen lists.
+                                SelectionTable_RowChanged(sender, new DataRowChangeEventArgs(e.Row, DataRowAction.Change));
                             }
                         }
                     }
@@ -369,6 +370,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     objDataSetClone.Tables[0].RowChanged += SelectedTable_RowChanged;
                                     objDataSetClone.Tables[0].ColumnChanged += SelectedTable_ColumnChanged;
                                 }
+                                // RowChanged was off while the rows were unticked, so the row
+                                // handler is run here to take the item out of the chosen lists.
+                                SelectedTable_RowChanged(sender, new DataRowChangeEventArgs(e.Row, DataRowAction.Change));
                             }
                         }
                     }

@@ -128,10 +128,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             // On these screens, level 3 rows are customer lines and level 4 rows
                             // are service-provider lines. The next group of screens shifts both
                             // down one level.
+                            stringStatus = null;
                             if (objPageCurrent.Tag.ToString().StartsWith("FOP0201") || objPageCurrent.Tag.ToString().StartsWith("FWM06") || objPageCurrent.Tag.ToString().StartsWith("FWM0301") || objPageCurrent.Tag.ToString().StartsWith("FWM0333") || objPageCurrent.Tag.ToString().StartsWith("FWM0334") || objPageCurrent.Tag.ToString().StartsWith("FWM0302"))
                             {
-                                // On any other grid, no service call is made and the status check
-                                // below reads the earlier shared stringStatus.
+                                // On any other grid, no service call is made and stringStatus
+                                // stays null, so neither a rate nor an error is written below.
                                 if (objDataGridCurrent.Name == "datagridLevel3" || objDataGridCurrent.Name == "datagridLevel3_Group")
                                 {
                                     stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
@@ -156,7 +157,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             {
                                 objDataRow["EXRATE"] = doubleExRate;
                             }
-                            else if (stringStatus != "SUCCESS")
+                            else if (stringStatus != null)
                             {
                                 ShowErrorMessage(stringResult);
                             }

@@ -40,8 +40,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             double decimalEXRATE = 0;
                             double decimalRefernece2 = 0;
                             // Only pages whose Tag starts with FBL050 or FBL020 call the service.
-                            // On other pages both outs stay 0, and the status check below reads
-                            // whatever stringStatus already holds.
+                            // On other pages stringStatus stays null, so neither a rate nor an
+                            // error is written below.
+                            stringStatus = null;
                             if (objPageCurrent.Tag.ToString().StartsWith("FBL050"))
                             {
                                 // Purchase Invoice
@@ -64,7 +65,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     objDataRow["DML_INDICATOR"] = "U";
                                 }
                             }
-                            else
+                            else if (stringStatus != null)
                             {
                                 // Display ErrorMessage, which validation may mentioned
                                 ShowErrorMessage(stringResult);

@@ -376,24 +376,27 @@ namespace Evtaren.G8CLS.ClientLibrary
                         {
                             // DBNull.ToString() is an empty string, so an empty length here covers
                             // both null and empty values. The four branches cover every
-                            // combination and match the missing parts with IS NULL.
+                            // combination and match the missing parts with IS NULL. Reference 5,
+                            // also a key of the groups, is matched in every branch, with IS NULL
+                            // only where the group holds DBNull.
+                            string stringReference5 = objDataRow["COST_REFERENCE_5"] == DBNull.Value ? " AND COST_REFERENCE_5 IS NULL" : " AND COST_REFERENCE_5 = '" + objDataRow["COST_REFERENCE_5"].ToString().Replace("'", "''") + "'";
                             if ((objDataRow["COST_REFERENCE_3"].ToString().Length > 0) && (objDataRow["COST_SERP_DESCRIPTION"].ToString().Length > 0))
                             {
                                 // Single quotes are doubled so a value containing an apostrophe
                                 // stays a valid filter literal.
-                                objDataRowFilterSub = objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + objDataRow["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION= '" + objDataRow["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'", "COST_BESER_ID");
+                                objDataRowFilterSub = objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + objDataRow["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION= '" + objDataRow["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'" + stringReference5, "COST_BESER_ID");
                             }
                             else if ((objDataRow["COST_REFERENCE_3"].ToString().Length == 0) && (objDataRow["COST_SERP_DESCRIPTION"].ToString().Length > 0))
                             {
-                                objDataRowFilterSub = objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 IS NULL AND COST_SERP_DESCRIPTION= '" + objDataRow["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'", "COST_BESER_ID");
+                                objDataRowFilterSub = objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 IS NULL AND COST_SERP_DESCRIPTION= '" + objDataRow["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'" + stringReference5, "COST_BESER_ID");
                             }
                             else if ((objDataRow["COST_REFERENCE_3"].ToString().Length > 0) && (objDataRow["COST_SERP_DESCRIPTION"].ToString().Length == 0))
                             {
-                                objDataRowFilterSub = objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + objDataRow["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION IS NULL", "COST_BESER_ID");
+                                objDataRowFilterSub = objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + objDataRow["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION IS NULL" + stringReference5, "COST_BESER_ID");
                             }
                             else if ((objDataRow["COST_REFERENCE_3"].ToString().Length == 0) && (objDataRow["COST_SERP_DESCRIPTION"].ToString().Length == 0))
                             {
-                                objDataRowFilterSub = objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3  IS NULL AND COST_SERP_DESCRIPTION IS NULL", "COST_BESER_ID");
+                                objDataRowFilterSub = objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3  IS NULL AND COST_SERP_DESCRIPTION IS NULL" + stringReference5, "COST_BESER_ID");
                             }
                             if (objDataRowFilterSub != null)
                             {

@@ -272,8 +272,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                     if (e.Row["Select"].ToString() == "N")
                     {
                         double.TryParse(e.Row["QTY"].ToString(), out doubleQty);
-                        // The source lists are changed only when a quantity was set; an unticked
-                        // row that already has zero only clears the tick-all box.
+                        // Only a positive quantity needs resetting to zero. The removal below
+                        // runs for every untick, so a row unticked by typing a zero quantity
+                        // also leaves the item lists.
                         if (doubleQty > 0)
                         {
                             objDataSetClone.Tables[0].RowChanged -= SelectedTable_RowChanged;
@@ -281,25 +282,25 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             e.Row["QTY"] = GSValidatation.ConvertToAppFormat("0", "QTYFORMAT");
                             objDataSetClone.Tables[0].RowChanged += SelectedTable_RowChanged;
                             objDataSetClone.Tables[0].ColumnChanged += SelectedTable_ColumnChanged;
+                        }
 
-                            // The row is moved from the kept-items table into the removed-items
-                            // table, using the stringUnicID and stringColumnTOSearch pair as the
-                            // key, so it never sits in both.
-                            if (objDataTableItems.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'").Length > 0)
-                            {
-                                objDataTableItems.Rows.Remove(objDataTableItems.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'")[0]);
-                            }
-                            if (objDataTableItemsRemoved.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'").Length == 0)
-                            {
-                                objDataTableItemsRemoved.ImportRow(e.Row);
-                            }
+                        // The row is moved from the kept-items table into the removed-items
+                        // table, using the stringUnicID and stringColumnTOSearch pair as the
+                        // key, so it never sits in both.
+                        if (objDataTableItems.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'").Length > 0)
+                        {
+                            objDataTableItems.Rows.Remove(objDataTableItems.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'")[0]);
+                        }
+                        if (objDataTableItemsRemoved.Select(stringUnicID + " = '" + e.Row[stringUnicID].ToString() + "' AND " + stringColumnTOSearch + " = '" + e.Row[stringColumnTOSearch].ToString() + "'").Length == 0)
+                        {
+                            objDataTableItemsRemoved.ImportRow(e.Row);
+                        }
 
-                            if (objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString()
-                       + "' AND REF_BEPRIM_ID ='" + e.Row["REF_BEPRIM_ID"].ToString() + "'").Length > 0)
-                            {
-                                objDatasetSelected.Tables[0].Rows.Remove(objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString()
-                                    + "' AND REF_BEPRIM_ID ='" + e.Row["REF_BEPRIM_ID"].ToString() + "'")[0]);
-                            }
+                        if (objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString()
+                   + "' AND REF_BEPRIM_ID ='" + e.Row["REF_BEPRIM_ID"].ToString() + "'").Length > 0)
+                        {
+                            objDatasetSelected.Tables[0].Rows.Remove(objDatasetSelected.Tables[0].Select("ID = '" + e.Row["ID"].ToString() + "' AND COLOR_ID = '" + e.Row["COLOR_ID"].ToString()
+                                + "' AND REF_BEPRIM_ID ='" + e.Row["REF_BEPRIM_ID"].ToString() + "'")[0]);
                         }
                         // Any untick means not every row is selected, so the tick-all box is
                         // cleared.
@@ -451,6 +452,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 objDataSetToSelect.Tables[0].RowChanged += SelectionTable_RowChanged;
                                 objDataSetToSelect.Tables[0].ColumnChanged += SelectionTable_ColumnChanged;
                             }
+                            // RowChanged was off while the rows were unticked, so the row
+                            // handler is run here to take the item out of the chosen lists.
+                            SelectionTable_RowChanged(sender, new DataRowChangeEventArgs(e.Row, DataRowAction.Change));
                         }
                     }
                     else
@@ -542,6 +546,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 objDataSetClone.Tables[0].RowChanged += SelectedTable_RowChanged;
                                 objDataSetClone.Tables[0].ColumnChanged += SelectedTable_ColumnChanged;
                             }
+                            // RowChanged was off while the rows were unticked, so the row
+                            // handler is run here to take the item out of the chosen lists.
+                            SelectedTable_RowChanged(sender, new DataRowChangeEventArgs(e.Row, DataRowAction.Change));
                         }
                     }
                     else

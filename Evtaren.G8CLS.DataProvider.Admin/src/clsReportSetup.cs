@@ -590,10 +590,10 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             stringCommandText = "PWM0902A0.report_setups";
             try
             {
-                // There are 43 slots, laid out as in R1V1 up to slot 32. p_rpts_id at 33 then
+                // There are 42 slots, laid out as in R1V1 up to slot 32. p_rpts_id at 33 then
                 // pushes the later fixed parameters up by one, so p_dml_indicator moves from 40 to
                 // 41.
-                OracleParameter[] objOraclePara = new OracleParameter[43];
+                OracleParameter[] objOraclePara = new OracleParameter[42];
 
                 objOraclePara[1] = new OracleParameter("p_be_id", OracleDbType.Varchar2);
                 objOraclePara[1].Value = stringInfo[1];
@@ -651,9 +651,6 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                 objOraclePara[40].Value = stringErrorDetails;
                 objOraclePara[41] = new OracleParameter("p_dml_indicator", OracleDbType.Varchar2, 1);
                 objOraclePara[41].Value = objDataRow["dml_indicator"].ToString();
-                objOraclePara[42] = new OracleParameter("p_error_details", OracleDbType.Varchar2, 4000);
-                objOraclePara[42].Direction = ParameterDirection.InputOutput;
-                objOraclePara[42].Value = stringErrorDetails;
 
                 objOraclePara[0] = new OracleParameter("returnValue", OracleDbType.Varchar2, 255);
                 objOraclePara[0].Direction = ParameterDirection.ReturnValue;

@@ -135,6 +135,25 @@ namespace Evtaren.G8.Tests
             Assert.Equal(stringIDs[0], stringIDs[1]);
         }
 
+        /// <summary>A service package saved to two units (R3V1) is stored under each of them.</summary>
+        [Fact]
+        public void AServicePackageSavedToTwoUnitsIsInEach()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FCL0906R1V1");
+            DataSet objDataSet = Record(stringInfo, "DESCRIPTION", "unit package");
+            objDataSet.Tables["t1"].Columns.Add("ID");
+            Assert.Equal("SUCCESS", objCollaboration.DataManipulationServicePackagesR3V1(objDataSet, new[] { "SP1", "SP2" }, stringInfo, out stringStatus, out stringOutputResult));
+            foreach (string stringUnit in new[] { "SP1", "SP2" })
+            {
+                stringInfo[1] = stringUnit;
+                objCollaboration.ListServicePackagesR1V1("DESCRIPTION = 'unit package'", "", 1, 10, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+                Assert.Equal(1, intCount);
+            }
+        }
+
         /// <summary>A bulk-uploaded tax type detail with no valid date (sent as null) is saved and reported as no error.</summary>
         [Fact]
         public void ATaxTypeDetailWithNoValidDateIsUploaded()

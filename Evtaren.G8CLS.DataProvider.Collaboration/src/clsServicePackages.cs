@@ -1050,9 +1050,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 foreach (string stringBE_ID in stringBusinessUnits)
                 {
 
-                    // stringInfo[1] changes per unit, but the R3V1 builders send a fixed literal
-                    // as the business unit. The changed value reaches only ReferenceFieldInfo,
-                    // AuditTrialInfo1 and SaveData.
+                    // The R3V1 builders read stringInfo[1] as p_be_id and p_serp_be_id, so this
+                    // assignment is what targets each unit.
                     stringInfo[1] = stringBE_ID;
                     for (intTableCount = 0; intTableCount < objDataSet.Tables.Count; intTableCount++)
                     {
@@ -1126,8 +1125,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
         public OracleParameter[] PCL0906A0_ServicePackageR3V1(DataRow objDataRow, string[] stringInfo, out string stringCommandText, out string stringStatus, out string[] stringOutputResult)
         {
 
-            // This targets the PSC package, with the business unit fixed to the literal below and
-            // the indicator fixed to 'I'.
+            // This targets the PSC package, with the indicator fixed to 'I'.
             stringCommandText = "PSC0906A0.service_package";
             try
             {
@@ -1135,7 +1133,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 OracleParameter[] objOracleParameter = new OracleParameter[38];
 
                 objOracleParameter[1] = new OracleParameter("p_be_id", OracleDbType.Varchar2);
-                objOracleParameter[1].Value = "PMSG";
+                objOracleParameter[1].Value = stringInfo[1];
 
                 objOracleParameter[2] = new OracleParameter("p_id", OracleDbType.Varchar2);
                 // p_id is read from the row's id column, where the R1V1 and R2V1 builders read
@@ -1214,8 +1212,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
         }
 
         /// <summary>
-        /// This targets the PSC package, with the service's business unit fixed to a literal and
-        /// the indicator fixed to 'I'.
+        /// This targets the PSC package, with the indicator fixed to 'I'.
         /// </summary>
         public OracleParameter[] PCL0907A0_ServicePackageServiceR3V1(DataRow objDataRow, string[] stringInfo, out string stringCommandText, out string stringStatus, out string[] stringOutputResult)
         {
@@ -1227,9 +1224,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 OracleParameter[] objOracleParameter = new OracleParameter[50];
 
                 objOracleParameter[1] = new OracleParameter("p_serp_be_id", OracleDbType.Varchar2);
-                // The package's business unit is the same fixed literal used by
-                // PCL0906A0_ServicePackageR3V1, so package and service rows stay paired.
-                objOracleParameter[1].Value = "PMSG";
+                objOracleParameter[1].Value = stringInfo[1];
 
                 objOracleParameter[2] = new OracleParameter("p_serp_id", OracleDbType.Varchar2);
                 objOracleParameter[2].Value = objDataRow["serp_id"].ToString();

@@ -154,6 +154,21 @@ namespace Evtaren.G8.Tests
             }
         }
 
+        /// <summary>A supplier product with its sizes, weights and tolerances left empty is saved (R1V1).</summary>
+        [Fact]
+        public void ASupplierProductWithNoSizesIsSaved()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FCL0403R1V1");
+            DataSet objDataSet = objCollaboration.CompomentDefaultStructureR1V1(stringInfo, out stringStatus, out stringOutputResult);
+            FormSettingsTests.AddRow(objDataSet.Tables["t2"], "BEI_ID", "SPI1", "BESUP_ID", "SUP1", "NAME", "no sizes");
+            Assert.Equal("SUCCESS", objCollaboration.DataManipulationSupplierProductR1V1(objDataSet, stringInfo, out stringStatus, out stringOutputResult));
+            objCollaboration.ListSupplierProductR1V1("NAME = 'no sizes'", "", 1, 10, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+            Assert.Equal(1, intCount);
+        }
+
         /// <summary>A bulk-uploaded tax type detail with no valid date (sent as null) is saved and reported as no error.</summary>
         [Fact]
         public void ATaxTypeDetailWithNoValidDateIsUploaded()

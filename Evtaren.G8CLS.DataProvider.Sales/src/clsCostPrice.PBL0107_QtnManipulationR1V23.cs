@@ -216,8 +216,8 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objDataRowQuotation["dml_indicator"].ToString() == "U")
                                         {
                                             // Term rows are matched to their last revision on
-                                            // QTNDOC_ID, as document rows are.
-                                            objCommonFunction.UpdatedRow(objDataSet, objDataSetLastRevQuotationRec, ref objDataRowQuotation, "t5", "QTNDOC_ID", stringInfo, out stringStatus, out stringOutputResult);
+                                            // their own key, QTNTERM_ID.
+                                            objCommonFunction.UpdatedRow(objDataSet, objDataSetLastRevQuotationRec, ref objDataRowQuotation, "t5", "QTNTERM_ID", stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS")
                                                 return stringStatus;
                                         }

@@ -229,17 +229,15 @@ namespace Evtaren.G8CLS.Proxy.Operation
                 doubleProdQty = objOperationServiceClient.ADNReteriveQtyR1V1(out stringStatus, out stringOutputResult, stringProductID, stringCustomerID, stringInfo);
                 objOperationServiceClient.Close();
                 // The status string is compared exactly with "SUCCESS", so any other value,
-                // including a different letter case, zeroes the first quantity.
+                // including a different letter case, zeroes both quantities.
                 if (stringStatus != "SUCCESS")
                 {
-                    // A response that is not successful still returns an array, not null, with its
-                    // first element forced to 0. For example, a status of "WARNING" with service
+                    // A response that is not successful still returns an array, not null, with
+                    // both elements forced to 0. For example, a status of "WARNING" with service
                     // values {12, 5} yields {0, 0}.
                     doubleProdQty[0] = 0;
+                    doubleProdQty[1] = 0;
                 }
-                // The second element is set to 0 whatever the status, so callers only ever receive
-                // the first element from the service.
-                doubleProdQty[1] = 0;
                 return doubleProdQty;
             }
             catch (Exception objException)

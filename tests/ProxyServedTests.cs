@@ -78,5 +78,15 @@ namespace Evtaren.G8.Tests
             new clsPOSOrders(stringInfo).ConfirmPOSOrdersStatusR1V1("1", "Y", out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
         }
+
+        /// <summary>A return validated on a new proxy: offline ("Y") through the offline helper, with no WCF client set up.</summary>
+        [Theory, InlineData("N"), InlineData("Y")]
+        public void POSProxyValidatesAReturn(string stringOffline)
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            new clsPOSOrders(Info("FPS0101R1V1", stringOffline)).ValidateReturnOrdersR1V1("1", "ITEM1", 1, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+        }
     }
 }

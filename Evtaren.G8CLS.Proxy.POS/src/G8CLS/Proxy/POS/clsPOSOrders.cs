@@ -522,9 +522,7 @@ namespace Evtaren.G8CLS.Proxy.POS
                 if (stringInfo[stringInfo.Length - 1] == "Y")
                 {
                     clsPOSOrders_Offline objPOSService_Offline = new clsPOSOrders_Offline(stringInfo);
-                    // This offline branch builds objPOSService_Offline but then calls
-                    // objPOSServiceClient, which has not been set up in this call.
-                    stringPOSOrdItemID = objPOSServiceClient.ValidateReturnOrderR1V1(out stringStatus, out stringOutputResult, stringID, stringProduct, doubleQty, stringInfo);
+                    stringPOSOrdItemID = objPOSService_Offline.ValidateReturnOrdersR1V1(stringID, stringProduct, doubleQty, out stringStatus, out stringOutputResult);
                 }
                 else
                 {

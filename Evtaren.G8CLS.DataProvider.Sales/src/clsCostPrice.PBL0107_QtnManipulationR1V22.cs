@@ -319,7 +319,7 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         if (objDataRow["dml_indicator"].ToString() == "U")
                                         {
                                             objCommonFunction.UpdatedRow(objDataSet, objDataSetOri, ref objDataRow,
-                                               "t5", "QTNDOC_ID", stringInfo, out stringStatus, out stringOutputResult);
+                                               "t5", "QTNTERM_ID", stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS")
                                             {
                                                 return stringStatus;

@@ -192,8 +192,8 @@ public string PBL0107_QtnManipulationR1V9(DataSet objDataSet, DataSet objDataset
                                         #region Detail - Terms and Conditions
                                         if (objDatarow["dml_indicator"].ToString() == "U")
                                         {                                            
-                                            // Terms rows live in t5 but are matched by QTNDOC_ID.
-                                            objCommonFunction.UpdatedRow(objDataSet, OldValueData, ref objDatarow, "t5", "QTNDOC_ID", stringInfo, out stringStatus, out stringOutputResult);
+                                            // Terms rows live in t5 and are matched by QTNTERM_ID.
+                                            objCommonFunction.UpdatedRow(objDataSet, OldValueData, ref objDatarow, "t5", "QTNTERM_ID", stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS") return stringStatus;
                                         }
 

@@ -197,12 +197,12 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                             return stringStatus;
                                         break;
 
-                                    // Table t5 is keyed by QTNDOC_ID and saved through the term
+                                    // Table t5 is keyed by QTNTERM_ID and saved through the term
                                     // builder.
                                     case 4:
                                         if (drDBRecord["dml_indicator"].ToString() == "U")
                                         {
-                                            objCommonFunction.UpdatedRow(objDataSet, dsGetRecord, ref drDBRecord, "t5", "QTNDOC_ID", stringInfo, out stringStatus, out stringOutputResult);
+                                            objCommonFunction.UpdatedRow(objDataSet, dsGetRecord, ref drDBRecord, "t5", "QTNTERM_ID", stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS")
                                                 return stringStatus;
                                         }

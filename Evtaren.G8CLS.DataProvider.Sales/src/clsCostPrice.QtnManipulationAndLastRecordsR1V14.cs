@@ -205,13 +205,13 @@ namespace Evtaren.G8CLS.DataProvider.Sales
                                         objODBManager.SaveData(stringTableName, stringInfo, out stringStatus, out stringOutputResult);
                                         if (stringStatus != "SUCCESS") return stringStatus;
                                         break;                                                                                
-                                    // t5 is reconciled on QTNDOC_ID but saved through the term
-                                    // builder. t7 uses the same key name with the document
+                                    // t5 is reconciled on QTNTERM_ID and saved through the term
+                                    // builder. t7 is reconciled on QTNDOC_ID with the document
                                     // builder.
                                     case 4: //t5
                                         if (objActualRow["dml_indicator"].ToString() == "U")
                                         {
-                                            objCommonFunction.UpdatedRow(objDataSet, dsSourceDataSetBefore, ref objActualRow, "t5", "QTNDOC_ID", stringInfo, out stringStatus, out stringOutputResult);
+                                            objCommonFunction.UpdatedRow(objDataSet, dsSourceDataSetBefore, ref objActualRow, "t5", "QTNTERM_ID", stringInfo, out stringStatus, out stringOutputResult);
                                             if (stringStatus != "SUCCESS") return stringStatus;
                                         }
                                         if (objActualRow["dml_indicator"].ToString() == "I" && IsInsert)

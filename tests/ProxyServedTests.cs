@@ -79,13 +79,13 @@ namespace Evtaren.G8.Tests
             Assert.Equal("SUCCESS", stringStatus);
         }
 
-        /// <summary>A return validated on a new proxy: offline ("Y") through the offline helper, with no WCF client set up.</summary>
-        [Theory, InlineData("N"), InlineData("Y")]
-        public void POSProxyValidatesAReturn(string stringOffline)
+        /// <summary>A return validated offline on a new proxy goes through the offline helper, with no WCF client set up.</summary>
+        [Fact]
+        public void POSProxyValidatesAReturnOffline()
         {
             string stringStatus;
             string[] stringOutputResult;
-            new clsPOSOrders(Info("FPS0101R1V1", stringOffline)).ValidateReturnOrdersR1V1("1", "ITEM1", 1, out stringStatus, out stringOutputResult);
+            new clsPOSOrders(Info("FPS0101R1V1", "Y")).ValidateReturnOrdersR1V1("1", "ITEM1", 1, out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Evtaren.PlatformServices.BusinessLayer.Server;
+using GSEncyptionManager;
 using Platform = Evtaren.PlatformServices.DataProvider.Server;
 using Xunit;
 
@@ -123,6 +124,16 @@ namespace Evtaren.G8.Tests
             Assert.Equal("Invalid license key.", stringOutputResult[1]);
             Assert.False(objServer.ValidateLicenseManagersR1V1(CoreTests.StringInfo("FLM0102R2V1"), out stringStatus, out stringOutputResult));
             Assert.Equal("FAILED", stringStatus);
+        }
+
+        [Fact]
+        public void EachAlgorithmEncryptsWithTheLicenceKeywordAndTheDesTextIsReadBack()
+        {
+            foreach (enumEncryptionAlgorithm enumAlgorithm in Enum.GetValues(typeof(enumEncryptionAlgorithm)))
+                Assert.NotEmpty(new Platform.EncryptManager(enumAlgorithm, "EVTAREN").Encrypt("<LicenseManagers />"));
+            Platform.EncryptManager objEncryptManager = new Platform.EncryptManager(enumEncryptionAlgorithm.des, "EVTAREN");
+            string stringData = objEncryptManager.Encrypt("<LicenseManagers />") + "ivector" + Convert.ToBase64String(objEncryptManager.byteIV) + "endDES";
+            Assert.Equal("<LicenseManagers />", new clsDecrypt().Decrypt(stringData));
         }
     }
 }

@@ -73,21 +73,21 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                     RC2 objectRC2 = new RC2CryptoServiceProvider();
                     objectRC2.Mode = System.Security.Cryptography.CipherMode.CBC;
                     if (boolWithKey)
-                    objectRC2.Key = arrayOfKeyBytes;
+                    objectRC2.Key = new Rfc2898DeriveBytes(stringKeyword, new byte[8]).GetBytes(objectRC2.KeySize / 8); // a keyword of any length gives a key of the algorithm's size
                     byteVector = objectRC2.IV;
                     return objectRC2.CreateEncryptor();
                 case enumEncryptionAlgorithm.rijndael:
                     Rijndael objectRijndael = new RijndaelManaged();
                     objectRijndael.Mode = System.Security.Cryptography.CipherMode.CBC;
                     if (boolWithKey)
-                    objectRijndael.Key = arrayOfKeyBytes;
+                    objectRijndael.Key = new Rfc2898DeriveBytes(stringKeyword, new byte[8]).GetBytes(objectRijndael.KeySize / 8);
                     byteVector = objectRijndael.IV;
                     return objectRijndael.CreateEncryptor();
                 case enumEncryptionAlgorithm.tripleDes:
                     TripleDES objectTripleDES = new TripleDESCryptoServiceProvider();
                     objectTripleDES.Mode = System.Security.Cryptography.CipherMode.CBC;
                     if (boolWithKey)
-                        objectTripleDES.Key = arrayOfKeyBytes;
+                        objectTripleDES.Key = new Rfc2898DeriveBytes(stringKeyword, new byte[8]).GetBytes(objectTripleDES.KeySize / 8);
                     byteVector = objectTripleDES.IV;
                     return objectTripleDES.CreateEncryptor();
                 default:

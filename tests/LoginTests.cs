@@ -52,6 +52,17 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void TheImpersonationAccountIsFoundOnlyByItsExactPassword()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            GSImpersonativeSettings objSettings = new GSImpersonativeSettings(Info("FLM0102R2V1", null));
+            Assert.True(objSettings.CreateNew("SVCLOGIN", "svc-secret", "PC1", "ADMIN", "ADMIN", "PC1", out stringStatus, out stringOutputResult));
+            Assert.Equal("SVCLOGIN", objSettings.GetID("svc-secret", "N", out stringStatus, out stringOutputResult));
+            Assert.Null(objSettings.GetID("SVC-SECRET", "N", out stringStatus, out stringOutputResult));
+        }
+
+        [Fact]
         public void AWrongPasswordAndAnUnknownUserAreRefused()
         {
             string stringStatus;

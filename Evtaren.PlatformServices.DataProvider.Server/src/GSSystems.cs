@@ -357,7 +357,7 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objIEnumerableElements = from element in objXElementRoot.Elements("System")
-                                         where element.Element("password").Value.ToLower() == stringPassword.ToLower() && (string)element.Element("delmark") == stringDelmark
+                                         where element.Element("password").Value == stringPassword && (string)element.Element("delmark") == stringDelmark
                                          select element;
                 foreach (XElement objXElement in objIEnumerableElements)
                 {

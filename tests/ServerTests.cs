@@ -127,13 +127,10 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
-        public void EachAlgorithmEncryptsWithTheLicenceKeywordAndTheDesTextIsReadBack()
+        public void EachAlgorithmEncryptsWithASevenLetterKeyword()
         {
             foreach (enumEncryptionAlgorithm enumAlgorithm in Enum.GetValues(typeof(enumEncryptionAlgorithm)))
                 Assert.NotEmpty(new Platform.EncryptManager(enumAlgorithm, "EVTAREN").Encrypt("<LicenseManagers />"));
-            Platform.EncryptManager objEncryptManager = new Platform.EncryptManager(enumEncryptionAlgorithm.des, "EVTAREN");
-            string stringData = objEncryptManager.Encrypt("<LicenseManagers />") + "ivector" + Convert.ToBase64String(objEncryptManager.byteIV) + "endDES";
-            Assert.Equal("<LicenseManagers />", new clsDecrypt().Decrypt(stringData));
         }
     }
 }

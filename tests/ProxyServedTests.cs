@@ -78,5 +78,15 @@ namespace Evtaren.G8.Tests
             new clsPOSOrders(stringInfo).ConfirmPOSOrdersStatusR1V1("1", "Y", out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
         }
+
+        /// <summary>A return validated offline on a new proxy goes through the offline helper, with no WCF client set up.</summary>
+        [Fact]
+        public void POSProxyValidatesAReturnOffline()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            new clsPOSOrders(Info("FPS0101R1V1", "Y")).ValidateReturnOrdersR1V1("1", "ITEM1", 1, out stringStatus, out stringOutputResult);
+            Assert.Equal("SUCCESS", stringStatus);
+        }
     }
 }

@@ -494,13 +494,12 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                     if (stringStatus == "SUCCESS")
                     {
-                        // Each dataset is filled only when it does not exist yet. If it already
-                        // exists, the matching part of the fetched data is discarded.
+                        // The texts are merged into the shared dataset as in GetUIRelatedTables.
+                        // The user settings dataset is filled only when it does not exist yet.
                         if (objDatasetLocalization == null)
-                        {
                             objDatasetLocalization = new DataSet();
-                            objDatasetLocalization.Merge(objData[0]);
-                        }
+
+                        objDatasetLocalization.Merge(objData[0]);
 
                         if (objDatasetUserSettings == null)
                         {

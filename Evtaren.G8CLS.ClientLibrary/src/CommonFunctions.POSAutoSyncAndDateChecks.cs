@@ -80,9 +80,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 // The date is formatted with an invariant DateTimeFormatInfo. This
                                 // keeps the month abbreviation in English whatever the machine
                                 // culture is. For example 5 Mar 2024 14:30:00 becomes "05-Mar-24
-                                // 02:30:00". The hh format drops AM/PM, so afternoon times render
-                                // with 12-hour digits.
-                                stringCondition += stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectDate.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
+                                // 14:30:00". The HH format keeps afternoon times in 24-hour digits.
+                                stringCondition += stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectDate.Value.ToString("dd-MMM-yy HH:mm:ss", new DateTimeFormatInfo()) + "' AND ";
                             }
                         }
                     }
@@ -159,7 +158,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     stringColumnDatabase = objRowUserSettings[0]["tag1"].ToString();
                                 }
-                                stringCondition = stringCondition + stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectedDate.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
+                                stringCondition = stringCondition + stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectedDate.Value.ToString("dd-MMM-yy HH:mm:ss", new DateTimeFormatInfo()) + "' AND ";
                             }
                         }
                     }

@@ -402,7 +402,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 DateTime dtDate = ((GsDateTimePicker)objControl).SelectedDate.Value;
                                 if (((GsDateTimePicker)objControl).SelectedDate.ToString() != "")
                                 {
-                                    stringCondition += ((GsDateTimePicker)objControl).Tag.ToString() + " = '" + ((GsDateTimePicker)objControl).SelectedDate.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
+                                    stringCondition += ((GsDateTimePicker)objControl).Tag.ToString() + " = '" + ((GsDateTimePicker)objControl).SelectedDate.Value.ToString("dd-MMM-yy HH:mm:ss", new DateTimeFormatInfo()) + "' AND ";
                                 }
 
                             }

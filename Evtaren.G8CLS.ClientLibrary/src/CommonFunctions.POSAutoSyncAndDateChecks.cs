@@ -367,7 +367,7 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                                 if (stringStatus == "SUCCESS")
                                 {
-                                    if (objDataSet != null && objDataSet.Tables.Count > 0)
+                                    if (objDataSet != null && objDataSet.Tables.Count > 0 && objDataSet.Tables[0].Rows.Count > 0)
                                     {
                                         if (!objDataSet.Tables[0].Columns.Contains("DML_INDICATOR"))
                                         {
@@ -380,8 +380,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                                         stringCondition = CheckDMLForIDs(objDataSet, stringPKID);
 
                                         objDataSetwhr = new DataSet();
-                                        // If no rows changed, the list is null and the clause
-                                        // becomes "in ()".
+                                        // Only reached when rows changed, so the list is never
+                                        // empty.
                                         objDataSetwhr = objM_DataModification.SearchList("AND (" + (stringAliaseName + stringPKID) + " in (" + stringCondition + "))", "", 1, Int32.MaxValue, out intCount, out stringStatus, out stringResult);
                                         
                                         if (stringStatus == "SUCCESS")

@@ -198,8 +198,8 @@ namespace Evtaren.G8CLS.Browser
                                                             }
                                                             else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                                             {
-                                                                decTaxableamt = decimal.Round((decGrosAmt + decDiscAmt) / (1 + (decTaxpct / 100)), 2);
-                                                                objDataRowToProcess["tax_amt"] = decTaxAmt = decimal.Round(decGrosAmt + decDiscAmt - decTaxableamt, 2);
+                                                                decTaxableamt = decimal.Round((decGrosAmt + (-decDiscAmt)) / (1 + (decTaxpct / 100)), 2);
+                                                                objDataRowToProcess["tax_amt"] = decTaxAmt = decimal.Round(decGrosAmt + (-decDiscAmt) - decTaxableamt, 2);
                                                                 objDataRowToProcess["taxable_amt"] = decTaxableamt;
                                                                 objDataRowToProcess["total_amt"] = decimal.Round(decGrosAmt + (-decDiscAmt), 2);
                                                                 // In this branch DISC_AMT holds the percent, and it
@@ -234,8 +234,8 @@ namespace Evtaren.G8CLS.Browser
                                                         }
                                                         else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                                         {
-                                                            objDataRowToProcess["tax_amt"] = decTaxAmt = decimal.Round(((decGrosAmt + decDiscAmt) / 100) * decTaxpct, 2);
-                                                            objDataRowToProcess["taxable_amt"] = decimal.Round(decGrosAmt + decDiscAmt, 2);
+                                                            objDataRowToProcess["tax_amt"] = decTaxAmt = decimal.Round(((decGrosAmt + (-decDiscAmt)) / 100) * decTaxpct, 2);
+                                                            objDataRowToProcess["taxable_amt"] = decimal.Round(decGrosAmt + (-decDiscAmt), 2);
                                                             objDataRowToProcess["total_amt"] = decimal.Round(decGrosAmt + decTaxAmt + (-decDiscAmt), 2);
                                                         }
                                                     }
@@ -261,7 +261,7 @@ namespace Evtaren.G8CLS.Browser
                                                     else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                                     {
                                                         objDataRowToProcess["tax_amt"] = decTaxAmt = 0;
-                                                        objDataRowToProcess["taxable_amt"] = decimal.Round(decGrosAmt + decDiscAmt, 2);
+                                                        objDataRowToProcess["taxable_amt"] = decimal.Round(decGrosAmt + (-decDiscAmt), 2);
                                                         objDataRowToProcess["total_amt"] = decimal.Round(decGrosAmt + decTaxAmt + (-decDiscAmt), 2);
                                                     }
                                                 }
@@ -284,7 +284,7 @@ namespace Evtaren.G8CLS.Browser
                                                 else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                                 {
                                                     objDataRowToProcess["tax_amt"] = decTaxAmt = 0;
-                                                    objDataRowToProcess["taxable_amt"] = decimal.Round(decGrosAmt + decDiscAmt, 2);
+                                                    objDataRowToProcess["taxable_amt"] = decimal.Round(decGrosAmt + (-decDiscAmt), 2);
                                                     objDataRowToProcess["total_amt"] = decimal.Round(decGrosAmt + decTaxAmt + (-decDiscAmt), 2);
                                                 }
                                             }

@@ -205,8 +205,8 @@ namespace Evtaren.G8CLS.Browser
                                                 }
                                                 else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                                 {
-                                                    decimalTaxableAmt = Math.Round((decimalGrossAmt + decimalDiscAmt) / ((decimalTax / 100) + 1), 2);
-                                                    objDataRowToProcess["tax_amt"] = decimalTaxAmt = Math.Round(decimalGrossAmt + decimalDiscAmt - decimalTaxableAmt, 2);
+                                                    decimalTaxableAmt = Math.Round((decimalGrossAmt + (-decimalDiscAmt)) / ((decimalTax / 100) + 1), 2);
+                                                    objDataRowToProcess["tax_amt"] = decimalTaxAmt = Math.Round(decimalGrossAmt + (-decimalDiscAmt) - decimalTaxableAmt, 2);
                                                     objDataRowToProcess["taxable_amt"] = decimalTaxableAmt;
                                                     objDataRowToProcess["total_amt"] = Math.Round(decimalGrossAmt + (-decimalDiscAmt), 2);
                                                     decimal percamt = 0;
@@ -238,8 +238,8 @@ namespace Evtaren.G8CLS.Browser
                                             }
                                             else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                             {
-                                                objDataRowToProcess["tax_amt"] = decimalTaxAmt = Math.Round(((decimalGrossAmt + decimalDiscAmt) / 100) * decimalTax, 2);
-                                                objDataRowToProcess["taxable_amt"] = Math.Round(decimalGrossAmt + decimalDiscAmt, 2);
+                                                objDataRowToProcess["tax_amt"] = decimalTaxAmt = Math.Round(((decimalGrossAmt + (-decimalDiscAmt)) / 100) * decimalTax, 2);
+                                                objDataRowToProcess["taxable_amt"] = Math.Round(decimalGrossAmt + (-decimalDiscAmt), 2);
                                                 objDataRowToProcess["total_amt"] = Math.Round(decimalGrossAmt + decimalTaxAmt + (-decimalDiscAmt), 2);
                                             }
                                         }
@@ -266,7 +266,7 @@ namespace Evtaren.G8CLS.Browser
                                             else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                             {
                                                 objDataRowToProcess["tax_amt"] = decimalTaxAmt = 0;
-                                                objDataRowToProcess["taxable_amt"] = Math.Round(decimalGrossAmt + decimalDiscAmt, 2);
+                                                objDataRowToProcess["taxable_amt"] = Math.Round(decimalGrossAmt + (-decimalDiscAmt), 2);
                                                 objDataRowToProcess["total_amt"] = Math.Round(decimalGrossAmt + decimalTaxAmt + (-decimalDiscAmt), 2);
                                             }
                                         }
@@ -292,7 +292,7 @@ namespace Evtaren.G8CLS.Browser
                                         else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                         {
                                             objDataRowToProcess["tax_amt"] = decimalTaxAmt = 0;
-                                            objDataRowToProcess["taxable_amt"] = Math.Round(decimalGrossAmt + decimalDiscAmt, 2);
+                                            objDataRowToProcess["taxable_amt"] = Math.Round(decimalGrossAmt + (-decimalDiscAmt), 2);
                                             objDataRowToProcess["total_amt"] = Math.Round(decimalGrossAmt + decimalTaxAmt + (-decimalDiscAmt), 2);
                                         }
                                     }

@@ -225,8 +225,8 @@ namespace Evtaren.G8CLS.Browser
                                                 }
                                                 else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                                 {
-                                                    decTempTaxPercentage = Math.Round((decGrossAmt + decDiscAmt) / (1 + (decTaxPercentage / 100)), 2);
-                                                    objDataRowToProcess["tax_amt"] = decTaxAmt = Math.Round((decGrossAmt + decDiscAmt - decTempTaxPercentage), 2);
+                                                    decTempTaxPercentage = Math.Round((decGrossAmt + (-decDiscAmt)) / (1 + (decTaxPercentage / 100)), 2);
+                                                    objDataRowToProcess["tax_amt"] = decTaxAmt = Math.Round((decGrossAmt + (-decDiscAmt) - decTempTaxPercentage), 2);
                                                     objDataRowToProcess["taxable_amt"] = decTempTaxPercentage;
                                                     objDataRowToProcess["total_amt"] = Math.Round(decGrossAmt + (-decDiscAmt), 2);
 
@@ -264,8 +264,8 @@ namespace Evtaren.G8CLS.Browser
                                                 }
                                                 else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                                 {
-                                                    objDataRowToProcess["tax_amt"] = decTaxAmt = Math.Round((decGrossAmt + decDiscAmt) / 100 * decTaxPercentage, 2);
-                                                    objDataRowToProcess["taxable_amt"] = Math.Round(decGrossAmt + decDiscAmt, 2);
+                                                    objDataRowToProcess["tax_amt"] = decTaxAmt = Math.Round((decGrossAmt + (-decDiscAmt)) / 100 * decTaxPercentage, 2);
+                                                    objDataRowToProcess["taxable_amt"] = Math.Round(decGrossAmt + (-decDiscAmt), 2);
                                                     objDataRowToProcess["total_amt"] = Math.Round(decGrossAmt + decTaxAmt + (-decDiscAmt), 2);
                                                 }
                                             }
@@ -299,7 +299,7 @@ namespace Evtaren.G8CLS.Browser
                                             else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                             {
                                                 objDataRowToProcess["tax_amt"] = 0;
-                                                objDataRowToProcess["taxable_amt"] = Math.Round(decGrossAmt + decDiscAmt, 2);
+                                                objDataRowToProcess["taxable_amt"] = Math.Round(decGrossAmt + (-decDiscAmt), 2);
                                                 objDataRowToProcess["total_amt"] = Math.Round(decGrossAmt + decTaxAmt + (-decDiscAmt), 2);
                                             }
                                         }
@@ -331,7 +331,7 @@ namespace Evtaren.G8CLS.Browser
                                         else if (CommonFunctions.objDataRowRules["ITEM_DISC_BY_PERCENTAGE"].ToString() == "Y")
                                         {
                                             objDataRowToProcess["tax_amt"] = 0;
-                                            objDataRowToProcess["taxable_amt"] = Math.Round(decGrossAmt + decDiscAmt, 2);
+                                            objDataRowToProcess["taxable_amt"] = Math.Round(decGrossAmt + (-decDiscAmt), 2);
                                             objDataRowToProcess["total_amt"] = Math.Round(decGrossAmt + decTaxAmt + (-decDiscAmt), 2);
 
                                         }

@@ -220,27 +220,29 @@ namespace Evtaren.G8CLS.Browser
                         foreach (DataRow RowPHU in objDataTable.Rows)
                         {
                             // Lines are matched on reference 3, reference 5 and description,
-                            // the keys the groups were made from. An empty value is matched with
-                            // IS NULL against the shared table, because that table still holds
-                            // DBNull where this copy holds "" (reference 5 keeps its DBNull here).
-                            // Single quotes are doubled so the value fits inside a filter string
-                            // literal.
+                            // the keys the groups were made from. An empty description matches
+                            // both DBNull and "" in the shared table, because Window_Loaded folded
+                            // the two into one "" group. Reference 3 and reference 5 keep their
+                            // values here, so each is matched with IS NULL only where the group
+                            // holds DBNull, and with = '' where it holds "". Single quotes are
+                            // doubled so the value fits inside a filter string literal.
                             string stringReference5 = RowPHU["COST_REFERENCE_5"] == DBNull.Value ? " AND COST_REFERENCE_5 IS NULL" : " AND COST_REFERENCE_5 = '" + RowPHU["COST_REFERENCE_5"].ToString().Replace("'", "''") + "'";
+                            string stringEmptyReference3 = RowPHU["COST_REFERENCE_3"] == DBNull.Value ? "COST_REFERENCE_3 IS NULL" : "COST_REFERENCE_3 = ''";
                             if (RowPHU["COST_REFERENCE_3"].ToString().Length > 0 && RowPHU["COST_SERP_DESCRIPTION"].ToString().Length > 0)
                             {
                                 Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + RowPHU["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION= '" + RowPHU["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'" + stringReference5, "COST_BESER_ID");
                             }
                             else if (RowPHU["COST_REFERENCE_3"].ToString().Length == 0 && RowPHU["COST_SERP_DESCRIPTION"].ToString().Length > 0)
                             {
-                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 IS NULL AND COST_SERP_DESCRIPTION= '" + RowPHU["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'" + stringReference5, "COST_BESER_ID");
+                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select(stringEmptyReference3 + " AND COST_SERP_DESCRIPTION= '" + RowPHU["COST_SERP_DESCRIPTION"].ToString().Replace("'", "''") + "'" + stringReference5, "COST_BESER_ID");
                             }
                             else if (RowPHU["COST_REFERENCE_3"].ToString().Length > 0 && RowPHU["COST_SERP_DESCRIPTION"].ToString().Length == 0)
                             {
-                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + RowPHU["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND COST_SERP_DESCRIPTION IS NULL" + stringReference5, "COST_BESER_ID");
+                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3 = '" + RowPHU["COST_REFERENCE_3"].ToString().Replace("'", "''") + "' AND (COST_SERP_DESCRIPTION IS NULL OR COST_SERP_DESCRIPTION = '')" + stringReference5, "COST_BESER_ID");
                             }
                             else if (RowPHU["COST_REFERENCE_3"].ToString().Length == 0 && RowPHU["COST_SERP_DESCRIPTION"].ToString().Length == 0)
                             {
-                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select("COST_REFERENCE_3  IS NULL AND COST_SERP_DESCRIPTION IS NULL" + stringReference5, "COST_BESER_ID");
+                                Rows = CommonFunctions.objDatasetTosave.Tables["t2"].Select(stringEmptyReference3 + " AND (COST_SERP_DESCRIPTION IS NULL OR COST_SERP_DESCRIPTION = '')" + stringReference5, "COST_BESER_ID");
                             }
 
                             // The four branches together cover every combination of empty and

@@ -88,9 +88,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     // BESUP_ID. FBL020 screens look up customer rates keyed by
                                     // BECUS_ID.
                                     if (objPageCurrent.Tag.ToString().StartsWith("FBL050"))
-                                        stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringExGainAccountId, Convert.ToDateTime(stringExRateSetDate), "SERVICE PROVIDERS", ((System.Data.DataRowView)((objPageCurrent.FindName("datagridLevel1") as System.Windows.Controls.DataGrid).SelectedItem))["BESUP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
+                                        stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringExGainAccountId, Convert.ToDateTime(stringExRateSetDate, new DateTimeFormatInfo()), "SERVICE PROVIDERS", ((System.Data.DataRowView)((objPageCurrent.FindName("datagridLevel1") as System.Windows.Controls.DataGrid).SelectedItem))["BESUP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
                                     else if (objPageCurrent.Tag.ToString().StartsWith("FBL020"))
-                                        stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringExGainAccountId, Convert.ToDateTime(stringExRateSetDate), "CUSTOMERS", ((System.Data.DataRowView)((objPageCurrent.FindName("datagridLevel1") as System.Windows.Controls.DataGrid).SelectedItem))["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
+                                        stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringExGainAccountId, Convert.ToDateTime(stringExRateSetDate, new DateTimeFormatInfo()), "CUSTOMERS", ((System.Data.DataRowView)((objPageCurrent.FindName("datagridLevel1") as System.Windows.Controls.DataGrid).SelectedItem))["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
                                     // If neither prefix matched, stringStatus still holds whatever
                                     // the last call stored in the shared field.
                                     if (stringStatus == "SUCCESS")
@@ -135,22 +135,22 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 // stays null, so neither a rate nor an error is written below.
                                 if (objDataGridCurrent.Name == "datagridLevel3" || objDataGridCurrent.Name == "datagridLevel3_Group")
                                 {
-                                    stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
+                                    stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate, new DateTimeFormatInfo()), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
                                 }
                                 else if (objDataGridCurrent.Name == "datagridLevel4")
                                 {
-                                    stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate), "SERVICE PROVIDERS", objDataRow["BESP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
+                                    stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate, new DateTimeFormatInfo()), "SERVICE PROVIDERS", objDataRow["BESP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
                                 }
                             }
                             else if (objPageCurrent.Tag.ToString().StartsWith("FOP0101") || objPageCurrent.Tag.ToString().StartsWith("FOP0126") || objPageCurrent.Tag.ToString().StartsWith("FOP0302") || objPageCurrent.Tag.ToString().StartsWith("FWM031") || objPageCurrent.Tag.ToString().StartsWith("FWM0303"))
                             {
                                 if (objDataGridCurrent.Name == "datagridLevel4" || objDataGridCurrent.Name == "datagridLevel4_Group")
                                 {
-                                    stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
+                                    stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate, new DateTimeFormatInfo()), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
                                 }
                                 else if (objDataGridCurrent.Name == "datagridLevel5")
                                 {
-                                    stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate), "SERVICE PROVIDERS", objDataRow["BESP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
+                                    stringExrate = objclsValidation.RetrieveSingleExrateR1V1(stringPurchaseCurrency, stringCurrency, Convert.ToDateTime(stringExRateSetDate, new DateTimeFormatInfo()), "SERVICE PROVIDERS", objDataRow["BESP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleOPexpenses, out stringStatus, out stringResult);
                                 }
                             }
                             if (stringStatus == "SUCCESS")

@@ -69,18 +69,18 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     // BECUS_ID column. Any other lookup table keys the party by
                                     // ID.
                                     if (objDataRow.Table.TableName == "t1")
-                                        objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
+                                        objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
                                     else
-                                        objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", objDataRow["ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
+                                        objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", objDataRow["ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
                                 }
                                 else
                                 {
                                     // Suppliers are sent to the service under the party type
                                     // "SERVICE PROVIDERS", keyed the same way as customers above.
                                     if (objDataRow.Table.TableName == "t1")
-                                        objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", objDataRow["BESUP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
+                                        objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", objDataRow["BESUP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
                                     else
-                                        objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", objDataRow["ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
+                                        objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", objDataRow["ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
                                 }
 
                                 // stringStatus and stringResult are class-level fields filled by
@@ -152,11 +152,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             stringStatus = null;
                             if ((objPageCurrent.Tag.ToString().StartsWith("FBL02") || objPageCurrent.Tag.ToString().StartsWith("FSL") || objPageCurrent.Tag.ToString().StartsWith("FPU0105") || objPageCurrent.Tag.ToString().StartsWith("FPU0114")) && (objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECUS_ID"))
                             {
-                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                             }
                             else if ((objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BESUP_ID"))
                             {
-                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                             }
 
                             if (stringStatus == "SUCCESS")
@@ -247,11 +247,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             // party.
                             if ((objPageCurrent.Tag.ToString().StartsWith("FBL02") || objPageCurrent.Tag.ToString().StartsWith("FSL")) && (objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECUS_ID"))
                             {
-                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                             }
                             else if ((objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BESUP_ID"))
                             {
-                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                             }
 
                             if (stringStatus == "SUCCESS")
@@ -328,11 +328,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             {
                                 // In this branch the rate is taken from the method's return value
                                 // rather than from the out parameters.
-                                stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                             }
                             else if ((objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BESUP_ID"))
                             {
-                                stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                             }
 
                             // A dated rate, like the undated rate below, goes to COST_EXRATE or
@@ -400,11 +400,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                     decimal decimalExRate;
                                     if (stringColumnName.ToUpper() == "CUSTOMERS")
                                     {
-                                        stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
+                                        stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", objDataRow["BECUS_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
                                     }
                                     else
                                     {
-                                        stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", objDataRow["BESUP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
+                                        stringTemp = objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", objDataRow["BESUP_ID"].ToString(), stringTaxCurrency, out doubleExRate, out doubleExTaxRate, out stringStatus, out stringResult);
                                     }
                                     // The returned text is written only if it parses as a decimal.
                                     // Otherwise EXRATE keeps its current value and no message is
@@ -446,11 +446,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                 double CustSuppval = 0, CustSuppTax = 0;
                                 if ((objPageCurrent.Tag.ToString().StartsWith("FBL02") || objPageCurrent.Tag.ToString().StartsWith("FSL")) && (objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECUS_ID"))
                                 {
-                                    objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                    objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                                 }
                                 else if ((objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BESUP_ID"))
                                 {
-                                    objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                    objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                                 }
 
                                 if (stringStatus == "SUCCESS")
@@ -537,11 +537,11 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                                             stringStatus = null;
                                             if ((objPageCurrent.Tag.ToString().StartsWith("FBL02") || objPageCurrent.Tag.ToString().StartsWith("FSL")) && (objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BECUS_ID"))
                                             {
-                                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BECUS_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                                             }
                                             else if ((objDataGridCurrent.SelectedItem as DataRowView).Row.Table.Columns.Contains("BESUP_ID"))
                                             {
-                                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
+                                                objclsValidation.RetrieveSingleExrateR1V1(stringSelectedCurrency, stringCurrency, Convert.ToDateTime(stringDate, new System.Globalization.DateTimeFormatInfo()), "SERVICE PROVIDERS", (objDataGridCurrent.SelectedItem as DataRowView).Row["BESUP_ID"].ToString(), stringTaxCurrency, out CustSuppval, out CustSuppTax, out stringStatus, out stringResult);
                                             }
 
                                             if (stringStatus == "SUCCESS")

@@ -46,12 +46,12 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             if (objPageCurrent.Tag.ToString().StartsWith("FBL050"))
                             {
                                 // Purchase Invoice
-                                objValidation.RetrieveSingleExrateR1V1(stringTaxCurrencyFrom, stringCurrencyTo, Convert.ToDateTime(stringTransDate), "SUPPLIERS", ((objPageCurrent.FindName("datagridLevel1") as System.Windows.Controls.DataGrid).SelectedItem as DataRowView)["BESUP_ID"].ToString(), stringTaxCurrency, out decimalEXRATE, out decimalRefernece2, out stringStatus, out stringResult);
+                                objValidation.RetrieveSingleExrateR1V1(stringTaxCurrencyFrom, stringCurrencyTo, Convert.ToDateTime(stringTransDate, new System.Globalization.DateTimeFormatInfo()), "SUPPLIERS", ((objPageCurrent.FindName("datagridLevel1") as System.Windows.Controls.DataGrid).SelectedItem as DataRowView)["BESUP_ID"].ToString(), stringTaxCurrency, out decimalEXRATE, out decimalRefernece2, out stringStatus, out stringResult);
                             }
                             else if (objPageCurrent.Tag.ToString().StartsWith("FBL020"))
                             {
                                 // Sales Invoice
-                                objValidation.RetrieveSingleExrateR1V1(stringTaxCurrencyFrom, stringCurrencyTo, Convert.ToDateTime(stringTransDate), "CUSTOMERS", ((objPageCurrent.FindName("datagridLevel1") as System.Windows.Controls.DataGrid).SelectedItem as DataRowView)["BECUS_ID"].ToString(), stringTaxCurrency, out decimalEXRATE, out decimalRefernece2, out stringStatus, out stringResult);
+                                objValidation.RetrieveSingleExrateR1V1(stringTaxCurrencyFrom, stringCurrencyTo, Convert.ToDateTime(stringTransDate, new System.Globalization.DateTimeFormatInfo()), "CUSTOMERS", ((objPageCurrent.FindName("datagridLevel1") as System.Windows.Controls.DataGrid).SelectedItem as DataRowView)["BECUS_ID"].ToString(), stringTaxCurrency, out decimalEXRATE, out decimalRefernece2, out stringStatus, out stringResult);
                             }
                             if (stringStatus == "SUCCESS")
                             {

@@ -224,7 +224,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         if ((objDataGridCurrent.SelectedItem is DataRowView) && ((((DataRowView)(objDataGridCurrent.SelectedItem)) as DataRowView).Row.Table.Columns.Contains("TRANS_DATE")))
                         {
                             string stringDeliveryDate = (((((DataRowView)(objDataGridCurrent.SelectedItem)) as DataRowView).Row["TRANS_DATE"].ToString()) == "") ?
-                                (DateTime.Now.ToString("dd-MMM-yy hh:mm:ss", new System.Globalization.DateTimeFormatInfo())) :
+                                (DateTime.Now.ToString()) :
                                 ((((DataRowView)(objDataGridCurrent.SelectedItem)) as DataRowView).Row["TRANS_DATE"].ToString());
                             if (objDataRow["LEAD_DAYS"].ToString().Trim().Length > 0)
                             AssignExtraValues(new string[] { Convert.ToDateTime(stringDeliveryDate).

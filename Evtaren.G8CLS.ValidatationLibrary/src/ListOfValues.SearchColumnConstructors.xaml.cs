@@ -376,17 +376,9 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                         stringCustomerID = stringSearchColumnValue;
                         stringInvoiceNo = stringSecondSearchColumnValue;
 
-                        // When the filter matches nothing but the cache has rows, the whole cached
-                        // table is listed instead of asking SearchLOV; so an unknown value shows
-                        // the full list instead of a warning.
-                        if (CommonFunctions.objDatasetLOV.Tables[stringTitle].Rows.Count > 0)
-                        {
-                            objDataTable = CommonFunctions.objDatasetLOV.Tables[stringTitle];
-                        }
-                        else
-                        {
-                            objDataTable = SearchLOV(stringExpressionFilter);
-                        }
+                        // When the filter matches nothing in the cache, the server is searched with
+                        // it, as in the single-value form; an unknown value then gets the warning.
+                        objDataTable = SearchLOV(stringExpressionFilter);
                         // The column layout is taken from the result when the table to search has
                         // no columns, so AddGridviewColumn has headers to build.
                         if (objDataTableToFind.Columns.Count == 0 && objDataTable!=null)

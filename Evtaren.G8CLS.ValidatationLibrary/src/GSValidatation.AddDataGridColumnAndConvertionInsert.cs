@@ -43,13 +43,19 @@ namespace Evtaren.G8CLS.ValidatationLibrary
                             CurrentPopControlName = (objPageInstance.Tag.ToString() + "Level") + num2;
                             num2 = num.ToString();
                             CurrentPopControlName = (objPageInstance.Tag.ToString() + "Level") + num2;
+                            // "11" to "13" are the names of level 1's sub-levels, whose columns
+                            // level 1, i 1 to 3 already added; adding them again doubles them.
+                            if (num > 10 && num < 14)
+                            {
+                                continue;
+                            }
                         }
                         else
                         {
                             // For sub-levels the suffix is the level number followed by the
                             // sub-index, e.g. level 3, i 2 gives "32", so the table is
                             // "<Tag>Level32" and the grid "datagridLevel32". Level 1, i 1 and
-                            // level 11, i 0 both give "11".
+                            // level 11, i 0 both give "11", which only level 1, i 1 builds.
                             num2 = num.ToString() + i.ToString();
                             CurrentPopControlName = (objPageInstance.Tag.ToString() + "Level") + num2;
                         }

@@ -1226,7 +1226,6 @@ namespace Evtaren.G8CLS.ValidatationLibrary
         /// <param name="e">This is EventArgs</param>
         private void DataGrid_Sorting(object sender, DataGridSortingEventArgs e)
         {
-            int intError = 0;
             try
             {
                 if (sender == datagridSelected)
@@ -1273,15 +1272,10 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                         if (datagridSelected.Items.Count > 0)
                         {
-                            DataRow objDataRow = ((DataRowView)datagridSelected.SelectedItem).Row;
-                            if (objDataSetToSelect != null)
-                            {
-                                objDataRow = ((DataRowView)datagridSelected.SelectedItem).Row;
-                                if (stringDBTableName == "CostTemps")
-                                {
-                                    GSValidatation.RetrieveData("AND (QTNCTI.QTNCT_ID ='" + objDataRow["QTNCT_ID"].ToString().Replace("'", "''") + "')", stringOrderBy, true, "CostTempItems", 1, int.MaxValue, ref intError);
-                                }
-                            }
+                            // The lower grid's rows hold the user's picks, so they are sorted where
+                            // they are instead of being fetched again.
+                            datagridSelected.Items.SortDescriptions.Clear();
+                            datagridSelected.Items.SortDescriptions.Add(new SortDescription(e.Column.SortMemberPath, stringOrderBy.EndsWith("desc") ? ListSortDirection.Descending : ListSortDirection.Ascending));
                         }
                     }
                     if (CommonFunctions.objDataGridCurrent == datagridSelection)

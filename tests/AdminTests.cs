@@ -1,5 +1,7 @@
 using System.Data;
+using System.Linq;
 using Evtaren.G8CLS.BusinessLayer.Admin;
+using Evtaren.G8CLS.BusinessLayer.ListOfValues;
 using Xunit;
 
 namespace Evtaren.G8.Tests
@@ -92,6 +94,28 @@ namespace Evtaren.G8.Tests
             objAdmin.ListAccountPeriodR1V1("FISCAL_YEAR = '2031'", "", 1, 100, out intCount, stringInfo, out stringStatus, out stringOutputResult);
             Assert.Equal("SUCCESS", stringStatus);
             Assert.Equal(0, intCount);
+        }
+
+        [Fact]
+        public void ANewCountrySavedWithNewDistrictsGivesTheDistrictsItsKey()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FSE0801R1V1");
+            string[] stringReferences = Enumerable.Range(1, 17).Select(i => "REFERENCE_" + i).Concat(new[] { "REFERENCE_NO_1", "REFERENCE_NO_2", "REFERENCE_NO_3", "REFERENCE_DATE_1", "REFERENCE_DATE_2", "REFERENCE_DATE_3" }).ToArray();
+            DataSet objDataSet = new DataSet();
+            DataTable objCountry = objDataSet.Tables.Add("t1");
+            foreach (string stringColumn in new[] { "CTY_ID", "ID", "BEREG_ID", "BEREG_BE_ID", "DESCRIPTION", "ALTERNATE_ID", "DELMARK", "ROWID", "DML_INDICATOR" }.Concat(stringReferences))
+                objCountry.Columns.Add(stringColumn);
+            objCountry.Rows.Add("NEW1", "LK", "", "", "Sri Lanka", "", "N", "", "I");
+            DataTable objDistrict = objDataSet.Tables.Add("t3");
+            foreach (string stringColumn in new[] { "CTY_ID", "BECTY_ID", "BECTYL_ID", "ID", "DESCRIPTION", "AREA", "DELMARK", "ROWID", "DML_INDICATOR" }.Concat(stringReferences))
+                objDistrict.Columns.Add(stringColumn);
+            objDistrict.Rows.Add("NEW1", "NEW1", "", "KANDY", "Kandy", "", "N", "", "I");
+            Assert.Equal("SUCCESS", objAdmin.DataManipulationCtyLocDistR1V23(objDataSet, stringInfo, out stringStatus, out stringOutputResult));
+            DataSet objList = HostFixture.Client<IListOfValuesService>("ListOfValuesService").ReteriveDistrictR1V1(stringInfo, "ID = 'KANDY'", "", 1, 10, out intCount, out stringStatus, out stringOutputResult);
+            Assert.Equal("LK", Assert.Single(objList.Tables[0].Select())["BECTY_ID"]);
         }
 
         [Fact]

@@ -137,8 +137,8 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                                         // the client put on the new row to the key SaveData
                                         // returned. For example, a new country sent with cty_id
                                         // "TMP1" that comes back as "1001" lets every inserted
-                                        // child row with cty_id "TMP1" be rewritten to "1001"
-                                        // before it is saved.
+                                        // child row with cty_id (a district's becty_id) "TMP1" be
+                                        // rewritten to "1001" before it is saved.
                                         if (stringResult == "SUCCESS" && objDataRow["dml_indicator"].ToString() == "I")
                                         {
                                             // NameValueCollection.Add keeps earlier values under a
@@ -196,13 +196,13 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                                         }
                                         if ((objDataRow["dml_indicator"].ToString() == "I") && cty == true)
                                         {
-                                            stringOld = objDataRow["cty_id"].ToString();
+                                            stringOld = objDataRow["becty_id"].ToString();
                                             if ((NameValue[stringOld]) != null)
-                                                objDataRow["cty_id"] = NameValue[stringOld];
+                                                objDataRow["becty_id"] = NameValue[stringOld];
                                         }
 
                                         // The districts parameters are built from becty_id and
-                                        // bectyl_id, not from cty_id.
+                                        // bectyl_id, so the new country key is set in becty_id.
                                         objODBManager.OraclParameters = this.PCL1120A0_DistrictsR1V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult); //PCL1120A0.districts
                                         if (stringStatus != "SUCCESS")
                                             return stringStatus;
@@ -802,13 +802,13 @@ namespace Evtaren.G8CLS.DataProvider.Admin
                                                 return stringStatus;
                                         }
                                         // Inserted district rows get the new country key in
-                                        // cty_id. The R1V23 builder still sends becty_id and
+                                        // becty_id, which the R1V23 builder sends with
                                         // bectyl_id.
                                         if ((objDataRow["dml_indicator"].ToString() == "I") && cty == true)
                                         {
-                                            stringOld = objDataRow["cty_id"].ToString();
+                                            stringOld = objDataRow["becty_id"].ToString();
                                             if ((NameValue[stringOld]) != null)
-                                                objDataRow["cty_id"] = NameValue[stringOld];
+                                                objDataRow["becty_id"] = NameValue[stringOld];
                                         }
 
                                         objODBManager.OraclParameters = this.PCL1120A0_DistrictsR1V23(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);//PCL1120A0.districts

@@ -230,6 +230,9 @@ namespace Evtaren.G8CLS.DataProvider.Admin
             }
             finally
             {
+                // An exception after BeginTransaction skips the disposes above; this one closes the
+                // connection, and with it the uncommitted transaction, on that path too.
+                objODBManager.DisposeConnection(stringInfo);
                 objDataSet = null;
                 objTransaction = null;
                 objDataRow = null;

@@ -154,6 +154,24 @@ namespace Evtaren.G8.Tests
             }
         }
 
+        /// <summary>A zone category saved to two units (R3V1) is stored under each of them.</summary>
+        [Fact]
+        public void AZoneCategorySavedToTwoUnitsIsInEach()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FCL0601R1V1");
+            DataSet objDataSet = Record(stringInfo, "DESCRIPTION", "unit zone category");
+            Assert.Equal("SUCCESS", objCollaboration.DataManipulationZoneCategoryR3V1(objDataSet, new[] { "ZC1", "ZC2" }, stringInfo, out stringStatus, out stringOutputResult));
+            foreach (string stringUnit in new[] { "ZC1", "ZC2" })
+            {
+                stringInfo[1] = stringUnit;
+                objCollaboration.ListZoneCategoryR1V1("DESCRIPTION = 'unit zone category'", "", 1, 10, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+                Assert.Equal(1, intCount);
+            }
+        }
+
         /// <summary>A supplier product with its sizes, weights and tolerances left empty is saved (R1V1).</summary>
         [Fact]
         public void ASupplierProductWithNoSizesIsSaved()

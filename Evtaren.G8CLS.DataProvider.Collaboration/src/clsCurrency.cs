@@ -728,9 +728,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 OracleParameter[] objOraPara = new OracleParameter[39];
 
                 objOraPara[1] = new OracleParameter("p_be_id", OracleDbType.Varchar2);
-                // A fixed p_be_id, independent of stringInfo[1]. The unit set by the caller still
-                // reaches ReferenceFieldInfo and AuditTrialInfo1 through stringInfo.
-                objOraPara[1].Value = "PMSG";
+                objOraPara[1].Value = stringInfo[1];
 
                 objOraPara[2] = new OracleParameter("p_id", OracleDbType.Varchar2);
                 objOraPara[2].Value = objDataRow["id"].ToString();

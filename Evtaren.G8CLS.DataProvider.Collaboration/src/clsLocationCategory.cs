@@ -418,8 +418,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
            /// <summary>
            /// Sends every row, whatever its DML indicator, to every listed unit. The row builder
-           /// fixes p_be_id and the indicator, so the unit loop changes only what the helpers and
-           /// SaveData receive through stringInfo.
+           /// fixes the indicator and reads p_be_id from stringInfo[1], the unit the loop sets.
            /// </summary>
            public string PCL0702_LocationCategoriesManipulationR3V1(DataSet objDataset, string[] stringBusinessUnits, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
            {
@@ -441,8 +440,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
             foreach (string stringBusinessUnit in stringBusinessUnits)
             {
-                // Here stringInfo[1] is not used for p_be_id, but stringInfo still goes to the
-                // helpers and SaveData with this unit in place.
+                // The builder reads p_be_id from stringInfo[1], so this is what targets each unit.
                 stringInfo[1] = stringBusinessUnit;
 
                    //running loop for dml operation for database
@@ -487,8 +485,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                {
                    OracleParameter[] OraclParameters = new OracleParameter[36];
                    OraclParameters[1] = new OracleParameter("p_be_id", OracleDbType.Varchar2);
-                   // The business unit is fixed rather than taken from stringInfo[1].
-                   OraclParameters[1].Value = "PMSG";
+                   OraclParameters[1].Value = stringInfo[1];
 
                    OraclParameters[2] = new OracleParameter("p_id", OracleDbType.Varchar2);
                    OraclParameters[2].Value = objDataRow["id"].ToString();

@@ -467,9 +467,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                  out String[] stringOutputResult)
         {
             // This variant calls PSC0703A0, not PCL0703A0. It differs from
-            // PCL0703A0_location_types in three ways: p_be_id is a fixed value rather than
-            // stringInfo[1], the audit slots come from AuditTrialInfo1, and p_dml_indicator is
-            // always I.
+            // PCL0703A0_location_types in two ways: the audit slots come from AuditTrialInfo1, and
+            // p_dml_indicator is always I.
             stringCommandText = "PSC0703A0.location_type";
 
             try
@@ -479,7 +478,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 /*1*/
                 objOraclParam[1] = new OracleParameter("p_be_id");
                 objOraclParam[1].OracleDbType = OracleDbType.Varchar2;
-                objOraclParam[1].Value = "PMSG";
+                objOraclParam[1].Value = stringInfo[1];
 
                 /*2*/
                 objOraclParam[2] = new OracleParameter("p_id");

@@ -485,8 +485,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     {
                         objDataRow = objDataSet.Tables[0].Rows[intCurrentCount];
                         // Each row is sent through the R3V1 builder, which ignores the row's
-                        // dml_indicator and fixes p_be_id. The per-unit value in stringInfo[1]
-                        // therefore reaches only the helper calls and SaveData, not p_be_id.
+                        // dml_indicator and reads p_be_id from stringInfo[1], the unit set above.
                         objODBManager.OraclParameters = PCL0601A0_zones_categoriesR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
                         if (stringStatus != "SUCCESS") return stringStatus;
                         objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
@@ -535,9 +534,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 OracleParameter[] objParameter = new OracleParameter[36];
 
                 objParameter[1] = new OracleParameter("p_be_id", OracleDbType.Varchar2);
-                // p_be_id is fixed here and does not follow stringInfo[1], unlike
-                // PCL0601A0_zones_categories.
-                objParameter[1].Value = "PMSG";
+                objParameter[1].Value = stringInfo[1];
                 objParameter[2] = new OracleParameter("p_id", OracleDbType.Varchar2);
                 objParameter[2].Value = objDataRow["id"].ToString();
                 objParameter[3] = new OracleParameter("p_description", OracleDbType.Varchar2);

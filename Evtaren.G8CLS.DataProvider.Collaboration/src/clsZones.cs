@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 			{
 				OracleParameter[] objOracleParameters = new OracleParameter[36];
 
-				objOracleParameters[1] = new OracleParameter("p_be_id", OracleDbType.Varchar2); objOracleParameters[1].Value = "PMSG";
+				objOracleParameters[1] = new OracleParameter("p_be_id", OracleDbType.Varchar2); objOracleParameters[1].Value = stringInfo[1];
 				objOracleParameters[2] = new OracleParameter("p_id", OracleDbType.Varchar2); objOracleParameters[2].Value = objDataRow["id"].ToString();
 				objOracleParameters[3] = new OracleParameter("p_description", OracleDbType.Varchar2); objOracleParameters[3].Value = objDataRow["description"].ToString();
 				objCommonFunction.ReferenceFieldInfo(4, objDataRow, stringInfo, objOracleParameters, out stringStatus, out stringOutputResult);

@@ -93,6 +93,25 @@ namespace Evtaren.G8.Tests
         }
 
         [Fact]
+        public void AStoreFileWithNoEntriesIsSearchedAsAnEmptyTable()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            string[] stringInfo = CoreTests.StringInfo("FSE0901R1V1");
+            string stringFile = System.IO.Path.Combine("Config", "Schema", "BusinessOrganization.xml");
+            try
+            {
+                System.IO.File.WriteAllText(stringFile, "<BusinessOrganizations />");
+                Assert.Empty(objServer.ListBusinessOrganizationR1V1("N", stringInfo, out stringStatus, out stringOutputResult).Rows);
+                Assert.Equal("SUCCESS", stringStatus);
+            }
+            finally
+            {
+                System.IO.File.Delete(stringFile);
+            }
+        }
+
+        [Fact]
         public void ARestoredGroupIsStillSentAsAnInsertAndADisabledGroupIsRemovedWhole()
         {
             string stringStatus;

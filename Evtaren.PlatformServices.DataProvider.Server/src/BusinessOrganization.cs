@@ -266,9 +266,12 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             try
             {
                 objXElementRoot = System.Xml.Linq.XElement.Load(stringFileName);
-                // DataSet.ReadXml infers a "BusinessOrg" table from the element names. The lines
-                // below assume that table exists, and a missing one throws into the catch.
+                // DataSet.ReadXml infers a "BusinessOrg" table from the element names. A file with
+                // no BusinessOrg entries yields no table, so an empty one is built.
                 objDataSetBusinessOrg.ReadXml(objXElementRoot.CreateReader());
+                CommonFunction.GetStoredTable(objDataSetBusinessOrg, "BusinessOrg", "bo_id", "bo_name", "address", "cityCode", "zipCode",
+                    "telephoneNo1", "telephoneNo2", "fax1", "fax2", "email", "website", "contactPerson", "regNo", "taxNo", "gw_status",
+                    "update_id", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
 
                 // These columns do not exist in the file. Rows read from it take the defaults,
                 // DML_Indicator "I" and DML_Flag false, which is the shape Save expects when the

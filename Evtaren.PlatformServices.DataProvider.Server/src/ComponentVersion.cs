@@ -211,6 +211,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
             {
                 objXElementRoot = XElement.Load(stringFileName);
                 objDataSetVersions.ReadXml(objXElementRoot.CreateReader());
+                // A file with no entries yields no Version table, so an empty one is built.
+                CommonFunction.GetStoredTable(objDataSetVersions, "Version", "componentId", "objectId", "langId", "argument1", "argument2",
+                    "argument3", "gw_status", "update_id", "createdOn", "createdAt", "createdBy", "modifiedOn", "modifiedBy", "modifiedAt",
+                    "delmark");
                 objDatarow = objDataSetVersions.Tables["Version"].Select("componentId ='" + EscapeFilterValue(stringComponentId) + "' AND objectId ='" + EscapeFilterValue(stringOjectID) + "' AND langId ='" + EscapeFilterValue(stringLanguageID) + "'");
                 if (objDatarow.Length > 0)
                 {

@@ -268,6 +268,10 @@ namespace Evtaren.PlatformServices.DataProvider.Server
                 else
                 {
                     objDataSetMail.ReadXml(objXElementRoot.CreateReader());
+                    // A file with no entries yields no List table, so an empty one is built.
+                    CommonFunction.GetStoredTable(objDataSetMail, "List", "name", "mailAddress", "userId", "password", "incoming", "outgoing",
+                        "ogReqAuthentication", "ogUserId", "ogPassword", "subject", "content", "gw_status", "update_id", "createdOn", "createdAt",
+                        "createdBy", "modifiedOn", "modifiedBy", "modifiedAt", "delmark");
                     stringStatus = "SUCCESS";
                     return objDataSetMail.Tables["List"].Clone();
                 }

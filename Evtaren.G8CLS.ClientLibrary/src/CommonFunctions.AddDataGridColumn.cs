@@ -57,6 +57,12 @@ namespace Evtaren.G8CLS.ClientLibrary
                         {
                             strGetLevel = intLoopCounter.ToString();
                             stringTableName = objPageInstance.Tag.ToString() + "Level" + strGetLevel;
+                            // "11" to "13" are the names of level 1's sub-levels, whose columns
+                            // level 1, slots 1 to 3 already added; adding them again doubles them.
+                            if (intLoopCounter > 10 && intLoopCounter < 14)
+                            {
+                                continue;
+                            }
                         }
                         else
                         {

@@ -284,7 +284,7 @@ namespace Evtaren.G8CLS.Browser
                             // A page size of Int32.MaxValue pulls every changed server row in one
                             // page.
                             dsServer = objServerCollaborationDMLService.SearchList(stringDateTimeFilter, "" + strAliasPKID + "modified_on desc", 1, Int32.MaxValue, out intRecords, out stringErrors, out arrayErrorParams);
-                            if (stringErrors == "SUCCESS" && dsServer != null && dsServer.Tables.Count > 0)
+                            if (stringErrors == "SUCCESS" && dsServer != null && dsServer.Tables.Count > 0 && dsServer.Tables[0].Rows.Count > 0)
                             {
                                 if (!dsServer.Tables[0].Columns.Contains("DML_INDICATOR"))
                                 {

@@ -80,9 +80,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 // The date is formatted with an invariant DateTimeFormatInfo. This
                                 // keeps the month abbreviation in English whatever the machine
                                 // culture is. For example 5 Mar 2024 14:30:00 becomes "05-Mar-24
-                                // 02:30:00". The hh format drops AM/PM, so afternoon times render
-                                // with 12-hour digits.
-                                stringCondition += stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectDate.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
+                                // 14:30:00". The HH format keeps afternoon times in 24-hour digits.
+                                stringCondition += stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectDate.Value.ToString("dd-MMM-yy HH:mm:ss", new DateTimeFormatInfo()) + "' AND ";
                             }
                         }
                     }
@@ -159,7 +158,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                                 {
                                     stringColumnDatabase = objRowUserSettings[0]["tag1"].ToString();
                                 }
-                                stringCondition = stringCondition + stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectedDate.Value.ToString("dd-MMM-yy hh:mm:ss", new DateTimeFormatInfo()) + "' AND ";
+                                stringCondition = stringCondition + stringColumnDatabase + " = '" + ((GsDateTimePicker)objControl).SelectedDate.Value.ToString("dd-MMM-yy HH:mm:ss", new DateTimeFormatInfo()) + "' AND ";
                             }
                         }
                     }
@@ -368,7 +367,7 @@ namespace Evtaren.G8CLS.ClientLibrary
 
                                 if (stringStatus == "SUCCESS")
                                 {
-                                    if (objDataSet != null && objDataSet.Tables.Count > 0)
+                                    if (objDataSet != null && objDataSet.Tables.Count > 0 && objDataSet.Tables[0].Rows.Count > 0)
                                     {
                                         if (!objDataSet.Tables[0].Columns.Contains("DML_INDICATOR"))
                                         {
@@ -381,8 +380,8 @@ namespace Evtaren.G8CLS.ClientLibrary
                                         stringCondition = CheckDMLForIDs(objDataSet, stringPKID);
 
                                         objDataSetwhr = new DataSet();
-                                        // If no rows changed, the list is null and the clause
-                                        // becomes "in ()".
+                                        // Only reached when rows changed, so the list is never
+                                        // empty.
                                         objDataSetwhr = objM_DataModification.SearchList("AND (" + (stringAliaseName + stringPKID) + " in (" + stringCondition + "))", "", 1, Int32.MaxValue, out intCount, out stringStatus, out stringResult);
                                         
                                         if (stringStatus == "SUCCESS")

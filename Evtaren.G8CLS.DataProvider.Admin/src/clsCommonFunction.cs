@@ -392,13 +392,19 @@ namespace Evtaren.G8CLS.DataProvider.Common
                         // The name goes without ".xls" because the export service adds its own
                         // extension; the return value and the output below assume that extension
                         // is ".xlsx". Only the returned status decides whether stringOutputResult
-                        // is rebuilt.
+                        // is rebuilt; any other status is returned, with the service's details
+                        // and no file name.
                         strstringstatus = objExcelTriggreClient.ExecuteTrigger_Export1(out stringOutputResult, ds, strQuickAddReportName.Replace(".xls", ""), 0, null, null, stringInfo);
                         if (strstringstatus == "SUCCESS")
                         {
                             // Element 0 is the full .xlsx path. Element 1 is the file name with
                             // the export folder text and every backslash taken out.
                             stringOutputResult = new string[3] { strQuickAddReportName.Replace(".xls", ".xlsx"), strQuickAddReportName.Replace(".xls", ".xlsx").Replace(strXmlPath, "").Replace("\\", ""), null };
+                        }
+                        else
+                        {
+                            stringStatus = strstringstatus;
+                            return null;
                         }
                         return strQuickAddReportName.Replace(".xls", ".xlsx");
                     }
@@ -450,7 +456,7 @@ namespace Evtaren.G8CLS.DataProvider.Common
                                         if (!strCreateTable.Contains("," + stringDisplayName + " "))
                                         {
                                             strInsertTable = strInsertTable + stringDisplayName + ",";
-                                            if (strPath.ToUpper() == "SYSTEM.DECIMAL")
+                                            if (objrowReport["DataType"].ToString().ToUpper() == "DECIMAL")
                                             {
                                                 strCreateTable = strCreateTable + stringDisplayName + " number ";
                                             }

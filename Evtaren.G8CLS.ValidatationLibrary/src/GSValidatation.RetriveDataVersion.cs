@@ -327,7 +327,7 @@ namespace Evtaren.G8CLS.ValidatationLibrary
 
                     if (!boolLOV)
                     {
-                        objDataSetTemp = obListValue.ReteriveQuotationServiceIDR1V1(stringContractId, "AND (Upper(ID) = Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim() + "'))", stringOrderBy, intRecordFrom, intRecordTo, out intTotalRecord, out stringStatus, out stringResult);
+                        objDataSetTemp = obListValue.ReteriveQuotationServiceIDR1V1(stringContractId, "AND (Upper(ID) = Upper('" + ((TextBox)objTextBoxCurrent).Text.Trim() + "'))" + (isService ? " " + stringSearchCondition : ""), stringOrderBy, intRecordFrom, intRecordTo, out intTotalRecord, out stringStatus, out stringResult);
                     }
                     else
                     {

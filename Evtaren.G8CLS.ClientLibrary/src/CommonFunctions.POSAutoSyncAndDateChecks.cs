@@ -615,7 +615,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     {
                         // The picker value is written into the row first, so the comparisons below
                         // read the new date.
-                        objDataRow[objGsDateTimePicker.Tag.ToString()] = objGsDateTimePicker.SelectDate.Value.ToString();
+                        objDataRow[objGsDateTimePicker.Tag.ToString()] = objGsDateTimePicker.SelectDate.ToString();
 
                         if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["TRANS_DATE"].ToString().Length > 0)
                         {
@@ -673,7 +673,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     // through GsComapreDate and the row already holds a value.
                     if (objGsDateTimePicker.GsComapreDate != "" && objDataRow[objGsDateTimePicker.Tag.ToString()].ToString().Length > 0)
                     {
-                        objDataRow[objGsDateTimePicker.Tag.ToString()] = objGsDateTimePicker.SelectDate.Value.ToString();
+                        objDataRow[objGsDateTimePicker.Tag.ToString()] = objGsDateTimePicker.SelectDate.ToString();
 
                         if (objGsDateTimePicker.GsComapreDate != null && objDataRow[objGsDateTimePicker.GsComapreDate.ToString()].ToString().Length > 0)
                         {
@@ -800,7 +800,7 @@ namespace Evtaren.G8CLS.ClientLibrary
                     objDataRow = (CommonFunctions.objDataGridCurrent.SelectedItem as DataRowView).Row;
                     if (objGsDateTimePicker.Tag.ToString() == "EXPECTED_DATE_1")
                     {
-                        objDataRow[objGsDateTimePicker.Tag.ToString()] = objGsDateTimePicker.SelectDate.Value.ToString();
+                        objDataRow[objGsDateTimePicker.Tag.ToString()] = objGsDateTimePicker.SelectDate.ToString();
                         if (CommonFunctions.objDatasetTosave.Tables["t1"].Rows[0]["EXPECTED_DATE"].ToString().Length > 0)
                         {
                             boolDate1 = true;

@@ -154,6 +154,25 @@ namespace Evtaren.G8.Tests
             }
         }
 
+        /// <summary>A new service package saved (R2V1) with one unit ticked and one unticked is active in the ticked unit and delete-marked in the other.</summary>
+        [Fact]
+        public void ANewServicePackageIsDeleteMarkedInAnUncheckedUnit()
+        {
+            string stringStatus;
+            string[] stringOutputResult;
+            int intCount;
+            string[] stringInfo = CoreTests.StringInfo("FCL0906R1V1");
+            DataSet objDataSet = Record(stringInfo, "DESCRIPTION", "unchecked package");
+            objDataSet.Tables["t1"].Rows[0]["DELMARK"] = "N";
+            Assert.Equal("SUCCESS", objCollaboration.DataManipulationServicePackagesR2V1(objDataSet, new[] { "SPC1" }, new[] { "SPU1" }, stringInfo, out stringStatus, out stringOutputResult));
+            foreach (string[] stringUnit in new[] { new[] { "SPC1", "N" }, new[] { "SPU1", "Y" } })
+            {
+                stringInfo[1] = stringUnit[0];
+                DataSet objList = objCollaboration.ListServicePackagesR1V1("DESCRIPTION = 'unchecked package'", "", 1, 10, out intCount, stringInfo, out stringStatus, out stringOutputResult);
+                Assert.Equal(stringUnit[1], Assert.Single(objList.Tables[0].Select())["DELMARK"]);
+            }
+        }
+
         /// <summary>A zone category saved to two units (R3V1) is stored under each of them.</summary>
         [Fact]
         public void AZoneCategorySavedToTwoUnitsIsInEach()

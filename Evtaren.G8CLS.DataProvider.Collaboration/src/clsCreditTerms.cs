@@ -387,7 +387,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         }
                     }
                 }
-                // Unchecked business units get the same rows again. Rows flagged "U" are first
+                // Unchecked business units get the same rows again. Rows other than "D" are first
                 // marked deleted, so those units drop the terms rather than keep them.
                 if (stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
                 {
@@ -405,11 +405,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 // The mark is put back on the caller's DataRow once the parameters
                                 // are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
                                 
                                 objODBManager.OraclParameters = PCL0103A0_Credit_TermsR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
 

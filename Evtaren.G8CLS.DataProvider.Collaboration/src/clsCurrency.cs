@@ -464,8 +464,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 //Delete for the BE ID'S UnChecked
                 if (stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
                 {
-                    // This pass must follow the checked units. The DELMARK "Y" set below stays on
-                    // the caller's row and would otherwise be saved to the checked units as well.
+                    // This pass follows the checked units. The DELMARK "Y" set below is put back
+                    // on the caller's row once the parameters are built.
                     foreach (string stringBE in stringBusinessUnitsUnChecked)
                     {
                         stringInfo[1] = stringBE;
@@ -476,15 +476,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[i];
                             if (objDataRow["dml_indicator"].ToString() != "" && isDelete == true)
                             {
-                                // Only rows marked "U" become deletions; "I" rows go to unchecked
-                                // units with their own delete mark. The DataRow's mark is put back
-                                // once the parameters are built.
+                                // Every row but a "D" row, "I" rows included, becomes a deletion;
+                                // "D" rows go as they are. The DataRow's mark is put back once the
+                                // parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y"; //To Delete the row
                                 //OBTAIN OLD VALUE
                                 objODBManager.OraclParameters = PCL0101A0_currencyR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;

@@ -400,14 +400,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intCtr];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // A U row reaches every unchecked unit marked as deleted; the
+                                // An I or U row reaches every unchecked unit marked as deleted; the
                                 // mark is put back on the caller's row once the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
 
                                 this.objODBManager.OraclParameters = PCL0912A0_DepartmentR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
 

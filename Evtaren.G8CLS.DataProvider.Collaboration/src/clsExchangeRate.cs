@@ -477,9 +477,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                         }
                     }
                 }
-                // This loop must stay after the checked one. It writes "Y" into DELMARK of "U"
-                // rows, and those writes stay in the caller's rows, so any rows sent to checked
-                // units after it would carry the mark too.
+                // This loop stays after the checked one. It writes "Y" into DELMARK of every row
+                // but a "D" row, and puts the old value back once the parameters are built.
                 if (stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
                 {
                     foreach (string stringBusinessUnitUnChecked in stringBusinessUnitsUnChecked)
@@ -490,13 +489,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intCount];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // Only updates are marked, and the mark is put back once the parameters
-                                // are built. Rows with other indicators go to unchecked units unchanged.
+                                // Inserts and updates are marked, and the mark is put back once the
+                                // parameters are built. "D" rows go to unchecked units unchanged.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0101A2_Exchange_RatesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;

@@ -445,14 +445,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // For an unchecked BE only U rows are turned into deletions; rows
-                                // with any other non-empty indicator are sent as they are. The row's
-                                // own delmark is put back once the parameters are built.
+                                // For an unchecked BE every row but a D row is turned into a
+                                // deletion; D rows are sent as they are. The row's own delmark is
+                                // put back once the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL1150A0_GradesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return (stringStatus);
 

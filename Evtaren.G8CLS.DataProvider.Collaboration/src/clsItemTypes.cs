@@ -444,7 +444,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
         /// <summary>
         /// Saves the rows once for each unit in stringBusinessUnits, then once for each unit in
-        /// stringBusinessUnitsUnChecked with updated rows delete-marked, all in one transaction.
+        /// stringBusinessUnitsUnChecked with inserted and updated rows delete-marked, all in one transaction.
         /// Return values follow PCL0501_ItemTypesManipulationR1V1.
         /// </summary>
         public string PCL0501_ItemTypesManipulationR2V1(DataSet objDataset, string[] stringBusinessUnits, string[] stringBusinessUnitsUnChecked, String[] stringInfo, out String stringStatus, out String[] stringOutputResult)
@@ -511,16 +511,16 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // For an unchecked unit, an update becomes a delete-mark. DELMARK
-                                // is set to "Y" on the row only while the parameters are built and
-                                // is then put back, so the caller's DataSet keeps its own value.
-                                // Rows with other indicators are sent as they are.
+                                // For an unchecked unit, an insert or update becomes a delete-mark.
+                                // DELMARK is set to "Y" on the row only while the parameters are
+                                // built and is then put back, so the caller's DataSet keeps its own
+                                // value. "D" rows are sent as they are.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
 
                                 objODBManager.OraclParameters = PCL0501A0_ItemTypesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;

@@ -10,8 +10,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 	{
         #region ItemManipulationR6V1
         /// <summary>
-        /// Saves the rows of the first table for every selected business unit, then marks updated
-        /// rows as deleted for each unchecked unit, all in one transaction. Returns the status
+        /// Saves the rows of the first table for every selected business unit, then marks inserted
+        /// and updated rows as deleted for each unchecked unit, all in one transaction. Returns the status
         /// text, or null when an exception is caught.
         /// </summary>
         public string PCL0504_ItemManipulationR6V1(DataSet objDataset, string[] stringBusinessUnits, string[] stringBusinessUnitsUnChecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -79,14 +79,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // Only updated rows get the delete mark, put back on the row once the
-                                // parameters are built; inserted rows are still sent for unchecked units.
+                                // Every row but a deleted one gets the delete mark, inserted rows
+                                // included, put back on the row once the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";    //*****Delete the record from for the unchecked BUs  
 
                                 objODBManager.OraclParameters = PCL0504A0_ItemsR6V1(objDataRow, stringInfo, out stringSql, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
 
                                 if (stringStatus != "SUCCESS") { return stringStatus; }

@@ -618,7 +618,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
         #region PCL0704_LocationManipulationR3V1
         /// <summary>
         /// Saves the rows once per unit in stringBusinessUnits, then once per unit in
-        /// stringBusinessUnitsUnChecked with updates turned into delete marks, all in one
+        /// stringBusinessUnitsUnChecked with inserts and updates turned into delete marks, all in one
         /// transaction. stringInfo[1] is rewritten for each unit and restored in finally. The
         /// caller's DataSet is changed in place: insert rows get their id replaced.
         /// </summary>
@@ -675,9 +675,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // A null or empty unchecked list skips the second pass entirely.
                 if (stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
                 {
-                    // This pass runs after every checked unit, so the delmark "Y" written into
-                    // update rows below cannot reach the checked saves. Reversing the two passes
-                    // would send delete marks to the checked units too.
+                    // This pass runs after every checked unit. The delmark "Y" written into
+                    // insert and update rows below is put back once the parameters are built.
                     foreach (string stringBusinessUnit in stringBusinessUnitsUnChecked)
                     {
                         stringInfo[1] = stringBusinessUnit;
@@ -686,14 +685,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = (DataRow)objDataSet.Tables[0].Rows[intCount];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // Only update rows become delete marks; insert rows keep their
+                                // Insert and update rows become delete marks; "D" rows keep their
                                 // values. The delmark change is made on the caller's row and is
                                 // put back once the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0704A0_LocationR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 // This overload returns no ID, so stringPrimaryID keeps the value

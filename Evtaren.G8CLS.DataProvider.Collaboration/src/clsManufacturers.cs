@@ -499,7 +499,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
         {
             #region Variables
             // Saves the rows once for each unit in stringBusinessUnits. Then it saves them once
-            // more for each unit in stringBusinessUnitsUnChecked, with updated rows delete-marked.
+            // more for each unit in stringBusinessUnitsUnChecked, with all but deleted rows delete-marked.
             // All of this runs in one transaction. stringInfo[1] is switched to each unit in turn
             // and restored in finally.
             OracleTransaction objOraclTransaction;
@@ -576,13 +576,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 // The row's own delmark is put back once the parameters
-                                // are built. Only updated rows are marked; inserts and deletes are
+                                // are built. Inserted and updated rows are marked; deletes are
                                 // sent as they are.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL1160A0_ManufacturersR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
 

@@ -414,15 +414,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 							if(objDataRow["dml_indicator"].ToString() != "")
 							{
                                 // This edits the caller's DataRow only while the parameters are
-                                // built; the original DELMARK is then put back. Rows with any
-                                // other indicator go to the unchecked units unchanged.
+                                // built; the original DELMARK is then put back. "D" rows go to
+                                // the unchecked units unchanged.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
 
 								//## Stored Procedure Parameters
                                 objODBManager.OraclParameters = PCL1199A0_PartyGroupsR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
 								if(stringStatus != "SUCCESS")
 									return stringStatus; 

@@ -316,7 +316,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
         /// <summary>
         /// Saves the rows for each unit in stringBusinessUnits. It then saves them again for each
-        /// unit in stringBusinessUnitsUnChecked, with "U" rows marked deleted. All of this runs in
+        /// unit in stringBusinessUnitsUnChecked, with all but "D" rows marked deleted. All of this runs in
         /// one transaction. stringInfo[1] is overwritten for every unit and put back in finally.
         /// </summary>
         public string PCL0102_PaymentTypesManipulationR2V1(DataSet objDataset, string[] stringBusinessUnits, string[] stringBusinessUnitsUnChecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -383,9 +383,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             // This writes into the caller's DataRow only while the parameters
                             // are built; the original delmark is then put back.
                             object objDelMark = objDataRow["delmark"];
-                            if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                            if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
                             objODBManager.OraclParameters = this.PCL0102A0_Payment_TypesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                            if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                            if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                             if (stringStatus != "SUCCESS") return stringStatus;
                             objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                             if (stringStatus != "SUCCESS") return stringStatus;

@@ -398,7 +398,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
         /// <summary>
         /// Writes every row once per checked business unit. For each unchecked unit it writes
-        /// again, with rows marked "U" flagged as deleted. All writes share one transaction.
+        /// again, with rows marked "I" or "U" flagged as deleted. All writes share one transaction.
         /// </summary>
         public string PCL1114_ServiceGroupsManipulationR2V1(DataSet objDataset, string[] stringBusinessUnits, string[] stringBusinessUnitsUnChecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
@@ -476,11 +476,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 // Delmark is set on the caller's DataRow only while the parameters
                                 // are built and is then put back.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
 
                                 objODBManager.OraclParameters = PCL1114A0_ServiceGroupsR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
 
                                 //for handling PCL1114A0_ServiceGroups error

@@ -693,10 +693,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // Update Delmark With 'Y' For All Unchecked Business Units
                 if (stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
                 {
-                    // This runs after the checked units because it writes 'Y' into the caller's
-                    // rows and never puts the old value back. With the loops the other way round,
-                    // the checked units would also receive 'Y'. The rows still hold 'Y' after the
-                    // method returns.
+                    // This runs after the checked units. It writes 'Y' into the caller's rows
+                    // only while the parameters are built and then puts the old value back.
                     foreach (string stringBE_ID in stringBusinessUnitsUnChecked)
                     {
                         stringInfo[1] = stringBE_ID;
@@ -719,13 +717,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                         switch (intTableCount)
                                         {
                                             case 0:
-                                                // Only rows marked 'U' are delete-marked. Rows with
-                                                // another non-empty indicator, such as 'I', are sent
-                                                // to the unchecked unit with their delmark as given.
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                // Every row but a 'D' row is delete-marked, inserts
+                                                // included, so an unchecked unit never receives an
+                                                // active record. A 'D' row is sent as given.
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = "Y";
                                                 objODBManager.OraclParameters = PCL0906A0_ServicePackageR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                     return stringStatus;
@@ -734,10 +732,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                     return stringStatus;
                                                 break;
                                             case 1:
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = "Y";
                                                 objODBManager.OraclParameters = PCL0907A0_ServicePackageServiceR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                     return stringStatus;

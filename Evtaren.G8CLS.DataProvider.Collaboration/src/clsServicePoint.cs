@@ -425,9 +425,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0302A0_service_pointR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS") return stringStatus;

@@ -240,7 +240,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
         /// <summary>
         /// Saves the changed rows once per checked unit. Then, for each unchecked unit, it sends
-        /// update rows marked deleted. All of this runs in one transaction.
+        /// insert and update rows marked deleted. All of this runs in one transaction.
         /// </summary>
         public string PCL0301_ServicePointTypesManipulationR2V1(DataSet objDataset, string[] stringBusinessUnits, string[] stringBusinessUnitsUnChecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
@@ -292,14 +292,14 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // For unchecked units only update rows are sent as deleted; other
-                                // rows go as they are. The row's own delmark is put back once the
-                                // parameters are built.
+                                // For unchecked units insert and update rows are sent as deleted;
+                                // "D" rows go as they are. The row's own delmark is put back once
+                                // the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0301A0_ServicePoint_TypesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);

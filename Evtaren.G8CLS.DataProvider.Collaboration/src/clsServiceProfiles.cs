@@ -562,11 +562,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                                         switch (inti) {
                                             case 0:
                                                 // The delete mark is set on the caller's row and is
-                                                // put back once the parameters are built. Rows with
-                                                // any other indicator go out unchanged.
-                                                if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = "Y"; }
+                                                // put back once the parameters are built. "D" rows
+                                                // go out unchanged.
+                                                if (objDataRow["dml_indicator"].ToString() != "D") { objDataRow["delmark"] = "Y"; }
                                                 this.objODBManager.OraclParameters = PCL0916A0_ServicesProfilesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                                if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = objDelMark; }
+                                                if (objDataRow["dml_indicator"].ToString() != "D") { objDataRow["delmark"] = objDelMark; }
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
                                                 this.objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
@@ -575,9 +575,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration {
                                                 // The same rule applies to detail rows. They come
                                                 // from the sorted copy, which holds the same DataRow
                                                 // objects as the caller's table.
-                                                if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = "Y"; }
+                                                if (objDataRow["dml_indicator"].ToString() != "D") { objDataRow["delmark"] = "Y"; }
                                                 this.objODBManager.OraclParameters = PCL0916A2_ServicesProfilesServiceR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                                if (objDataRow["dml_indicator"].ToString() == "U") { objDataRow["delmark"] = objDelMark; }
+                                                if (objDataRow["dml_indicator"].ToString() != "D") { objDataRow["delmark"] = objDelMark; }
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }
                                                 this.objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                                 if (stringStatus != "SUCCESS") { return stringStatus; }

@@ -346,7 +346,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
         #region "PCL0905_ServiceManipulationR2V1"
         /// <summary>
         /// Saves the rows once for each checked unit, then again for each unchecked unit with
-        /// updated rows marked deleted, all in one transaction.
+        /// inserted and updated rows marked deleted, all in one transaction.
         /// </summary>
         public string PCL0905_ServiceManipulationR2V1(DataSet objDataSet, String[] stringBusinessUnits, String[] stringBusinessUnitsUnChecked, String[] stringInfo, out String stringStatus, out String[] stringOutputResult)
         {
@@ -387,7 +387,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                     // The business unit reaches each save through stringInfo[1], which is
                     // overwritten per unit and restored in the finally block. Example: with units
                     // A and B checked, C unchecked, and rows marked I, U and empty, this makes 2
-                    // saves for A and 2 for B. It then makes 2 for C with the U row marked
+                    // saves for A and 2 for B. It then makes 2 for C with the I and U rows marked
                     // deleted, six calls in one transaction.
                     stringInfo[1] = x;
                     for (intI = 0; intI < (objDataSet.Tables[0].Rows.Count); intI++)
@@ -436,17 +436,17 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow[OUT_PARAM_CONSTANTS.DML_INDICATOR].ToString() != "")
                             {
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow[OUT_PARAM_CONSTANTS.DML_INDICATOR].ToString() == "U")
+                                if (objDataRow[OUT_PARAM_CONSTANTS.DML_INDICATOR].ToString() != "D")
                                 {
                                     // This writes "Y" into the caller's own DataRow until the
                                     // parameters are built; the row's own delmark is then put
-                                    // back. Only "U" rows are marked; other rows with a non-empty
-                                    // indicator are sent unchanged.
+                                    // back. Every row but a "D" row is marked; "D" rows are sent
+                                    // unchanged.
                                     objDataRow["delmark"] = "Y";
                                 }
 
                                 objODBManager.OraclParameters = PCL0905A0_ServicesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow[OUT_PARAM_CONSTANTS.DML_INDICATOR].ToString() == "U")
+                                if (objDataRow[OUT_PARAM_CONSTANTS.DML_INDICATOR].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != OUT_PARAM_CONSTANTS.SUCCESS)
                                 {

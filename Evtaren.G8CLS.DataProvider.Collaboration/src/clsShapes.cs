@@ -379,8 +379,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
 
         /// <summary>
-        /// Saves the rows under every entity in stringBusinessUnits, then sends them, with update
-        /// rows marked deleted, to every entity in stringBusinessUnitsUnChecked. Both passes share
+        /// Saves the rows under every entity in stringBusinessUnits, then sends them, with insert
+        /// and update rows marked deleted, to every entity in stringBusinessUnitsUnChecked. Both passes share
         /// one transaction.
         /// </summary>
         public string PCL1170_ShapesManipulationR2V1(DataSet objDataSet, string[] stringBusinessUnits, string[] stringBusinessUnitsUnChecked, string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
@@ -492,9 +492,9 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if ((objDataRow["dml_indicator"].ToString() != ""))
                             {
                                 object objDelMark = objDataRow["delmark"];
-                                if ((objDataRow["dml_indicator"].ToString() == "U"))
+                                if ((objDataRow["dml_indicator"].ToString() != "D"))
                                 {
-                                    // Rows being updated are sent to each unticked entity with the
+                                    // Rows being inserted or updated are sent to each unticked entity with the
                                     // delete mark set. The change is made on the caller's DataRow
                                     // and is put back once the parameters are built.
                                     objDataRow["delmark"] = "Y";
@@ -502,7 +502,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                 // Data Access Namespace Function
                                 objODBManager.OraclParameters = PCL1170A0_ShapesR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if ((objDataRow["dml_indicator"].ToString() == "U"))
+                                if ((objDataRow["dml_indicator"].ToString() != "D"))
                                     objDataRow["delmark"] = objDelMark;
                                 if ((stringStatus != "SUCCESS"))
                                 {

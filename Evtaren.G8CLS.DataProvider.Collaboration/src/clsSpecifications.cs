@@ -545,12 +545,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             {
                                 object objDelMark = objDataRow["delmark"];
                                 // change the flag for deletion
-                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
                                 //---PCL1180A0.1
                                 objODBManager.OraclParameters = PCL1180A0_SpecificationsR2V1(objDataRow, stringInfo,
                                     out stringCommandText, out stringStatus,
                                     out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return (stringStatus);
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS") return (stringStatus);

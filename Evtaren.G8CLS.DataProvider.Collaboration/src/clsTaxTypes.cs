@@ -629,8 +629,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             string[] stringInfo, out string stringStatus, out string[] stringOutputResult)
         {
             // Saves every row with an indicator once for each unit in stringBusinessUnits. Then,
-            // for each unit in stringBusinessUnitsUnChecked, it saves again with updates turned
-            // into delete marks. All of this runs in one transaction, and the first failure
+            // for each unit in stringBusinessUnitsUnChecked, it saves again with inserts and updates
+            // turned into delete marks. All of this runs in one transaction, and the first failure
             // returns without Commit. Example: three checked units, two unchecked units and four
             // rows with indicators make twelve saves and then eight.
             OracleTransaction objOraclTransaction;
@@ -688,10 +688,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                 // The change to delmark is written into the caller's DataRow and
                                 // is put back once the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0105A0_tax_typeR2V1(objDataRow, stringInfo, out stringCommandText,
                                     out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus,
                                     out stringOutputResult);
@@ -783,13 +783,13 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables["t2"].Rows[intCount];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // An update becomes a delete mark for unchecked units. The change
+                                // An insert or update becomes a delete mark for unchecked units. The change
                                 // is put back on the caller's row once the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0105A2_tax_type_detailsR2V1(objDataRow, stringInfo, out stringCommandText,
                                     out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS") return stringStatus;
                                 objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                                 if (stringStatus != "SUCCESS") return stringStatus;

@@ -335,7 +335,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
       #region SaveR2
 
       /// <summary>
-      /// Saves every row once per checked business unit, then once per unchecked unit with updates
+      /// Saves every row once per checked business unit, then once per unchecked unit with inserts and updates
       /// turned into delete marks. A null stringBusinessUnits throws in the foreach and ends in the
       /// catch block. The unchecked list may be null or empty.
       /// </summary>
@@ -392,12 +392,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                 // Terms
                 if (stringDataRow["dml_indicator"].ToString() != "" & stringTransact == true)
                 {
-                  // For unchecked business units an update is sent with delmark Y. This change is
+                  // For unchecked business units an insert or update is sent with delmark Y. This change is
                   // written into the caller's row and put back once the parameters are built.
                   object objDelMark = stringDataRow["delmark"];
-                  if (stringDataRow["dml_indicator"].ToString() == "U") stringDataRow["delmark"] = "Y";
+                  if (stringDataRow["dml_indicator"].ToString() != "D") stringDataRow["delmark"] = "Y";
                   objODBManager.OraclParameters = PCL1111A0_TermsR2V1(stringDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                  if (stringDataRow["dml_indicator"].ToString() == "U") stringDataRow["delmark"] = objDelMark;
+                  if (stringDataRow["dml_indicator"].ToString() != "D") stringDataRow["delmark"] = objDelMark;
                   if (stringStatus != "SUCCESS") return stringStatus;
                   objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);
                   if (stringStatus != "SUCCESS") return stringStatus;

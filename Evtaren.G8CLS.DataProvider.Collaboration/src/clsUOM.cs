@@ -392,16 +392,16 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[count];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // For an unchecked unit, an update is sent with the deletion mark
-                                // set. The change is made on the caller's row and is put back
-                                // once the parameters are built. Other indicators are sent
+                                // For an unchecked unit, an insert or update is sent with the
+                                // deletion mark set. The change is made on the caller's row and is
+                                // put back once the parameters are built. "D" rows are sent
                                 // unchanged.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
 
                                 objODBManager.OraclParameters = PCL0104A0_UOMR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
                                 if (stringStatus != "SUCCESS")
                                     return stringStatus;

@@ -504,15 +504,15 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             objDataRow = objDataSet.Tables[0].Rows[intRowCount];
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
-                                // Only rows flagged "U" are marked deleted in unchecked units.
-                                // Rows flagged "I" are still saved there with their own delete
-                                // mark. Those "U" rows get their own delmark back once
+                                // Rows flagged "I" or "U" are marked deleted in unchecked units.
+                                // Rows flagged "D" are saved there with their own delete
+                                // mark. The marked rows get their own delmark back once
                                 // the parameters are built.
                                 object objDelMark = objDataRow["delmark"];
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = "Y";
                                 objODBManager.OraclParameters = PCL0904A0_VesselR2V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
 
                                 if (stringStatus != "SUCCESS")

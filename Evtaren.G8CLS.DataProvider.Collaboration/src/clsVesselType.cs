@@ -422,7 +422,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 				//for each unchecked combo box items, update the delmark to 'Y'
 				if(stringBusinessUnitsUnChecked != null && stringBusinessUnitsUnChecked.Length > 0)
 				{
-					// It writes delmark Y into the caller's DataRows for U rows only while the
+					// It writes delmark Y into the caller's DataRows for all but D rows only while the
 					// parameters are built. Rows here are taken in table order, not in the sorted
 					// order used above.
 					foreach(string stringBusinessUnitUnChecked in stringBusinessUnitsUnChecked)
@@ -436,12 +436,12 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 							if(objDataRow["dml_indicator"].ToString() != "")
 							{
 								object objDelMark = objDataRow["delmark"];
-								if(objDataRow["dml_indicator"].ToString() == "U")
+								if(objDataRow["dml_indicator"].ToString() != "D")
 									objDataRow["delmark"] = "Y";
 
 								objODBManager.OraclParameters = PCL0903A0_VesselTypeR2V1(objDataRow, stringInfo, out stringCommandText,
 									out stringStatus, out stringOutputResult);
-								if(objDataRow["dml_indicator"].ToString() == "U")
+								if(objDataRow["dml_indicator"].ToString() != "D")
 									objDataRow["delmark"] = objDelMark;
 								if (stringStatus != "SUCCESS") return stringStatus;
 								objODBManager.SaveData(stringCommandText, stringInfo, out stringStatus, out stringOutputResult);

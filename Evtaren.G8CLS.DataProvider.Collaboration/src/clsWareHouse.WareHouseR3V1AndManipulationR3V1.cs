@@ -107,8 +107,8 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                             if (objDataRow["dml_indicator"].ToString() != "")
                             {
                                 object objDelMark = objDataRow["delmark"];
-                                // If the Records available to be updated then mark them as deleted.
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                // If the Records available to be inserted or updated then mark them as deleted.
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                 {
                                     // The flag is written into the caller's DataSet row and is
                                     // put back once the parameters are built.
@@ -117,7 +117,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                 // To Set the Oracle Parameters as well as the Stored Procedure to be called. Either to Save or Update.
                                 objODBManager.OraclParameters = PCL0701A0_WareHouseR3V1(objDataRow, stringInfo, out stringCommandText, out stringStatus, out stringOutputResult);
-                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                if (objDataRow["dml_indicator"].ToString() != "D")
                                     objDataRow["delmark"] = objDelMark;
 
                                 //To check the status of the Parameter formating based on the Method Return status.

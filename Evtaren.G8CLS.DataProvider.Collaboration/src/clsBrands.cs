@@ -561,10 +561,10 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 							if(objDataRow["dml_indicator"].ToString()!="")
 							{
 
-								// Update rows are sent with delmark Y; the caller's DataSet is
-								// left as it was.
+								// Insert and update rows are sent with delmark Y; the caller's
+								// DataSet is left as it was.
 								OracleParameter[] objParameterUnChecked=PCL1109A0_BrandsR2V1(objDataRow,stringInfo,out stringCommandText,out stringStatus,out stringOutputResult);
-								if(objParameterUnChecked!=null && objDataRow["dml_indicator"].ToString()=="U")
+								if(objParameterUnChecked!=null && objDataRow["dml_indicator"].ToString()!="D")
 									objParameterUnChecked[21].Value="Y";
 								objODBManager.OraclParameters=objParameterUnChecked;
 								if(stringStatus!="SUCCESS")

@@ -751,7 +751,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
             out string stringStatus, out string[] stringOutputResult)
         {
             // Saves the same rows once per unit in stringBusinessUnits, then once per unit in
-            // stringBusinessUnitsUnChecked with updated rows delete-marked, all in one
+            // stringBusinessUnitsUnChecked with inserted and updated rows delete-marked, all in one
             // transaction. Preconditions match the single-unit save: t1 must have a row.
             Oracle.DataAccess.Client.OracleTransaction objOracleTransaction;
             DataSet objLastRecordDataSet = null;
@@ -947,11 +947,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                         switch (intCounter)
                                         {
                                             case 0:		// country
-                                                // Only rows flagged U are delete-marked.
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                // Rows flagged I or U are delete-marked; a D row goes as it is.
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = "Y";
                                                 objODBManager.OraclParameters = PSE0801A10_CountryR2V1(objDataRow, stringInfo, out stringStoreProcedureName, out stringStatus, out stringOutputResult);
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                 {
@@ -978,7 +978,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                 break;
 
                                             case 1:		// country location
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = "Y";
 
                                                 // With isFirst set, cty_id is remapped for every
@@ -993,7 +993,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                     }
                                                 }
                                                 objODBManager.OraclParameters = PKSE0801A0_CountryLocationR2V1(objDataRow, stringInfo, out stringStoreProcedureName, out stringStatus, out stringOutputResult);
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                 {
@@ -1010,7 +1010,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
 
                                             case 2:		// COUNTRY_LOCATION_PDT_TYP
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = "Y";
 
                                                 if (isFirst == true)
@@ -1023,7 +1023,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                 }
 
                                                 objODBManager.OraclParameters = PSE0802A0_CountryLocPrdTypeR2V1(objDataRow, stringInfo, out stringStoreProcedureName, out stringStatus, out stringOutputResult);
-                                                if (objDataRow["dml_indicator"].ToString() == "U")
+                                                if (objDataRow["dml_indicator"].ToString() != "D")
                                                     objDataRow["delmark"] = objDelMark;
                                                 if (stringStatus != "SUCCESS")
                                                 {

@@ -14,7 +14,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
         /// <summary>
         /// Saves one party record set for each business unit in stringBusinessUnits, then saves the
-        /// same rows again with update rows marked deleted for each unit in
+        /// same rows again with insert and update rows marked deleted for each unit in
         /// stringBusinessUnitsUnChecked. Returns the status string, or null when an exception is
         /// caught. On success stringOutputResult[0] holds the party id captured while saving the
         /// first business unit. stringInfo[1] is overwritten per business unit and restored in the
@@ -488,11 +488,11 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                                 case 0:
 
-                                                    // For unchecked units an update row is saved with
-                                                    // delmark "Y", which marks it deleted for that
-                                                    // business unit. Insert rows are saved without
-                                                    // delmark.
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                                    // For unchecked units an insert or update row is
+                                                    // saved with delmark "Y", which marks it deleted
+                                                    // for that business unit. Delete rows go as they
+                                                    // are.
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
 
                                                     objODBManager.OraclParameters = PCL1192A0_PartyR3V1(objDataRow,
                                                                                                         stringFirstBusinessUnit,
@@ -501,7 +501,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringPartyIDAlreadyOnDB,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -527,7 +527,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                                 case 1:
 
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
 
                                                     // Here the child party_id is swapped through the id
                                                     // map instead of the running id. A key missing from
@@ -544,7 +544,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -563,7 +563,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                                 case 2:
 
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
 
                                                     if (objDataRow["dml_indicator"].ToString() == "I" && boo_PartyInserted)
                                                     {
@@ -578,7 +578,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -597,7 +597,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                                 case 3:
 
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
 
                                                     if (objDataRow["dml_indicator"].ToString() == "I" && boo_PartyInserted)
                                                     {
@@ -614,7 +614,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -633,7 +633,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                                 case 4:
 
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
 
                                                     if (objDataRow["dml_indicator"].ToString() == "I" && boo_PartyInserted)
                                                     {
@@ -650,7 +650,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
                                                     objODBManager.SaveData(stringTableName,
@@ -669,7 +669,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
 
                                                 case 5:
 
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = "Y";
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = "Y";
 
                                                     if (objDataRow["dml_indicator"].ToString() == "I" && boo_PartyInserted)
                                                     {
@@ -684,7 +684,7 @@ namespace Evtaren.G8CLS.DataProvider.Collaboration
                                                                                                         out stringTableName,
                                                                                                         out stringStatus,
                                                                                                         out stringOutputResult);
-                                                    if (objDataRow["dml_indicator"].ToString() == "U") objDataRow["delmark"] = objDelMark;
+                                                    if (objDataRow["dml_indicator"].ToString() != "D") objDataRow["delmark"] = objDelMark;
 
                                                     if (stringStatus != "SUCCESS") return stringStatus;
 
